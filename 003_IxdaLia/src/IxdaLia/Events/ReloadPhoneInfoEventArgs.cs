@@ -1,0 +1,14 @@
+namespace IxdaLia.Events
+{
+    /// <summary>
+    /// Carries no data; a reload request needs only its sender.
+    /// </summary>
+    public class ReloadPhoneInfoEventArgs
+    {
+        public ReloadPhoneInfoEventArgs()
+        {
+
+        }
+    }
+    
+}

@@ -1,0 +1,97 @@
+namespace AlbumDeleteCommands
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Windows;
+
+    using FileSync.Service;
+    using FileSync.Tasks;
+
+    using IxdaLia.Album.Core;
+    using IxdaLia.Core.Enum;
+    using IxdaLia.Core.Model;
+    using IxdaLia.DataContract;
+    using IxdaLia.Infrastructure;
+    using IxdaLia.UICommon.Message;
+
+    /// <summary>
+    /// Class AlbumDeleteCommand.
+    /// </summary>
+    /// <seealso cref="FileSync.Tasks.ProgressTaskBase" />
+    internal class AlbumDeleteCommand: ProgressTaskBase
+    {
+        /// <summary>
+        /// Stays null when the constructor receives null, in which case DoWork skips the deletion
+        /// loop entirely.
+        /// </summary>
+        private List<BaseModel> Classes = null;
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AlbumDeleteCommand"/> class.
+        /// </summary>
+        /// <param name="classes">The classes.</param>
+        public AlbumDeleteCommand(List<BaseModel> classes)
+        {
+            Title = Application.Current.Resources["Delete file"] as string;
+            SetLbTxt(Application.Current.Resources["Deleting..."] as string);
+            SetSpeedViewVisible(false);
+            // Batches under five items run without the progress window; a null list leaves the
+            // window setting unchanged.
+            if (classes != null && classes.Count < 5)
+            {
+                showProgressWindow = false;
+            }
+            this.Classes = classes;
+        }
+
+        protected override void DoWork()
+        {
+            // Looked up before any removal so the entry can be dropped afterwards if the deletions
+            // left it with no images.
+            var SingleClass = AppCore.ShutdownGuard.Instance.GetPhotoModel().AllAlbumPhotoInfos.Where(w => w.OrderIndex == 8)
+            .FirstOrDefault();
+
+            if (Classes != null)
+            {
+                int count = Classes.Count;
+                // The first report's text is the last item's name because the loop below walks the
+                // list from the end. An empty list would make this index -1 and throw.
+                RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs
+                {
+                    CurrentSize = 0,
+                    TotalSize = count,
+                    Text = Classes[count - 1].Name
+                });
+                // Progress counts up while the index counts down: with 4 items, i = 3 reports 1 of
+                // 4 and i = 0 reports 4 of 4.
+                for (int i = Classes.Count - 1; i >= 0; i--)
+                {
+                    // Cancelling stops local removal, but the recycle-bin purge below still
+                    // receives every item in the list.
+                    if (cancellationSource.IsCancellationRequested)
+                    {
+                        break;
+                    }
+                    string path = Classes[i].Path;
+                    string fileNamePath = FilePathHelper
+                        .Combine(path, Classes[i].Name);
+
+                    PhotoLocalSource.Instance.RemovePhoto(fileNamePath);
+
+                    RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs
+                    {
+                        CurrentSize = count - i,
+                        TotalSize = count,
+                        Text = Classes[i].Name
+                    });
+                }
+
+                SyncClient.Instance.DeleteItemsFromRecycleBin(Classes.Select(c => FilePathHelper.Combine(c.Path, c.Name)).ToArray());
+            }
+            // The entry is only removed when it exists and now holds no images.
+            if (SingleClass != null && SingleClass.imageInfos.Count == 0)
+            {
+                AppCore.ShutdownGuard.Instance.GetPhotoModel().AllAlbumPhotoInfos.Remove(SingleClass);
+            }
+        }
+    }
+}

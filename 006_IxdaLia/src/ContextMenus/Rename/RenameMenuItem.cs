@@ -1,0 +1,24 @@
+using System.Windows;
+using IxdaLia.Core.Model.Image;
+using IxdaLia.Core.Model;
+using ContextMenus.Common;
+
+namespace ContextMenus.Rename
+{
+    class RenameMenuItem : SyncAwareMenuItem
+    {
+        public RenameMenuItem(BaseModel c)
+        {
+            var item = c;
+            Header = Application.Current.Resources["Rename"] as string;
+            Tag = IxdaLia.UICommon.Enums.MenuType.MenuRename;
+
+            // This assumes the model is an SFImageAlbumInfo. Setting IsEditing switches the album
+            // into inline rename mode.
+            Click += (s, e) =>
+            {
+                (item as SFImageAlbumInfo).IsEditing = true;
+            };
+        }
+    }
+}

@@ -1,0 +1,102 @@
+#region using
+
+using IxdaLia.Core.Model.Image;
+using IxdaLia.DataContract;
+using IxdaLia.FileSync;
+
+using System.Windows;
+
+using IxdaLia.Core.Enum;
+using IxdaLia.Core.Model;
+using IxdaLia.Infrastructure;
+using IxdaLia.UICommon.Message;
+using IxdaLia.Album.Core;
+using System.Threading.Tasks;
+using System;
+
+using ExecutionFlow;
+using FileSync.Service;
+
+#endregion
+
+namespace SingleDeleteCommands
+{
+    /// <summary>
+    /// class DeleteSingleCommand.
+    /// </summary>
+    /// <seealso cref="ExecutionFlow.BackgroundJob" />
+    internal class DeleteSingleCommand : BackgroundJob
+    {
+        private BaseModel _class;
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DeleteSingleCommand"/> class.
+        /// </summary>
+        /// <param name="c">The item to delete.</param>
+        public DeleteSingleCommand(BaseModel c)
+        {
+            _class = c;
+        }
+
+        protected override void DoWork()
+        {
+            // Starts the delete and returns immediately, so OnFinished can run before DeleteSingle
+            // has finished.
+            Task.Factory.StartNew(DeleteSingle);
+        }
+
+        protected override void OnFinished()
+        {
+            // The sync entry leaves Size unset and is queued whether or not the move succeeded.
+            Task.Factory.StartNew(AddToDeleteFromPhonSyncQueue);
+        }
+
+        private bool AskToDelete(SFModelType type, int deleteCount)
+        {
+            string str = Application.Current.Resources["Delete selected {0} file?"] as string;
+            var resource = Application.Current.Resources["Deleted file cannot be restored!"] as string;
+            if (deleteCount > 1)
+            {
+                str = Application.Current.Resources["Delete selected {0} files?"] as string;
+                resource = Application.Current.Resources["Deleted files cannot be restored!"] as string;
+            }
+
+            var result = SFDeleteFileMsg.Show(string.Format(str, deleteCount), resource);
+            if (result != MessageBoxResult.Yes) return false;
+            return true;
+        }
+
+        private void DeleteSingle()
+        {
+            try
+            {
+                // The path returned by the move goes into the local cache. The original relative
+                // path is then removed from it.
+                var oldPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _class.Path, _class.Name));
+                PhotoLocalSource.Instance.AddPhoto(oldPath, true);
+                PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(_class.Path, _class.Name));
+            }
+            catch (Exception err)
+            {
+                // Failures are only logged; nothing is reported back to the caller.
+                Log.Message("DeleteSingleCommand error:" + err.Message);
+            }
+        }
+
+        private void AddToDeleteFromPhonSyncQueue()
+        {
+            var deleteFiles = new FileItem[] 
+            {
+                new FileItem 
+                {
+                    RelativePathName = FilePathHelper.CombinePath(_class.Path, _class.Name, '/')
+                }
+            };
+
+            var setting = SyncClient.Instance.GetSyncSetting();
+            if (setting != null && setting.IsAutoSync)
+            {
+                SyncClient.Instance.DeleteFiles(deleteFiles);
+            }
+        }
+    }
+}

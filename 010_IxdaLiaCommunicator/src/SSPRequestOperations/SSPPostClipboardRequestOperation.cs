@@ -1,0 +1,46 @@
+namespace IxdaLia.Communicator.SSPRequestOperations
+{
+    using Google.ProtocolBuffers;
+    using IxdaLia.Infrastructure;
+    using ixdezo;
+    using System.Runtime.CompilerServices;
+
+    internal sealed class SSPPostClipboardRequestOperation : SSPRequestOperationBase
+    {
+        // Methods
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SSPPostClipboardRequestOperation(string content, long milliseconds) : base(true)
+        {
+            SSPPostClipboardRequest.Builder builder = SSPPostClipboardRequest.CreateBuilder();
+            builder.SetType(SSPRequestType.SSP_REQ_POST_CLIPBOARD);
+            SSPClipboard.Builder builder2 = SSPClipboard.CreateBuilder();
+            // The text is compressed before sending, so the phone receives a compressed payload
+            // rather than plain text.
+            builder2.Content = ByteString.CopyFrom(ZipHelper.ZipString(content));
+            // Milliseconds go through unchanged; the caller picks the epoch and the clock.
+            builder2.Mstimestamp = milliseconds;
+            builder.Clipboard = builder2.Build();
+            base._Request = builder.Build();
+        }
+
+        /// <summary>
+        /// Stores the parsed reply, then closes the session only if it is still registered.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void FinishBlock()
+        {
+            byte[] buffer = base._DataBuffer.ToArray();
+            SSPPostClipboardResponse.Builder builder = SSPPostClipboardResponse.CreateBuilder();
+            builder.MergeFrom(buffer);
+            SSPPostClipboardResponse response = builder.Build();
+            // Unlike the photo sync, neither manager is null-checked here.
+            SSPRequestOperationBase.CurContext.CurDataMgr.PostClipboardResponse = response;
+            // The key check means an already removed session is not removed twice.
+            if (SSPRequestOperationBase.CurContext.CurSessionMgr.OpeSessions.ContainsKey(base.SessionId))
+            {
+                SSPRequestOperationBase.CurContext.CurSessionMgr.Remove(base.SessionId);
+            }
+            base.Done();
+        }
+    }
+}

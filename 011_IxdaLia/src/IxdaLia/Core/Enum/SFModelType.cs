@@ -1,0 +1,27 @@
+using System;
+
+namespace IxdaLia.Core.Enum
+{
+    /// <summary>
+    /// Members take implicit values 0 to 7; reordering them changes every stored value.
+    /// </summary>
+    [Flags]
+    public enum SFModelType
+    {
+        PictureType,
+
+        AudioType,
+
+        VideoType,
+
+        DownloadType,
+
+        FileType,
+
+        SDCardType,
+
+        ClipboardType,
+
+        Recycle
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+
+namespace IxdaLia.Infrastructure.Security {
+	public class NetFwManger {
+		public static void NetFwAddPorts(string name, int port, string protocol)
+		{
+			NetFwTypeLib.INetFwMgr netFwMgr = (NetFwTypeLib.INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6528)));
+			NetFwTypeLib.INetFwOpenPort netFwOpenPort = (NetFwTypeLib.INetFwOpenPort)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6558)));
+			netFwOpenPort.Name = name;
+			netFwOpenPort.Port = port;
+			if (protocol.ToUpper() == StringTable.Get(6598))
+			{
+				netFwOpenPort.Protocol = NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP;
+			}
+			else
+			{
+				netFwOpenPort.Protocol = NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_UDP;
+			}
+			netFwOpenPort.Scope = NetFwTypeLib.NET_FW_SCOPE_.NET_FW_SCOPE_ALL;
+			netFwOpenPort.Enabled = true;
+			bool flag = false;
+			foreach (NetFwTypeLib.INetFwOpenPort netFwOpenPort2 in netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts)
+			{
+				if (netFwOpenPort == netFwOpenPort2)
+				{
+					flag = true;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts.Add(netFwOpenPort);
+			}
+		}
+
+		public static bool NetFwAllowApps(string name, string executablePath)
+		{
+			NetFwTypeLib.INetFwMgr netFwMgr = (NetFwTypeLib.INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6528)));
+			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication = (NetFwTypeLib.INetFwAuthorizedApplication)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6608)));
+			netFwAuthorizedApplication.Name = name;
+			netFwAuthorizedApplication.ProcessImageFileName = executablePath;
+			netFwAuthorizedApplication.Enabled = true;
+			bool flag = false;
+			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication2 = null;
+			foreach (NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication3 in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
+			{
+				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(netFwAuthorizedApplication3.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
+				{
+					netFwAuthorizedApplication2 = netFwAuthorizedApplication3;
+					flag = true;
+					break;
+				}
+			}
+			if (flag && !netFwAuthorizedApplication2.Enabled)
+			{
+				return false;
+			}
+			return true;
+		}
+
+		public static bool NetFwAddApps(string name, string executablePath)
+		{
+			NetFwTypeLib.INetFwMgr netFwMgr = (NetFwTypeLib.INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6528)));
+			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication = (NetFwTypeLib.INetFwAuthorizedApplication)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6608)));
+			netFwAuthorizedApplication.Name = name;
+			netFwAuthorizedApplication.ProcessImageFileName = executablePath;
+			netFwAuthorizedApplication.Enabled = true;
+			bool flag = false;
+			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication2 = null;
+			foreach (NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication3 in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
+			{
+				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(netFwAuthorizedApplication3.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
+				{
+					netFwAuthorizedApplication2 = netFwAuthorizedApplication3;
+					flag = true;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications.Add(netFwAuthorizedApplication);
+			}
+			else if (!netFwAuthorizedApplication2.Enabled)
+			{
+				netFwAuthorizedApplication2.Enabled = true;
+			}
+			return !flag;
+		}
+
+		public static void NetFwDelApps(int port, string protocol)
+		{
+			NetFwTypeLib.INetFwMgr netFwMgr = (NetFwTypeLib.INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6528)));
+			if (string.Equals(protocol, StringTable.Get(6598), StringComparison.OrdinalIgnoreCase))
+			{
+				netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts.Remove(port, NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP);
+				return;
+			}
+			netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts.Remove(port, NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_UDP);
+		}
+
+		public static void NetFwDelApps(string executablePath)
+		{
+			((NetFwTypeLib.INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID(StringTable.Get(6528)))).LocalPolicy.CurrentProfile.AuthorizedApplications.Remove(executablePath);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using IxdaLia.DataContract.FileSync;
+using IxdaLia.Infrastructure;
+using System.Data.Entity;
+
+namespace FileSyncModelConfiguration
+{
+    internal class EntityTableConfigurator
+    {
+        /// <summary>
+        /// Table names come from MessageName. Changing them points the entities at different
+        /// tables.
+        /// </summary>
+        public static void ConfigureTables(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<FileStar>().ToTable(MessageName.Box2);
+            modelBuilder.Entity<RecyleBinItem>().ToTable(MessageName.Box1);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using FileSyncDatabaseSetup;
+using FileSyncModelConfiguration;
+using System.Data.Entity;
+
+namespace RecycleBinStorage
+{
+    /// <summary>
+    /// Each manager call opens its own short-lived context, so tracked entities never outlive one
+    /// call.
+    /// </summary>
+    internal class RecycleBinDbContext : DbContext
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void EnableLazyLoading()
+        {
+            Configuration.ProxyCreationEnabled = true;
+            Configuration.LazyLoadingEnabled = true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            EntityTableConfigurator.ConfigureTables(modelBuilder);
+
+            // The initializer is registered while the model is being built, because it needs the
+            // builder passed to its constructor.
+            Database.SetInitializer<RecycleBinDbContext>(new FileSyncDatabaseInitializer(modelBuilder));
+        }
+    }
+}
