@@ -66,12 +66,12 @@ namespace IxdaLia.DataContract.IdeaPillsShared
             {
                 // The Inviter null check relies on && short-circuiting, so Inviter is only read
                 // while an invite is pending.
-                if (this.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_ING && Inviter.Id.ToString().Equals(this.SelfId))
+                if (this.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_Operating && Inviter.Id.ToString().Equals(this.SelfId))
                 {
                     return Application.Current.Resources["ui.label.string.007"] as string;
                 }
 
-                if (this.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_ING && Invitee.Id.ToString().Equals(this.SelfId))
+                if (this.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_Operating && Invitee.Id.ToString().Equals(this.SelfId))
                 {
                     return Application.Current.Resources["ui.label.string.008"] as string;
                 }
