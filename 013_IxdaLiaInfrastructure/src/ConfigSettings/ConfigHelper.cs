@@ -15,7 +15,7 @@ namespace IxdaLia.Infrastructure.ConfigSettings
     {
         private static List<SFConfig> _configs;
 
-        private static string ConfigPath = Utils.AppConfigDir + "\\userConfig.xml";
+        private static string ConfigPath = Path.Combine(Utils.AppConfigDir, "userConfig.xml");
 
         /// <summary>
         /// Loaded lazily on first read and refreshed after each SaveConfigInfo call; the Valvodex
