@@ -82,7 +82,7 @@ namespace IxdaLia.IdeaPills.DB
             }
             else if (scc.IdeaPillColor > 0)
             {
-                if (scc.IdeaPillColor==PillColor.MySharedPill )
+                if (scc.IdeaPillColor==PillColor.PillColorShared)
                 {
                     // IsSharedPill can be called here only because the compiled delegate runs in
                     // memory; it would not translate to SQL.

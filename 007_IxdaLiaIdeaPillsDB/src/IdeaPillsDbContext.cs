@@ -19,6 +19,11 @@ namespace IxdaLia.IdeaPills.DB
         public virtual DbSet<IdeaPillAttachment> IdeaPillAttachment { get; set; }
         public virtual DbSet<SyncVersion> SyncVersion { get; set; }
 
+        static IdeaPillsDbContext()
+        {
+            Repos.SQLiteProviderRegistration.Register();
+        }
+
         /// <summary>
         /// Passing true lets the context own and dispose the SQLite connection it creates.
         /// </summary>

@@ -348,12 +348,12 @@ namespace ixdezo {
           "LmU6CAoEYnVmMBryAToIEAIY9gM6CxCChXgwj7gBMI+pATj2AwqSAQoGZS5p" +
           "bWFnZQoFdmFsMTESBAoAIAEKBXZhbDEyEgQKACABCgV2YWx1ZRICCAEKBWZp" +
           "bGVzEjwKBWltYWdlEiwKBmZpbGVzPTASIwoDJV4wMgokaW1hZ2VzP11cfjkw" +
-          "MTIzNDU2Nzg%2BPnogfF0rJExAXVteWi0KDQoFdjQ4MjASBAoAYACAgCQK" +
+          "MTIzNDU2Nzg+PnogfF0rJExAXVteWi0KDQoFdjQ4MjASBAoAYACAgCQK" +
           "kwEKBmUuaW1hZ2USBAoAIAESFgoFdmFsMTESDQoLQ0hBUl9TVFJJTkcSDgoJ" +
           "dGh1bWJuYWlsEgIIARISCgVhbGJ1bRIJChUyVkFFTkJfh2dlLnQwAQESPgoF" +
           "aW1hZ2USLgoJdGh1bWJuYWlsLjASJAoDKFxkKjIKJLkzODBeKDIyfDE5NTIp" +
           "JFxKKFwqfHxHKSRcLnBuZyIDc3N3Vj4KCWRpc3BsYXnEiYoaMAoNX1Itdmix" +
-          "cakRXfkbVSAJIFl7fCVQZGY7LCUmPC4kYCc0OSE/Ecl9WLA%3D");
+          "cakRXfkbVSAJIFl7fCVQZGY7LCUmPC4kYCc0OSE/Ecl9WLA=");
       // The assigner runs once the library has parsed the schema bytes into a FileDescriptor.
       // Every static descriptor and accessor table in this class is filled in here, so none of
       // them can be read before the static constructor has finished.

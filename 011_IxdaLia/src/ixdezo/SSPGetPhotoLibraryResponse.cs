@@ -48,12 +48,12 @@ namespace ixdezo {
     
     public static pbd::MessageDescriptor Descriptor {
       [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
-      get { return ixdezo.IxdeZoProtocol.MhJGHBoBQ8; }
+      get { return ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPGetPhotoLibraryResponse__Descriptor; }
     }
     
     protected override pb::FieldAccess.FieldAccessorTable<SSPGetPhotoLibraryResponse, SSPGetPhotoLibraryResponse.Builder> InternalFieldAccessors {
       [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
-      get { return ixdezo.IxdeZoProtocol.u0PGMFcFJu; }
+      get { return ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPGetPhotoLibraryResponse__FieldAccessorTable; }
     }
     
     public const int TypeFieldNumber = 1;

@@ -56,12 +56,12 @@ namespace ixdezo {
 
     public static pbd::MessageDescriptor Descriptor {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      get { return global::ixdezo.IxdeZoProtocol.internal__static_SSPIxdaLiaequest01__Descriptor; }
+      get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPIxdaLiaequest01__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<SSPIxdaLiaequest01, SSPIxdaLiaequest01.Builder> InternalFieldAccessors {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      get { return global::ixdezo.IxdeZoProtocol.internal__static_SSPIxdaLiaequest01__FieldAccessorTable; }
+      get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPIxdaLiaequest01__FieldAccessorTable; }
     }
     
     public const int TypeFieldNumber = 1;

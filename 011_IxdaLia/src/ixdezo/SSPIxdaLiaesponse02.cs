@@ -641,7 +641,7 @@ namespace ixdezo
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return IxdeZoProtocol.Evwm8D7Nb;
+				return IxdeZoProtocol.internal__static_ixdezo_SSPIxdaLiaesponse02__Descriptor;
 			}
 		}
 
@@ -650,7 +650,7 @@ namespace ixdezo
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return IxdeZoProtocol.k9Qto5Efa;
+				return IxdeZoProtocol.internal__static_ixdezo_SSPIxdaLiaesponse02__FieldAccessorTable;
 			}
 		}
 

@@ -19,8 +19,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
   private static readonly uint[] _fieldTags = new uint[] { 8 };
   
   #region Constructors
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   private SSPRequest() {
     // The default type is the heartbeat request, so an unset or cleared type reads as a heartbeat
     // while HasType stays false.
@@ -29,31 +29,31 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
   #endregion
   
   public static SSPRequest DefaultInstance {
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     get { return defaultInstance; }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override SSPRequest DefaultInstanceForType {
     get { return DefaultInstance; }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   protected override SSPRequest ThisMessage {
     get { return this; }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static pbd::MessageDescriptor Descriptor {
     get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPRequest__Descriptor; }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   protected override pb::FieldAccess.FieldAccessorTable<SSPRequest, SSPRequest.Builder> InternalFieldAccessors {
     get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPRequest__FieldAccessorTable; }
   }
@@ -65,19 +65,19 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
   /// </summary>
   private bool hasType;
   private global::ixdezo.SSPRequestType type_;
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public bool HasType {
     get { return hasType; }
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public global::ixdezo.SSPRequestType Type {
     get { return type_; }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override bool IsInitialized {
     get {
       // The message has no required fields, so any instance counts as initialized and Build never
@@ -86,8 +86,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
     }
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override void WriteTo(pb::ICodedOutputStream output) {
     // Size is computed and cached before writing, so SerializedSize and the bytes written agree;
     // callers that prefix a length rely on this.
@@ -106,8 +106,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
   /// the cached value stays valid.
   /// </summary>
   private int memoizedSerializedSize = -1;
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override int SerializedSize {
     get {
       int size = memoizedSerializedSize;
@@ -136,50 +136,50 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
     // message never shares state with another builder.
     return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
     return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(byte[] data) {
     return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
     return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(global::System.IO.Stream input) {
     return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
     return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseDelimitedFrom(global::System.IO.Stream input) {
     // The Delimited forms expect a varint length prefix before the message bytes and read only
     // that many bytes from the stream.
     return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
     return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(pb::ICodedInputStream input) {
     return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
   }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static SSPRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
     return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
   }
@@ -191,17 +191,17 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
     return this;
   }
   
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static Builder CreateBuilder() { return new Builder(); }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override Builder ToBuilder() { return CreateBuilder(this); }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public override Builder CreateBuilderForType() { return new Builder(); }
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+  [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
   public static Builder CreateBuilder(SSPRequest prototype) {
     return new Builder(prototype);
   }
@@ -221,16 +221,16 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
     private bool resultIsReadOnly;
     private SSPRequest result;
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
     protected override Builder ThisBuilder {
       get { return this; }
     }
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
     public Builder() {
       result = DefaultInstance;
       resultIsReadOnly = true;
     }
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
     internal Builder(SSPRequest cloneFrom) {
       // The prototype is shared rather than copied. The copy is made only on the first change.
       result = cloneFrom;
@@ -251,22 +251,22 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       return result;
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override bool IsInitialized {
       get { return result.IsInitialized; }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     protected override SSPRequest MessageBeingBuilt {
       // Accessing this through the base class forces a private copy, because the caller may change
       // the message through it.
       get { return PrepareBuilder(); }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder Clear() {
       // Clearing only points back to the shared default, with no allocation. Later changes copy it
       // again.
@@ -275,8 +275,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       return this;
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder Clone() {
       // A read-only result can be shared by the clone. A result still being built must be copied,
       // or both builders would change one object.
@@ -287,20 +287,20 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override pbd::MessageDescriptor DescriptorForType {
       get { return global::ixdezo.SSPRequest.Descriptor; }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override SSPRequest DefaultInstanceForType {
       get { return global::ixdezo.SSPRequest.DefaultInstance; }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override SSPRequest BuildPartial() {
       if (resultIsReadOnly) {
         return result;
@@ -311,8 +311,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       return result.MakeReadOnly();
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder MergeFrom(pb::IMessage other) {
       if (other is SSPRequest) {
         return MergeFrom((SSPRequest) other);
@@ -323,8 +323,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       }
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder MergeFrom(SSPRequest other) {
       // Merging the default instance adds nothing, so it skips the copy that PrepareBuilder would
       // make.
@@ -339,14 +339,14 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       return this;
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder MergeFrom(pb::ICodedInputStream input) {
       return MergeFrom(input, pb::ExtensionRegistry.Empty);
     }
     
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       PrepareBuilder();
       pb::UnknownFieldSet.Builder unknownFields = null;
@@ -424,19 +424,19 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
     
     
     #region Properties
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public bool HasType {
       get { return result.hasType; }
     }
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public global::ixdezo.SSPRequestType Type {
       get { return result.Type; }
       set { SetType(value); }
     }
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public Builder SetType(global::ixdezo.SSPRequestType value) {
       // Every setter calls PrepareBuilder first, so a shared instance is copied before it is
       // written to.
@@ -445,8 +445,8 @@ public sealed class SSPRequest : pb::GeneratedMessage<SSPRequest, SSPRequest.Bui
       result.type_ = value;
       return this;
     }
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS0612", Justification="The base class provides alternative access")]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings::CS1591", Justification="Missing XML comment for publicly visible type or member")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS0612", Justification="The base class provides alternative access")]
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("CSharpWarnings", "CS1591", Justification="Missing XML comment for publicly visible type or member")]
     public Builder ClearType() {
       PrepareBuilder();
       result.hasType = false;

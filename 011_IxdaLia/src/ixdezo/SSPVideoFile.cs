@@ -200,12 +200,12 @@ namespace ixdezo {
         
         public static pbd::MessageDescriptor Descriptor {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return global::ixdezo.IxdeZoProtocol.SSPVideoFileDescriptor; }
+            get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPVideoFile__Descriptor; }
         }
         
         protected override pb::FieldAccess.FieldAccessorTable<SSPVideoFile, SSPVideoFile.Builder> InternalFieldAccessors {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return global::ixdezo.IxdeZoProtocol.SSPVideoFileAccessorTable; }
+            get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPVideoFile__FieldAccessorTable; }
         }
         
         /// <summary>

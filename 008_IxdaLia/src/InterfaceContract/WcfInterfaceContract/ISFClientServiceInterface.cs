@@ -150,7 +150,7 @@ namespace IxdaLia.InterfaceContract.WcfInterfaceContract
         /// overWriteAll and ud decide conflicts up front; by default existing files are overwritten
         /// and progress is shown.
         /// </summary>
-        bool CopyFromDevice(string uuid, SFModelType type, List<BaseModel> devPath, string pcPath , string operationUUID , bool overWriteAll = false , bool displayProgress = true , Core.Model.UserDecision ud = UserDecision.OverWrite);
+        bool CopyFromDevice(string uuid, SFModelType type, List<BaseModel> devPath, string pcPath , string operationUUID , bool overWriteAll = false , bool displayProgress = true , Core.Model.UserDecision ud = UserDecision.UDOverrite);
 
 
 

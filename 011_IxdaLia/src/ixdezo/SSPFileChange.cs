@@ -1,0 +1,368 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace ixdezo {
+  /// <summary>
+  /// Written from its callers: the schema that IxdeZoProtocol embeds does not parse, so it
+  /// could not give the fields.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class SSPFileChange : pb::GeneratedMessage<SSPFileChange, SSPFileChange.Builder> {
+    private SSPFileChange() { }
+    private static readonly SSPFileChange defaultInstance = new SSPFileChange().MakeReadOnly();
+    private static readonly string[] _fieldNames = new string[] { "file_change_items", "type" };
+    private static readonly uint[] _fieldTags = new uint[] { 18, 8 };
+    public static SSPFileChange DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override SSPFileChange DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override SSPFileChange ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPFileChange__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<SSPFileChange, SSPFileChange.Builder> InternalFieldAccessors {
+      get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPFileChange__FieldAccessorTable; }
+    }
+    
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private global::ixdezo.SSPRequestType type_ = global::ixdezo.SSPRequestType.FILE_CHANGE;
+    public bool HasType {
+      get { return hasType; }
+    }
+    public global::ixdezo.SSPRequestType Type {
+      get { return type_; }
+    }
+    
+    public const int FileChangeItemsFieldNumber = 2;
+    private pbc::PopsicleList<global::ixdezo.SSPFileChangeItem> fileChangeItems_ = new pbc::PopsicleList<global::ixdezo.SSPFileChangeItem>();
+    public scg::IList<global::ixdezo.SSPFileChangeItem> FileChangeItemsList {
+      get { return fileChangeItems_; }
+    }
+    public int FileChangeItemsCount {
+      get { return fileChangeItems_.Count; }
+    }
+    public global::ixdezo.SSPFileChangeItem GetFileChangeItems(int index) {
+      return fileChangeItems_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalculateSize();
+      string[] field_names = _fieldNames;
+      if (hasType) {
+        output.WriteEnum(1, field_names[1], (int) Type, Type);
+      }
+      if (fileChangeItems_.Count > 0) {
+        output.WriteMessageArray(2, field_names[0], fileChangeItems_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalculateSize();
+      }
+    }
+    
+    private int CalculateSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
+      }
+      foreach (global::ixdezo.SSPFileChangeItem element in FileChangeItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static SSPFileChange ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static SSPFileChange ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static SSPFileChange ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static SSPFileChange ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private SSPFileChange MakeReadOnly() {
+      fileChangeItems_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(SSPFileChange prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<SSPFileChange, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(SSPFileChange cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private SSPFileChange result;
+      
+      private SSPFileChange PrepareBuilder() {
+        if (resultIsReadOnly) {
+          SSPFileChange original = result;
+          result = new SSPFileChange();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override SSPFileChange MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::ixdezo.SSPFileChange.Descriptor; }
+      }
+      
+      public override SSPFileChange DefaultInstanceForType {
+        get { return global::ixdezo.SSPFileChange.DefaultInstance; }
+      }
+      
+      public override SSPFileChange BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is SSPFileChange) {
+          return MergeFrom((SSPFileChange) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(SSPFileChange other) {
+        if (other == global::ixdezo.SSPFileChange.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
+        if (other.fileChangeItems_.Count != 0) {
+          result.fileChangeItems_.Add(other.fileChangeItems_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_fieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _fieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              object unknown;
+              if(input.ReadEnum(ref result.type_, out unknown)) {
+                result.hasType = true;
+              } else if(unknown is int) {
+                if (unknownFields == null) {
+                  unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+                }
+                unknownFields.MergeVarintField(1, (ulong)(int)unknown);
+              }
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.fileChangeItems_, global::ixdezo.SSPFileChangeItem.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public global::ixdezo.SSPRequestType Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(global::ixdezo.SSPRequestType value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = global::ixdezo.SSPRequestType.FILE_CHANGE;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::ixdezo.SSPFileChangeItem> FileChangeItemsList {
+        get { return PrepareBuilder().fileChangeItems_; }
+      }
+      public int FileChangeItemsCount {
+        get { return result.FileChangeItemsCount; }
+      }
+      public global::ixdezo.SSPFileChangeItem GetFileChangeItems(int index) {
+        return result.GetFileChangeItems(index);
+      }
+      public Builder SetFileChangeItems(int index, global::ixdezo.SSPFileChangeItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fileChangeItems_[index] = value;
+        return this;
+      }
+      public Builder SetFileChangeItems(int index, global::ixdezo.SSPFileChangeItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fileChangeItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddFileChangeItems(global::ixdezo.SSPFileChangeItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fileChangeItems_.Add(value);
+        return this;
+      }
+      public Builder AddFileChangeItems(global::ixdezo.SSPFileChangeItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fileChangeItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeFileChangeItems(scg::IEnumerable<global::ixdezo.SSPFileChangeItem> values) {
+        PrepareBuilder();
+        result.fileChangeItems_.Add(values);
+        return this;
+      }
+      public Builder ClearFileChangeItems() {
+        PrepareBuilder();
+        result.fileChangeItems_.Clear();
+        return this;
+      }
+      
+    }
+    static SSPFileChange() {
+      object.ReferenceEquals(global::ixdezo.IxdeZoProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#endregion Designer generated code
