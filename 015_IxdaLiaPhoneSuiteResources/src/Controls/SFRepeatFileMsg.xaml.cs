@@ -82,7 +82,7 @@ namespace IxdaLia.PhoneSuiteResources.Controls
 
         private void StopBtn_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            userDecision = UserDecision.Cancel;
+            userDecision = UserDecision.UDStop;
             this.Close();
         }
 
@@ -90,19 +90,19 @@ namespace IxdaLia.PhoneSuiteResources.Controls
         {
             // With "Apply to all" ticked each button returns its All variant so the caller can
             // stop asking.
-            userDecision = this.isAllApply ? UserDecision.KeepBothAll : UserDecision.KeepBoth;
+            userDecision = this.isAllApply ? UserDecision.UDKeepBothApplyAll : UserDecision.UDKeepBoth;
             this.Close();
         }
 
         private void ReplaceBtn_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            userDecision = this.isAllApply ? UserDecision.ReplaceAll : UserDecision.Replace;
+            userDecision = this.isAllApply ? UserDecision.UDOverriteApplyAll : UserDecision.UDOverrite;
             this.Close();
         }
 
         private void SkipBtn_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            userDecision = this.isAllApply ? UserDecision.SkipAll : UserDecision.Skip;
+            userDecision = this.isAllApply ? UserDecision.UDSkipApplyAll : UserDecision.UDSkip;
             this.Close();
         }
     }

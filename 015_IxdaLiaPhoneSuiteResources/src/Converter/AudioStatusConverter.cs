@@ -7,8 +7,8 @@ using System.Windows.Media.Imaging;
 namespace IxdaLia.PhoneSuiteResources.Converter
 {
     /// <summary>
-    /// Maps an SFAudioStatus to its volume icon; the white variants go with Muted and Volumned, the
-    /// plain ones with Mute and Unmute.
+    /// Maps an SFAudioStatus to its volume icon: paused shows volume-none, playing volume-high; the
+    /// white variants go with the selected states, the plain ones with the unselected.
     /// </summary>
     public class AudioStatusConverter : IValueConverter
     {
@@ -28,10 +28,10 @@ namespace IxdaLia.PhoneSuiteResources.Converter
             {
                 switch ((SFAudioStatus)value)
                 {
-                    case SFAudioStatus.Muted: return volumeNoneWhite;
-                    case SFAudioStatus.Mute: return volumeNone;
-                    case SFAudioStatus.Volumned: return volumeHigWhite;
-                    case SFAudioStatus.Unmute: return volumeHigh;
+                    case SFAudioStatus.PausedAndSelected: return volumeNoneWhite;
+                    case SFAudioStatus.PausedAndUnSelected: return volumeNone;
+                    case SFAudioStatus.PlayingAndSelected: return volumeHigWhite;
+                    case SFAudioStatus.PlayingAndUnSelected: return volumeHigh;
                     default: return null;
                 }
             }

@@ -42,75 +42,60 @@ namespace IxdaLia.PhoneSuiteResources.SFException
             string strLowStorage = string.Empty;
             switch (errorInfo.ErrCode)
             {
-                case ErrorCode.SF_NO_EDITOR_RIGHT_ERROR:
+                case ErrorCode.AOAErrorCodeSdcard_Removed:
                     // Unlike the other cases, this calls ToString() on the lookup, which throws if
                     // the resource is missing.
                     strTips = Application.Current.Resources["Can not edit sd card files"].ToString();
                     break;
-                case ErrorCode.SF_FILE_NOT_EXIST_ERROR:
+                case ErrorCode.ErrorCodeFileNotExist:
                     // ErrInfo fills the {0} placeholder of the resource text.
                     strTips = string.Format(Application.Current.Resources["File {0} is not exist"] as string, errorInfo.ErrInfo);
                     break;
-                case ErrorCode.SF_NO_SPEACE_FILE_IO_ERROR:
+                case ErrorCode.AOAErrorCodeInsufficientDiskSpace:
                     strTips = Application.Current.Resources["Free some disk space from your phone."] as string;
                     strLowStorage = Application.Current.Resources["File IO insufficient disk space error"] as string;
                     break;
-                case ErrorCode.SF_SDCARD_WITE_PERMISSION_DENY_ERROR:
+                case ErrorCode.AOAErrorCodePermissionError:
                     strTips = string.Format(Application.Current.Resources["SD Card Permission Alert"] as string,
                         errorInfo.ErrInfo);
                     break;
-                case ErrorCode.SF_MEM_CURRENT_STORAGE_INFO:
-                    strTips = Application.Current.Resources["CurrentStorageAvailable"] as string;
-                    break;
-                case ErrorCode.SF_FILENAME_DULICATED_ERROR:
+                case ErrorCode.ErrorCodeTargetAlreadyExisted:
                     strTips = Application.Current.Resources["ThisFileNameExist"] as string;
                     break;
-                case ErrorCode.SF_FILE_IS_OCCUPIED:
+                case ErrorCode.ErrorCodeFileIsUsing:
                     // The resource object is concatenated without a cast, so a missing entry adds
                     // only the trailing space.
                     strTips = errorInfo.ErrInfo + " " + Application.Current.Resources["FileOccupied"];
                     break;
-                case ErrorCode.SF_FILE_PATH_INVALID_ERROR:
-                case ErrorCode.SF_PARAM_ERROR:
+                case ErrorCode.ErrorCodeFileNameTooLong:
+                case ErrorCode.ADBErrorCodeInvalidParameter:
                     strTips = Application.Current.Resources["FileNameInvalid"] as string;
                     break;
-                case ErrorCode.SF_FILENAME_INVALID_ERROR:
+                case ErrorCode.ErrorCodeFileNameInvalid:
                     strTips = Application.Current.Resources["FileNameInvalid"] as string;
                     break;
-                case ErrorCode.SF_CREATE_FOLDER_FAILED:
+                case ErrorCode.ErrorCodeMkDirFailed:
                     // ErrInfo is appended straight after the resource text, with no separator.
                     strTips = Application.Current.Resources["CreateFolderNameFailed"] as string + errorInfo.ErrInfo;
                     break;
-                case ErrorCode.SF_NO_EFFECIENT_SPACE_ERROR:
+                case ErrorCode.ErrorCodeComputerDiskSpaceNotEfficient:
                     // Same pair as the phone-side out-of-space case, but the tip points at the
                     // computer.
                     strLowStorage = Application.Current.Resources["File IO insufficient disk space error"] as string;
                     strTips = Application.Current.Resources["Free some disk space from your computer."] as string;
                     break;
-                case ErrorCode.SF_FILE_CRC_CHECK_FAIL:
+                case ErrorCode.ErrorCodeFileCheckError:
                     strTips = Application.Current.Resources["File crc check failed"] as string;
                     break;
-                case ErrorCode.SF_FILE_IO_ERROR:
+                case ErrorCode.ErrorCodeFileIOError:
                     strTips = Application.Current.Resources["File IO failed"] as string + errorInfo.ErrInfo;
                     break;
-                // These codes leave both texts empty.
-                case ErrorCode.SF_FILE_EPH_DEVICE_OFFLINE_ERROR1:
-                case ErrorCode.SF_FILE_EPH_ERROR:
-                case ErrorCode.SF_FILE_EPH_DEVICE_OFFLINE_ERROR:
-                case ErrorCode.SF_LOAD_TDB_ERROR:
-                case ErrorCode.SF_NO_WRITE_PATH:
-                case ErrorCode.SF_NO_RENAME:
-                case ErrorCode.SF_MEDIA_READ_ERROR:
-                case ErrorCode.SF_MEDIA_WRITE_ERROR:
-                case ErrorCode.SF_MEDIA_READ_ERROR2:
-                case ErrorCode.SF_MEDIA_TAG_ERROR:
-                case ErrorCode.SF_MEDIA_STATE_IS_NOT_NORMAL:
-                case ErrorCode.SF_DB_TABLE_IS_NULL:
-                case ErrorCode.SF_DB_TUPLE_IS_NULL:
-                case ErrorCode.SF_APP_CRUSH_ERROR:
-                case ErrorCode.SF_NO_INIT_FAIL:
+                // These codes leave both texts empty. (The storage-info, file-event, media,
+                // database, crash and init codes also named here are not codes of ErrorCode.)
+                case ErrorCode.USBErrorCodeRemoteDisconnected:
+                case ErrorCode.ADBErrorCodeDeviceOffline:
                     break;
-                case ErrorCode.SF_TE_ERROR:
+                case ErrorCode.ErrorCodeUnknow:
                     strTips = Application.Current.Resources["Some Errors"] as string + errorInfo.ErrInfo;
                     break;
                 default:

@@ -23,28 +23,28 @@ namespace IxdaLia.PhoneSuiteResources.Utils
             {
                 switch (phoneInfo.ProductType)
                 {
-                    case SFDeviceProductType.SF_XL :
+                    case SFDeviceProductType.SFDeviceProductTypeT1 :
                         // The resource is read with "as string", so a missing or non-string entry
                         // gives null.
                         deviceName = System.Windows.Application.Current.Resources["Default T1 Name"] as string;
                         break;
-                    // SF_X39U and SF_U1X share the same default name resource.
-                    case SFDeviceProductType.SF_X39U:
+                    // U1 and U1Younger share the same default name resource.
+                    case SFDeviceProductType.SFDeviceProductTypeU1:
                         deviceName = System.Windows.Application.Current.Resources["Default U1 Name"] as string;
                         break;
-                    case SFDeviceProductType.SF_X39Plus:
+                    case SFDeviceProductType.SFDeviceProductTypeT2:
                         deviceName = System.Windows.Application.Current.Resources["Default T2 Name"] as string;
                         break;
-                    case SFDeviceProductType.SF_U1X:
+                    case SFDeviceProductType.SFDeviceProductTypeU1Younger:
                         deviceName = System.Windows.Application.Current.Resources["Default U1 Name"] as string;
                         break;
-                    case SFDeviceProductType.SF_X39:
+                    case SFDeviceProductType.SFDeviceProductTypeM1:
                         deviceName = System.Windows.Application.Current.Resources["Default M1 Name"] as string;
                         break;
-                    case SFDeviceProductType.SF_UX12:
+                    case SFDeviceProductType.SFDeviceProductTypeML1:
                         deviceName = System.Windows.Application.Current.Resources["Default M1L Name"] as string;
                         break;
-                    // Every other product type, SF_O1 included, gets the generic phone name.
+                    // Every other product type, Odin included, gets the generic phone name.
                     default:
                         deviceName = System.Windows.Application.Current.Resources["Android Phone"] as string;
                         break;
@@ -130,42 +130,42 @@ namespace IxdaLia.PhoneSuiteResources.Utils
             {
                 switch (phoneInfo.ProductType)
                 {
-                    case SFDeviceProductType.SF_XL:
+                    case SFDeviceProductType.SFDeviceProductTypeT1:
                         // Any color other than black shows the white picture.
-                        if (phoneInfo.Color == SFDeviceColorType.SF_DeviceColor_Black)
+                        if (phoneInfo.Color == SFDeviceColorType.SFDeviceColorTypeBlack)
                             phoneImg = T1_black;
                         else
                             phoneImg = T1_white;
                         break;
-                    case SFDeviceProductType.SF_X39Plus:
+                    case SFDeviceProductType.SFDeviceProductTypeT2:
                         phoneImg = T2_black;
                         break;
-                    case SFDeviceProductType.SF_X39U:
-                        if (phoneInfo.Color == SFDeviceColorType.SF_DeviceColor_Black)
+                    case SFDeviceProductType.SFDeviceProductTypeU1:
+                        if (phoneInfo.Color == SFDeviceColorType.SFDeviceColorTypeBlack)
                             phoneImg = U1_black;
                         else
                             phoneImg = U1_default;
                         break;
-                    case SFDeviceProductType.SF_U1X:
+                    case SFDeviceProductType.SFDeviceProductTypeU1Younger:
                         phoneImg = U1_wenqing;
                         break;
-                    case SFDeviceProductType.SF_X39:
-                    // Both product types share one image pair. Only SF_DeviceColor_n9 selects the
+                    case SFDeviceProductType.SFDeviceProductTypeM1:
+                    // Both product types share one image pair. Only Coffee selects the
                     // coffee picture.
-                    case SFDeviceProductType.SF_UX12:
-                        if (phoneInfo.Color == SFDeviceColorType.SF_DeviceColor_n9)
+                    case SFDeviceProductType.SFDeviceProductTypeML1:
+                        if (phoneInfo.Color == SFDeviceColorType.SFDeviceColorTypeCoffee)
                             phoneImg = M1M1l_coffee;
                         else
                             phoneImg = M1M1l_white;
                         break;
-                    case SFDeviceProductType.SF_O1:
+                    case SFDeviceProductType.SFDeviceProductTypeOdin:
                         // Two specific colors pick their own pictures, and every other color falls
                         // to the black one.
-                        if (phoneInfo.Color == SFDeviceColorType.SF_DeviceColor_ArcticWhite)
+                        if (phoneInfo.Color == SFDeviceColorType.SFDeviceColorTypeWineRed)
                         {
                             phoneImg = Odin_WineRed;
                         }
-                        else if (phoneInfo.Color == SFDeviceColorType.SF_DeviceColor_NebulaPink)
+                        else if (phoneInfo.Color == SFDeviceColorType.SFDeviceColorTypeCopperRed)
                         {
                             phoneImg = Odin_CopperRed;
                         }
