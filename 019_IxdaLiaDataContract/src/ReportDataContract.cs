@@ -64,7 +64,13 @@ namespace IxdaLia.DataContract
         /// bound.
         /// </summary>
         MAXCALCPOINT,
-        HM_USER_PHONELOADED
+        HM_USER_PHONELOADED,
+        ConnectingPrepare,
+        ENUM_REPORT_DATA_UPDATE_PIC,
+        ENUM_REPORT_DATA_UPDATE_SONG,
+        ENUM_REPORT_DATA_UPDATE_VIDEO,
+        OperationFailed,
+        UsbDebuggingStatus
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ namespace Google.ProtocolBuffers
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
         IBuilder WeakCreateBuilderForType();
+        byte[] ToByteArray();
     }
 
     public interface IBuilder

@@ -10,6 +10,7 @@ using IxdaLia.Infrastructure;
 
 using IxdaLia.Infrastructure.USBLibs;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.AdbSSP
 {
     /// <summary>
@@ -108,12 +109,12 @@ namespace IxdaLia.Communicator.AdbSSP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override WcfIxdaLiaDataContract.ConnectionResult FinalConnect()
         {
-            WcfIxdaLiaDataContract.ConnectionResult connectionResult = WcfIxdaLiaDataContract.ConnectionResult.Fail;
+            WcfIxdaLiaDataContract.ConnectionResult connectionResult = WcfIxdaLiaDataContract.ConnectionResult.FAILED;
 
             try
             {
                 this.CurDataController.FinalHandShake(out connectionResult);
-                bool flag = connectionResult == WcfIxdaLiaDataContract.ConnectionResult.Success;
+                bool flag = connectionResult == WcfIxdaLiaDataContract.ConnectionResult.SUCCESS;
                 if (flag)
                 {
                     // The data manager exists only after a successful handshake, so it is never
@@ -140,7 +141,7 @@ namespace IxdaLia.Communicator.AdbSSP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRemoteDisconnected()
         {
-            this.ClientErrorCode = ErrorCode.remote_disconnected;
+            this.ClientErrorCode = ErrorCode.USBErrorCodeRemoteDisconnected;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

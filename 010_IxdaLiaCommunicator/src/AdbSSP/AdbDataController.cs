@@ -13,6 +13,7 @@ using IxdaLia.Core;
 
 using System.Runtime.CompilerServices;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.AdbSSP
 {
     /// <summary>
@@ -41,7 +42,8 @@ namespace IxdaLia.Communicator.AdbSSP
             {
                 // A successful connect subscribes the frame handler. Calling this again adds the
                 // handler a second time.
-                bool flag = this.CurDevice.ConnectedTo(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22182), this._localPort);
+                // The host of the forwarded port comes from IXDALIA_ADB_HOST when set, else the code's own.
+                bool flag = this.CurDevice.ConnectedTo(Environment.GetEnvironmentVariable("IXDALIA_ADB_HOST") ?? btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22182), this._localPort);
                 if (flag)
                 {
                     this.CurDevice.SocketFrameReceivedEvent += new SocketFrameReceivedDelegate(this._curDevice_SSPFrameReceivedEvent);
@@ -98,10 +100,10 @@ namespace IxdaLia.Communicator.AdbSSP
             bool flag4 = deviceAdbStatus != WcfIxdaLiaDataContract.SFDeviceStatus.ClientNeeded;
             if (flag4)
             {
-                bool flag5 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.ADBOffline;
+                bool flag5 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.SFDeviceStatusOffline;
                 if (flag5)
                 {
-                    this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBOFFLINE);
+                    this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBErrorCodeDeviceOffline);
                 }
                 else
                 {
@@ -163,7 +165,7 @@ namespace IxdaLia.Communicator.AdbSSP
             bool flag11 = string.IsNullOrWhiteSpace(AdbHelper.SerialNum);
             if (flag11)
             {
-                this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBOFFLINE);
+                this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBErrorCodeDeviceOffline);
                 Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22380));
                 return false;
             }
@@ -226,7 +228,7 @@ namespace IxdaLia.Communicator.AdbSSP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FinalHandShake(out WcfIxdaLiaDataContract.ConnectionResult connResult)
         {
-            connResult = WcfIxdaLiaDataContract.ConnectionResult.Fail;
+            connResult = WcfIxdaLiaDataContract.ConnectionResult.FAILED;
             int num = 0;
             bool flag = false;
             byte[] handShakeBytes = CommunicationDataHelper.GetHandShakeBytes();
@@ -274,7 +276,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 if (flag5)
                 {
                     flag = true;
-                    this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientOutDate);
+                    this._curContext.CurRemoteClient.HandleError(ErrorCode.ErrorCodeApkVersionLow);
                 }
                 else
                 {
@@ -285,7 +287,7 @@ namespace IxdaLia.Communicator.AdbSSP
                     }
                 }
             }
-            connResult = WcfIxdaLiaDataContract.ConnectionResult.Success;
+            connResult = WcfIxdaLiaDataContract.ConnectionResult.SUCCESS;
             // Async receiving starts only after the handshake, so the synchronous reads above
             // never compete with it.
             this.CurDevice.StartReceivAsync();
@@ -376,7 +378,7 @@ namespace IxdaLia.Communicator.AdbSSP
                                     // default ClientInstalled.
                                     break;
                                 }
-                                result = WcfIxdaLiaDataContract.SFDeviceStatus.ADBOffline;
+                                result = WcfIxdaLiaDataContract.SFDeviceStatus.SFDeviceStatusOffline;
                                 break;
                             }
                         }

@@ -4,6 +4,7 @@ using IxdaLia.Core.Data;
 using IxdaLia.DataContract;
 using IxdaLia.Infrastructure;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.AoaSSP
 {
     /// <summary>
@@ -81,7 +82,7 @@ namespace IxdaLia.Communicator.AoaSSP
             try
             {
                 CurDataController.FinalHandShake(out connRslt);
-                if (connRslt == WcfIxdaLiaDataContract.ConnectionResult.Sucess)
+                if (connRslt == WcfIxdaLiaDataContract.ConnectionResult.SUCCESS)
                 {
 
                     // The data manager is only created after a successful handshake; before that

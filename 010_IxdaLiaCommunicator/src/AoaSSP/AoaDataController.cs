@@ -57,7 +57,7 @@ namespace IxdaLia.Communicator.AoaSSP
             {
                 if (cnt++ > 30)
                 {
-                    Log.Message(StrHelper.Id(19320));
+                    Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(19320));
                     _curContext.CurRemoteClient.HandleError(ErrorCode.ClientPairTimeOuted);
                     return;
                 }
@@ -81,7 +81,7 @@ namespace IxdaLia.Communicator.AoaSSP
                     //超时10s，手机/Pad没有回应
                     if (cnt >= 100)
                     {
-                        Log.Message(StrHelper.Id(19460));
+                        Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(19460));
                         _curContext.CurRemoteClient.HandleError(ErrorCode.ClientPairTimeOuted);
                         return;
                     }
@@ -99,19 +99,19 @@ namespace IxdaLia.Communicator.AoaSSP
                 }
                 //获得配对请求相应数据
                 string strPair = CommunicationDataHelper.HandleHandShakeBytes(buffer);
-                Log.Message(StrHelper.Id(19522) + strPair + StrHelper.Id(19582));
-                if (strPair == StrHelper.Id(11382))
+                Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(19522) + strPair + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(19582));
+                if (strPair == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11382))
                 {
                     // A refusal does not end the loop; the device may still accept on a later
                     // reply.
                     bLastPairFailed = true;
                     _curContext.CurRemoteClient.HandleError(ErrorCode.ClientPairFailed);
                 }
-                else if (strPair == StrHelper.Id(550))
+                else if (strPair == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(550))
                 {
                     // The background receive starts only after acceptance, so it never competes
                     // with this loop for handshake bytes.
-                    connResult = ConnectionResult.Connected;
+                    connResult = ConnectionResult.SUCCESS;
                     //开始线程走正常流程收发数据了
                     CurDevice.StartReceivAsync();
                     return;

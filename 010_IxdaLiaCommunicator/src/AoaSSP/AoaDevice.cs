@@ -9,6 +9,7 @@ using LibUsbDotNet;
 using LibUsbDotNet.Info;
 using LibUsbDotNet.LibUsb;
 using LibUsbDotNet.Main;
+using ErrorCode = LibUsbDotNet.Main.ErrorCode;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -309,7 +310,7 @@ namespace IxdaLia.Communicator.AoaSSP
                     {
                         Log.Message("Failed to send file data, transfer stopped.");
                         fileOp.HasError = true;
-                        fileOp.SSPErrorCode = ixdezo.SSPFileIOError.IO_ERROR;
+                        fileOp.SSPErrorCode = ixdezo.SSPFileIOError.FILE_IO_UNKNOW_ERROR;
                         fileOp.SFFileOpTask.Stop();
                         break;
                     }

@@ -32,8 +32,8 @@ namespace IxdaLia.Communicator.Common
         public static byte[] IxdaLiaequest01Create()
         {
             var pbBuilder = SSPIxdaLiaequest01.CreateBuilder();
-            pbBuilder.SetType(SSPRequestType.SSP_HANDSHAKE_REQUEST_01);
-            string systemID = Utils.GetHardDiskID();
+            pbBuilder.SetType(SSPRequestType.HANDSHAKE_REQUEST_01);
+            string systemID = Utils.GetDeviceID();
             pbBuilder.SetHostUuid(systemID);
             pbBuilder.SetHostName(Environment.MachineName);
             pbBuilder.SetHostTimestamp(DateTimeHelper.GetAbsoluteSeconds(DateTime.Now.ToUniversalTime()));
@@ -41,7 +41,7 @@ namespace IxdaLia.Communicator.Common
             pbBuilder.SetHostAppVersion("4.1.2.1");
             pbBuilder.SetHostMinClientVersion("3.0.0.1");
             string pubKey = RSACryptoService.GetPubkey();
-            byte[] md5 = RSACryptoService.GetMD5(Convert.FromBase64String(pubKey));
+            byte[] md5 = Utils.GetMD5(Convert.FromBase64String(pubKey));
             // The key string is space-padded up to a multiple of 32 characters before AES
             // encryption. A length of 392 gives 392 % 32 = 8, so 24 spaces are added and the
             // result is 416. The MD5 above is taken from the unpadded key.
@@ -50,7 +50,7 @@ namespace IxdaLia.Communicator.Common
                 string paddingStr = string.Empty.PadLeft((32 - pubKey.Length % 32));
                 pubKey += paddingStr;
             }
-            byte[] AesEncryptedKey = AES.Encrypt2(pubKey);
+            byte[] AesEncryptedKey = Convert.FromBase64String(Infrastructure.EncryptUtils.AES.AESEncrypt(pubKey));
             pbBuilder.SetEnckey(ByteString.CopyFrom(AesEncryptedKey));
             pbBuilder.SetMd5(ByteString.CopyFrom(md5));
             pbBuilder.SetHostModel("Android-HTC-X920e-5.0.2");
@@ -96,8 +96,8 @@ namespace IxdaLia.Communicator.Common
         public static byte[] IxdaLiaequest02Create(SSPHandShakeTrustType trustType, ByteString derived_key)
         {
             var pbBuilder = SSPIxdaLiaequest02.CreateBuilder();
-            pbBuilder.SetType(SSPRequestType.SSP_HANDSHAKE_REQUEST_02);
-            pbBuilder.SetHostUuid(Utils.GetHardDiskID());
+            pbBuilder.SetType(SSPRequestType.HANDSHAKE_REQUEST_02);
+            pbBuilder.SetHostUuid(Utils.GetDeviceID());
             // ZeroT is sent only when a non-empty derived key is supplied. Every other case,
             // including DENY and BLACK, is downgraded to RT and sends no key.
             if (trustType == SSPHandShakeTrustType.ZeroT && derived_key != null && derived_key.Length > 0)
@@ -172,7 +172,7 @@ namespace IxdaLia.Communicator.Common
                 // DENY and BLACK only delete the existing entry; nothing new is written and the
                 // in-memory map is left as it is. When the file does not exist yet, this check is
                 // skipped and the device is written anyway.
-                if (trustType == SSPHandShakeTrustType.DENY || trustType == SSPHandShakeTrustType.BLACK)
+                if (trustType == SSPHandShakeTrustType.TRUST_NO || trustType == SSPHandShakeTrustType.BLACK)
                 {
                     return;
                 }
@@ -259,7 +259,7 @@ namespace IxdaLia.Communicator.Common
                     {
                         // Un-trusting writes DENY rather than removing the entry.
                         // InitTrustedDeivces reads DENY back as untrusted.
-                        el.Element(Constants.LastTrustType).Value = trusted ? "ZEROT" : SSPHandShakeTrustType.DENY.ToString();
+                        el.Element(Constants.LastTrustType).Value = trusted ? "ZEROT" : SSPHandShakeTrustType.TRUST_NO.ToString();
                     }
                     document.Save(trustRecordFile);
                     _sfDevices[deviceUuid].IsTrusted = trusted;
@@ -436,14 +436,14 @@ namespace IxdaLia.Communicator.Common
         {
             List<byte> handShakeBytes = new List<byte>();
             string pubKey = RSACryptoService.GetPubkey();
-            byte[] md5 = RSACryptoService.GetMD5(Convert.FromBase64String(pubKey));
+            byte[] md5 = Utils.GetMD5(Convert.FromBase64String(pubKey));
             handShakeBytes.AddRange(md5);
             if ((pubKey.Length % 32) > 0)
             {
                 string paddingStr = string.Empty.PadLeft((32 - pubKey.Length % 32));
                 pubKey = pubKey + paddingStr;
             }
-            byte[] AesEncryptedKey = AES.Encrypt2(pubKey);
+            byte[] AesEncryptedKey = Convert.FromBase64String(Infrastructure.EncryptUtils.AES.AESEncrypt(pubKey));
             handShakeBytes.AddRange(AesEncryptedKey);
             // The length counts the MD5 bytes plus the encrypted key. The header built in front of
             // it matches the request frames: a 4-byte type of 1, one zero byte, then the 4-byte

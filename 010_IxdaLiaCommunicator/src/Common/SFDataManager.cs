@@ -17,6 +17,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.Common
 {
     public sealed class SFDataManager
@@ -458,9 +459,9 @@ namespace IxdaLia.Communicator.Common
             // only ever show two colours.
             if (_sfPhoneInfo.ProductType == WcfIxdaLiaDataContract.SFDeviceProductType.PKG10 || _sfPhoneInfo.ProductType == WcfIxdaLiaDataContract.SFDeviceProductType.PKG11)
             {
-                if (_sfPhoneInfo.Color != WcfIxdaLiaDataContract.SFDeviceColorType.Black)
+                if (_sfPhoneInfo.Color != WcfIxdaLiaDataContract.SFDeviceColorType.SFDeviceColorTypeBlack)
                 {
-                    _sfPhoneInfo.Color = WcfIxdaLiaDataContract.SFDeviceColorType.White;
+                    _sfPhoneInfo.Color = WcfIxdaLiaDataContract.SFDeviceColorType.SFDeviceColorTypeWhite;
                 }
             }
 
@@ -613,7 +614,7 @@ namespace IxdaLia.Communicator.Common
                         Log.Message("GetSmartMedia total storage count:" + sum);
                     }
                 }
-                _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.Storage, _sfPhoneInfo.file_num);
+                _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.AllFile, _sfPhoneInfo.file_num);
             }
             // These checks are separate ifs, not else-if. A response whose path equals more than
             // one of these directories updates each matching count.
@@ -630,7 +631,7 @@ namespace IxdaLia.Communicator.Common
                     _sfPhoneInfo.file_num = sum;
                     Log.Message("GetSmartMedia total storage count:" + sum);
                 }
-                _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.Storage, _sfPhoneInfo.file_num);
+                _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.AllFile, _sfPhoneInfo.file_num);
             }
         }
 
@@ -639,7 +640,7 @@ namespace IxdaLia.Communicator.Common
             ClipboardData = r;
 
             _sfPhoneInfo.clipboard_num = r.ClipboardCount;
-            _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.Clipboard, _sfPhoneInfo.clipboard_num);
+            _curContext.CurRemoteClient.NotifyUpdateCount(IxdaLia.DataContract.WcfIxdaLiaDataContract.UpdateCountType.ClipBoard, _sfPhoneInfo.clipboard_num);
         }
 
         public void SetPhotoLibraryInfo(SSPGetPhotoLibraryResponse r)
@@ -703,7 +704,7 @@ namespace IxdaLia.Communicator.Common
         {
             switch (mediaType)
             {
-                case WcfIxdaLiaDataContract.GetThumbnailRequestType.GET_THUMBNAIL_BY_ID_FROM_PIC_LIBRARY:
+                case WcfIxdaLiaDataContract.GetThumbnailRequestType.PhotoThumbnail:
                     {
                         foreach (var image in r.ImageList)
                         {
@@ -719,7 +720,7 @@ namespace IxdaLia.Communicator.Common
                         _curContext.CurRemoteClient.NotifyPictureThumbnailDataUpdate();
                         break;
                     }
-                case WcfIxdaLiaDataContract.GetThumbnailRequestType.GET_THUMBNAIL_BY_ID_FROM_AUDIO_LIBRARY:
+                case WcfIxdaLiaDataContract.GetThumbnailRequestType.AudioAlbumThumbnail:
                     {
                         foreach (var audio in r.AudioAlbumList)
                         {
@@ -731,7 +732,7 @@ namespace IxdaLia.Communicator.Common
                         _curContext.CurRemoteClient.NotifyAudioThumbnailDataUpdate();
                         break;
                     }
-                case WcfIxdaLiaDataContract.GetThumbnailRequestType.GET_THUMBNAIL_BY_ID_FROM_VIDEO_LIBRARY:
+                case WcfIxdaLiaDataContract.GetThumbnailRequestType.VideoThumbnail:
                     {
                         foreach (var video in r.VideoList)
                         {
@@ -746,7 +747,7 @@ namespace IxdaLia.Communicator.Common
                 // Image and video thumbnails share one cache keyed by full path. An image and a
                 // video with the same path keep whichever is added first, and images are added
                 // before videos.
-                case WcfIxdaLiaDataContract.GetThumbnailRequestType.GET_THUMBNAIL_BY_FILEPATH:
+                case WcfIxdaLiaDataContract.GetThumbnailRequestType.FileThumbnail:
                     {
                         foreach (var image in r.ImageList)
                         {
@@ -1482,7 +1483,7 @@ namespace IxdaLia.Communicator.Common
             {
                 if (version < 201)
                 {
-                    _curContext.CurRemoteClient.ClientErrorCode = ErrorCode.KWRM_VERSION_TOO_LOW;
+                    _curContext.CurRemoteClient.ClientErrorCode = ErrorCode.ErrorCodeApkVersionLow;
                     _curContext.CurRemoteClient.Close();
                     return false;
                 }

@@ -33,7 +33,7 @@ namespace IxdaLia.Communicator.Common
         private ConcurrentDictionary<string, SFFileOperationTask> _fileUploadOperations;
         private ConcurrentDictionary<string, SFFileOperationTask> _fileDownloadOperations;
         /// <summary>
-        /// Music-to-PC copies started with UserDecision.FilterMusic live here, apart from ordinary
+        /// Music-to-PC copies started with UserDecision.UDSkipApplyAll live here, apart from ordinary
         /// downloads, so they get their own transfer type.
         /// </summary>
         private ConcurrentDictionary<string, SFFileOperationTask> _fileMusicOperations;
@@ -61,7 +61,7 @@ namespace IxdaLia.Communicator.Common
         /// task is registered under operationUUID for the whole run, so StopAllFileOperation,
         /// SetFileConflictDeceision and SetCanFileOverSizeResult can reach it while Run blocks.
         /// </summary>
-        public bool CopyFromDevice(SFModelType type, List<BaseModel> devPath, string pcPath, string operationUUID, bool isSync = false, bool overWriteAll = false, Action<ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,Action CanFileOversizeCallback=null, UserDecision UD = UserDecision.None, bool displayProgress = true)
+        public bool CopyFromDevice(SFModelType type, List<BaseModel> devPath, string pcPath, string operationUUID, bool isSync = false, bool overWriteAll = false, Action<ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,Action CanFileOversizeCallback=null, UserDecision UD = UserDecision.UDNone, bool displayProgress = true)
         {
             SFFileDownloadTask task = new SFFileDownloadTask();
             task.Type = type;
@@ -76,17 +76,17 @@ namespace IxdaLia.Communicator.Common
             task.UD = UD;
 
             ConcurrentDictionary<string, SFFileOperationTask> dictory = null;
-            // Music with FilterMusic goes to the music map and reports FileTransferMusicToPC.
+            // Music with UDSkipApplyAll goes to the music map and reports FileTransferMusicToPC.
             // Every other case goes to the download map as FileTransferFromDeviceToPC.
-            if (type == SFModelType.Music && UD == UserDecision.FilterMusic)
+            if (type == SFModelType.AudioType && UD == UserDecision.UDSkipApplyAll)
             {
                 dictory = _fileMusicOperations;
-                task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.FileTransferMusicToPC;
+                task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.MusicDownload;
 
             }else
             {
                 dictory = _fileDownloadOperations;
-                task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.FileTransferFromDeviceToPC;
+                task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.FileDownload;
             }
 
             // Reusing a UUID that is still running stops the older task and puts the new one in
@@ -122,7 +122,7 @@ namespace IxdaLia.Communicator.Common
         /// Same lifecycle as CopyFromDevice, but uploads always show progress and always use the
         /// upload map.
         /// </summary>
-        public bool CopyToDevice(SFModelType type, List<string> pcPath, string devPath, string operationUUID, bool isSync = false, string checkSum = "", Action<ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,Action canFileOverSizeCallback=null, UserDecision UD = UserDecision.None)
+        public bool CopyToDevice(SFModelType type, List<string> pcPath, string devPath, string operationUUID, bool isSync = false, string checkSum = "", Action<ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,Action canFileOverSizeCallback=null, UserDecision UD = UserDecision.UDNone)
         {
            
             SFFileUploadTask task = new SFFileUploadTask();
@@ -136,7 +136,7 @@ namespace IxdaLia.Communicator.Common
             task.ProgressCallback = progressCallback;
             task.CanFileOverSizeCallback = canFileOverSizeCallback;
             task.UD = UD;
-            task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.FileTransferFromPCToDevice;
+            task.CurProgressArgs.FileTransferType = FileTransferTypeEnum.FileUpload;
 
             // The check and the add are not atomic. If two calls race on the same UUID, the TryAdd
             // of the second call fails and its task is not registered.
@@ -254,11 +254,11 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         public bool MkdirOnDevice(SFModelType type, string devPath, string dirName)
         {
-            if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
             {
                 // Download, Phone and SDCard paths are kept relative to their root, so they are
                 // made absolute first. Other types already carry full device paths.
-                devPath = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCard, devPath);
+                devPath = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, devPath);
 
             }
             // Any trailing slashes are collapsed to one separator. Example: "/DCIM/" and "New"
@@ -269,7 +269,7 @@ namespace IxdaLia.Communicator.Common
             // reaches the device.
             if (Utils.FolderNameTooLong(fullPath))
             {
-                this._curContext.CurRemoteClient.AddLastError(OperationType.OP_TYPE_CREATE_FOLDER, Core.Data.ErrorCode.Error_Folder_Name_Too_Long, fullPath);
+                this._curContext.CurRemoteClient.AddLastError(OperationType.Mkdir, Core.Data.ErrorCode.ErrorCodeFolderNameTooLong, fullPath);
                 return false;
             }
             SSPCreateFolderRequestOperation createRop = new SSPCreateFolderRequestOperation(fullPath);
@@ -288,18 +288,18 @@ namespace IxdaLia.Communicator.Common
             {
                 return true;
             }
-            else if (_curContext.CurDataMgr.CreateFolderResponse.ErrorCode == ixdezo.SSPFileIOError.PathNotAllowed)
+            else if (_curContext.CurDataMgr.CreateFolderResponse.ErrorCode == ixdezo.SSPFileIOError.FILE_IO_SYSTEM_FILE)
             {
-                this._curContext.CurRemoteClient.AddLastError(OperationType.OP_TYPE_CREATE_FOLDER, Core.Data.ErrorCode.Error_System_Folder, fullPath);
+                this._curContext.CurRemoteClient.AddLastError(OperationType.Mkdir, Core.Data.ErrorCode.Error_System_Folder, fullPath);
                 Log.Message("Create directory " + fullPath + " FAIL for system dir.");
             }
-            else if (_curContext.CurDataMgr.CreateFolderResponse.ErrorCode == ixdezo.SSPFileIOError.Exist)
+            else if (_curContext.CurDataMgr.CreateFolderResponse.ErrorCode == ixdezo.SSPFileIOError.FILE_IO_TARGET_ALREADY_EXIST)
             {
                 return true;
             }
             else
             {
-                this._curContext.CurRemoteClient.AddLastError(OperationType.OP_TYPE_CREATE_FOLDER, Core.Data.ErrorCode.Error_IO, fullPath);
+                this._curContext.CurRemoteClient.AddLastError(OperationType.Mkdir, Core.Data.ErrorCode.ErrorCodeFileIOError, fullPath);
                 Log.Message("Create Directory Error :" + _curContext.CurDataMgr.CreateFolderResponse.ErrorCode.ToString());
             }
 
@@ -314,9 +314,9 @@ namespace IxdaLia.Communicator.Common
         {
             String path = "";
 
-            if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
             {
-                path = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCard, baseModel.Path);
+                path = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, baseModel.Path);
             }
             else
             {
@@ -346,7 +346,7 @@ namespace IxdaLia.Communicator.Common
                 }
                 else
                 {
-                    this._curContext.CurRemoteClient.AddLastFileIOError(OperationType.OP_TYPE_DELETE_FILE, _curContext.CurDataMgr.DeleteFileResponse.ErrorCode, path);
+                    this._curContext.CurRemoteClient.AddLastFileIOError(OperationType.DeleteFile, _curContext.CurDataMgr.DeleteFileResponse.ErrorCode, path);
                     Log.Message("DeleteFileOnDevice : " + path + " FAIL :" + _curContext.CurDataMgr.DeleteFileResponse.ErrorCode.ToString());
                     result = false;
                 }
@@ -362,7 +362,7 @@ namespace IxdaLia.Communicator.Common
         {
             List<BaseModel> ModelList = new List<BaseModel>();
 
-            if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
             {
                 foreach (BaseModel baseModel in baseModels)
                 {
@@ -372,7 +372,7 @@ namespace IxdaLia.Communicator.Common
                     fullModel.IsDirectory = baseModel.IsDirectory;
                     fullModel.IsSystemFile = baseModel.IsSystemFile;
                     fullModel.ModifiedDateUtc = baseModel.ModifiedDateUtc;
-                    fullModel.Path = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCard, baseModel.Path);
+                    fullModel.Path = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, baseModel.Path);
                     ModelList.Add(fullModel);
                 }
             }
@@ -415,7 +415,7 @@ namespace IxdaLia.Communicator.Common
                         }
                     }
 
-                    _curContext.CurRemoteClient.AddLastFileIOError(OperationType.OP_TYPE_DELETE_FILE, _curContext.CurDataMgr.DeleteFileResponse.ErrorCode, failurePath);
+                    _curContext.CurRemoteClient.AddLastFileIOError(OperationType.DeleteFile, _curContext.CurDataMgr.DeleteFileResponse.ErrorCode, failurePath);
                     Log.Message("DeleteFilesOnDevice , files count: " + _curContext.CurDataMgr.DeleteFileResponse.ErrorCode.ToString());
                     result = false;
                 }
@@ -429,9 +429,9 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         public bool RenameFileOnDevice(SFModelType type,string devPath, string newName)
         {
-            if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
             {
-                devPath = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCard, devPath);
+                devPath = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, devPath);
 
             }
 
@@ -448,7 +448,7 @@ namespace IxdaLia.Communicator.Common
             }
             else
             {
-                this._curContext.CurRemoteClient.AddLastFileIOError(OperationType.OP_TYPE_RENAME_FILE, _curContext.CurDataMgr.RenameFileResponse.ErrorCode, devPath);
+                this._curContext.CurRemoteClient.AddLastFileIOError(OperationType.Rename, _curContext.CurDataMgr.RenameFileResponse.ErrorCode, devPath);
                 Log.Message("Rename file " + devPath + " FAIL :" + _curContext.CurDataMgr.RenameFileResponse.ErrorCode.ToString());
                 return false;
             }
@@ -694,9 +694,9 @@ namespace IxdaLia.Communicator.Common
                 if (!filterModels[i].IsDirectory)
                 {
                     string fileName = filterModels[i].Path;
-                    if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+                    if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
                     {
-                        fileName = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCard, filterModels[i].Path);
+                        fileName = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, filterModels[i].Path);
                     }
                     DataSourceFileItem item = new DataSourceFileItem()
                     {
@@ -715,9 +715,9 @@ namespace IxdaLia.Communicator.Common
                     List<SFFileShowModel> filesInDirectory = null;
 
                     bool isSDCard = false;
-                    if (type == SFModelType.Download || type == SFModelType.Phone || type == SFModelType.SDCard)
+                    if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
                     {
-                        isSDCard = type == SFModelType.SDCard;
+                        isSDCard = type == SFModelType.SDCardType;
                         filterModels[i].Path = _curContext.CurDataMgr.GetFullPath(isSDCard, filterModels[i].Path);
                         // uint.MaxValue lists the full tree under the folder.
                         filesInDirectory = GetDirFiles(filterModels[i].Path, uint.MaxValue);
@@ -743,14 +743,14 @@ namespace IxdaLia.Communicator.Common
                             fileSize = file.Size
                         };
 
-                        if (type == SFModelType.Picture)
+                        if (type == SFModelType.PictureType)
                         {
                             if (MediaHelper.IsImage(file.Path))
                             {
                                 files.Add(item);
                             }
                         }
-                        else if (type == SFModelType.Music)
+                        else if (type == SFModelType.AudioType)
                         {
                             // .asf files are left out of music downloads, even when they count as
                             // audio.
@@ -759,7 +759,7 @@ namespace IxdaLia.Communicator.Common
                                 files.Add(item);
                             }
                         }
-                        else if (type == SFModelType.Video)
+                        else if (type == SFModelType.VideoType)
                         {
                             if (MediaHelper.IsVideo(file.Path))
                             {
@@ -858,7 +858,7 @@ namespace IxdaLia.Communicator.Common
             {
                 if (file.Path.StartsWith(_curContext.CurDataMgr.DownloadDir))
                 {
-                    file.ModelType = Core.Enum.SFModelType.Download;
+                    file.ModelType = Core.Enum.SFModelType.DownloadType;
                 }
                 else
                 {
@@ -880,7 +880,7 @@ namespace IxdaLia.Communicator.Common
             else if (file.Path.StartsWith(_curContext.CurDataMgr.SDCardDir))
             {
                 file.IsFromSDCard = true;
-                file.ModelType = Core.Enum.SFModelType.SDCard;
+                file.ModelType = Core.Enum.SFModelType.SDCardType;
                 file.Path = file.Path.Substring(_curContext.CurDataMgr.SDCardDir.Length);
                 
             }

@@ -50,10 +50,10 @@ namespace IxdaLia.Communicator.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddLastFileIOError(OperationType op, SSPFileIOError errorCode, string errInfo)
         {
-            ErrorCode code = ErrorCode.eUnknowError;
+            ErrorCode code = ErrorCode.ErrorCodeUnknow;
             switch (errorCode)
             {
-                case SSPFileIOError.SSPIO_NOSPACE:
+                case SSPFileIOError.FILE_IO_INSUFFICIENT_DISK_SPACE_ERROR:
                     code = ErrorCode.eDiskFull;
                     break;
 
@@ -61,7 +61,7 @@ namespace IxdaLia.Communicator.Common
                     code = ErrorCode.eCriticalFileSysError;
                     break;
 
-                case SSPFileIOError.SSPIO_CANCEL:
+                case SSPFileIOError.FILE_IO_CANCEL_ACTION:
                     code = ErrorCode.eTransFileCancelled;
                     break;
 
@@ -72,7 +72,7 @@ namespace IxdaLia.Communicator.Common
                 // Any other value, including ones added to the enum later, falls back to the
                 // generic file I/O code, so the initial unknown code is always overwritten.
                 default:
-                    code = ErrorCode.eFileIoError;
+                    code = ErrorCode.ErrorCodeFileIOError;
                     break;
             }
             // The mapped code then follows the same keep-latest rule as any other error.
@@ -134,7 +134,7 @@ namespace IxdaLia.Communicator.Common
 
                 case ErrorCode.ePermissionDenied:
                 case ErrorCode.eSourcePathNotFound:
-                case ErrorCode.eFileIoError:
+                case ErrorCode.ErrorCodeFileIOError:
                     // Only these three local file failures are also counted as a failed operation
                     // for reporting.
                     Report.Message(ReportEvent.OperationFailed, "", 1);
@@ -151,7 +151,7 @@ namespace IxdaLia.Communicator.Common
                     args.ErrCode = errCode;
                     break;
 
-                case ErrorCode.eFileExisted:
+                case ErrorCode.ErrorCodeTargetAlreadyExisted:
                     args = new ErrorEventArgs("E_TRANSFILEFAILWARNING", "E_FILEREPECTHINT", null, null);
                     args.ErrCode = errCode;
                     break;

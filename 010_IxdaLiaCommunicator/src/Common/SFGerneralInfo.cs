@@ -89,7 +89,7 @@ namespace IxdaLia.Communicator.Common
 			Log.Message( "Prod Type: " + prodName);
 			// The branches are tested in order and the first matching prefix wins. Names matching
 			// none stay Unspecified.
-			SFDeviceProductType result = SFDeviceProductType.Unspecified;
+			SFDeviceProductType result = SFDeviceProductType.SFDeviceProductTypeUnknown;
 			// DB1 needs "sslab" somewhere after the first character, as well as the "db1" prefix.
 			if (prodName.StartsWith("db1") && prodName.IndexOf( "sslab" ) > 0)
 			{
@@ -133,17 +133,17 @@ namespace IxdaLia.Communicator.Common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static SFDeviceColorType GetDeviceColorType(string color)
 		{
-			SFDeviceColorType result = SFDeviceColorType.Unspecified;
+			SFDeviceColorType result = SFDeviceColorType.SFDeviceColorTypeUnknown;
 			// Lower-cased first, as with product names. Prefixes are tried in order and the first
 			// match wins. Unknown or empty colours give Unspecified.
 			color = color.ToLower();
 			if (color.StartsWith( "white" ))
 			{
-				result = SFDeviceColorType.White;
+				result = SFDeviceColorType.SFDeviceColorTypeWhite;
 			}
 			else if (color.StartsWith("black"))
 			{
-				result = SFDeviceColorType.Black;
+				result = SFDeviceColorType.SFDeviceColorTypeBlack;
 			}
 			else if (color.StartsWith("gold"))
 			{

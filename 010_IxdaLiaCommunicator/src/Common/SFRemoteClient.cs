@@ -172,7 +172,7 @@ namespace IxdaLia.Communicator.Common
             string pcPath, bool isSync = false, bool overWriteAll = false, string operationUUID = "default",
             Action<DataContract.WcfIxdaLiaDataContract.ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,
             Action canOverSize = null,
-            UserDecision ud = UserDecision.Cancel,bool displayProgress = true)
+            UserDecision ud = UserDecision.UDStop,bool displayProgress = true)
         {
             return this._deviceOperater.CopyFromDevice(
                 type,
@@ -200,7 +200,7 @@ namespace IxdaLia.Communicator.Common
         /// <returns></returns>
         public bool CopyToDevice(Core.Enum.SFModelType type, List<string> pcPath, string devPath, bool isSync = false, string checksum = "", string operationUUID = "default",
             Action<DataContract.WcfIxdaLiaDataContract.ProgressArgs> progressCallback = null, Action<string> conflictDecisionCallback = null,
-            Action canOverSizeCallback = null, UserDecision ud = UserDecision.Cancel)
+            Action canOverSizeCallback = null, UserDecision ud = UserDecision.UDStop)
         {
             return this._deviceOperater.CopyToDevice(type, pcPath, devPath, operationUUID, isSync, checksum, progressCallback, conflictDecisionCallback, canOverSizeCallback, ud);
         }
@@ -470,7 +470,7 @@ namespace IxdaLia.Communicator.Common
 
             // Album ids are widened to ulong; a negative int becomes a very large ulong.
             List<ulong> ids = albumIds.Select(p => (ulong)p).ToList();
-            SSPRequestOperations.SSPGetThumbnailRequestOperation operation = new SSPRequestOperations.SSPGetThumbnailRequestOperation(DataContract.WcfIxdaLiaDataContract.GetThumbnailRequestType.AlbumCover, ids);
+            SSPRequestOperations.SSPGetThumbnailRequestOperation operation = new SSPRequestOperations.SSPGetThumbnailRequestOperation(DataContract.WcfIxdaLiaDataContract.GetThumbnailRequestType.AudioAlbumThumbnail, ids);
             operation.CurContext = _clientContext;
 
             this._device.PutSendOperation(operation);
@@ -792,7 +792,7 @@ namespace IxdaLia.Communicator.Common
         /// 添加最近一次操作的错误信息.
         /// </summary>
         public virtual void AddLastError(DataContract.WcfIxdaLiaDataContract.OperationType op,
-            Core.Data.ErrorCode code, string errInfo)
+            Core.Data.ErrorCode code, string errInfo = "")
         {
             _clientContext.CurErrorHandler.AddLastError(op, code, errInfo);
         }

@@ -129,7 +129,7 @@ namespace IxdaLia.Communicator.Common
                         {
 
                             var item = _clientTagQ.Dequeue();
-                            if (item.Key == ConnectionTypeEnum.WIFI_DEVICE)
+                            if (item.Key == ConnectionTypeEnum.WIFI)
                             {
                                 // A handshake already running for this IP blocks a second one; the
                                 // IP is added before the task starts so later tags for it in the
@@ -152,13 +152,13 @@ namespace IxdaLia.Communicator.Common
                                     }
                                 }
                             }
-                            else if (item.Key == ConnectionTypeEnum.WIFI_QUICK)
+                            else if (item.Key == ConnectionTypeEnum.QUICKWIFI)
                             {
                                 // A quick request drops any ready entry for the same tag first, so
                                 // the fresh handshake replaces the older session instead of
                                 // sitting next to it.
                                 _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
-                                RemoveRmoteClientTag(ConnectionTypeEnum.WIFI_DEVICE, item.Value);
+                                RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, item.Value);
                                 var ip = getipport(item.Value)[0];
                                 // Only one quick connection may be in progress; while the list
                                 // holds an IP, further quick tags in this pass are ignored and
@@ -197,7 +197,7 @@ namespace IxdaLia.Communicator.Common
 
         void WifiClient_NotifyFirstHandShakeFailed(SFRemoteClient rc)
         {
-            RemoveRmoteClientTag(ConnectionTypeEnum.WIFI_DEVICE, rc.DeviceTag);
+            RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, rc.DeviceTag);
         }
 
         #region "private method"
@@ -218,7 +218,7 @@ namespace IxdaLia.Communicator.Common
             else
             {
                 IxdaLia.Infrastructure.Log.Message("终端握手失败！等待下次连接！" + rc.DeviceTag + rc.DeviceName);
-                RemoveRmoteClientTag(ConnectionTypeEnum.WIFI_DEVICE, rc.DeviceTag);
+                RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, rc.DeviceTag);
             }
             try
             {
@@ -238,7 +238,7 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         private void quickFirstHandShakeHandler(bool res, WifiClient rc)
         {
-            RemoveRmoteClientTag(ConnectionTypeEnum.WIFI_DEVICE, rc.DeviceTag);
+            RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, rc.DeviceTag);
             if (res == true)
             {
                 IxdaLia.Infrastructure.Log.Message(string.Format("终端{0},{1}快速握手成功，添加到准备队列！"
@@ -433,7 +433,7 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         public void RemoveRmoteClientTag(ConnectionTypeEnum connType, string clientTag)
         {
-            if (connType == ConnectionTypeEnum.WIFI_DEVICE)
+            if (connType == ConnectionTypeEnum.WIFI)
             {
                 var ipport = getipport(clientTag);
                 var item = GetReadyRmoteClientByIP(ipport[0]) as WifiClient;
@@ -471,7 +471,7 @@ namespace IxdaLia.Communicator.Common
             {
                 if (wifiClientList[i] is WifiClient)
                 {
-                    RemoveRmoteClientTag(ConnectionTypeEnum.WIFI_DEVICE, wifiClientList[i].DeviceTag);
+                    RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, wifiClientList[i].DeviceTag);
                 }
             }
         }

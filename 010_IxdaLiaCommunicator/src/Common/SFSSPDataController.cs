@@ -111,7 +111,7 @@ namespace IxdaLia.Communicator.Common
 #elif SAM
                           SamsungPhoneAppDisconnect;
 #else
-                          phoneAppDisconnectToPc;
+                          QUIT_REQUEST;
 #endif
 
             if (op.SspReqType == phonedisconnect開始ID)

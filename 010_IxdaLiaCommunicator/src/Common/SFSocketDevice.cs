@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using ixdezo;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.Common
 {
     internal abstract class SFSocketDevice : SFDevice
@@ -284,7 +285,7 @@ namespace IxdaLia.Communicator.Common
                     //收不到数据了,也就是socket关闭了，连接中断了
 
                     //有线连接的需要设断开原因
-                    if(CurContext.CurDataMgr.PhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.USB_USBMUX)
+                    if(CurContext.CurDataMgr.PhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.USB)
                         CurContext.CurRemoteClient.SetRemoteDisconnected();
                     CurContext.CurRemoteClient.Close();
                 }

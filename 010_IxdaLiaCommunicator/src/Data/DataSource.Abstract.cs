@@ -21,7 +21,7 @@ using IxdaLia.Core.Model.Video;
 using IxdaLia.Core.Model.File;
 using IxdaLia.Core.Model.Clipboard;
 using IxdaLia.Communicator.Data;
-using static IxdaLia.DataContract.WcfIxdaLiaDataContract;
+using IxdaLia.DataContract.WcfIxdaLiaDataContract;
 using SFPhoneInfo = IxdaLia.Core.Model.SFPhoneInfo;
 
 namespace IxdaLia.Communicator.Data
@@ -497,7 +497,7 @@ namespace IxdaLia.Communicator.Data
                            string pcPath, 
                            bool overWriteAll = false, 
                            bool displayProgress = true,
-                           UserDecision ud = UserDecision.eUserDesionSkip);
+                           UserDecision ud = UserDecision.UDSkip);
 
         public abstract 
 
@@ -695,7 +695,7 @@ namespace IxdaLia.Communicator.Data
                 // catch below, which then skips the event as well.
                 if (args != null)
                 {
-                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.NavPicture,
+                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.PIC,
                         ReportEvent.ENUM_REPORT_DATA_UPDATE_PIC,
                         Current.PhoneInfo.picture_number
                     );
@@ -707,7 +707,7 @@ namespace IxdaLia.Communicator.Data
                 // kept until it is removed.
                 if (PictureDataUpdate == null)
                 {
-                    AddCallback(CallBackType.CALLBACK_PICTURE_DATA, args);
+                    AddCallback(CallBackType.UpdatePhoto, args);
                 }
                 else
                 {
@@ -745,7 +745,7 @@ namespace IxdaLia.Communicator.Data
             {
                 if (args != null)
                 {
-                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.NavMusic,
+                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.AUDIO,
                         ReportEvent.ENUM_REPORT_DATA_UPDATE_SONG,
                         Current.PhoneInfo.audio_number
                     );
@@ -755,7 +755,7 @@ namespace IxdaLia.Communicator.Data
                 // subscribes is kept under CALLBACK_AUDIO_DATA instead of being lost.
                 if (AudioDataUpdate == null)
                 {
-                    AddCallback(CallBackType.CALLBACK_AUDIO_DATA, args);
+                    AddCallback(CallBackType.UpdateAudio, args);
                 }
                 else
                 {
@@ -793,7 +793,7 @@ namespace IxdaLia.Communicator.Data
 
                 if (args != null)
                 {
-                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.NavVideo,
+                    Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.VIDEO,
                         ReportEvent.ENUM_REPORT_DATA_UPDATE_VIDEO,
                         Current.PhoneInfo.video_number
                     );
@@ -803,7 +803,7 @@ namespace IxdaLia.Communicator.Data
                 // Same parking rule as for pictures, under CALLBACK_VIDEO_DATA.
                 if (VideoDataUpdate == null)
                 {
-                    AddCallback(CallBackType.CALLBACK_VIDEO_DATA, args);
+                    AddCallback(CallBackType.UpdateVideo, args);
                 }
                 else
                 {

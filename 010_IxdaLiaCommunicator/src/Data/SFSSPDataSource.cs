@@ -197,7 +197,7 @@ namespace IxdaLia.Communicator.Data
 
         public override bool CopyFromDevice(SFModelType type, List<BaseModel> devPath, string pcPath,
                                             bool overWriteAll = false, bool displayProgress = true,
-                                            UserDecision ud = UserDecision.OverWrite)
+                                            UserDecision ud = UserDecision.UDOverrite)
         {
             bool result = false;
             if (_curRemoteClient != null)

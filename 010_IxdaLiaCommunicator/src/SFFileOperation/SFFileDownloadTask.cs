@@ -61,7 +61,7 @@ namespace IxdaLia.Communicator.SFFileOperation
             {
                 if (Utils.FileNameTooLong(item.fileName, '/'))
                 {
-                    _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FILE_NAME_TOO_LONG, "");
+                    _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ErrorCodeFileNameTooLong, "");
                     return false;
                 }
 
@@ -103,7 +103,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                     if (!IsUnderFolder(_pcPath, _pcPath + dir))
                     {
                         Log.Message("SFFileDownloadTask Run skip folder outside destination " + item.fileName);
-                        _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FAIL_TO_COPY, item.fileName);
+                        _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FAIL_TO_COPY, item.fileName);
                         continue;
                     }
                     System.IO.Directory.CreateDirectory(_pcPath + dir);
@@ -118,7 +118,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                     if (!IsUnderFolder(_pcPath, filePc))
                     {
                         Log.Message("SFFileDownloadTask Run skip file outside destination " + fileDev);
-                        _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FAIL_TO_COPY, fileDev);
+                        _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FAIL_TO_COPY, fileDev);
                         // Skipped files still count toward progress so that the percentage can
                         // reach 100.
                         progress += item.fileSize;
@@ -130,15 +130,15 @@ namespace IxdaLia.Communicator.SFFileOperation
                     // Time spent waiting on the conflict decision is summed and passed to
                     // progress, so the speed shown can leave it out.
                     ts = ts.Add(DateTime.Now - tempDateTime);
-                    if (decision == UserDecision.UD_SKIP_ALL ||
-                        decision == UserDecision.UD_REPLACE_ALL ||
-                        decision == UserDecision.UD_RENAME_ALL)
+                    if (decision == UserDecision.UDSkipApplyAll ||
+                        decision == UserDecision.UDOverriteApplyAll ||
+                        decision == UserDecision.UDKeepBothApplyAll)
                     {
                         // An "all" answer is remembered and applied to every later conflict.
                         curCommonDesc = decision;
                     }
 
-                    if (decision == UserDecision.UD_SKIP || decision == UserDecision.UD_SKIP_ALL)
+                    if (decision == UserDecision.UDSkip || decision == UserDecision.UDSkipApplyAll)
                     {
                         progress += item.fileSize;
                         if (_progressArgs != null)
@@ -149,16 +149,16 @@ namespace IxdaLia.Communicator.SFFileOperation
                             _progressArgs.CurrentSize = progress;
                         }
                     }
-                    else if (decision == UserDecision.UD_REPLACE || decision == UserDecision.UD_REPLACE_ALL)
+                    else if (decision == UserDecision.UDOverrite || decision == UserDecision.UDOverriteApplyAll)
                     {
                         transfer = true;
                     }
-                    else if (decision == UserDecision.UD_RENAME || decision == UserDecision.UD_RENAME_ALL)
+                    else if (decision == UserDecision.UDKeepBoth || decision == UserDecision.UDKeepBothApplyAll)
                     {
                         filePc = FilePathHelper.GetNewFileNameOnPC(filePc);
                         transfer = true;
                     }
-                    else if (decision == UserDecision.UD_CANCEL)
+                    else if (decision == UserDecision.UDStop)
                     {
                         ret = true;
                         break;
@@ -202,22 +202,22 @@ namespace IxdaLia.Communicator.SFFileOperation
                             if (op.SSPErrorCode == SSPFileIOError.SSPFILE_DISK_ERROR)
                             {
                                 Log.Message("SFFileDownloadTask Run error read file DISK_ERROR " + fileDev);
-                                _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FAIL_TO_READ_FILEINFO, fileDev);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FAIL_TO_READ_FILEINFO, fileDev);
                             }
-                            else if (op.SSPErrorCode == SSPFileIOError.SSPFILE_OPEN_PERMISSION_DENIED)
+                            else if (op.SSPErrorCode == SSPFileIOError.FILE_IO_PERMISSION_ERROR)
                             {
                                 Log.Message("SFFileDownloadTask Run error read file SSPFILE_OPEN_PERMISSION_DENIED " + fileDev);
-                                _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FILE_ACCESS_DENIED, fileDev);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FILE_ACCESS_DENIED, fileDev);
                             }
-                            else if (op.SSPErrorCode == SSPFileIOError.SSPFILE_NO_SPACE)
+                            else if (op.SSPErrorCode == SSPFileIOError.FILE_IO_INSUFFICIENT_DISK_SPACE_ERROR)
                             {
                                 Log.Message("SFFileDownloadTask Run error read file SSPFILE_NO_SPACE " + fileDev);
-                                _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_NO_DISK_SPACE, fileDev);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ErrorCodeComputerDiskSpaceNotEfficient, fileDev);
                             }
                             else
                             {
                                 Log.Message("SFFileDownloadTask Run error read file " + op.SSPErrorCode.ToString() + " " + fileDev);
-                                _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FAIL_TO_COPY, fileDev);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FAIL_TO_COPY, fileDev);
                             }
 
                             // A failed transfer stops the whole run and returns false.
@@ -250,7 +250,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                             else
                             {
                                 Log.Message("SFFileDownloadTask Run error File Transfer Failure " + op.SSPErrorCode.ToString() + " " + fileDev);
-                                _curContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_DOWNLOAD, ErrorCode.ERROR_FILE_TRANSER_FAILURE, fileDev);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Download, ErrorCode.ERROR_FILE_TRANSER_FAILURE, fileDev);
                             }
                         }
 

@@ -299,10 +299,10 @@ namespace IxdaLia.Communicator.SFFileOperation
                     var tem = devPathModelList[i].Path;
                     // For file, phone storage and SD card views the stored path is relative and is
                     // resolved to a full device path. Media views already hold full paths.
-                    if (type == SFModelType.File || type == SFModelType.PhoneStorage || type == SFModelType.SdCard)
+                    if (type == SFModelType.FileType || type == SFModelType.Phone || type == SFModelType.SDCardType)
                     {
                         tem = _curContext.CurDataMgr.GetFullPath(type ==
-                                                                                            SFModelType.SdCard, devPathModelList[i]
+                                                                                            SFModelType.SDCardType, devPathModelList[i]
                                                                                                                .Path);
                     }
                     DataSourceFileItem item = new DataSourceFileItem()
@@ -321,9 +321,9 @@ namespace IxdaLia.Communicator.SFFileOperation
                 {
                     List<SFFileShowModel> files = null;
                     bool isSdCardFile = false;
-                    if (type == SFModelType.File || type == SFModelType.PhoneStorage || type == SFModelType.SdCard)
+                    if (type == SFModelType.FileType || type == SFModelType.Phone || type == SFModelType.SDCardType)
                     {
-                        isSdCardFile = type == SFModelType.SdCard;
+                        isSdCardFile = type == SFModelType.SDCardType;
                         devPathModelList[i].Path = _curContext.CurDataMgr.GetFullPath(isSdCardFile, devPathModelList[i].Path);
                         // File-type folders are listed with uint.MaxValue, while media folders
                         // below are listed with 1; the second argument controls how far the
@@ -350,14 +350,14 @@ namespace IxdaLia.Communicator.SFFileOperation
                             fileSize = file.Size,
                             createDate = file.CreatedDate
                         };
-                        if (type == SFModelType.Album)
+                        if (type == SFModelType.PictureType)
                         {
                             if (MediaHelper.IsImage(file.Path))
                             {
                                 downloadFileItems.Add(item);
                             }
                         }
-                        else if (type == SFModelType.Music)
+                        else if (type == SFModelType.AudioType)
                         {
                             // Playlist files with the .m3u extension are excluded from music
                             // downloads even though they count as audio.
@@ -366,7 +366,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                                 downloadFileItems.Add(item);
                             }
                         }
-                        else if (type == SFModelType.Video)
+                        else if (type == SFModelType.VideoType)
                         {
                             if (MediaHelper.IsVideo(file.Path))
                             {
@@ -398,14 +398,14 @@ namespace IxdaLia.Communicator.SFFileOperation
             // without asking.
             if (isSync && ConflictDecisionRequiredCallback == null)
             {
-                return UserDecision.OverwriteAll;
+                return UserDecision.UDOverriteApplyAll;
             }
 
             if (isDownload ? File.Exists(dest) : _curContext.CurOperater.FileExistOnDevice(dest))
             {
                 // These decisions are sticky and apply to all later conflicts; any other previous
                 // answer asks again for this file.
-                if (lastUserDecision == UserDecision.KeepBoth || lastUserDecision == UserDecision.OverwriteAll || lastUserDecision == UserDecision.Skip)
+                if (lastUserDecision == UserDecision.UDKeepBothApplyAll || lastUserDecision == UserDecision.UDOverriteApplyAll || lastUserDecision == UserDecision.UDSkipApplyAll)
                 {
                     return lastUserDecision;
                 }
@@ -416,7 +416,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                 return FileOperationDecisionRequire(checkFullPath);
             }
             // No existing target means no conflict, so the transfer proceeds.
-            return UserDecision.Yes;
+            return UserDecision.UDOverrite;
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                 Log.Message(string.Format("[File Conflict Decesion Require],occur Exception:{0}", exc.ToString()));
             }
             
-            return UserDecision.Cancel;
+            return UserDecision.UDStop;
         }
 
         public bool CanFileOverSize(long totalSize)

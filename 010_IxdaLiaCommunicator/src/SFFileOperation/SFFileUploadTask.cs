@@ -74,13 +74,13 @@ namespace IxdaLia.Communicator.SFFileOperation
                     if (!_curContext.CurRemoteClient.MkdirOnDevice(SFModelType.UtilityApp, _devPath, folderToCreate))//先创建文件夹
                     {
                         Log.Message("新建文件夹失败不能继续文件传输" + _devPath + "/" + folderToCreate);
-                        LastErrorInfo err = _curContext.CurRemoteClient.GetLastErrorInfo(OperationType.CreateFolder);
-                        if(err != null && err.ErrCode == ErrorCode.DataOperationFileAlreadyExsit)
+                        LastErrorInfo err = _curContext.CurRemoteClient.GetLastErrorInfo(OperationType.Mkdir);
+                        if(err != null && err.ErrCode == ErrorCode.ErrorCodeTargetAlreadyExisted)
                         {
                             //失败的原因是目的地已经有个文件了，跳过这条错误
-                            _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationFileAlreadyExsit);
+                            _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ErrorCodeTargetAlreadyExisted);
                         } else if (err != null) {
-                            _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, err.ErrCode, err.ErrInfo);
+                            _curContext.CurRemoteClient.AddLastError(OperationType.Upload, err.ErrCode, err.ErrInfo);
                         }
                         return false;//中断不能继续传输
                     }
@@ -113,7 +113,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                     // inside chosen folders.
                     if (Utils.FileNameTooLong(fi.FullName, '\\'))
                     {
-                        _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationFileNameExceedMaximumLength);
+                        _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ErrorCodeFileNameOnPhoneTooLong);
                         return false;//中断不能继续传输
                     }
 
@@ -162,7 +162,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                     if (Utils.IsFileInUse(file.fileName))
                     {
                         //如果有文件被打开，判定有错误发生
-                        _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationUpdateFileContentFileOpened, file.fileName);
+                        _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ErrorCodeFileIsUsing, file.fileName);
                         return false;//中断不能继续传输
                     }
 
@@ -172,16 +172,16 @@ namespace IxdaLia.Communicator.SFFileOperation
                     DateTime conflictStart = DateTime.Now;
                     UserDecision decision = HandleConflictFile(isSync, file.fileName, dest, ud, false);
                     extraOpTime = extraOpTime.Add(DateTime.Now - conflictStart);
-                    if (decision == UserDecision.SkipAll ||
-                        decision == UserDecision.OverwriteAll ||
-                        decision == UserDecision.RenameAll)
+                    if (decision == UserDecision.UDSkipApplyAll ||
+                        decision == UserDecision.UDOverriteApplyAll ||
+                        decision == UserDecision.UDKeepBothApplyAll)
                     {
                         // An "All" answer replaces ud, so every later conflict gets the same
                         // answer without asking again.
                         ud = decision;
                     }
 
-                    if (decision == UserDecision.Skip || decision == UserDecision.SkipAll)
+                    if (decision == UserDecision.UDSkip || decision == UserDecision.UDSkipApplyAll)
                     {
                         totalDoneSize += file.fileSize;
                         if (_progressArgs != null)
@@ -193,11 +193,11 @@ namespace IxdaLia.Communicator.SFFileOperation
                             _progressArgs.CurrentSize = totalDoneSize;
                         }
                     }
-                    else if (decision == UserDecision.Overwrite || decision == UserDecision.OverwriteAll)
+                    else if (decision == UserDecision.UDOverrite || decision == UserDecision.UDOverriteApplyAll)
                     {
                         needUpload = true;
                     }
-                    else if (decision == UserDecision.Rename || decision == UserDecision.RenameAll)
+                    else if (decision == UserDecision.UDKeepBoth || decision == UserDecision.UDKeepBothApplyAll)
                     {
                         // Only an entry of _pcPath that equals this file's full path is renamed,
                         // which means only files chosen directly, never files found inside a
@@ -213,7 +213,7 @@ namespace IxdaLia.Communicator.SFFileOperation
                         dest = _curContext.CurOperater.GetNewFileNameOnDevice(dest);
                         needUpload = true;
                     }
-                    else if (decision == UserDecision.Cancel)
+                    else if (decision == UserDecision.UDStop)
                     {
                         // Cancel leaves the loop without an error. The file count is still
                         // requested, and the method returns true.
@@ -248,26 +248,26 @@ namespace IxdaLia.Communicator.SFFileOperation
                         if (this.op.HasError)
                         {
                             Log.Message("传输文件处理错误结束");
-                            if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.SFILEERR_DEVICEFULL)
+                            if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.FILE_IO_INSUFFICIENT_DISK_SPACE_ERROR)
                             {
                                 Log.Message("磁盘空间不足，传输中断");
-                                _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationDestDiskFull);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.DataOperationDestDiskFull);
                                 return false;// 中断不能继续传输
                             }
-                            else if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.SFILEERR_NOPERM)
+                            else if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.FILE_IO_PERMISSION_ERROR)
                             {
                                 Log.Message("传输失败没有权限访问");
-                                _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationFileAlreadyExsit);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ErrorCodeTargetAlreadyExisted);
                                 return false;// 中断不能继续传输
-                            } else if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.SFILEERR_INVALIDFILENAME)
+                            } else if (this.op.SSPErrorCode == ixdezo.SSPFileIOError.FILE_IO_INVALID_NAME)
                             {
                                 Log.Message("传输失败文件名不支持");
-                                _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationInvalidFileName);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ErrorCodeFileNameInvalid);
                                 return false;// 中断不能继续传输
                             } else
                             {
                                 Log.Message("传输失败其他错误");
-                                _curContext.CurRemoteClient.AddLastError(OperationType.UploadFile, ErrorCode.DataOperationFailer);
+                                _curContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.DataOperationFailer);
                                 return false;
                             }
                         }

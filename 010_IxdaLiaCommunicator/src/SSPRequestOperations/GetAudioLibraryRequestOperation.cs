@@ -14,7 +14,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(false)
         {
             SSPGetAudioLibraryRequest.Builder builder = SSPGetAudioLibraryRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_GET_AUDIO_LIBRARY_REQUEST;
+            builder.Type = SSPRequestType.GET_AUDIO_LIB_REQUEST;
             _Request = builder.Build();
         }
 

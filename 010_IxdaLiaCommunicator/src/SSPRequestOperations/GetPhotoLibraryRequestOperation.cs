@@ -14,7 +14,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(false)
         {
             SSPGetPhotoLibraryRequest.Builder builder = SSPGetPhotoLibraryRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_GET_PHOTO_LIBRARY_REQUEST;
+            builder.Type = SSPRequestType.GET_PHOTO_LIB_REQUEST;
             _Request = builder.Build();
         }
 

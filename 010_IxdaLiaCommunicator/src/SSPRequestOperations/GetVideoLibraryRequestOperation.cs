@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(false)
         {
             SSPGetVideoLibraryRequest.Builder builder = SSPGetVideoLibraryRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_GET_VIDEO_LIBRARY_REQUEST;
+            builder.Type = SSPRequestType.GET_VIDEO_LIB_REQUEST;
             _Request = builder.Build();
         }
 

@@ -14,7 +14,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
            
             SSPCancelRequest.Builder builder = SSPCancelRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_CANCEL_REQUEST;
+            builder.Type = SSPRequestType.CANCEL_REQUEST;
             _Request = builder.Build();
         }
 

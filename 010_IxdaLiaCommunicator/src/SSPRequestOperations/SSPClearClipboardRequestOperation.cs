@@ -14,7 +14,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             SSPClearClipboardRequest.Builder builder =
                 SSPClearClipboardRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_CLEAR_CLIPBOARD_REQUEST;
+            builder.Type = SSPRequestType.CLEAR_CLIPBOARD_REQUEST;
 
             _Request = builder.Build();
         }

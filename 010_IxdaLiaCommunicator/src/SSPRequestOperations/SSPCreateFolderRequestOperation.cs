@@ -16,7 +16,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
           
             SSPCreateFolderRequest.Builder builder =
                 SSPCreateFolderRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_CREATE_FOLDER_REQUEST;
+            builder.Type = SSPRequestType.GET_CREATE_FOLDER_REQUEST;
             SSPFile.Builder fileBuilder = SSPFile.CreateBuilder();
             fileBuilder.Path = filePath;
             builder.File = fileBuilder.Build();

@@ -19,7 +19,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             SSPDeleteClipboardRequest.Builder builder =
                 SSPDeleteClipboardRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_DELETE_CLIPBOARD_REQUEST;
+            builder.Type = SSPRequestType.DELETE_CLIPBOARD_REQUEST;
 
             SSPClipboard.Builder clipboardBuilder = SSPClipboard.CreateBuilder();
             // ByteString.CopyFrom copies the compressed bytes into the message.

@@ -15,7 +15,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
           
             SSPDeleteFileRequest.Builder builder =
                 SSPDeleteFileRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_DELETE_FILE_REQUEST;
+            builder.Type = SSPRequestType.GET_DELETE_FILE_REQUEST;
 
             builder.IsSync = isSync;
             SSPFile.Builder fileBuilder = SSPFile.CreateBuilder();
@@ -36,7 +36,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
 
             SSPDeleteFileRequest.Builder builder =
                 SSPDeleteFileRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_DELETE_FILE_REQUEST;
+            builder.Type = SSPRequestType.GET_DELETE_FILE_REQUEST;
 
             builder.IsSync = isSync;
 

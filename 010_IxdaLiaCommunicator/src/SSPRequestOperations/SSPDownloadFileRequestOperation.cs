@@ -34,7 +34,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations {
 
 
             var request = ixdezo.SSPDownloadFileRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_DOWNLOAD_FILE_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_DOWNLOAD_FILE_REQUEST;
             request.File = ixdezo.SSPFile.CreateBuilder()
                 .SetPath(srcFile)
                 .Build();

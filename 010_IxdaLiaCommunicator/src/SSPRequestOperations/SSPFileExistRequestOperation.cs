@@ -12,7 +12,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPFileExistRequestOperation (string filePath) : base (true)
         {
             var request = ixdezo.SSPFileExistRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_FILE_EXIST_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_FILE_EXIST_REQUEST;
             request.File = ixdezo.SSPFile.CreateBuilder ()
                                     .SetPath(filePath)
                                     .Build();

@@ -21,7 +21,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(true)
         {
             SSPUpdateFileRequest.Builder builder = SSPUpdateFileRequest.CreateBuilder();
-            builder.Type = SSPRequestType.SSP_UPDATE_FILE_REQUEST;
+            builder.Type = SSPRequestType.UPDATE_FILE_INFO;
           
             SSPFile.Builder fileBuilder = SSPFile.CreateBuilder();
             fileBuilder.Path = item.RelativePathName;

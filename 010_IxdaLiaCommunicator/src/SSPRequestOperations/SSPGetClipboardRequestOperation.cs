@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPGetClipboardRequestOperation () : base (true)
         {
             var request = ixdezo.SSPGetClipboardRequest.CreateBuilder ();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_CLIPBOARD_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_CLIPBOARD_REQUEST;
             _Request = request.Build ();
         }
 

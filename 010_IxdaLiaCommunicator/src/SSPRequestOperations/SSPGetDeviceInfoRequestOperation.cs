@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPGetDeviceInfoRequestOperation () : base (true)
         {
             var request = ixdezo.SSPGetDeviceInfoRequest.CreateBuilder ();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_DEVICE_INFO_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_DEVICE_INFO_REQUEST;
             // The timestamp is converted to UTC so it does not depend on the desktop's time zone.
             request.HostTimestamp = DateTimeHelper.GetAbsoluteSeconds (DateTime.Now.ToUniversalTime ());
             request.SetHostIxdeZoProtocolVersion (@"2.0.0");

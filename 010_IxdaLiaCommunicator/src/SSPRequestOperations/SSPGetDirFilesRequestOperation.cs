@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPGetDirFilesRequestOperation (string filePath, uint maxDepth) : base (true)
         {
             var request = ixdezo.SSPGetDirFilesRequest.CreateBuilder ();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_DIR_FILES_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_DIR_FILES_REQUEST;
             // Marked as a directory so the phone treats the path as a folder to walk.
             request.Dir = ixdezo.SSPFile.CreateBuilder ()
                 .SetPath(filePath)

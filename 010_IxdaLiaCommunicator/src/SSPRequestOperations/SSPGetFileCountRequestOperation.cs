@@ -14,7 +14,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPGetFileCountRequestOperation (string filePath) : base (false)
         {
             var request = ixdezo.SSPGetFileCountRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_FILE_COUNT_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_FILE_COUNT_REQUEST;
             request.Dir = ixdezo.SSPFile.CreateBuilder ().
                 SetPath(filePath).
                 Build ();

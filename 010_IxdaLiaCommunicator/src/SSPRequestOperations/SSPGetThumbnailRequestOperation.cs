@@ -30,21 +30,21 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             _mediaType = mediaType;
             var request = ixdezo.SSPGetThumbnailRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_THUMBNAIL_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_THUMBNAIL_REQUEST;
             switch (_mediaType) {
-                case GetThumbnailRequestType.PHOTO_TYPE:
+                case GetThumbnailRequestType.PhotoThumbnail:
                     foreach (var f in mediaIds) 
                         request.AddImage (ixdezo.SSPImageFile.CreateBuilder ()
                                                             .SetMediaId (f)
                                                             .Build ());
                     break;
-                case GetThumbnailRequestType.AUDIO_TYPE:
+                case GetThumbnailRequestType.AudioAlbumThumbnail:
                     foreach (var f in mediaIds) 
                         request.AddAudioAlbum (ixdezo.SSPAudioAlbum.CreateBuilder ()
                                                             .SetAlbumId (f)
                                                             .Build ());
                     break;
-                case GetThumbnailRequestType.VIDEO_TYPE:
+                case GetThumbnailRequestType.VideoThumbnail:
                     foreach (var f in mediaIds) 
                         request.AddVideo (ixdezo.SSPVideoFile.CreateBuilder ()
                                                             .SetMediaId (f)
@@ -59,14 +59,14 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             // Requests thumbnails by file path. Files that already have a thumbnail, or that are
             // neither image nor video, are left out, so the request may be empty.
-            _mediaType = GetThumbnailRequestType.PATH_TYPE;
+            _mediaType = GetThumbnailRequestType.FileThumbnail;
 
             // Duplicate paths in files are not removed, so they are requested more than once.
             var photo_files = files.Where (f => MediaHelper.IsImage (f) && !dataMgr.FileThumbnailData.ContainsKey (f)).ToList ();
             var video_files = files.Where (f => MediaHelper.IsVideo (f) && !dataMgr.FileThumbnailData.ContainsKey (f)).ToList ();
 
             var request = ixdezo.SSPGetThumbnailRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_GET_THUMBNAIL_REQUEST;
+            request.Type = ixdezo.SSPRequestType.GET_THUMBNAIL_REQUEST;
 
             foreach (var f in photo_files) 
                 request.AddImage (ixdezo.SSPImageFile.CreateBuilder ()

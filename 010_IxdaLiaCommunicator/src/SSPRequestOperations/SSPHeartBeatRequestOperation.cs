@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPHeartBeatRequestOperation () : base (false)
         {
             var request = ixdezo.SSPHeartBeatRequest.CreateBuilder ();
-            request.Type = ixdezo.SSPRequestType.SSP_HEARTBEAT_REQUEST;
+            request.Type = ixdezo.SSPRequestType.HEART_BEAT_REQUEST;
             request.HostTimestamp = DateTimeHelper.GetAbsoluteSeconds (System.DateTime.Now);
             _Request = request.Build ();
         }

@@ -16,7 +16,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             _folderPath = folderPath;
             var request = ixdezo.SSPMonitorFolderRequest.CreateBuilder();
-            request.Type = ixdezo.SSPRequestType.SSP_MONITOR_FOLDER_REQUEST;
+            request.Type = ixdezo.SSPRequestType.MONITOR_FOLDER_REQUEST;
             request.File = ixdezo.SSPFile.CreateBuilder()
                 .SetPath(folderPath)
                 .Build();

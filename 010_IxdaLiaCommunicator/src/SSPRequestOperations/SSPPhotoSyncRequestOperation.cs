@@ -15,7 +15,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPPhotoSyncRequestOperation(string pcId, List<SSPFile> snapshots) : base(true)
         {
             SSPPhotoSyncRequest.Builder builder = SSPPhotoSyncRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_PHOTO_SYNC);
+            builder.SetType(SSPRequestType.PHOTO_SYNC_REQUEST);
             builder.PcId = pcId;
             builder.AddRangeFiles(snapshots);
             base._Request = builder.Build();
@@ -31,8 +31,8 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             SSPPhotoSyncResponse response = builder.Build();
             // Both managers are null-checked, so a missing one skips storing or removal but the
             // operation still completes.
-            SSPRequestOperationBase.CurContext.CurDataMgr?.SetPhotoSyncInfo(response);
-            SSPRequestOperationBase.CurContext.CurSessionMgr?.Remove(base.SessionId);
+            base.CurContext.CurDataMgr?.SetPhotoSyncInfo(response);
+            base.CurContext.CurSessionMgr?.Remove(base.SessionId);
             base.Done();
         }
     }

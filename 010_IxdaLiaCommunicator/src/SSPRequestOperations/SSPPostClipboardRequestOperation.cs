@@ -12,7 +12,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPPostClipboardRequestOperation(string content, long milliseconds) : base(true)
         {
             SSPPostClipboardRequest.Builder builder = SSPPostClipboardRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_POST_CLIPBOARD);
+            builder.SetType(SSPRequestType.POST_CLIPBOARD_REQUEST);
             SSPClipboard.Builder builder2 = SSPClipboard.CreateBuilder();
             // The text is compressed before sending, so the phone receives a compressed payload
             // rather than plain text.
@@ -34,11 +34,11 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             builder.MergeFrom(buffer);
             SSPPostClipboardResponse response = builder.Build();
             // Unlike the photo sync, neither manager is null-checked here.
-            SSPRequestOperationBase.CurContext.CurDataMgr.PostClipboardResponse = response;
+            base.CurContext.CurDataMgr.PostClipboardResponse = response;
             // The key check means an already removed session is not removed twice.
-            if (SSPRequestOperationBase.CurContext.CurSessionMgr.OpeSessions.ContainsKey(base.SessionId))
+            if (base.CurContext.CurSessionMgr.OpeSessions.ContainsKey(base.SessionId))
             {
-                SSPRequestOperationBase.CurContext.CurSessionMgr.Remove(base.SessionId);
+                base.CurContext.CurSessionMgr.Remove(base.SessionId);
             }
             base.Done();
         }

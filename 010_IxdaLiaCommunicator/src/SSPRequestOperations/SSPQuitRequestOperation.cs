@@ -13,7 +13,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         public SSPQuitRequestOperation() : base(false)
         {
             SSPQuitRequest.Builder builder = SSPQuitRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_QUIT);
+            builder.SetType(SSPRequestType.QUIT_REQUEST);
             base._Request = builder.Build();
         }
 

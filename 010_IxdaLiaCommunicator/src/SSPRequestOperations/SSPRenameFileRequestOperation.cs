@@ -17,7 +17,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(true)
         {
             SSPRenameFileRequest.Builder builder = SSPRenameFileRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_RENAME_FILE);
+            builder.SetType(SSPRequestType.GET_RENAME_FILE_REQUEST);
             SSPFile.Builder builder2 = SSPFile.CreateBuilder();
             builder2.Path = filePath;
             builder.SourceFile = builder2.Build();
@@ -37,9 +37,9 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             SSPRenameFileResponse.Builder builder = SSPRenameFileResponse.CreateBuilder();
             builder.MergeFrom(bytes);
             SSPRenameFileResponse renameFileResponse = builder.Build();
-            SSPRequestOperationBase.CurContext.CurDataMgr.RenameFileResponse = renameFileResponse;
+            base.CurContext.CurDataMgr.RenameFileResponse = renameFileResponse;
             // Removes without a key check, unlike the clipboard operation.
-            SSPRequestOperationBase.CurContext.CurSessionMgr.Remove(base.SessionId);
+            base.CurContext.CurSessionMgr.Remove(base.SessionId);
             base.Done();
         }
     }

@@ -18,6 +18,10 @@ using System.Threading.Tasks;
 
 namespace IxdaLia.Communicator.SSPRequestOperations
 {
+    /// <summary>
+    /// Handlers receive the operation object itself, so any changes they make are visible to the
+    /// caller.
+    /// </summary>
     public delegate void RaiseApkPushedOperation(SSPRequestOperationBase osop);
 
     public class SSPRequestOperationBase
@@ -136,7 +140,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             Log.Message("addedImageList:" + response.AddedImageList.Count);
             foreach (var file in response.AddedImageList)
             {
-                SFImageInfo image = file.SSPImageFile_SFImageInfo(CurContext.CurDataMgr.RootDir);
+                SFImageInfo image = SFGerneralInfo.SSPImageFile_SFImageInfo(file, CurContext.CurDataMgr.RootDir);
                 args.Added.Add(image);
 
             }
@@ -144,7 +148,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             Log.Message("deletedImageList:" + response.DeletedImageList.Count);
             foreach (var file in response.DeletedImageList)
             {
-                SFImageInfo image = file.SSPImageFile_SFImageInfo(CurContext.CurDataMgr.RootDir);
+                SFImageInfo image = SFGerneralInfo.SSPImageFile_SFImageInfo(file, CurContext.CurDataMgr.RootDir);
                 args.Deleted.Add(image);
             }
             args.ReloadAll = false;
@@ -177,7 +181,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                         }
                     }
                 }
-                SFSongInfo song = file.SSPAudioFile_SFSongInfo(albumName, CurContext.CurDataMgr.RootDir);
+                SFSongInfo song = SFGerneralInfo.SSPAudioFile_SFSongInfo(file, albumName, CurContext.CurDataMgr.RootDir);
                 Log.Message("added album id:" + song.AlbumId);
                 args.Added.Add(song);
 
@@ -187,7 +191,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
 
                 // Deleted songs are built with no album name, since only their identity is needed
                 // for removal.
-                SFSongInfo song = file.SSPAudioFile_SFSongInfo("",CurContext.CurDataMgr.RootDir);
+                SFSongInfo song = SFGerneralInfo.SSPAudioFile_SFSongInfo(file, "",CurContext.CurDataMgr.RootDir);
                 args.Deleted.Add(song);
             }
             // The counter is changed by the deltas the phone sends and clamped at zero. For
@@ -224,12 +228,12 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                 {
                     CurContext.CurDataMgr.AddedVideos.Add(file.Path);
                 }
-                SFVideoInfo video = file.SSPVideoFile_SFVideoInfo( CurContext.CurDataMgr.RootDir);
+                SFVideoInfo video = SFGerneralInfo.SSPVideoFile_SFVideoInfo(file, CurContext.CurDataMgr.RootDir);
                 args.Added.Add(video);
             }
             foreach (var file in response.DeletedVideoList)
             {
-                SFVideoInfo video = file.SSPVideoFile_SFVideoInfo(CurContext.CurDataMgr.RootDir);
+                SFVideoInfo video = SFGerneralInfo.SSPVideoFile_SFVideoInfo(file, CurContext.CurDataMgr.RootDir);
                 args.Deleted.Add(video);
                 if (CurContext.CurDataMgr.AddedVideos.Contains(file.Path))
                 {
@@ -279,12 +283,12 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             if (p.StartsWith(apkPath) || p.StartsWith(apkTempPath))
                 return;
 
-            if (fileEvent.Event != SSPFileEventType.EventRenaming && fileEvent.Event != SSPFileEventType.EventRenamed)
+            if (fileEvent.Event != SSPFileEventType.FILE_EVENT_MOVED_FROM && fileEvent.Event != SSPFileEventType.FILE_EVENT_MOVED_TO)
             {
                 // Rename and Changing pass this filter, but no branch below handles them, so they
                 // send no notification.
-                if (fileEvent.Event == SSPFileEventType.EventCreated || fileEvent.Event == SSPFileEventType.EventCreating
-                    || fileEvent.Event == SSPFileEventType.EventRename || fileEvent.Event == SSPFileEventType.EventChanging || fileEvent.Event == SSPFileEventType.EventDeleted)
+                if (fileEvent.Event == SSPFileEventType.EventCreated || fileEvent.Event == SSPFileEventType.FILE_EVENT_CREATE
+                    || fileEvent.Event == SSPFileEventType.EventRename || fileEvent.Event == SSPFileEventType.EventChanging || fileEvent.Event == SSPFileEventType.FILE_EVENT_DELETE)
                 {
                     // Names that start with "~" count as temporary files and are ignored.
                     if (fileEvent.File != null && fileEvent.File.Path != null)
@@ -307,13 +311,13 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                             args.Added.Add(model);
                         }
                     }
-                    else if (fileEvent.Event == SSPFileEventType.EventCreating)   //如果是文件Creating，进行监控
+                    else if (fileEvent.Event == SSPFileEventType.FILE_EVENT_CREATE)   //如果是文件Creating，进行监控
                     {
                         Log.Message("Folder Change Created:" + fileEvent.File.Path);
                         SFFileShowModel model = CurContext.CurOperater.SSPFile_SFFileShowModel(fileEvent.File);
                         args.Added.Add(model);
                     }
-                    else if (fileEvent.Event == SSPFileEventType.EventDeleted)
+                    else if (fileEvent.Event == SSPFileEventType.FILE_EVENT_DELETE)
                     {
                         Log.Message("Folder Change Del:" + fileEvent.File.Path);
                         SFFileShowModel model = CurContext.CurOperater.SSPFile_SFFileShowModel(fileEvent.File);
@@ -340,7 +344,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                     {
                         FileDataEventArgs args = new FileDataEventArgs();
                         string dirPath = fileEvent.File.Path;
-                        var files = CurContext.CurOperater.GetDirFiles(dirPath);
+                        var files = CurContext.CurOperater.GetDirFiles(dirPath, 1);
                         foreach (SFFileShowModel model in files)
                         {
                             args.Added.Add(model);
@@ -376,12 +380,12 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                 if (request.ErrorCode == SSPCancelErrorCode.ErrorNoSpaceLeft) //磁盘空间不足
                 {
                     Log.Message("磁盘空间不足");
-                    operation.SSPErrorCode = SSPFileIOError.SsperrorNoDiskSpaceLeft;
+                    operation.SSPErrorCode = SSPFileIOError.FILE_IO_INSUFFICIENT_DISK_SPACE_ERROR;
 
                 }
                 else
                 {
-                    operation.SSPErrorCode = SSPFileIOError.SsperrorGeneral;
+                    operation.SSPErrorCode = SSPFileIOError.FILE_IO_UNKNOW_ERROR;
                 }
                 operation.Done();
             }
@@ -393,7 +397,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         /// </summary>
         private void HandleQuitRequest()
         {
-            this.SspReqType = SSPRequestType.RequestQuit;
+            this.SspReqType = SSPRequestType.QUIT_REQUEST;
             Log.Message("Mobile have Halt IO,begin quit");
             if (RaiseApkReq != null)
             {
@@ -533,31 +537,31 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             Log.Message("Recv phone Req:" + builder.Type);
             switch (builder.Type)
             {
-                case SSPRequestType.ReqUpDeviceState://'手机电量,信息(存储容量,名称等)变化请求
+                case SSPRequestType.GET_DEVICE_INFO_REQUEST://'手机电量,信息(存储容量,名称等)变化请求
                     this.HandleDeviceInfoChange(bodyBytes);
                     break;
-                case SSPRequestType.ReqUpAudio: //音频库更新
+                case SSPRequestType.AUDIO_LIB_CHANGE: //音频库更新
                     this.HandleAudioLibraryChange(bodyBytes);
                     break;
-                case SSPRequestType.ReqUpPhoto: //照片库更新
+                case SSPRequestType.PHOTO_LIB_CHANGE: //照片库更新
                     this.HandlePhotoLibraryChange(bodyBytes);
                     break;
-                case SSPRequestType.ReqUpVideo://视频库更新
+                case SSPRequestType.VIDEO_LIB_CHANGE://视频库更新
                     this.HandleVideoLibraryChange(bodyBytes);
                     break;
-                case SSPRequestType.ReqSyncClipboard://剪切板同步
+                case SSPRequestType.CLIPBOARD_CHANGE://剪切板同步
                     this.HandleClipboardChange(bodyBytes);
                     break;
-                case SSPRequestType.ReqMonitorFolder:
+                case SSPRequestType.MONITOR_FOLDER_RESPONSE:
                     HandleMonitorFolderChange(bodyBytes);
                     break;
-                case SSPRequestType.RequestCancel:
+                case SSPRequestType.CANCEL_REQUEST:
                     HandleCancelRequest(bodyBytes);
                     break;
-                case SSPRequestType.RequestQuit:
+                case SSPRequestType.QUIT_REQUEST:
                     HandleQuitRequest();
                     break;
-                case SSPRequestType.RequestNotifyFileChange:
+                case SSPRequestType.FILE_CHANGE:
                     HandleSyncFileChange(bodyBytes);
                     break;
 

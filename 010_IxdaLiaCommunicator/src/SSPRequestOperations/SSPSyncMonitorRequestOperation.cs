@@ -16,7 +16,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             : base(true)
         {
             SSPSyncMonitorRequest.Builder builder = SSPSyncMonitorRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_SYNC_MONITOR);
+            builder.SetType(SSPRequestType.SYNC_MONITOR_REQUEST);
             builder.IsSyncMonitor = isSyncMonitor;
             _Request = builder.Build();
         }

@@ -37,7 +37,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             fileLength = (UInt64)fInfo.Length;
 
             SSPUploadFileRequest.Builder builder = SSPUploadFileRequest.CreateBuilder();
-            builder.SetType(SSPRequestType.SSP_REQ_UPLOAD_FILE);
+            builder.SetType(SSPRequestType.GET_UPLOAD_FILE_REQUEST_HEADER);
 
             SSPFile.Builder fileBuilder = SSPFile.CreateBuilder();
             fileBuilder.Path = targetFile;
@@ -188,7 +188,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
             catch (Exception ex)
             {
                 Log.Message("SSPUploadFileRequestOperation InitFile is not Ready:" + ex.Message);
-                CurContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_UPLOAD, ErrorCode.ERROR_FAIL_TO_COPY, ex.Message);
+                CurContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ERROR_FAIL_TO_COPY, ex.Message);
                 HasError = true;
                 if (fs != null)
                 {
@@ -229,7 +229,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                     SFFileOpTask.Stop();
                     if (fs != null) { fs.Close(); }
                     if (bfs != null) { bfs.Close(); }
-                    CurContext.CurRemoteClient.AddLastError(OperationType.OPERATION_TYPE_UPLOAD, ErrorCode.ERROR_FAIL_TO_COPY, ex.Message);
+                    CurContext.CurRemoteClient.AddLastError(OperationType.Upload, ErrorCode.ERROR_FAIL_TO_COPY, ex.Message);
                 }
             }
 

@@ -832,7 +832,7 @@ namespace IxdaLia.Communicator.Services
 						{
 							// On failure the client's last SEND_FILE error is shown, if it has
 							// one. Otherwise nothing is shown.
-							LastErrorInfo lastError = rc.GetLastErrorInfo(OperationType.SEND_FILE);
+							LastErrorInfo lastError = rc.GetLastErrorInfo(OperationType.Upload);
 							if (lastError != null)
 								rc.PopupErrorInfo(lastError);
 						}
@@ -850,7 +850,7 @@ namespace IxdaLia.Communicator.Services
 		/// pull files from phone to pc
 		/// </summary>
 		public bool CopyFromDevice(string uuid, SFModelType type, List<BaseModel> devPath, string pcPath, string operationUUID,
-			bool overWriteAll = false, bool displayProgress = true, UserDecision ud = UserDecision.NONE)
+			bool overWriteAll = false, bool displayProgress = true, UserDecision ud = UserDecision.UDNone)
 		{
 			// Like CopyToDevice, true means only that the task was started.
 			bool ret = false;
@@ -877,12 +877,12 @@ namespace IxdaLia.Communicator.Services
 						// raised so the user sees the failure.
 						if (!res)
 						{
-							LastErrorInfo lastError = rc.GetLastErrorInfo(OperationType.RECEIVE_FILE);
+							LastErrorInfo lastError = rc.GetLastErrorInfo(OperationType.Download);
 							if (lastError != null)
 								rc.PopupErrorInfo(lastError);
 							else
 							{
-								if (type == SFModelType.AUDIO)
+								if (type == SFModelType.AudioType)
 								{
 									// Reads the first item of devPath, so devPath must be
 									// non-empty when the copy fails for audio.
@@ -1095,7 +1095,7 @@ namespace IxdaLia.Communicator.Services
 					rc.IsTryingConnecting = true;
 					rc.CallbackSession = callbackSession;
 					var ret = rc.FinalConnect();
-					if (ret == ConnectionResult.SUCCESSED)
+					if (ret == ConnectionResult.SUCCESS)
 					{
 						// If the manager refuses the client, it is closed, and the steps below are
 						// skipped.
@@ -1138,7 +1138,7 @@ namespace IxdaLia.Communicator.Services
 				if (ac.DoAdbConnect())
 				{
 					var ret = ac.FinalConnect();
-					if (ret == ConnectionResult.SUCCESSED)
+					if (ret == ConnectionResult.SUCCESS)
 					{
 						// The result of AddConnectedClient is ignored here, unlike the Wi-Fi path.
 						SFRemoteClientManager.Ins.AddConnectedClient(ac);
@@ -1173,7 +1173,7 @@ namespace IxdaLia.Communicator.Services
 				var ret = ac.FinalConnect();
 				// A FinalConnect result other than SUCCESSED leaves the client unregistered and
 				// unclosed here.
-				if (ret == ConnectionResult.SUCCESSED)
+				if (ret == ConnectionResult.SUCCESS)
 				{
 					SFRemoteClientManager.Ins.AddConnectedClient(ac);
 					SFRemoteClientManager.Ins.StartCommunication();

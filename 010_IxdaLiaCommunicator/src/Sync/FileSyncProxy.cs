@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using static IxdaLia.DataContract.WcfIxdaLiaDataContract;
+using IxdaLia.DataContract.WcfIxdaLiaDataContract;
 
 namespace IxdaLia.Communicator.Sync
 {
@@ -287,7 +287,7 @@ namespace IxdaLia.Communicator.Sync
                 ModifiedTime = DateTimeHelper.GetDateTimeFromSeconds1(file.File.ModifiedTimestamp),
                 CreateTime = DateTimeHelper.GetDateTimeFromSeconds1(file.File.CreatedTimestamp),
                 RelativePathName = file.File.Path,
-                Type = file.File.FileType,
+                Type = (FileType)file.File.FileType,
             };
             if (!string.IsNullOrEmpty(file.File.ExtData))
             {
@@ -304,7 +304,7 @@ namespace IxdaLia.Communicator.Sync
                     fileItem.file.ExtDataObj = extData;
                 }
             }
-            fileItem.status = file.Status;
+            fileItem.status = (FileChangeStatus)file.Status;
             return fileItem;
         }
 
@@ -321,7 +321,7 @@ namespace IxdaLia.Communicator.Sync
         /// <param name="ud"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Download(SFModelType fileType, List<BaseModel> list, string downloadDir, String operationUUID, Action<ProgressArgs> reportProgressCallback,
-            Action<string> conflictDecisionCallback, Action canOverSizeCallback, UserDecision ud = UserDecision.Reserved)
+            Action<string> conflictDecisionCallback, Action canOverSizeCallback, UserDecision ud = UserDecision.UDNone)
         {
             //确认是否有连接
             remoteClient?.CopyFromDevice(fileType, list, downloadDir, true, false, operationUUID, reportProgressCallback,
@@ -341,7 +341,7 @@ namespace IxdaLia.Communicator.Sync
         /// <param name="ud"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Upload(SFModelType fileType, List<string> list, string devPath, bool isSync, string checksum, String operationUUID, Action<ProgressArgs> reportProgressCallback,
-            Action<string> conflictDecisionCallback, Action canOverSizeCallback, UserDecision ud = UserDecision.Reserved)
+            Action<string> conflictDecisionCallback, Action canOverSizeCallback, UserDecision ud = UserDecision.UDNone)
         {
             //确认是否有连接
             remoteClient?.CopyToDevice(fileType, list, devPath, true, checksum, operationUUID, reportProgressCallback,

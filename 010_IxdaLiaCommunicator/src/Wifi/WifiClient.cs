@@ -13,6 +13,7 @@ using Google.ProtocolBuffers;
 
 
 using ixdezo;
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.Wifi
 {
     /// <summary>
@@ -157,7 +158,7 @@ namespace IxdaLia.Communicator.Wifi
                     curdevice.WifiSocketRecvTimeOut = 30 * 1000;
                     curdevice.WifiSocketSendTimeOut = 10 * 1000;
                     this.CurDataController.FinalHandShake(out finalConnResult);
-                    if (finalConnResult == WcfIxdaLiaDataContract.ConnectionResult.Success)
+                    if (finalConnResult == WcfIxdaLiaDataContract.ConnectionResult.SUCCESS)
                     {
                         initial();
                     }

@@ -9,6 +9,7 @@ using Google.ProtocolBuffers;
 using System.Threading;
 using ixdezo;
 
+using WcfIxdaLiaDataContract = IxdaLia.DataContract.WcfIxdaLiaDataContract;
 namespace IxdaLia.Communicator.Wifi
 {
     /// <summary>
@@ -17,6 +18,11 @@ namespace IxdaLia.Communicator.Wifi
     /// </summary>
     sealed class WifiDataController : SFSSPDataController
     {
+        /// <summary>
+        /// Result of a handshake reply sent before the user has answered on the phone: none.
+        /// </summary>
+        private const string UNKNOWN_YET = "";
+
         private WifiDevice CurDevice
         {
             get
@@ -151,7 +157,7 @@ namespace IxdaLia.Communicator.Wifi
             {
                 SSPIxdaLiaesponse02 sSPIxdaLiaesponse02 = null;
 
-                SSPHandShakeTrustType usedTrustType = SSPHandShakeTrustType.ShortTrust;
+                SSPHandShakeTrustType usedTrustType = SSPHandShakeTrustType.TRUST_ONCE;
                 ByteString key = null;
                 // usedTrustType stays ShortTrust unless the stored record changes it; with no
                 // stored key the request carries a null key.
@@ -175,7 +181,7 @@ namespace IxdaLia.Communicator.Wifi
                         sSPIxdaLiaesponse02 = CommunicationDataHelper.HandleIxdaLiaesponse02(exchangeBuff.ToList());
                         // UnknownYet means the user has not answered on the handset yet, so it
                         // reads again.
-                        if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.UnknownYet)
+                        if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.TRUST_WAITING)
                         {
                             System.Threading.Thread.Sleep(10);
                             continue;
@@ -197,7 +203,7 @@ namespace IxdaLia.Communicator.Wifi
                             break;
 
                         }
-                        else if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.LongTrust)
+                        else if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.TRUST_ALWAYS)
                         {
                             isChain = true;
                             // A LongTrust reply without a result skips saving the key; the check
@@ -206,13 +212,13 @@ namespace IxdaLia.Communicator.Wifi
                             {
                                 break;
                             }
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.LongTrust);
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_ALWAYS);
                             break;
                         }
                         else
                         {
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.NoTrust);
-                            connResult = WcfIxdaLiaDataContract.ConnectionResult.Failed;
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_NO);
+                            connResult = WcfIxdaLiaDataContract.ConnectionResult.FAILED;
                             break;
                         }
 
@@ -255,7 +261,7 @@ namespace IxdaLia.Communicator.Wifi
                     // leaves the result Unknown without an error.
                     if (decryptedData == GeneralInfoKey.OK)
                     {
-                        connResult = WcfIxdaLiaDataContract.ConnectionResult.Success;
+                        connResult = WcfIxdaLiaDataContract.ConnectionResult.SUCCESS;
                         CommunicationDataHelper.UpdateDefaultConnectedDevice(_deviceUUID);
                         // Switches to asynchronous receive only after success, so handshake reads
                         // stay synchronous.

@@ -6,6 +6,7 @@ namespace ixdezo
     public enum SSPCancelErrorCode
     {
         ERROR_CODE_UNKNOWN = 1,
-        ERROR_CODE_SDCARD_REMOVED
+        ERROR_CODE_SDCARD_REMOVED,
+        ErrorNoSpaceLeft
     }
 }

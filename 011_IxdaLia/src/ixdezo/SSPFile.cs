@@ -129,6 +129,19 @@ namespace ixdezo {
       get { return fileType_; }
     }
     
+    public const int SucceedFieldNumber = 10;
+    private bool hasSucceed;
+    private bool succeed_;
+    public bool HasSucceed {
+      get { return hasSucceed; }
+    }
+    /// <summary>
+    /// Set in a delete reply for each file: whether that file was removed.
+    /// </summary>
+    public bool Succeed {
+      get { return succeed_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -164,6 +177,9 @@ namespace ixdezo {
       }
       if (hasFileType) {
         output.WriteEnum(9, field_names[4], (int) FileType, FileType);
+      }
+      if (hasSucceed) {
+        output.WriteBool(10, "succeed", Succeed);
       }
       UnknownFields.WriteTo(output);
     }
@@ -208,6 +224,9 @@ namespace ixdezo {
       }
       if (hasFileType) {
         size += pb::CodedOutputStream.ComputeEnumSize(9, (int) FileType);
+      }
+      if (hasSucceed) {
+        size += pb::CodedOutputStream.ComputeBoolSize(10, Succeed);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -358,6 +377,9 @@ namespace ixdezo {
         if (other.HasFileType) {
           FileType = other.FileType;
         }
+        if (other.HasSucceed) {
+          Succeed = other.Succeed;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -443,6 +465,10 @@ namespace ixdezo {
                 }
                 unknownFields.MergeVarintField(9, (ulong)(int)unknown);
               }
+              break;
+            }
+            case 80: {
+              result.hasSucceed = input.ReadBool(ref result.succeed_);
               break;
             }
           }
@@ -632,6 +658,16 @@ namespace ixdezo {
       public global::ixdezo.SSPFileType FileType {
         get { return result.FileType; }
         set { SetFileType(value); }
+      }
+      public bool Succeed {
+        get { return result.Succeed; }
+        set { SetSucceed(value); }
+      }
+      public Builder SetSucceed(bool value) {
+        PrepareBuilder();
+        result.hasSucceed = true;
+        result.succeed_ = value;
+        return this;
       }
       public Builder SetFileType(global::ixdezo.SSPFileType value) {
         PrepareBuilder();

@@ -15,6 +15,10 @@ namespace ixdezo
         FILE_EVENT_MOVED_TO = 5,
         FILE_EVENT_DELETE_SELF = 6,
         FILE_EVENT_MOVE_SELF = 7,          // 根目录被移走，收到的event为这个event
-        FILE_EVENT_DIR_CHANGED = 8             // 属性或者其他发生变化发送的通知
+        FILE_EVENT_DIR_CHANGED = 8,             // 属性或者其他发生变化发送的通知
+        EventCreated = 9,
+        EventRename = 10,
+        EventChanging = 11,
+        EventDriveMounted = 12
     }
 }

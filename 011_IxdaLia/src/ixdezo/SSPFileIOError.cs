@@ -19,6 +19,11 @@ namespace ixdezo
         /// <summary>
         /// Reports an action the user cancelled rather than an IO failure.
         /// </summary>
-        FILE_IO_CANCEL_ACTION = 12
+        FILE_IO_CANCEL_ACTION = 12,
+        SSPFILEIO_NOERROR = 0,
+        SSPFILEIO_CREATE_FAIL = 13,
+        SSPFILE_DISK_ERROR = 14,
+        SSPIO_FAIL = 15,
+        SSPIO_RETRY = 16
     }
 }

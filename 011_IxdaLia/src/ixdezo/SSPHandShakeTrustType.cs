@@ -10,6 +10,11 @@ namespace ixdezo
         TRUST_NO,//不信任
         TRUST_ONCE,//本次允许
         TRUST_ALWAYS,//始终允许
-        TRUST_REMOVE
+        TRUST_REMOVE,
+        DefaultTrust,
+        ResetFactoryTrust,
+        ZeroT,
+        RT,
+        BLACK
     }
 }

@@ -44,7 +44,12 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         /// <summary>
         /// 用户取消了Trust操作
         /// </summary>
-        CANCELED
+        CANCELED,
+        Reject,
+        ConnectionRejected,
+        Unknown,
+        Interrupted,
+        HandshakeLead
     }
 
     /// <summary>
@@ -91,7 +96,19 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         /// <summary>
         /// Osborn
         /// </summary>
-        SFDeviceProductTypeOsborn
+        SFDeviceProductTypeOsborn,
+        PKG10,
+        PKG11,
+        SFDeviceProductType_X1,
+        ValvodexDB1,
+        ValvodexF03,
+        ValvodexF03P,
+        ValvodexF03S,
+        ValvodexF03UP,
+        ValvodexG3,
+        ValvodexM031,
+        ValvodexOther,
+        ValvodexW031
     }
 
     /// <summary>
@@ -126,7 +143,11 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         /// <summary>
         /// 未知颜色
         /// </summary>
-        SFDeviceColorTypeUnknown
+        SFDeviceColorTypeUnknown,
+        Gold,
+        Gray,
+        WhiteGold,
+        WhiteSilver
     }
 
     /// <summary>
@@ -158,6 +179,11 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         /// 设备无法识别
         /// </summary>
         SFDeviceStatusUnknown,
+        NotOnline,
+        ClientNeeded,
+        ClientInstalled,
+        NoDriver,
+        Error_TooMuchDevice
     }
 
     /// <summary>
@@ -469,6 +495,7 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         WIFI,
         QUICKWIFI, // 快速wifi连接
         NONE,
+        USB
     }
     #endregion
 

@@ -22,6 +22,12 @@ namespace IxdaLia.Core.Enum
 
         ClipboardType,
 
-        Recycle
+        Recycle,
+        Phone,
+        LocalDownloadLib,
+        Utility,
+        UtilityApp,
+        UtilityIcloud,
+        UtilityMobileSync
     }
 }

@@ -1,0 +1,10 @@
+namespace IxdaLia.DataContract
+{
+    /// <summary>
+    /// Value reported with ReportEvent.UsbDebuggingStatus.
+    /// </summary>
+    public enum AndroidUsbDebuggingStatus
+    {
+        Connecting_AOA
+    }
+}
