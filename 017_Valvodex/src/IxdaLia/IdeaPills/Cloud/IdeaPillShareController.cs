@@ -95,7 +95,7 @@ namespace IxdaLia.IdeaPills.Cloud
 
         public void ListInvites()
         {
-            IdeaPillsShareModel.Ins.ListInvites();
+            IdeaPillsShareModel.Ins.ListInvitePrivate();
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace IxdaLia.IdeaPills.Cloud
             {
                 // With no friend to share with, the UI callback receives a null list instead of a
                 // pills list.
-                SetAndWait(IdeaPillCallBackType.noSharedFriend, null);
+                SetAndWait(IdeaPillCallBackType.SharedNoSharedFriend, null);
                 
             }
         }
@@ -215,38 +215,38 @@ namespace IxdaLia.IdeaPills.Cloud
             {
                 switch ((SharedIdeaPillShareActionEnum)shareType)
                 {
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsShared:
-                        NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.PushIdeaPillsShared, eid, modifyId);
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_START_SHARE:
+                        NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_START_SHARE, eid, modifyId);
                         AfterPushNotifyUiRefresh();
                         break;
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsModify:
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_EDIT_SHARED_PILL:
                         // Only the exact string "0" means a cloud update. Any other value is
                         // treated as a local edit.
                         if (note.Fields["flag"] == "0")
                         {
-                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.PushIdeaPillsModify_CloudUpdate, eid, modifyId);
+                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_UPDATE_SHARE, eid, modifyId);
                         }
                         else
                         {
-                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.PushIdeaPillsModify_LocalEdit, eid, modifyId);
+                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_EDIT_SHARED_PILL, eid, modifyId);
                         }
                         AfterPushNotifyUiRefresh();
                         break;
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsDelete:
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_SHARE:
                         AfterPushEvent();
                         break;
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsInviteAccept:
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_HANDLE_INVITE:
                         AfterPushEvent();
                         break;
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsInviteDeclined:
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_START_INVITE:
                         AfterPushEvent();
                         break;
-                    case SharedIdeaPillShareActionEnum.PushIdeaPillsInviteCancel:
+                    case SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_INVITE:
                         // The phone is told about a cancel only while a display remark is still
                         // set.
                         if (!String.IsNullOrEmpty(IdeaPillsShareModel.Ins.GetDisplayRemark()))//若不为空，再通知给手机端
                         {
-                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.PushIdeaPillsInviteCancel, eid, modifyId);
+                            NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_INVITE, eid, modifyId);
                         }
                         // The UI is refreshed before the model clears its shared state.
                         AfterPushNotifyUiRefresh();
@@ -297,9 +297,9 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             // The invites are listed first, so the status checked on the next line reflects the
             // latest server state.
-            IdeaPillsShareModel.Ins.ListInvites();
+            IdeaPillsShareModel.Ins.ListInvitePrivate();
             // Pills are re-shared only while the invite status is normal.
-            if (IdeaPillsShareModel.Ins.GetInviteStatus() == SharedIdeaPillInviteStatusEnum.InviteStatusNormal)
+            if (IdeaPillsShareModel.Ins.GetInviteStatus() == SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT)
                 IdeaPillsShareModel.Ins.ShareIdeaPills();
         }
         private void AfterPushEvent()
@@ -318,12 +318,12 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             // The item is enqueued before the event is set, so a woken worker finds it in the
             // queue.
-            _queueLogonInfo.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.getSharedPillsResult, result));
+            _queueLogonInfo.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.SharedIdeaPillsGot, result));
             _waitEvent.Set();
         }
         private void Ins_NoSharedFriend(object result)
         {
-            _queueLogonInfo.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.noSharedFriend, result));
+            _queueLogonInfo.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.SharedNoSharedFriend, result));
             _waitEvent.Set();
 
         }
@@ -348,10 +348,10 @@ namespace IxdaLia.IdeaPills.Cloud
                             var callBack = _queueLogonInfo.Dequeue();
                             switch (callBack.Key)
                             {
-                                case IdeaPillCallBackType.noSharedFriend:
+                                case IdeaPillCallBackType.SharedNoSharedFriend:
                                     NoSharedFriend();
                                     break;
-                                case IdeaPillCallBackType.getSharedPillsResult:
+                                case IdeaPillCallBackType.SharedIdeaPillsGot:
                                     // A value that is not a List<IdeaPillEntity> reaches the
                                     // callback as null.
                                     SetAndWait(callBack.Key, callBack.Value as List<IdeaPillEntity>);

@@ -312,6 +312,9 @@ namespace IxdaLia.IdeaPills.Cloud
 
         private void CreateChannel()
         {
+            // The IDEAPILLS_SERVER setting (host:port) points the client at another server; the
+            // endpoint given to Start stays the default.
+            string serverEndPoint = Environment.GetEnvironmentVariable("IDEAPILLS_SERVER") ?? this.serverEndPoint;
             if (serverEndPoint.Contains("sandbox"))
             {
                 m_channel = new Channel(serverEndPoint, 443, new SslCredentials(), new ChannelOption[] { 
@@ -603,30 +606,30 @@ namespace IxdaLia.IdeaPills.Cloud
                 if (opt == SyncOptions.SyncAll)
                 {
                     // 拉取灵感内容
-                    var pillSync = new PillSyncHandler(this);
-                    pillSync.HandlePull_Text();
+                    var pillSync = new IdeaPillsProcessor(this);
+                    pillSync.GetAndMarshalIdeaPills();
                     // 拉取灵感排序
-                    var sortSync = new PillSortSyncHandler(this);
-                    sortSync.HandlePull_JustTextSort();
+                    var sortSync = new SyncMethod(this);
+                    sortSync.Sync();
                     // 拉取附件版本信息
-                    var attachmentSync = new AttachmentSyncHandler(this);
-                    attachmentSync.HandlePull_Attachment();
+                    var attachmentSync = new IdeaPillSyncWork(this);
+                    attachmentSync.Work();
                     m_isChanged = false;
                 }
                 else if(opt == SyncOptions.SyncPill)
                 {
-                    var pillSync = new PillSyncHandler(this);
-                    pillSync.HandlePull_Text();
+                    var pillSync = new IdeaPillsProcessor(this);
+                    pillSync.GetAndMarshalIdeaPills();
                 }
                 else if(opt == SyncOptions.SyncPillSort)
                 {
-                    var sortSync = new PillSortSyncHandler(this);
-                    sortSync.HandlePull_JustTextSort();
+                    var sortSync = new SyncMethod(this);
+                    sortSync.Sync();
                 }
                 else if(opt == SyncOptions.SyncAttachment)
                 {
-                    var attachmentSync = new AttachmentSyncHandler(this);
-                    attachmentSync.HandlePull_Attachment();
+                    var attachmentSync = new IdeaPillSyncWork(this);
+                    attachmentSync.Work();
                 }
 
                 return 0;
@@ -692,8 +695,8 @@ namespace IxdaLia.IdeaPills.Cloud
         public bool DownloadIdeaPillAttachment(int ideaPillId, int attachId, ref String filename)
         {
             if (!m_syncRegisted) return false;
-            var attachmentSync = new AttachmentSyncHandler(this);
-            return attachmentSync.ManualDownloadIdeaPillAttachment(attachId, ref filename);
+            var attachmentSync = new IdeaPillSyncWork(this);
+            return attachmentSync.DownloadSync(attachId, ref filename);
         }
 
         public uint GetTotalSyncCount()

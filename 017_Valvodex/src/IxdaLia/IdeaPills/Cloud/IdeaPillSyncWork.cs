@@ -36,8 +36,8 @@ namespace IxdaLia.IdeaPills.Cloud
             var client = new AttachmentService.AttachmentServiceClient(_SyncController.SyncChannel);
 
             DoGetAttachements(client);
-            var tmpModel = new GetStatsModel(_SyncController);
-            var res = tmpModel.GetStats();
+            var tmpModel = new IdeaPillsTask(_SyncController);
+            var res = tmpModel.GetStatsAsync();
             if (res.AttachmentVersion > _SyncController.SyncVersion.AttachmentVersion)
             {
                 DoGetAttachements(client);
@@ -87,7 +87,7 @@ namespace IxdaLia.IdeaPills.Cloud
                     return false;
                 }
                 byte[] keybuf = Convert.FromBase64String(attach.base64key);
-                if (EncryptUtils.AES.DecryptFile(path, tmpPath, keybuf))
+                if (Infrastructure.EncryptUtils.AES.DecryptFile(path, tmpPath, keybuf))
                 {
                     try
                     {
@@ -222,7 +222,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         AttachmentProto cvt = CvtAttach2Cloud(attach);
                         if (cvt == null)
                         {
-                            PillTypeProc.RemoveAttachmentsBySyncIds(new List<long>() { attach.syncId });
+                            IdeaPillDB.Ins.RemoveIdeaPillAttachment(attach.Pill._id, attach._id, true);
                             continue;
                         }
                         // Attachments of shared notes are reported through the share service one
@@ -321,7 +321,7 @@ namespace IxdaLia.IdeaPills.Cloud
             // The file is encrypted into a sibling ".uploading" file, and only that copy is
             // uploaded. The plain local file stays unchanged.
             string tmpFile = attach.url + (".uploading");
-            if (EncryptUtils.AES.CryptFile(attach.url, tmpFile, ref key) == false)
+            if (Infrastructure.EncryptUtils.AES.CryptFile(attach.url, tmpFile, out key) == false)
             {
                 return null;
             }
@@ -486,8 +486,8 @@ namespace IxdaLia.IdeaPills.Cloud
             if(tmpAttachs.Count>0)
             {
                 // get syncid
-                PillTypeProc pillProc = new PillTypeProc(_SyncController);
-                var syncIds = pillProc.GetNextId(tmpAttachs.Count);
+                IdeaPillsMetaProcessor pillProc = new IdeaPillsMetaProcessor(_SyncController);
+                var syncIds = pillProc.nextIds(tmpAttachs.Count);
                 if(syncIds == null)
                 {
                     return false;
@@ -539,10 +539,10 @@ namespace IxdaLia.IdeaPills.Cloud
             }
             if (bNeedNewToken)
             {
-                GetStatsModel tmpStats = new GetStatsModel(_SyncController);
+                IdeaPillsTask tmpStats = new IdeaPillsTask(_SyncController);
                 try
                 {
-                    var sts = tmpStats.GetStsToken();
+                    var sts = tmpStats.GetSTSToken();
                     ver.Endpoint = sts.Endpoint;
                     ver.AccessKeyId = sts.AccessKeyId;
                     ver.AccessKeySecret = sts.AccessKeySecret;
@@ -693,7 +693,7 @@ namespace IxdaLia.IdeaPills.Cloud
             cvtAttach.Id = attach.syncId;
             cvtAttach.PillId = attach.Pill.syncId;
             cvtAttach.Name = attach.name;
-            cvtAttach.DeleteStatus = DeleteStatusConverter.ToCloud(attach.delete_status);
+            cvtAttach.DeleteStatus = CloudCoding.enumDelStatusFromInt(attach.delete_status);
             if (attach.attach_type == 1)
             {
                 cvtAttach.Type = AttachmentType.Voice;
@@ -728,7 +728,7 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             IdeaPillAttachment cvtAttach = new IdeaPillAttachment();
             cvtAttach.syncId = attach.Id;
-            cvtAttach.delete_status = (long)DeleteStatusConverter.ToLocal(attach.DeleteStatus);
+            cvtAttach.delete_status = (long)CloudCoding.enumDelStatusToInt(attach.DeleteStatus);
             cvtAttach.attach_type = (long)attach.Type;
             cvtAttach.url = attach.Name;
             cvtAttach.name = attach.Name;

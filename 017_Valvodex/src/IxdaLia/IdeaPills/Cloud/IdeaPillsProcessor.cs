@@ -47,8 +47,8 @@ namespace IxdaLia.IdeaPills.Cloud
             PillService.PillServiceClient grpc_client = new PillService.PillServiceClient(m_controller.SyncChannel);
             pullUpdate(grpc_client);
 
-            GetBoardService service = new GetBoardService(m_controller);
-            GetStatsResponse rep = service.GetStats();
+            IdeaPillsTask service = new IdeaPillsTask(m_controller);
+            GetStatsResponse rep = service.GetStatsAsync();
             if (rep.PillVersion > m_controller.SyncVersion.PillVersion)
             {
                 pullUpdate(grpc_client);
@@ -105,13 +105,13 @@ namespace IxdaLia.IdeaPills.Cloud
                     Dictionary<int, int> pillConflicts = new Dictionary<int, int>();
                     switch (updatePill(p, pillConflicts))
                     {
-                        case UpdateResult.added:
+                        case UpdateResult.UpdateResultAdded:
                             added.Add(p);
                             break;
-                        case UpdateResult.removed:
+                        case UpdateResult.UpdateResultRemoved:
                             removed.Add(p);
                             break;
-                        case UpdateResult.updated:
+                        case UpdateResult.UpdateResultUpdated:
                             updated.Add(p);
                             break;
                         default:
@@ -273,7 +273,7 @@ namespace IxdaLia.IdeaPills.Cloud
                     Log.Message(CRes.SC_0703);
                     IdeaPillDB.Ins.UpdateIdeaPill(update_p);
                     c._id = oldP._id;
-                    return UpdateResult.updated;
+                    return UpdateResult.UpdateResultUpdated;
                 }
             }
 
@@ -284,14 +284,14 @@ namespace IxdaLia.IdeaPills.Cloud
             {
                 if (c.delete_status == 2L)
                 {
-                    return UpdateResult.none;
+                    return UpdateResult.UpdateResultNotChange;
                 }
 
                 c.position = -1; //添加灵感，position为-1，表示在末尾
                 if (IdeaPillDB.Ins.AddIdeaPill(c, ref localPillId) >= 0)
                 {
                     c._id = localPillId;
-                    return UpdateResult.added;
+                    return UpdateResult.UpdateResultAdded;
                 }
             }
 
@@ -303,7 +303,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 {
                     c._id = localPill._id;
                     c.shared_status = localPill.shared_status;
-                    return UpdateResult.removed;
+                    return UpdateResult.UpdateResultRemoved;
                 }
             }
             else if (c.delete_status == 1L)
@@ -312,7 +312,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 //如果移到回收站，则移回收站的数据可能与双排反馈的最近文本不一致
                 if (localPill.need_sync == 1L && Md5Util.GetStringMd5(c.text) != (localPill.text_md5))
                 {
-                    return UpdateResult.none;
+                    return UpdateResult.UpdateResultNotChange;
                 }
 
                 IdeaPillEntity takePillToBin = new IdeaPillEntity(true) { _id = localPill._id, delete_status = 1L, meta_need_sync = 0L, remove_time = c.remove_time };
@@ -320,7 +320,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 if (IdeaPillDB.Ins.UpdateIdeaPill(takePillToBin))
                 {
                     c._id = localPill._id;
-                    return UpdateResult.removed;
+                    return UpdateResult.UpdateResultRemoved;
                 }
             }
 
@@ -356,7 +356,7 @@ namespace IxdaLia.IdeaPills.Cloud
 
                     Log.Message(CRes.SC_0710);
                     isConflictedPillsCreated = true;
-                    return UpdateResult.added;
+                    return UpdateResult.UpdateResultAdded;
                 }
             }
             else
@@ -367,28 +367,28 @@ namespace IxdaLia.IdeaPills.Cloud
                 c._id = localPill._id;
 
                 //服务端状态之间的冲突，需做屏蔽操作
-                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.COLOR))
+                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.PillsColorModified))
                 {
                     c.color = -1L;
                     c.meta_need_sync = -1L;
                 }
-                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.DELETED))
+                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.PillsDeleteStatusModified))
                 {
                     c.delete_status = -1L;
                     c.remove_time = -1;
                     c.meta_need_sync = -1L;
                 }
-                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.REMIND_DATE))
+                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.PillsRemindTimeModified))
                 {
                     c.remind_time = -1;
                     c.meta_need_sync = -1L;
                 }
-                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.USED_DATE))
+                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.PillsPlanTimeModified))
                 {
                     c.used_time = -1;
                     c.meta_need_sync = -1L;
                 }
-                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.DONE))
+                if (PillUtils.IsPillsStateChanged(localPill.meta_need_sync, IdeaPillsEnums.PillsFinishedState))
                 {
                     c.is_done = -1;
                     c.done_time = -1;
@@ -434,11 +434,11 @@ namespace IxdaLia.IdeaPills.Cloud
                         c.share_pending_participants = "NULL";
                     }
 
-                    return UpdateResult.updated;
+                    return UpdateResult.UpdateResultUpdated;
                 }
             }
 
-            return UpdateResult.none;
+            return UpdateResult.UpdateResultNotChange;
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace IxdaLia.IdeaPills.Cloud
             v.UserId = long.Parse(m_controller.CurrentUid);
             v.Id = e.syncId;
             v.Body = e.text;
-            v.Color = (PillColor)e.color;
+            v.Color = (Color)e.color;
             v.IsDone = e.is_done == 1;
             v.CreatedAt = new Timestamp() { Seconds = e.time_stamp };
             v.TextModifiedDate = new Timestamp() { Seconds = e.modified };

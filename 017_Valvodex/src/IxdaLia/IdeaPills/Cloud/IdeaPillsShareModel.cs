@@ -179,16 +179,16 @@ namespace IxdaLia.IdeaPills.Cloud
                             IdeaPillEntity ideaPill = PillProtoConvert2Lib(pill);
                             switch (AddOrUpdatePill(ideaPill, null))
                             {
-                                case UpdateResult.Create:
+                                case UpdateResult.UpdateResultAdded:
                                     createPills.Add(ideaPill);
                                     break;
-                                case UpdateResult.Removed:
+                                case UpdateResult.UpdateResultRemoved:
                                     removedPills.Add(ideaPill);
                                     break;
-                                case UpdateResult.Updated:
+                                case UpdateResult.UpdateResultUpdated:
                                     updatedPills.Add(ideaPill);
                                     break;
-                                case UpdateResult.Conflict:
+                                case UpdateResult.UpdateResultNotChange:
                                     updatedSharePills.Add(ideaPill);
                                     break;
                                 default:
@@ -495,7 +495,7 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             IdeaPillAttachment ideaPillAttachment = new IdeaPillAttachment();
             ideaPillAttachment.syncId = attachmentProto.Id;
-            ideaPillAttachment.delete_status = (long)ChangeUtils.Switch_DeltetStatusProto2Entity(attachmentProto.DeleteStatus);
+            ideaPillAttachment.delete_status = (long)CloudCoding.enumDelStatusToInt(attachmentProto.DeleteStatus);
             ideaPillAttachment.attach_type = (long)attachmentProto.Type;
             // The name doubles as the url until a voice file is downloaded and the url is replaced
             // with the local path.
@@ -555,8 +555,8 @@ namespace IxdaLia.IdeaPills.Cloud
                     {
                         //pc端收到灵感语音后，同时也请求了下载地址
                         string filepath = "";
-                        DownLoadResourceController c = new DownLoadResourceController(IdeaPillSyncController.Ins);
-                        bool ret = c.DownloadIdeaPillAttach(sqlite_id, ref filepath);
+                        IdeaPillSyncWork c = new IdeaPillSyncWork(IdeaPillSyncController.Ins);
+                        bool ret = c.DownloadSync(sqlite_id, ref filepath);
                         if (!ret)
                         {
                             //语音文件下载失败的话，将url设置为空串
@@ -848,7 +848,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 // The protobuf status is cast straight to the local enum. Both enums must keep the
                 // same numeric values.
                 SharedIdeaPillInviteStatusEnum status = (SharedIdeaPillInviteStatusEnum)inviteStatus;
-                if (status == SharedIdeaPillInviteStatusEnum.InviteAccept)
+                if (status == SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT)
                 {
                     if (_shareInviteCache.ContainsKey(shareInviteId))
                     {
@@ -859,7 +859,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         }
                     }
                 }
-                else if (status == SharedIdeaPillInviteStatusEnum.InviteRefuse)
+                else if (status == SharedIdeaPillInviteStatusEnum.INVITE_DECLINE)
                 {
                     //邀请响应为不接受的化，将删除该条邀请
                     if (_shareInviteCache.ContainsKey(shareInviteId))
@@ -981,7 +981,7 @@ namespace IxdaLia.IdeaPills.Cloud
             req.InviterRemark = inviterRemark;
 
             //无论成功与否，不进行回调
-            SetRemarkResponse resp = _cloudInter.SetRemark(req);
+            ShareInviteProto resp = _cloudInter.SetRemark(req);
         }
 
         /// <summary>
@@ -1083,7 +1083,7 @@ namespace IxdaLia.IdeaPills.Cloud
             IdeaPillEntity localPill = new IdeaPillEntity();
             localPill.syncId = c.Id;
             localPill.text = c.Body;
-            localPill.color = (long)ChangeUtils.Switch_ColorProto2Entity(c.Color);
+            localPill.color = (long)CloudCoding.enumColorToInt(c.Color);
             if (c.IsDone != null)
             {
                 if (c.IsDone == true)
@@ -1095,7 +1095,7 @@ namespace IxdaLia.IdeaPills.Cloud
 
             localPill.modified = (c.TextModifiedDate == null ? 0 : c.TextModifiedDate.Seconds);
             
-            localPill.delete_status = (long)ChangeUtils.Switch_DeltetStatusProto2Entity(c.DeleteStatus);
+            localPill.delete_status = (long)CloudCoding.enumDelStatusToInt(c.DeleteStatus);
 
             localPill.used_time = (c.DueDate == null ? 0 : c.DueDate.Seconds);
             // Due dates above this threshold are taken as milliseconds and divided by 1000. For
@@ -1147,7 +1147,7 @@ namespace IxdaLia.IdeaPills.Cloud
             proto.UserId = long.Parse(c.user_id);
             proto.Id = c.syncId;
             proto.Body = c.text;
-            proto.Color = ChangeUtils.Switch_ColorEntity2Proto(c.color);
+            proto.Color = CloudCoding.enumColorFromInt(c.color);
             proto.IsDone = c.is_done == 1;
             proto.CreatedAt = new Google.Protobuf.WellKnownTypes.Timestamp
             {
@@ -1157,7 +1157,7 @@ namespace IxdaLia.IdeaPills.Cloud
             {
                 Seconds = c.modified
             };
-            proto.DeleteStatus = ChangeUtils.Switch_DeltetEntity2Proto(c.delete_status);
+            proto.DeleteStatus = CloudCoding.enumDelStatusFromInt(c.delete_status);
             proto.UpdatedAt = new Google.Protobuf.WellKnownTypes.Timestamp { Seconds = c.modified };
             if (c.used_time > 0)
             {
@@ -1236,7 +1236,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 {
                     // A note deleted on the server and never stored here is skipped instead of
                     // being inserted and then removed.
-                    return UpdateResult.Knonw;
+                    return UpdateResult.UpdateResultUnknown;
                 }
 
                 // position -1 is written on both insert and update.
@@ -1246,7 +1246,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 {
                     c._id = sqlite_id;
 
-                    return UpdateResult.Create;
+                    return UpdateResult.UpdateResultAdded;
                 }
             }
             if (c.delete_status == 2)
@@ -1256,7 +1256,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 if (ret)
                 {
                     c._id = local_pill._id;
-                    return UpdateResult.Removed;
+                    return UpdateResult.UpdateResultRemoved;
                 }
             }
             if (c.delete_status == 1)//put it in garbage box, not remove from db
@@ -1273,7 +1273,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 if (ret)
                 {
                     c._id = local_pill._id;
-                    return UpdateResult.Removed;
+                    return UpdateResult.UpdateResultRemoved;
                 }
             }
             else//update the local pill
@@ -1321,17 +1321,17 @@ namespace IxdaLia.IdeaPills.Cloud
                             c.attachments = tmpPill.attachments;
                         }
                     }
-                    return UpdateResult.Updated;
+                    return UpdateResult.UpdateResultUpdated;
                 }
                 else
                 {
-                    // A failed local write is returned as Conflict. The pull then fetches the
+                    // A failed local write is returned as NotChange. The pull then fetches the
                     // note's attachments and reports it as updated.
-                    return UpdateResult.Conflict;
+                    return UpdateResult.UpdateResultNotChange;
                 }
             }
 
-            return UpdateResult.Knonw;
+            return UpdateResult.UpdateResultUnknown;
         }
         /// <summary>
         /// 获取默认共享灵感关系，即已接受邀请的好友
@@ -1344,7 +1344,7 @@ namespace IxdaLia.IdeaPills.Cloud
             //遍历字典查找已接受邀请的共享好友
             foreach (var item in _shareInviteCache)
             {
-                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.InviteAccept)
+                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT)
                 {
                     // _selfUid must be set, that is AttachGrpcChannel must have run, or this
                     // throws once an accepted invite exists.
@@ -1455,19 +1455,19 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             foreach (var item in _shareInviteCache)
             {
-                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.InviteAccept)
+                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT)
                 {
-                    return SharedIdeaPillInviteStatusEnum.InviteAccept;
+                    return SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT;
                 }
             }
             foreach (var item in _shareInviteCache)
             {
-                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.InvitePending)
+                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_Operating)
                 {
-                    return SharedIdeaPillInviteStatusEnum.InvitePending;
+                    return SharedIdeaPillInviteStatusEnum.INVITE_Operating;
                 }
             }
-            return SharedIdeaPillInviteStatusEnum.InviteWaitCancel;
+            return SharedIdeaPillInviteStatusEnum.INVITE_CANCEL;
         }
         /// <summary>
         /// 获取邀请我且待确认的用户列表
@@ -1480,7 +1480,7 @@ namespace IxdaLia.IdeaPills.Cloud
             SharedIdeaPillUserEntity user = null;
             foreach (var item in _shareInviteCache)
             {
-                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.InvitePending)
+                if (item.Value.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_Operating)
                 {
                     if (_selfUid.Equals(item.Value.Inviter.Id.ToString()))
                     {

@@ -62,7 +62,7 @@ namespace Valvodex.Cloud.Ideapills {
     /// Exist is the default state; it is never written and is what a reader gets when the field is
     /// absent.
     /// </summary>
-    private global::Valvodex.Cloud.Ideapills.DeleteStatus deleteStatus_ = global::Valvodex.Cloud.Ideapills.DeleteStatus.Exist;
+    private global::Valvodex.Cloud.Ideapills.DeleteStatus deleteStatus_ = global::Valvodex.Cloud.Ideapills.DeleteStatus.StatusNotDefined;
     public global::Valvodex.Cloud.Ideapills.DeleteStatus DeleteStatus {
       get { return deleteStatus_; }
       set {
@@ -148,7 +148,7 @@ namespace Valvodex.Cloud.Ideapills {
       if (Version != 0L) hash ^= Version.GetHashCode();
       if (parentId_ != null) hash ^= ParentId.GetHashCode();
       if (name_ != null) hash ^= Name.GetHashCode();
-      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.Exist) hash ^= DeleteStatus.GetHashCode();
+      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.StatusNotDefined) hash ^= DeleteStatus.GetHashCode();
       if (createdAt_ != null) hash ^= CreatedAt.GetHashCode();
       if (updatedAt_ != null) hash ^= UpdatedAt.GetHashCode();
       return hash;
@@ -175,7 +175,7 @@ namespace Valvodex.Cloud.Ideapills {
       if (name_ != null) {
         _single_name_codec.WriteTagAndValue(output, Name);
       }
-      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.Exist) {
+      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.StatusNotDefined) {
         output.WriteRawTag(40);
         output.WriteEnum((int) DeleteStatus);
       }
@@ -207,7 +207,7 @@ namespace Valvodex.Cloud.Ideapills {
       if (name_ != null) {
         size += _single_name_codec.CalculateSizeWithTag(Name);
       }
-      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.Exist) {
+      if (DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.StatusNotDefined) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DeleteStatus);
       }
       if (createdAt_ != null) {
@@ -245,7 +245,7 @@ namespace Valvodex.Cloud.Ideapills {
           Name = other.Name;
         }
       }
-      if (other.DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.Exist) {
+      if (other.DeleteStatus != global::Valvodex.Cloud.Ideapills.DeleteStatus.StatusNotDefined) {
         DeleteStatus = other.DeleteStatus;
       }
       if (other.createdAt_ != null) {

@@ -113,6 +113,10 @@ namespace Valvodex.Cloud.Ideapills {
     [pbr::OriginalName("INVITE_ACCEPT")] InviteAccept = 1,
     [pbr::OriginalName("INVITE_DECLINE")] InviteDecline = 2,
     [pbr::OriginalName("INVITE_CANCEL")] InviteCancel = 3,
+    /// <summary>
+    /// Sent, not yet accepted or declined; the same value as the local INVITE_Operating.
+    /// </summary>
+    [pbr::OriginalName("INVITE_PENDING")] InvitePending = 4,
   }
 
   public enum SharedPillOperation {

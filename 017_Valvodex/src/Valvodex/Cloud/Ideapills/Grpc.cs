@@ -474,7 +474,7 @@ namespace Valvodex.Cloud.Ideapills {
     /// Successful is the default and counts as "unset". A successful status is therefore never
     /// sent, and a reply with no status field reads as Successful.
     /// </summary>
-    private global::Valvodex.Cloud.Ideapills.InviteCancelStatus cancelStatus_ = global::Valvodex.Cloud.Ideapills.InviteCancelStatus.Successful;
+    private global::Valvodex.Cloud.Ideapills.InviteCancelStatus cancelStatus_ = global::Valvodex.Cloud.Ideapills.InviteCancelStatus.CancelStatusInit;
 
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -551,7 +551,7 @@ namespace Valvodex.Cloud.Ideapills {
       int hash = 1;
       if (CancellationId != 0L) hash ^= CancellationId.GetHashCode();
       // Successful is excluded like other defaults, to stay consistent with Equals.
-      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.Successful) hash ^= CancelStatus.GetHashCode();
+      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.CancelStatusInit) hash ^= CancelStatus.GetHashCode();
       return hash;
     }
 
@@ -568,7 +568,7 @@ namespace Valvodex.Cloud.Ideapills {
       }
       // Only non-default statuses reach the wire, so an empty reply decodes as Successful with id
       // 0.
-      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.Successful) {
+      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.CancelStatusInit) {
         output.WriteRawTag(16);
         // The enum goes out as its int value in a varint. A negative value takes 10 bytes.
         output.WriteEnum((int) CancelStatus);
@@ -581,7 +581,7 @@ namespace Valvodex.Cloud.Ideapills {
       if (CancellationId != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(CancellationId);
       }
-      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.Successful) {
+      if (CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.CancelStatusInit) {
         // This must mirror the condition in WriteTo, or the precomputed size will not match the
         // bytes written.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) CancelStatus);
@@ -599,7 +599,7 @@ namespace Valvodex.Cloud.Ideapills {
       }
       // A Successful status in the source cannot overwrite a non-default status in the target,
       // because it reads as unset.
-      if (other.CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.Successful) {
+      if (other.CancelStatus != global::Valvodex.Cloud.Ideapills.InviteCancelStatus.CancelStatusInit) {
         CancelStatus = other.CancelStatus;
       }
     }

@@ -23,7 +23,7 @@ namespace Valvodex.Cloud.Ideapills
     {
       // Must complete before the descriptor below is built from strings returned by the same
       // helper class.
-      LUsUrm9nZeIyPK3sMn.oJr4qD4kgqkcSC0aTG.JBWjpy8znkJ5N();
+      SdkHelpers.SdkInitializer.Initialize();
       // The pieces are joined in this order into one base64 serialized file descriptor; reordering
       // or dropping a piece corrupts the schema and fails type initialization.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(global::System.Convert.FromBase64String(VL9MLGZvGZPk35lG5O.P44oXBvtqmPI1TAHjB.XXdU60JkFX(38898) +

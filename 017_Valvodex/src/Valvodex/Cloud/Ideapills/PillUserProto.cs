@@ -39,7 +39,7 @@ namespace Valvodex.Cloud.Ideapills
     static PillUserProto()
     {
       // Runs before the parser is built, so this call completes before any instance can be parsed.
-      LUsUrm9nZeIyPK3sMn.oJr4qD4kgqkcSC0aTG.JBWjpy8znkJ5N();
+      SdkHelpers.SdkInitializer.Initialize();
       _parser = new global::Google.Protobuf.MessageParser<PillUserProto>(() => new PillUserProto());
     }
 
@@ -49,7 +49,7 @@ namespace Valvodex.Cloud.Ideapills
     {
       // Runs on every construction, including through the copy constructor, which chains to this
       // one first.
-      LUsUrm9nZeIyPK3sMn.oJr4qD4kgqkcSC0aTG.JBWjpy8znkJ5N();
+      SdkHelpers.SdkInitializer.Initialize();
       // Strings start as "" rather than null so WriteTo, CalculateSize and GetHashCode can read
       // Length before anything is assigned.
       cellphone_ = "";
@@ -65,7 +65,7 @@ namespace Valvodex.Cloud.Ideapills
     [DebuggerNonUserCode]
     public PillUserProto(PillUserProto other) : this()
     {
-      LUsUrm9nZeIyPK3sMn.oJr4qD4kgqkcSC0aTG.JBWjpy8znkJ5N();
+      SdkHelpers.SdkInitializer.Initialize();
       // Strings are immutable, so copying the references gives a fully independent copy.
       id_ = other.id_;
       cellphone_ = other.cellphone_;

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Grpc.Core;
+using IdeaPillsServer;
+using IxdaLia.DataContract.IdeaPills;
+using IxdaLia.DataContract.IdeaPillsShared;
+using IxdaLia.IdeaPills.Cloud;
+using IxdaLia.IdeaPills.DB;
+using IxdaLia.Infrastructure;
+using IxdaLia.Infrastructure.ConfigSettings;
+using Valvodex.Cloud.Ideapills;
+using Xunit;
+
+namespace IxdaLia.Tests.Valvodex
+{
+    /// <summary>
+    /// The notes cloud against the replacement server on loopback. The controllers are singletons and
+    /// the notes database path is static, so these tests run alone, one after another.
+    /// </summary>
+    [CollectionDefinition("NotesCloud", DisableParallelization = true)]
+    public class NotesCloudCollection : ICollectionFixture<NotesCloudFixture>
+    {
+    }
+
+    public class NotesCloudFixture : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "IxdaLiaCloudTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        public readonly NotesServer Server;
+        public readonly Account Alice;
+
+        static NotesCloudFixture()
+        {
+            // The share model keeps invite entities, which hold a WPF field.
+            PresentationCoreStandIn.Register();
+        }
+
+        public NotesCloudFixture()
+        {
+            Directory.CreateDirectory(Dir);
+            // The program's files (settings, log, attachment cache) go to the user's application data: here a temp folder.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
+            Log.SetLogFileName("cloud.log");
+            typeof(IdeaPillsDbContext).GetField("dbfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(Dir, "IdeaPills.db"));
+            SFConfigAccessor.SetIdeaPillSync(true);
+            Server = new NotesServer(0, Path.Combine(Dir, "storage"));
+            Alice = Server.SignIn("alice");
+            Environment.SetEnvironmentVariable("IDEAPILLS_SERVER", "127.0.0.1:" + Server.Port);
+        }
+
+        public void Dispose()
+        {
+            IdeaPillSyncController.Ins.Stop(false);
+            Server.Dispose();
+            Environment.SetEnvironmentVariable("IDEAPILLS_SERVER", null);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+        }
+    }
+
+    [Collection("NotesCloud")]
+    public class NotesCloudTests
+    {
+        private readonly NotesCloudFixture f;
+
+        public NotesCloudTests(NotesCloudFixture fixture)
+        {
+            f = fixture;
+        }
+
+        /// <summary>
+        /// Signs in on the first call, as the program does when sync is switched on, and syncs
+        /// again on later calls; returns once the controller has finished a pass.
+        /// </summary>
+        private void Sync()
+        {
+            var controller = IdeaPillSyncController.Ins;
+            using (var done = new ManualResetEventSlim())
+            {
+                EventHandler handler = (s, e) => done.Set();
+                controller.NotifyCloudSyncDataChanged += handler;
+                try
+                {
+                    if (controller.CurrentUid == f.Alice.Id.ToString())
+                        controller.Sync();
+                    else
+                        controller.Start(f.Alice.Id.ToString(), f.Alice.Token, "desktop", "test");
+                    Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "no sync pass finished");
+                }
+                finally
+                {
+                    controller.NotifyCloudSyncDataChanged -= handler;
+                }
+            }
+        }
+
+        private static int AddLocalPill(string text)
+        {
+            int id = 0;
+            Assert.True(IdeaPillDB.Ins.AddIdeaPill(new IdeaPillEntity { text = text, position = -1, time_stamp = 1700000000, modified = 1700000000, need_sync = 1 }, ref id) >= 0);
+            return id;
+        }
+
+        private static Metadata SignedIn(Account account)
+        {
+            return new Metadata { { "authorization", "bearer " + account.Token } };
+        }
+
+        [Fact]
+        public void SyncUploadsALocalNoteAndBringsDownARemoteChange()
+        {
+            int localId = AddLocalPill("written here");
+            Sync();
+
+            var uploaded = IdeaPillDB.Ins.GetIdealPillById(localId);
+            Assert.NotEqual(0, uploaded.syncId);
+            Assert.Equal(0, uploaded.need_sync);
+            var onServer = f.Server.GetPill(f.Alice, uploaded.syncId);
+            Assert.Equal("written here", onServer.Body);
+
+            // Another device edits the note.
+            onServer.Body = "changed elsewhere";
+            f.Server.PutPill(f.Alice, onServer);
+            Sync();
+
+            Assert.Equal("changed elsewhere", IdeaPillDB.Ins.GetPillBySyncId(uploaded.syncId).text);
+        }
+
+        [Fact]
+        public void AnAttachmentIsUploadedEncryptedAndFetchedBack()
+        {
+            int pillId = AddLocalPill("with a picture");
+            // The sync takes attachments whose path holds a drive colon, as on Windows.
+            string folder = Path.Combine(f.Dir, "C:");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "photo.jpg");
+            File.WriteAllText(file, "picture bytes");
+            int attachId = 0;
+            Assert.True(IdeaPillDB.Ins.AddIdeaPillAttachment(new IdeaPillAttachment { name = "photo.jpg", url = file, attach_type = 2, need_sync = 1, time_stamp = 1700000000, Pill = new IdeaPillEntity { _id = pillId } }, ref attachId));
+
+            Sync();
+
+            var local = IdeaPillDB.Ins.GetAttachmentById(attachId);
+            Assert.Equal(0, local.need_sync);
+            Assert.Equal(AttachmentType.Jpg, f.Server.GetAttachment(f.Alice, local.syncId).Type);
+            string stored = Path.Combine(f.Server.StorageRoot, "ideapills", f.Alice.Id.ToString(), local.syncId.ToString());
+            Assert.NotEqual("picture bytes", File.ReadAllText(stored));
+
+            string fetched = null;
+            Assert.True(IdeaPillSyncController.Ins.DownloadIdeaPillAttachment(pillId, attachId, ref fetched));
+            Assert.Equal("picture bytes", File.ReadAllText(fetched));
+        }
+
+        [Fact]
+        public void AnInvitationIsSentListedAndAccepted()
+        {
+            var bob = f.Server.SignIn("bob");
+            var carol = f.Server.SignIn("carol");
+            var channel = new Channel("127.0.0.1", f.Server.Port, ChannelCredentials.Insecure);
+            var model = IdeaPillsShareModel.Ins;
+            try
+            {
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, SignedIn(f.Alice), f.Alice.Id.ToString());
+
+                object sent = null;
+                IdeaPillsCallback onSent = o => sent = o;
+                model.StartInviteCallback += onSent;
+                IdeaPillShareController.Ins.StartInvite("bob");
+                model.StartInviteCallback -= onSent;
+                var invite = Assert.IsType<SharedIdeaPillInviteEntity>(sent);
+                Assert.Equal(bob.Id, invite.Invitee.Id);
+                Assert.Equal(SharedIdeaPillInviteStatusEnum.INVITE_Operating, invite.InviteStatus);
+
+                // Carol invites Alice from her own device.
+                var fromCarol = new global::Valvodex.Cloud.Ideapills.ShareService.ShareServiceClient(channel).startInvite(new StartInviteRequest { UserAlias = "alice" }, SignedIn(carol));
+
+                List<SharedIdeaPillInviteEntity> listed = null;
+                IdeaPillsCallback onListed = o => listed = o as List<SharedIdeaPillInviteEntity>;
+                model.ListInviteCallback += onListed;
+                IdeaPillShareController.Ins.ListInvites();
+                model.ListInviteCallback -= onListed;
+                Assert.Equal(2, listed.Count);
+                Assert.Contains(listed, i => i.Inviter.Id == carol.Id && i.InviteStatus == SharedIdeaPillInviteStatusEnum.INVITE_Operating);
+
+                IdeaPillShareController.Ins.AcceptInvition(carol.Id, fromCarol.Id);
+
+                Assert.Equal(SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT, model.GetInviteStatus());
+                Assert.Equal(carol.Id, model.GetDefaultShareRelationShip().Id);
+            }
+            finally
+            {
+                channel.ShutdownAsync().Wait();
+            }
+        }
+
+        [Fact]
+        public void ACallToAStoppedServerTakesTheErrorPath()
+        {
+            var server = new NotesServer(0, Path.Combine(f.Dir, "stopped"));
+            var user = server.SignIn("dave");
+            var channel = new Channel("127.0.0.1", server.Port, ChannelCredentials.Insecure);
+            var model = IdeaPillsShareModel.Ins;
+            try
+            {
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, SignedIn(user), user.Id.ToString());
+                server.Dispose();
+
+                object error = null, sent = null;
+                IdeaPillsCallback onError = o => error = o;
+                IdeaPillsCallback onSent = o => sent = o;
+                model.IdeaPillsErrorCallback += onError;
+                model.StartInviteCallback += onSent;
+                IdeaPillShareController.Ins.StartInvite("alice");
+                model.IdeaPillsErrorCallback -= onError;
+                model.StartInviteCallback -= onSent;
+
+                Assert.Contains("Unavailable", Assert.IsType<string>(error));
+                Assert.Null(sent);
+            }
+            finally
+            {
+                channel.ShutdownAsync().Wait();
+            }
+        }
+    }
+}
