@@ -42,7 +42,7 @@ namespace IxdaLia.PhoneSuiteResources.SFException
             string strLowStorage = string.Empty;
             switch (errorInfo.ErrCode)
             {
-                case ErrorCode.AOAErrorCodeSdcard_Removed:
+                case ErrorCode.SF_NO_EDITOR_RIGHT_ERROR:
                     // Unlike the other cases, this calls ToString() on the lookup, which throws if
                     // the resource is missing.
                     strTips = Application.Current.Resources["Can not edit sd card files"].ToString();
@@ -59,6 +59,9 @@ namespace IxdaLia.PhoneSuiteResources.SFException
                     strTips = string.Format(Application.Current.Resources["SD Card Permission Alert"] as string,
                         errorInfo.ErrInfo);
                     break;
+                case ErrorCode.SF_MEM_CURRENT_STORAGE_INFO:
+                    strTips = Application.Current.Resources["CurrentStorageAvailable"] as string;
+                    break;
                 case ErrorCode.ErrorCodeTargetAlreadyExisted:
                     strTips = Application.Current.Resources["ThisFileNameExist"] as string;
                     break;
@@ -67,8 +70,8 @@ namespace IxdaLia.PhoneSuiteResources.SFException
                     // only the trailing space.
                     strTips = errorInfo.ErrInfo + " " + Application.Current.Resources["FileOccupied"];
                     break;
-                case ErrorCode.ErrorCodeFileNameTooLong:
-                case ErrorCode.ADBErrorCodeInvalidParameter:
+                case ErrorCode.SF_FILE_PATH_INVALID_ERROR:
+                case ErrorCode.SF_PARAM_ERROR:
                     strTips = Application.Current.Resources["FileNameInvalid"] as string;
                     break;
                 case ErrorCode.ErrorCodeFileNameInvalid:
@@ -90,12 +93,24 @@ namespace IxdaLia.PhoneSuiteResources.SFException
                 case ErrorCode.ErrorCodeFileIOError:
                     strTips = Application.Current.Resources["File IO failed"] as string + errorInfo.ErrInfo;
                     break;
-                // These codes leave both texts empty. (The storage-info, file-event, media,
-                // database, crash and init codes also named here are not codes of ErrorCode.)
-                case ErrorCode.USBErrorCodeRemoteDisconnected:
-                case ErrorCode.ADBErrorCodeDeviceOffline:
+                // These codes leave both texts empty.
+                case ErrorCode.SF_FILE_EPH_DEVICE_OFFLINE_ERROR1:
+                case ErrorCode.SF_FILE_EPH_ERROR:
+                case ErrorCode.SF_FILE_EPH_DEVICE_OFFLINE_ERROR:
+                case ErrorCode.SF_LOAD_TDB_ERROR:
+                case ErrorCode.SF_NO_WRITE_PATH:
+                case ErrorCode.SF_NO_RENAME:
+                case ErrorCode.SF_MEDIA_READ_ERROR:
+                case ErrorCode.SF_MEDIA_WRITE_ERROR:
+                case ErrorCode.SF_MEDIA_READ_ERROR2:
+                case ErrorCode.SF_MEDIA_TAG_ERROR:
+                case ErrorCode.SF_MEDIA_STATE_IS_NOT_NORMAL:
+                case ErrorCode.SF_DB_TABLE_IS_NULL:
+                case ErrorCode.SF_DB_TUPLE_IS_NULL:
+                case ErrorCode.SF_APP_CRUSH_ERROR:
+                case ErrorCode.SF_NO_INIT_FAIL:
                     break;
-                case ErrorCode.ErrorCodeUnknow:
+                case ErrorCode.SF_TE_ERROR:
                     strTips = Application.Current.Resources["Some Errors"] as string + errorInfo.ErrInfo;
                     break;
                 default:

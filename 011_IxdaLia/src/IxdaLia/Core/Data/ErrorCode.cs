@@ -116,6 +116,26 @@ namespace IxdaLia.Core.Data
         eTransFileCancelled,
         eTransFileFail,
         eUndefinedErr,
-        eUsbAccessFailed
+        eUsbAccessFailed,
+        SF_APP_CRUSH_ERROR,
+        SF_DB_TABLE_IS_NULL,
+        SF_DB_TUPLE_IS_NULL,
+        SF_FILE_EPH_DEVICE_OFFLINE_ERROR,
+        SF_FILE_EPH_DEVICE_OFFLINE_ERROR1,
+        SF_FILE_EPH_ERROR,
+        SF_FILE_PATH_INVALID_ERROR,
+        SF_LOAD_TDB_ERROR,
+        SF_MEDIA_READ_ERROR,
+        SF_MEDIA_READ_ERROR2,
+        SF_MEDIA_STATE_IS_NOT_NORMAL,
+        SF_MEDIA_TAG_ERROR,
+        SF_MEDIA_WRITE_ERROR,
+        SF_MEM_CURRENT_STORAGE_INFO,
+        SF_NO_EDITOR_RIGHT_ERROR,
+        SF_NO_INIT_FAIL,
+        SF_NO_RENAME,
+        SF_NO_WRITE_PATH,
+        SF_PARAM_ERROR,
+        SF_TE_ERROR
     }
 }
