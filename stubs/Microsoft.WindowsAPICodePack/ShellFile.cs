@@ -9,7 +9,7 @@ using System.Windows.Media.Imaging;
 
 namespace Microsoft.WindowsAPICodePack.Shell
 {
-    public class ShellFile
+    public partial class ShellFile
     {
         private ShellFile(string path)
         {
@@ -29,7 +29,7 @@ namespace Microsoft.WindowsAPICodePack.Shell
         }
     }
 
-    public class ShellThumbnail
+    public partial class ShellThumbnail
     {
         private readonly string _path;
 

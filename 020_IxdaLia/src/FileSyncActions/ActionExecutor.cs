@@ -42,7 +42,7 @@ namespace FileSyncActions
                     return DownloadFile(action);
                 case FileSyncActionType.Upload:
                     return UploadFile(action);
-                case FileSyncActionType.NonDataChange:
+                case FileSyncActionType.InfoModified:
                     UpdateCache(action);
                     return new FileSyncResult() { Action = action, IsSuccessful = true };
 

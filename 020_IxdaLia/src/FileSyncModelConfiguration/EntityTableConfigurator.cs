@@ -14,6 +14,8 @@ namespace FileSyncModelConfiguration
         {
             modelBuilder.Entity<FileStar>().ToTable(MessageName.Box2);
             modelBuilder.Entity<RecyleBinItem>().ToTable(MessageName.Box1);
+            // The recycle-bin clean-up SQL groups rows by the _PathName column.
+            modelBuilder.Entity<RecyleBinItem>().Property(p => p.PathName).HasColumnName("_PathName");
         }
     }
 }

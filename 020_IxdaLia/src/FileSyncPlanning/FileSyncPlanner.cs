@@ -69,14 +69,14 @@ namespace FileSyncPlanning
                     // Clones are stored so later renames of a conflict copy do not alter the
                     // caller's FileItem.
                     fileStatus.file = f.Clone();
-                    fileStatus.status = f.Checksum == snapshot.Checksum ? FileChangeStatus.Equal : FileChangeStatus.Changed;
+                    fileStatus.status = f.Checksum == snapshot.Checksum ? FileChangeStatus.None : FileChangeStatus.Modified;
 
                     fileList.Remove(f);
                 }
                 else
                 {
                     fileStatus.file = snapshot.Clone();
-                    fileStatus.status = FileChangeStatus.Removed;
+                    fileStatus.status = FileChangeStatus.Deleted;
                 }
                 list.Add(fileStatus);
             });
@@ -86,7 +86,7 @@ namespace FileSyncPlanning
                 var fileStatus = new FileChangeStatusItem()
                 {
                     @file = f.Clone(),
-                    status = FileChangeStatus.New
+                    status = FileChangeStatus.Added
                 };
                 list.Add(fileStatus);
                 fileList.Remove(f);
@@ -100,7 +100,7 @@ namespace FileSyncPlanning
         private void SetAction(FileChangeStatusItem left, FileChangeStatusItem right, ref List<FileSyncAction> list)
         {
             FileSyncAction action = null;
-            if (left.status == FileChangeStatus.New && right.status == FileChangeStatus.New)
+            if (left.status == FileChangeStatus.Added && right.status == FileChangeStatus.Added)
             {
                 // Both sides added the same path with different content, so the local copy is kept
                 // under a new name instead of being overwritten.
@@ -123,38 +123,32 @@ namespace FileSyncPlanning
                             FileType = left.file.Type,
                             LocalFile = left,
                             RemoteFile = right,
-                            Type = FileSyncActionType.Update,
+                            Type = FileSyncActionType.InfoModified,
                         };
                     }
 
                 }
             }
-            else if (left.status == FileChangeStatus.Removed || right.status == FileChangeStatus.Removed)
+            else if (left.status == FileChangeStatus.Deleted || right.status == FileChangeStatus.Deleted)
             {
-                action = new FileSyncAction()
-                {
-                    FileType = left.file.Type,
-                    LocalFile = left,
-                    RemoteFile = right,
-                    Type = FileSyncActionType.Skip,
-                };
+                // A path removed on either side is skipped: no action is planned for it.
             }
-            else if (left.status == FileChangeStatus.Changed && right.status == FileChangeStatus.Changed)
+            else if (left.status == FileChangeStatus.Modified && right.status == FileChangeStatus.Modified)
             {
                 ModifyThePathNameOfTheConflictedItemAndDeleteIt(left, right, ref list);
             }
-            else if (left.status == FileChangeStatus.Changed && right.status == FileChangeStatus.Equal)
+            else if (left.status == FileChangeStatus.Modified && right.status == FileChangeStatus.None)
             {
                 action = new FileSyncAction()
                 {
                     FileType = left.file.Type,
                     LocalFile = left,
                     RemoteFile = right,
-                    Type = FileSyncActionType.UpLoad,
+                    Type = FileSyncActionType.Upload,
                 };
 
             }
-            else if (left.status == FileChangeStatus.Equal && right.status == FileChangeStatus.Changed)
+            else if (left.status == FileChangeStatus.None && right.status == FileChangeStatus.Modified)
             {
                 action = new FileSyncAction()
                 {
@@ -165,7 +159,7 @@ namespace FileSyncPlanning
                 };
 
             }
-            else if (left.status == FileChangeStatus.Equal && right.status == FileChangeStatus.Equal)
+            else if (left.status == FileChangeStatus.None && right.status == FileChangeStatus.None)
             {
                 if (left.file.ExtDataObj != null && right.file.ExtDataObj != null && left.file.ExtDataObj.updateTime != right.file.ExtDataObj.updateTime)
                 {
@@ -174,7 +168,7 @@ namespace FileSyncPlanning
                         FileType = left.file.Type,
                         LocalFile = left,
                         RemoteFile = right,
-                        Type = FileSyncActionType.Update,
+                        Type = FileSyncActionType.InfoModified,
                     };
 
                 }
@@ -194,7 +188,7 @@ namespace FileSyncPlanning
             {
                 FileType = left.file.Type,
                 LocalFile = left,
-                Type = FileSyncActionType.UpLoad,
+                Type = FileSyncActionType.Upload,
             };
             action.RemoteFile = new FileChangeStatusItem() { file = left.file.Clone() };
             action.RemoteFile.file.ExtDataObj = null;
@@ -246,7 +240,7 @@ namespace FileSyncPlanning
                 FileType = left.file.Type,
                 LocalFile = left,
                 RemoteFile = left,
-                Type = FileSyncActionType.UpLoad,
+                Type = FileSyncActionType.Upload,
             });
         }
     }

@@ -23,7 +23,7 @@ namespace FileTransfer
         /// <summary>
         /// The two checks are not exclusive, but a single item type matches at most one of them.
         /// </summary>
-        public void Transfer(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.Auto)
+        public void Transfer(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
         {
             if (item.Type == IxdaLia.DataContract.FileSync.FileTransferType.Download)
             {
@@ -40,16 +40,16 @@ namespace FileTransfer
             this.transferGUID = transferGUID;
             this.client = client;
         }
-        private void Upload(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.Auto)
+        private void Upload(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
         {
             // The value named fileName is the checksum of the local file, resolved under the sync
             // root after trimming leading separators so Path.Combine does not treat it as rooted.
             String fileName = IxdaLia.Core.Common.FileHelper.Checksum(EnsureUnderRoot(System.IO.Path.Combine(DevicePaths.RootDir, item.LocalRelativePath.TrimStart("\\/".ToCharArray()))), true);
             // Only the remote directory is sent, with forward slashes as used on the phone side.
-            client.Upload(SFModelType.File, new List<string> { item.LocalRelativePath }, Path.GetDirectoryName(item.RemoteRelativePath).Replace('\\', '/'), true, fileName, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
+            client.Upload(SFModelType.FileType, new List<string> { item.LocalRelativePath }, Path.GetDirectoryName(item.RemoteRelativePath).Replace('\\', '/'), true, fileName, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
 
         }
-        private void Download(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.Auto)
+        private void Download(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
         {
             List<BaseModel> brotherList = new List<BaseModel>();
             if (item != null)
@@ -65,7 +65,7 @@ namespace FileTransfer
             // sync root.
             var local = EnsureUnderRoot(Path.Combine(DevicePaths.RootDir, Path.GetDirectoryName(item.LocalRelativePath.TrimStart("/\\".ToCharArray()))));
             if (brotherList.Count > 0)
-                client.Download(SFModelType.File, brotherList, local, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
+                client.Download(SFModelType.FileType, brotherList, local, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
         }
 
         /// <summary>

@@ -131,10 +131,13 @@ namespace RecycleBinHelpers
                 // A path with no record makes info null, and the resulting exception is caught and
                 // reported as false.
                 var info = RecycleBinManager.GetInstance().FindItemByPath(pathName);
-                FileHelper.Move(info.PathName, info.OriginalPathName);
+                // Stored paths are root-relative with '/', so they are recombined with the device
+                // root before touching the disk.
+                var binPath = FilePathHelper.CombinePath(DevicePaths.RootDir, info.PathName, '/');
+                FileHelper.Move(binPath, FilePathHelper.CombinePath(DevicePaths.RootDir, info.OriginalPathName, '/'));
                 // Removes the now-empty GUID folder; this non-recursive delete throws if anything
                 // else is left in it, after the file has already been moved back.
-                Directory.Delete(Path.GetDirectoryName(info.PathName));
+                Directory.Delete(Path.GetDirectoryName(binPath));
                 RecycleBinManager.GetInstance().RemoveItem(info);
                 return true;
             }

@@ -1,6 +1,9 @@
 using FileSyncDatabaseSetup;
 using FileSyncModelConfiguration;
+using System;
 using System.Data.Entity;
+using System.Data.SQLite;
+using System.IO;
 
 namespace RecycleBinStorage
 {
@@ -10,6 +13,26 @@ namespace RecycleBinStorage
     /// </summary>
     internal class RecycleBinDbContext : DbContext
     {
+        static RecycleBinDbContext()
+        {
+            IxdaLia.FileSync.DB.SQLiteProviderRegistration.Register();
+        }
+
+        /// <summary>
+        /// The recycle bin and star records live in one SQLite file under the user's application
+        /// data folder.
+        /// </summary>
+        public RecycleBinDbContext() : base(new SQLiteConnection("Data Source=" + DbFile()), true)
+        {
+        }
+
+        private static string DbFile()
+        {
+            var dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxdaLia", "FileSync");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, "RecycleBin.db");
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void EnableLazyLoading()
         {

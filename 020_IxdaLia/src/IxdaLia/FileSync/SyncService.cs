@@ -385,7 +385,7 @@ namespace IxdaLia.FileSync
                 Infrastructure.Log.Message("GetSyncStatus " + ex.Message);
             }
             // A missing context and a failed lookup both report UnkonwnError.
-            return FileSyncStatus.UnkonwnError;
+            return FileSyncStatus.Abort;
         }
 
         public bool CancelSync(string deviceUUID)
@@ -523,7 +523,7 @@ namespace IxdaLia.FileSync
         {
             try
             {
-                _controller.GetTransferContextByUUID(deviceUUID).SetUserDecision(UD);
+                _controller.GetTransferContextByUUID(deviceUUID).SetConflictDecision(UD);
             }
             catch (Exception ex)
             {
@@ -535,7 +535,7 @@ namespace IxdaLia.FileSync
         {
             try
             {
-                _controller.GetTransferContextByUUID(deviceUUID).SetCanFileOverSize(canFileOverSize);
+                _controller.GetTransferContextByUUID(deviceUUID).SetOversizeResult(canFileOverSize);
             }
             catch (Exception ex)
             {
@@ -584,7 +584,7 @@ namespace IxdaLia.FileSync
                     ReportSyncProgress(new SyncProgress()
                     {
                         Current = 0,
-                        Status = FileSyncStatus.Sending,
+                        Status = FileSyncStatus.Transferring,
                         Total = paths.Length,
                         TotalSize = total
                     }, devList[0], "");
@@ -602,7 +602,7 @@ namespace IxdaLia.FileSync
         {
             // Star entries are cleared before the null check, so the repository receives the array
             // even when it is null. Purging runs only for a non-null array.
-            StarredFileRepository.Instance().DeleteStarItems(recylePaths);
+            StarredFileRepository.Instance().RemoveStars(recylePaths);
             if (recylePaths != null)
             {
                 RecycleBinHelper.PurgeRecycleBinItems(recylePaths);
@@ -616,7 +616,7 @@ namespace IxdaLia.FileSync
 
         public bool DeleteItemsFromRecyleBin(string[] recylePath)
         {
-            return RecycleBinHelper.DeleteFromRecyleBin(recylePath);
+            return RecycleBinHelper.RemoveRecycleBinRecords(recylePath);
         }
 
         public bool Star(string path)
@@ -721,7 +721,7 @@ namespace IxdaLia.FileSync
         {
             // Orientation is saved locally before the background push. The phone receives the
             // stored star state together with the new orientation.
-            StarredFileRepository.Instance().SetOrientaiton(relativePath, orientaiton);
+            StarredFileRepository.Instance().UpdateOrientation(relativePath, orientaiton);
             Task.Factory.StartNew(() =>
             {
                 try

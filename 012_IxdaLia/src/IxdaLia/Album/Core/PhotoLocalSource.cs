@@ -246,7 +246,7 @@ namespace IxdaLia.Album.Core
             return PhotoRepository.GetThumbnails(mediaIds);
         }
 
-        public LastErrorInfo GetLastErrorInfo(WcfIxdaLiaDataContract.OperationType download)
+        public LastErrorInfo GetLastErrorInfo(DataContract.WcfIxdaLiaDataContract.OperationType download)
         {
             return null;
         }

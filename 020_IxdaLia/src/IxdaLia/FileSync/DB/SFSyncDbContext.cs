@@ -1,5 +1,6 @@
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration.Conventions;
+using System.Data.SQLite;
 
 namespace IxdaLia.FileSync.DB
 {
@@ -10,6 +11,19 @@ namespace IxdaLia.FileSync.DB
         /// the field.
         /// </summary>
         public string _phoneId;
+
+        static SFSyncDbContext()
+        {
+            SQLiteProviderRegistration.Register();
+        }
+
+        /// <summary>
+        /// Opens the phone's sync database, the SQLite file dbName; the context owns the connection.
+        /// </summary>
+        public SFSyncDbContext(string phoneId, string dbName) : base(new SQLiteConnection("Data Source=" + dbName), true)
+        {
+            _phoneId = phoneId;
+        }
 
         public string PhoneId
         {

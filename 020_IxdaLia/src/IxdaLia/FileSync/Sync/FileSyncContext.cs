@@ -128,7 +128,7 @@ namespace IxdaLia.FileSync.Sync
             // The queue is created after the auto-sync task has started, so that task relies on
             // its 10 second wait to find the queue ready.
             mSyncTaskQueue = new FileSyncActionQueue();
-            mSyncTaskQueue.RegisterCompletedHandler(new EventHandler(SyncTaskQueue_AllCompleted));
+            mSyncTaskQueue.AddQueueEmptyHandler(new EventHandler(SyncTaskQueue_AllCompleted));
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace IxdaLia.FileSync.Sync
             // counts as 2048 bytes.
             float totaltSize = (float) actions.Sum((s) => 
             {
-                if (s.Type != FileSyncActionType.PushToRemote)
+                if (s.Type != FileSyncActionType.Upload)
                 {
                    return  s.RemoteFile.file.Size<=0 ? (float)s.LocalFile.file.Size : (float)s.RemoteFile.file.Size;
                 }
@@ -164,11 +164,11 @@ namespace IxdaLia.FileSync.Sync
 
             // Only the first batch of a run reports Syncing with this batch's count; later batches
             // just grow mFileSyncCount, and HandleSyncAction reports the running total.
-            if (mStatus != FileSyncStatus.Syncing)
+            if (mStatus != FileSyncStatus.Transferring)
             {
                 ReportProgress(new FileSyncProgress()
                 {
-                    Status = FileSyncStatus.Syncing,
+                    Status = FileSyncStatus.Transferring,
                     Total = actions.Count,
                     Completed = 0,
                 });
@@ -231,10 +231,10 @@ namespace IxdaLia.FileSync.Sync
             //waite for exit
             Thread.Sleep(1100);
 
-            Log.Message("[FileSync] (cancel 5) ReportProgress(new FileSyncProgress() { Status = FileSyncStatus.Initializing, });");
+            Log.Message("[FileSync] (cancel 5) ReportProgress(new FileSyncProgress() { Status = FileSyncStatus.None, });");
             ReportProgress(new FileSyncProgress()
             {
-                Status = FileSyncStatus.Initializing,
+                Status = FileSyncStatus.None,
             });
             // This is set after the Initializing report on purpose; if it were set first,
             // ReportProgress would drop that report.
@@ -279,9 +279,9 @@ namespace IxdaLia.FileSync.Sync
             // StopWatching would cancel, and a running pass keeps its old token.
             mCancelToken = new CancellationTokenSource();
             // A pass that is preparing, syncing or in realtime mode is not started a second time.
-            if (mStatus == FileSyncStatus.Syncing
+            if (mStatus == FileSyncStatus.Transferring
                 || mStatus == FileSyncStatus.Preparing
-                || mStatus == FileSyncStatus.Realtiming)
+                || mStatus == FileSyncStatus.Completed)
             {
                 Log.Message("[FileSyncContext] Task is running so it will not start again .");
                 return;
@@ -353,7 +353,7 @@ namespace IxdaLia.FileSync.Sync
                         Completed = mCompleted,
                         Total = mFileSyncCount,
                         CurrnetResult = fileResult,
-                        Status = FileSyncStatus.Syncing,
+                        Status = FileSyncStatus.Transferring,
                     });
                 }
 
@@ -504,17 +504,17 @@ namespace IxdaLia.FileSync.Sync
             //save file status change
             switch (a.status)
             {
-                case FileChangeStatus.Add:
+                case FileChangeStatus.Added:
                 case FileChangeStatus.Modified:
-                case FileChangeStatus.CopyFinished:
-                case FileChangeStatus.MoveFinished:
+                case FileChangeStatus.InfoModified:
+                case FileChangeStatus.FileAndInfoModified:
                     {
-                        action.Type = FileSyncActionType.PullFromRemote;
+                        action.Type = FileSyncActionType.Download;
                         break;
                     }
-                case FileChangeStatus.Del:
+                case FileChangeStatus.Deleted:
                     {
-                        action.Type = FileSyncActionType.DeletePcFile;
+                        action.Type = FileSyncActionType.Delete;
                         break;
                     }
                 // Any other status leaves Type at its default and still produces an action.
@@ -526,7 +526,7 @@ namespace IxdaLia.FileSync.Sync
             FileStar star = StarredFileRepository.Instance().FindStar(a.file.RelativePathName);
 
             //If remote file exist and alse remote file checksum exist too
-            if (action.Type == FileSyncActionType.PullFromRemote)
+            if (action.Type == FileSyncActionType.Download)
             {
                 // When the PC already has a file with the same checksum, no copy is needed; only
                 // newer star and rotation data from the phone is saved, and no action is returned.
@@ -594,7 +594,7 @@ namespace IxdaLia.FileSync.Sync
         bool IsSummaryStatus()
         {
             Log.Message("[FileSyncContext] Is this status can add new action . Status = " + mStatus.ToString());
-            if (mStatus == FileSyncStatus.Realtiming || mStatus == FileSyncStatus.Syncing || mStatus == FileSyncStatus.Preparing)
+            if (mStatus == FileSyncStatus.Completed || mStatus == FileSyncStatus.Transferring || mStatus == FileSyncStatus.Preparing)
             {
                 return true;
             }
@@ -611,11 +611,11 @@ namespace IxdaLia.FileSync.Sync
         /// <returns></returns>
         bool CheckDiskSpace(List<FileSyncAction> syncActions)
         {
-            long phoneFreeSpace = mOperator.CalculateFreeSpace();
+            long phoneFreeSpace = (long)mOperator.CalculateFreeSpace();
  
             long phoneNeedSpace = syncActions.Sum((s) =>
             {
-                if (s.Type == FileSyncActionType.PushToRemote)
+                if (s.Type == FileSyncActionType.Upload)
                 {
                     return (long)s.LocalFile.file.Size;
                 }
@@ -628,7 +628,7 @@ namespace IxdaLia.FileSync.Sync
             var pcFreeSpace = NativeAPI.GetLocalFreeSpace();
             var pcNeedSpace = syncActions.Sum((a) =>
             {
-                if (a.Type == FileSyncActionType.PullFromRemote)
+                if (a.Type == FileSyncActionType.Download)
                     return (long)a.RemoteFile.file.Size;
 
                 return 0;
@@ -715,7 +715,7 @@ namespace IxdaLia.FileSync.Sync
             {
                 // During preparing or syncing, star and rotation changes are buffered and sent
                 // when the queue completes, so they do not compete with file copies.
-                if (Status == FileSyncStatus.Preparing || Status == FileSyncStatus.Syncing)
+                if (Status == FileSyncStatus.Preparing || Status == FileSyncStatus.Transferring)
                 {
                     AddToFileExtendDataBufferToUpdate(item);
                 }
@@ -800,7 +800,7 @@ namespace IxdaLia.FileSync.Sync
             if (LocalSetting.IsAutoSync)
             {
                 Log.Message("[FileSyncContext] Auto sync is enabled. Wait before starting.");
-                mStatus = FileSyncStatus.Waiting;
+                mStatus = FileSyncStatus.Delay;
                 // The setting is read again after the wait so that turning auto sync off during
                 // the 10 seconds cancels the start.
                 Thread.Sleep(10000);
@@ -831,7 +831,7 @@ namespace IxdaLia.FileSync.Sync
             Log.Message("[FileSyncContext] Report realtime status.");
             ReportProgress(new FileSyncProgress()
             {
-                Status = FileSyncStatus.Realtiming,
+                Status = FileSyncStatus.Completed,
                 Total = mFileSyncCount,
                 Completed = mCompleted,
                 CurrnetResult = new FileSyncResult()
@@ -848,7 +848,7 @@ namespace IxdaLia.FileSync.Sync
                 mFirstConnected = false;
                 Log.Message("[FileSyncContext] First sync done. Turn on realtime sync.");
                 SetIsRealtimeSync(true);
-                Report.Message(ReportAlbumEvent.SyncSuccess, "");
+                Report.Message(ReportAlbumEvent.APP_EVENT__SYNC_SUCCESS, "");
             }
 
             // The elapsed time is measured from the first PushActions after the last reset, so it
@@ -892,7 +892,7 @@ namespace IxdaLia.FileSync.Sync
                 if (mCancelToken.IsCancellationRequested)
                 {
                     Log.Message("[FileSyncContext] Sync task is cancelled.");
-                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.Canceled });
+                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.USER_CANCEL });
                     mIsSyncTaskExit = true;
                     return;
                 }
@@ -940,7 +940,7 @@ namespace IxdaLia.FileSync.Sync
                 if (mCancelToken.IsCancellationRequested)
                 {
                     Log.Message("[FileSyncContext] Sync task is cancelled.");
-                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.Canceled });
+                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.USER_CANCEL });
                     mIsSyncTaskExit = true;
                     return;
                 }
@@ -956,7 +956,7 @@ namespace IxdaLia.FileSync.Sync
                 if (mCancelToken.IsCancellationRequested)
                 {
                     Log.Message("[FileSyncContext] Sync task is cancelled.");
-                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.Canceled });
+                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.USER_CANCEL });
                     mIsSyncTaskExit = true;
                     return;
                 }
@@ -981,9 +981,9 @@ namespace IxdaLia.FileSync.Sync
                 if (!result)
                 {
                     Log.Message("[FileSyncContext] Get file list from phone failed.");
-                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.Failed });
+                    ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.OTHER });
                     mIsSyncTaskExit = true;
-                    Report.Message(ReportAlbumEvent.SyncFailed, "");
+                    Report.Message(ReportAlbumEvent.APP_EVENT__SYNC_FAIL, "");
                     return;
                 }
 
@@ -1010,21 +1010,21 @@ namespace IxdaLia.FileSync.Sync
                 // Star and rotation actions are dropped when the phone cannot take them.
                 if (!IsSupportStarAndRatation)
                 {
-                    actions = actions.Where((s) => s.Type != FileSyncActionType.UpdateExtData).ToList();
+                    actions = actions.Where((s) => s.Type != FileSyncActionType.InfoModified).ToList();
                 }
 
                 if (!CheckDiskSpace(actions))
                 {
-                    Report.Message(ReportAlbumEvent.SyncFailed, "");
+                    Report.Message(ReportAlbumEvent.APP_EVENT__SYNC_FAIL, "");
                     Log.Message("[FileSyncContext] Disk space is not enough. Stop sync.");
                     ReportProgress(new FileSyncProgress()
                     {
-                        Status = FileSyncStatus.Error,
+                        Status = FileSyncStatus.Abort,
                         Total = actions.Count,
                         CurrnetResult = new FileSyncResult()
                         {
                             Action = null,
-                            ErrorCode = FileSyncErrorCode.NoEnoughSpace,
+                            ErrorCode = FileSyncErrorCode.NO_ENOUGH_SPACE,
                         },
                     });
                     mIsSyncTaskExit = true;
@@ -1044,7 +1044,7 @@ namespace IxdaLia.FileSync.Sync
 
                     ReportProgress(new FileSyncProgress()
                     {
-                        Status = FileSyncStatus.Syncing,
+                        Status = FileSyncStatus.Transferring,
                         Total = actions.Count,
                         CurrnetResult = new FileSyncResult()
                         {
@@ -1060,8 +1060,8 @@ namespace IxdaLia.FileSync.Sync
             catch (Exception ex)
             {
                 Log.Message("[FileSyncContext] Sync task exception: " + ex.Message);
-                ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.Failed });
-                Report.Message(ReportAlbumEvent.SyncFailed, "");
+                ReportProgress(new FileSyncProgress() { ErrorCode = FileSyncErrorCode.OTHER });
+                Report.Message(ReportAlbumEvent.APP_EVENT__SYNC_FAIL, "");
             }
         }
     }

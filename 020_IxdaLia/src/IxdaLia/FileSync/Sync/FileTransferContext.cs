@@ -141,7 +141,7 @@ namespace IxdaLia.FileSync.Sync
 
             _currentTotalSize = 0;
 
-            _decision = UserDecision.KEEPBOTH;
+            _decision = UserDecision.UDKeepBoth;
             _startTime = DateTime.Now;
 
             StopReportProgress();
@@ -252,7 +252,7 @@ namespace IxdaLia.FileSync.Sync
         /// </summary>
         private void DispatchAction1()
         {
-            _currentFileTransferItem = _downloadDistpatcher.Dequeue();
+            _currentFileTransferItem = _downloadDistpatcher.BlockGetMission();
             try
             {
 
@@ -260,9 +260,9 @@ namespace IxdaLia.FileSync.Sync
                 {
                     _progressArgs.Text = Path.GetFileName(_currentFileTransferItem.LocalRelativePath);
 
-                    // After QUITONCONFLICT every remaining item is dequeued and dropped without
+                    // After UDStop every remaining item is dequeued and dropped without
                     // transfer, until a new batch resets the decision.
-                    if (_decision == UserDecision.QUITONCONFLICT)
+                    if (_decision == UserDecision.UDStop)
                     {
                         return;
                     }
@@ -271,7 +271,7 @@ namespace IxdaLia.FileSync.Sync
                     _progressArgs.CurrentSize = _currentTotalSize;
 
                     //send directory changed message
-                    if (_progressArgs.FileTransferType == FileTransferTypeEnum.Picture)
+                    if (_progressArgs.FileTransferType == FileTransferTypeEnum.FileDownload)
                     {
                         _fileSyncEngine.NotifyPhotoChange(_currentFileTransferItem.LocalRelativePath, 1, _clientID, DeivceUUID);
                     }

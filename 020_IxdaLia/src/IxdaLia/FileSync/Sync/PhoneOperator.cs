@@ -63,7 +63,7 @@ namespace IxdaLia.FileSync.Sync
 
             Utils.RunWithTimeRecord(() =>
             {
-                isSuccess = syncProxy.SyncRequestFileList(snapshots,pcId, ref list,ref syncBefore);
+                isSuccess = syncProxy.SyncRequestFileList(snapshots,pcId, out list,out syncBefore);
             }, "[HandlerFS]" + "PhoneOperator GetFileList");
 
             isSyncBefore = syncBefore;
@@ -86,22 +86,22 @@ namespace IxdaLia.FileSync.Sync
             {
                 Log.Message("[HandlerFS]The srcFile is not exist or the file size is 0, file pathname = " + action.LocalFile.file.RelativePathName);
                 result.IsSuccessful = false;
-                result.ErrorCode = FileSyncErrorCode.Failed;
+                result.ErrorCode = FileSyncErrorCode.OTHER;
                 return result;
             }
 
             // The target is the remote file's folder, converted to forward slashes; the phone
             // keeps the local file name.
-            if (syncProxy.SyncCopyToDevice(SFModelType.PHONE,new List<string>(){srcPathName},
+            if (syncProxy.SyncCopyToDevice(SFModelType.FileType,new List<string>(){srcPathName},
                 Path.GetDirectoryName(action.RemoteFile.file.RelativePathName).Replace(DataConstants.BACK_SPLASH,DataConstants.SPLASH),true,action.LocalFile.file.Checksum))
             {
                 result.IsSuccessful = true;
-                result.ErrorCode = FileSyncErrorCode.Success;
+                result.ErrorCode = FileSyncErrorCode.SUCCESS;
             }
             else
             {
                 result.IsSuccessful = false;
-                result.ErrorCode = FileSyncErrorCode.Failed;
+                result.ErrorCode = FileSyncErrorCode.OTHER;
             }
             return result;
         }
@@ -126,7 +126,7 @@ namespace IxdaLia.FileSync.Sync
             {
                 Log.Message("[HandlerFS]The phone file path is outside the sync folder, filePathName =" + action.RemoteFile.file.RelativePathName);
                 result.IsSuccessful = false;
-                result.ErrorCode = FileSyncErrorCode.Failed;
+                result.ErrorCode = FileSyncErrorCode.OTHER;
                 return result;
             }
             // Each download lands in its own new GUID folder, so concurrent or repeated downloads
@@ -134,7 +134,7 @@ namespace IxdaLia.FileSync.Sync
             string localPathName = Path.Combine(DevicePaths.DonwloadTemDir, Guid.NewGuid().ToString(), Path.GetFileName(dstPathName));
             FileHelper.Remove(localPathName, false);
             string localPath = Path.GetDirectoryName(localPathName);
-            bool copyResult = syncProxy.SyncCopyFromDevice(SFModelType.PHONE, new List<BaseModel >(){model}, localPath);
+            bool copyResult = syncProxy.SyncCopyFromDevice(SFModelType.FileType, new List<BaseModel >(){model}, localPath);
 
             // The check runs before the recycle-bin move, so a failed or truncated download leaves
             // the existing local copy in place. An empty checksum means only existence and size
@@ -143,7 +143,7 @@ namespace IxdaLia.FileSync.Sync
             {
                 Log.Message("[HandlerFS]The phone file local file is not exist or file size error, filePathName =" + dstPathName);
                 result.IsSuccessful = false;
-                result.ErrorCode = FileSyncErrorCode.Failed;
+                result.ErrorCode = FileSyncErrorCode.OTHER;
                 return result;
             }
 
@@ -165,15 +165,15 @@ namespace IxdaLia.FileSync.Sync
                     File.SetCreationTime(dstPathName, action.RemoteFile.file.CreateTime);
                 }
                     result.IsSuccessful = true;
-                    result.ErrorCode = FileSyncErrorCode.Success;
+                    result.ErrorCode = FileSyncErrorCode.SUCCESS;
             }
             else
             {
                 result.IsSuccessful = false;
                 Log.Message("[HandlerFS]Move file error, local file path is:");
-                result.ErrorCode = FileSyncErrorCode.Failed;
+                result.ErrorCode = FileSyncErrorCode.OTHER;
                 // The phone's last download error, if any, is passed on as the result message.
-                LastErrorInfo  errorInfo = syncProxy.GetLastErrorInfo((OperationType)IxdaLia.DataContract.FileSyncOperationType.DownLoad);
+                LastErrorInfo  errorInfo = syncProxy.GetLastErrorInfo(OperationType.Download);
                 result.ErrorMsg = errorInfo == null ? null : errorInfo.ErrInfo;
             }
 
@@ -190,10 +190,10 @@ namespace IxdaLia.FileSync.Sync
                 Path = action.RemoteFile.file.RelativePathName
             };
 
-            if (syncProxy.SyncDeleteFileOnDevice(SFModelType.PHONE, model))
+            if (syncProxy.SyncDeleteFileOnDevice(SFModelType.FileType, model))
             {
                 result.IsSuccessful = true;
-                result.ErrorCode = FileSyncErrorCode.Success;
+                result.ErrorCode = FileSyncErrorCode.SUCCESS;
             }
             else
             {

@@ -172,7 +172,7 @@ namespace IxdaLia.FileSync.Sync
                     var status = new FileChangeStatusItem()
                     {
                         file = item,
-                        status = FileChangeStatus.Removed
+                        status = FileChangeStatus.Deleted
                     };
 
                     // status.file is the caller's own item, so this forward slash conversion also
@@ -191,14 +191,14 @@ namespace IxdaLia.FileSync.Sync
                         LocalFile = status,
                         RemoteFile = host,
                         Type = FileSyncActionType.Delete,
-                        FileType = FileType.Image
+                        FileType = FileType.Normal
                     };
                     actions.Add(action);
                 }
 
                 var context = GetSyncContextByDeviceUUID(deviceUUID);
                 // A missing context or one the user canceled drops the whole batch.
-                if (context != null && context.Status != FileSyncStatus.UserCanceled)
+                if (context != null && context.Status != FileSyncStatus.Abort)
                 {
                     context?.PushActions(actions);
                 }
@@ -222,7 +222,7 @@ namespace IxdaLia.FileSync.Sync
                     if (System.IO.File.Exists(p))
                     {
                         var file = FileHelper.GetFileItemByFileInfo(new System.IO.FileInfo(p));
-                        var model = PathMapping.StarredFileRepository.Instance().FindStar(file.RelativePathName);
+                        var model = StarredFileRepository.Instance().FindStar(file.RelativePathName);
                         if (model != null)
                         {
                             // Star and orientation data is attached only to the local side. The
@@ -250,8 +250,8 @@ namespace IxdaLia.FileSync.Sync
                         {
                             LocalFile = status,
                             RemoteFile = host,
-                            Type = FileSyncActionType.Add,
-                            FileType = FileType.Image
+                            Type = FileSyncActionType.Upload,
+                            FileType = FileType.Normal
                         };
                         actions.Add(action);
                     }
@@ -261,7 +261,7 @@ namespace IxdaLia.FileSync.Sync
                     }
                 }
                 var context = GetSyncContextByDeviceUUID(deviceUUID);
-                if (context != null && context.Status != FileSyncStatus.UserCanceled)
+                if (context != null && context.Status != FileSyncStatus.Abort)
                 {
                     context?.PushActions(actions);
                 }
@@ -316,7 +316,7 @@ namespace IxdaLia.FileSync.Sync
             _uploadList.AddRange(list);
             var transferContext = GetTransferContextByUUID(deviceUUID);
 
-            transferContext.PushActions(_uploadList, FileTransferTypeEnum.Push, clientID);
+            transferContext.PushActions(_uploadList, FileTransferTypeEnum.FileUpload, clientID);
             // The buffer is cleared after the push so the next request starts empty.
             _uploadList.Clear();
         }
@@ -333,7 +333,7 @@ namespace IxdaLia.FileSync.Sync
             _downloadList.AddRange(list);
             var transferContext = GetTransferContextByUUID(deviceUUID);
 
-            transferContext.PushActions(_downloadList, FileTransferTypeEnum.Pull, clientID);
+            transferContext.PushActions(_downloadList, FileTransferTypeEnum.FileDownload, clientID);
             _downloadList.Clear();
         }
 
@@ -401,7 +401,7 @@ namespace IxdaLia.FileSync.Sync
                 var name = context.DeviceName;
                 // A break is reported only when the phone drops while a sync is Preparing or
                 // Processing. The handler runs on a task so it does not delay disposal.
-                if (context.Status == FileSyncStatus.Processing || context.Status == FileSyncStatus.Preparing)
+                if (context.Status == FileSyncStatus.Transferring || context.Status == FileSyncStatus.Preparing)
                 {
                     System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {

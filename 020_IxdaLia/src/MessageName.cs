@@ -1,0 +1,13 @@
+namespace IxdaLia.Infrastructure
+{
+    /// <summary>
+    /// Names read by the sync code: the recycle-bin database's table names (the recycle-bin SQL
+    /// names its table RecyleBinItem) and the transfer queue's log text.
+    /// </summary>
+    internal static class MessageName
+    {
+        public const string Box1 = "RecyleBinItem";
+        public const string Box2 = "FileStar";
+        public const string Fetechfailedate = "Fetch transfer item failed";
+    }
+}

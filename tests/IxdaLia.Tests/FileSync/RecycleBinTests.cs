@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using IxdaLia.DataContract.FileSync;
+using IxdaLia.FileSync;
+using RecycleBinData;
+using RecycleBinHelpers;
+using StarredFileSync;
+using Xunit;
+
+namespace IxdaLia.Tests.FileSync
+{
+    [Collection("DevicePaths")]
+    public class RecycleBinTests
+    {
+        static RecycleBinTests()
+        {
+            PresentationCoreStandIn.Register();
+        }
+
+        [Fact(Skip = "Core's FileHelper.CreateDirectory splits Windows paths only, so the bin folder is not made on Linux")]
+        public void ADeletedFileKeepsItsStarInTheBinAndComesBackOnRestore()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                string relative = "sdcard/DCIM/" + Guid.NewGuid().ToString("N") + ".jpg";
+                string file = root.Write(relative, "photo");
+                StarredFileRepository.Instance().SetStar(relative);
+
+                string binPath = RecycleBinHelper.MoveToRecycleBin(file);
+
+                Assert.False(File.Exists(file));
+                Assert.True(File.Exists(root.Full(binPath)));
+                Assert.True(StarredFileRepository.Instance().IsStarred(binPath));
+                Assert.False(StarredFileRepository.Instance().IsStarred(relative));
+                Assert.Equal(relative, RecycleBinHelper.GetRecycleBinItems(new[] { binPath }).Single().OriginalPathName);
+
+                Assert.True(RecycleBinHelper.RestoreFromRecycleBin(binPath));
+                Assert.Equal("photo", File.ReadAllText(file));
+                Assert.False(Directory.Exists(Path.GetDirectoryName(root.Full(binPath))));
+                Assert.Empty(RecycleBinHelper.GetRecycleBinItems(new[] { binPath }));
+            }
+        }
+
+        [Fact]
+        public void RestoringAPathTheBinDoesNotHoldFails()
+        {
+            Assert.False(RecycleBinHelper.RestoreFromRecycleBin(".RecyleBin/none/" + Guid.NewGuid().ToString("N") + ".jpg"));
+        }
+
+        [Fact]
+        public void TheSchedulerRemovesFilesOlderThanThirtyDaysAndUnstarsExpiredRecords()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                string old = root.Write(".RecyleBin/g1/old.jpg", "o");
+                File.SetLastWriteTime(old, DateTime.Now.AddDays(-30));
+                string fresh = root.Write(".RecyleBin/g2/fresh.jpg", "f");
+                File.SetLastWriteTime(fresh, DateTime.Now.AddDays(-29));
+                string expired = ".RecyleBin/" + Guid.NewGuid().ToString("N") + "/gone.jpg";
+                string recent = ".RecyleBin/" + Guid.NewGuid().ToString("N") + "/kept.jpg";
+                RecycleBinManager.GetInstance().UpsertItems(new[]
+                {
+                    new RecyleBinItem { PathName = expired, OriginalPathName = "a.jpg", DeleteTime = DateTime.Now.AddDays(-32) },
+                    new RecyleBinItem { PathName = recent, OriginalPathName = "b.jpg", DeleteTime = DateTime.Now.AddDays(-30) },
+                });
+                StarredFileRepository.Instance().SetStar(expired);
+                StarredFileRepository.Instance().SetStar(recent);
+
+                typeof(RecycleBinScheduler).GetMethod("CheckRecycleBin", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
+
+                Assert.False(Directory.Exists(Path.GetDirectoryName(old)));
+                Assert.True(File.Exists(fresh));
+                Assert.False(StarredFileRepository.Instance().IsStarred(expired));
+                Assert.True(StarredFileRepository.Instance().IsStarred(recent));
+            }
+        }
+    }
+}
