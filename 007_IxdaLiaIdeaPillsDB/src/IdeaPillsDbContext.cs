@@ -18,6 +18,7 @@ namespace IxdaLia.IdeaPills.DB
         public virtual DbSet<IdeaPillEntity> IdeaPills { get; set; }
         public virtual DbSet<IdeaPillAttachment> IdeaPillAttachment { get; set; }
         public virtual DbSet<SyncVersion> SyncVersion { get; set; }
+        public virtual DbSet<PillsLocalModel> SharedPills { get; set; }
 
         static IdeaPillsDbContext()
         {
@@ -54,6 +55,9 @@ namespace IxdaLia.IdeaPills.DB
 
             modelBuilder.Entity<SyncVersion>().HasKey(c => c._id);
             modelBuilder.Entity<SyncVersion>().ToTable("SyncVersion");
+
+            modelBuilder.Entity<PillsLocalModel>().HasKey(c => c._id);
+            modelBuilder.Entity<PillsLocalModel>().ToTable("SharedPills");
 
             base.OnModelCreating(modelBuilder);
         }

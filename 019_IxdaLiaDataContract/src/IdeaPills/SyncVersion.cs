@@ -78,6 +78,11 @@ namespace IxdaLia.DataContract.IdeaPills
         public long? SharedAttachmentVersion { get; set; }
 
         /// <summary>
+        /// SyncwareVersion
+        /// </summary>
+        public long? SyncwareVersion { get; set; }
+
+        /// <summary>
         /// IxdaLia当前版本
         /// </summary>
         public string IxdaLiaVersion { get; set; }
