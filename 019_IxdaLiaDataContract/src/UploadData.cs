@@ -67,6 +67,7 @@ namespace IxdaLia.DataContract
         /// 修改文件属性
         /// </summary>
         InfoModified = 3,
+        Skip = 4,
     }
 
     /// <summary>

@@ -131,7 +131,13 @@ namespace FileSyncPlanning
             }
             else if (left.status == FileChangeStatus.Deleted || right.status == FileChangeStatus.Deleted)
             {
-                // A path removed on either side is skipped: no action is planned for it.
+                action = new FileSyncAction()
+                {
+                    FileType = left.file.Type,
+                    LocalFile = left,
+                    RemoteFile = right,
+                    Type = FileSyncActionType.Skip,
+                };
             }
             else if (left.status == FileChangeStatus.Modified && right.status == FileChangeStatus.Modified)
             {

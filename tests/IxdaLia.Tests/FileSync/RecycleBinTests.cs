@@ -19,30 +19,6 @@ namespace IxdaLia.Tests.FileSync
             PresentationCoreStandIn.Register();
         }
 
-        [Fact(Skip = "Core's FileHelper.CreateDirectory splits Windows paths only, so the bin folder is not made on Linux")]
-        public void ADeletedFileKeepsItsStarInTheBinAndComesBackOnRestore()
-        {
-            using (var root = new TempDeviceRoot())
-            {
-                string relative = "sdcard/DCIM/" + Guid.NewGuid().ToString("N") + ".jpg";
-                string file = root.Write(relative, "photo");
-                StarredFileRepository.Instance().SetStar(relative);
-
-                string binPath = RecycleBinHelper.MoveToRecycleBin(file);
-
-                Assert.False(File.Exists(file));
-                Assert.True(File.Exists(root.Full(binPath)));
-                Assert.True(StarredFileRepository.Instance().IsStarred(binPath));
-                Assert.False(StarredFileRepository.Instance().IsStarred(relative));
-                Assert.Equal(relative, RecycleBinHelper.GetRecycleBinItems(new[] { binPath }).Single().OriginalPathName);
-
-                Assert.True(RecycleBinHelper.RestoreFromRecycleBin(binPath));
-                Assert.Equal("photo", File.ReadAllText(file));
-                Assert.False(Directory.Exists(Path.GetDirectoryName(root.Full(binPath))));
-                Assert.Empty(RecycleBinHelper.GetRecycleBinItems(new[] { binPath }));
-            }
-        }
-
         [Fact]
         public void RestoringAPathTheBinDoesNotHoldFails()
         {

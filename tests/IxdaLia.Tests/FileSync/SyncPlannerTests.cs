@@ -47,36 +47,19 @@ namespace IxdaLia.Tests.FileSync
         }
 
         [Fact]
-        public void DeletedFilesPlanNothing()
+        public void DeletedFilesPlanASkip()
         {
             var snap = new[] { F("/p/a.jpg", "1") };
-            Assert.Empty(Plan(snap, new FileItem[0], snap, new[] { F("/p/a.jpg", "1") }));
-            Assert.Empty(Plan(snap, new[] { F("/p/a.jpg", "1") }, snap, new FileItem[0]));
+            Assert.Equal("Skip /p/a.jpg", Describe(Plan(snap, new FileItem[0], snap, new[] { F("/p/a.jpg", "1") })));
+            Assert.Equal("Skip /p/a.jpg", Describe(Plan(snap, new[] { F("/p/a.jpg", "1") }, snap, new FileItem[0])));
         }
 
         [Fact]
         public void RenamedFilesGoToTheOtherSideUnderTheNewName()
         {
             var snap = new[] { F("/p/a.jpg", "1") };
-            Assert.Equal("Download /p/renamed.jpg", Describe(Plan(snap, new[] { F("/p/renamed.jpg", "1") }, snap, snap)));
-            Assert.Equal("Upload /p/renamed.jpg", Describe(Plan(snap, snap, snap, new[] { F("/p/renamed.jpg", "1") })));
-        }
-
-        [Fact(Skip = "Core's md5.GetMD5HashFromFile joins the root to an absolute Linux path a second time")]
-        public void BothSidesAddingOnePathKeepsThePcCopyUnderANewName()
-        {
-            using (var root = new TempDeviceRoot())
-            {
-                root.Write("p/c.jpg", "pc");
-                var actions = Plan(new FileItem[0], new[] { F("/p/c.jpg", "phone") }, new FileItem[0], new[] { F("/p/c.jpg", "pc") });
-
-                Assert.Equal(new[] { FileSyncActionType.Download, FileSyncActionType.Upload }, actions.Select(a => a.Type));
-                Assert.Equal("/p/c.jpg", actions[0].LocalFile.file.RelativePathName);
-                string renamed = actions[1].LocalFile.file.RelativePathName;
-                Assert.NotEqual("/p/c.jpg", renamed);
-                Assert.True(File.Exists(root.Full(renamed)));
-                Assert.False(File.Exists(root.Full("p/c.jpg")));
-            }
+            Assert.Equal("Download /p/renamed.jpg;Skip /p/a.jpg", Describe(Plan(snap, new[] { F("/p/renamed.jpg", "1") }, snap, snap)));
+            Assert.Equal("Skip /p/a.jpg;Upload /p/renamed.jpg", Describe(Plan(snap, snap, snap, new[] { F("/p/renamed.jpg", "1") })));
         }
     }
 }
