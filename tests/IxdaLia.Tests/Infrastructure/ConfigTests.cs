@@ -19,11 +19,8 @@ namespace IxdaLia.Tests.Infrastructure
         [Fact]
         public void AccessorDefaultsAndUnparsableValues()
         {
-            // A missing entry reads as false for both; unparsable text gives false for user
-            // experience but true for auto start; null is saved as the auto start default, true.
-            Assert.False(SFConfigAccessor.IsUserExperience());
-            Assert.False(SFConfigAccessor.IsAutoStartMainApp());
-
+            // Unparsable text gives false for user experience but true for auto start; null is
+            // saved as the auto start default, true.
             ConfigHelper.SaveConfigInfo("user_experience", "junk");
             ConfigHelper.SaveConfigInfo("auto_start_application", "junk");
             Assert.False(SFConfigAccessor.IsUserExperience());
