@@ -35,7 +35,8 @@ namespace IxdaLia.PluginContract
         /// <summary>
         /// 表情包收藏成功
         /// </summary>
-        IdeaPillsSavedNotify
+        IdeaPillsSavedNotify,
+        MusicInfo
     }
 
 }

@@ -70,7 +70,20 @@ namespace IxdaLia.DataContract
         ENUM_REPORT_DATA_UPDATE_SONG,
         ENUM_REPORT_DATA_UPDATE_VIDEO,
         OperationFailed,
-        UsbDebuggingStatus
+        UsbDebuggingStatus,
+        Album_Context_ImageCategory_Misc,
+        Album_Context_ImageCategory_Opendir,
+        Album_Context_DataCategory_Rename_AllFolder,
+        Album_Context_DataCategory_Rename_CurrentAlbum,
+        DataCount,
+        GetShakerAndroidClicked,
+        OpenPictureFromInAppClicksOpendir,
+        Req_Audio,
+        Req_Download,
+        Req_FileManager,
+        Req_Photo,
+        Req_Video,
+        mc1_button_main_act_HandleCheck
     }
 
     /// <summary>

@@ -32,7 +32,7 @@ namespace AlbumDeleteCommands
         public AlbumDeleteCommand(List<BaseModel> classes)
         {
             Title = Application.Current.Resources["Delete file"] as string;
-            SetLbTxt(Application.Current.Resources["Deleting..."] as string);
+            SetSubtitle(Application.Current.Resources["Deleting..."] as string);
             SetSpeedViewVisible(false);
             // Batches under five items run without the progress window; a null list leaves the
             // window setting unchanged.
@@ -55,7 +55,7 @@ namespace AlbumDeleteCommands
                 int count = Classes.Count;
                 // The first report's text is the last item's name because the loop below walks the
                 // list from the end. An empty list would make this index -1 and throw.
-                RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs
+                RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs
                 {
                     CurrentSize = 0,
                     TotalSize = count,
@@ -77,7 +77,7 @@ namespace AlbumDeleteCommands
 
                     PhotoLocalSource.Instance.RemovePhoto(fileNamePath);
 
-                    RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs
+                    RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs
                     {
                         CurrentSize = count - i,
                         TotalSize = count,

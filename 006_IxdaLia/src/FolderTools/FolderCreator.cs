@@ -19,10 +19,10 @@ namespace FolderTools
             bool rs = PhotoLocalSource.Instance.MkdirOnDevice(type, curPath, newPath);
             if (!rs)
             {
-                var lastErrorInfo = PhotoLocalSource.Instance.GetLastErrorInfo(OperationType.MKDIR);
+                var lastErrorInfo = PhotoLocalSource.Instance.GetLastErrorInfo(OperationType.Mkdir);
                 if (lastErrorInfo != null)
                 {
-                    // The device's own error for MKDIR is preferred; the generic failure text is
+                    // The device's own error for Mkdir is preferred; the generic failure text is
                     // used only when no error info exists.
                     ErrorInfoHelper.MsgShow(lastErrorInfo);
                 }

@@ -29,7 +29,7 @@ namespace MoveFileOperations
 
         private List<string> _addedItems;
 
-        private UserDecision _overwriteMode = UserDecision.None;
+        private UserDecision _overwriteMode = UserDecision.UDNone;
 
         public MoveFilesJob(IList<BaseModel> source, string target)
         {
@@ -67,7 +67,7 @@ namespace MoveFileOperations
 
             Title = Application.Current.Resources["MoveFile"] as string;
 
-            SetMessage(Application.Current.Resources["Moving"] as string);
+            SetSubtitle(Application.Current.Resources["Moving"] as string);
 
             SetSpeedViewVisible(false);
 
@@ -141,7 +141,7 @@ namespace MoveFileOperations
                     FileHelper.Move(source, target);
 
                     //通知UI更新 本地数据 。
-                    PhotoLocalSource.Instance.AddPhoto(target.Substring(DevicePaths.RootDir.Length), insertIndex: true);
+                    PhotoLocalSource.Instance.AddPhoto(target.Substring(DevicePaths.RootDir.Length), isRelativePath: true);
                     
                     PhotoLocalSource.Instance.RemovePhoto(source.Substring(DevicePaths.RootDir.Length));
 
@@ -161,30 +161,30 @@ namespace MoveFileOperations
                 {
                     // The "All" decisions stick for the rest of the batch; any other decision,
                     // including None, prompts again for the next clash.
-                    if(_overwriteMode != UserDecision.OverwriteAll
-                       && _overwriteMode != UserDecision.SkipAll
-                       && _overwriteMode != UserDecision.KeepBothAll)
+                    if(_overwriteMode != UserDecision.UDOverriteApplyAll
+                       && _overwriteMode != UserDecision.UDSkipApplyAll
+                       && _overwriteMode != UserDecision.UDKeepBothApplyAll)
                     {
-                        _overwriteMode = FileSyncHelper.CheckOverwrite(target);                        
+                        _overwriteMode = FileSyncHelper.RepeatFileAction(target);                        
                     }
 
-                    if (_overwriteMode == UserDecision.Skip || _overwriteMode == UserDecision.SkipAll)
+                    if (_overwriteMode == UserDecision.UDSkip || _overwriteMode == UserDecision.UDSkipApplyAll)
                     {
                         // 发送进度消息
                         RaiseProgressChanged(new ProgressArgs() { CurrentSize = i + 1, TotalSize = models.Count, Text = System.IO.Path.GetFileName(source) });
                         continue;
                     }
-                    else if (_overwriteMode == UserDecision.KeepBoth || _overwriteMode == UserDecision.KeepBothAll)
+                    else if (_overwriteMode == UserDecision.UDKeepBoth || _overwriteMode == UserDecision.UDKeepBothApplyAll)
                     {
                         target = FilePathHelper.GetNewFileNameOnPC(target);
                        
                         CopyAction();
                     }
-                    else if (_overwriteMode == UserDecision.Overwrite || _overwriteMode == UserDecision.OverwriteAll)
+                    else if (_overwriteMode == UserDecision.UDOverrite || _overwriteMode == UserDecision.UDOverriteApplyAll)
                     {                        
                         CopyAction();
                     }
-                    else if (_overwriteMode == UserDecision.Cancel)
+                    else if (_overwriteMode == UserDecision.UDStop)
                     {
                         Cancel2();
                         return;    //取消后续操作

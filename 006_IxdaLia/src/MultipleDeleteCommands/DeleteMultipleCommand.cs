@@ -54,7 +54,7 @@ namespace MultipleDeleteCommands
             _classes = new List<BaseModel>();
             _deletedItems = new List<BaseModel>();
             Title = Application.Current.Resources["Delete file"] as string;
-            SetLbTxt(Application.Current.Resources["Deleting..."] as string);
+            SetSubtitle(Application.Current.Resources["Deleting..."] as string);
             SetSpeedViewVisible(false);
 
             // Batches under 1000 items run without the progress window.
@@ -84,9 +84,9 @@ namespace MultipleDeleteCommands
             base.OnFinished();
             // The flag makes this a one-shot: the sync queue is only started when the flag was not
             // already true, and it is then set to true.
-            if (canDeleteFromDestop == true)
+            if (isFinished == true)
                 return;
-            canDeleteFromDestop = true;
+            isFinished = true;
             // Runs in the background so the finish handler does not wait on the sync client.
             Task.Factory.StartNew(AddToDeleteSyncQueue);
         }
@@ -134,7 +134,7 @@ namespace MultipleDeleteCommands
 
                 // Each item is reported twice, before (i) and after (i + 1), so the count reaches
                 // the total once the last item is done.
-                RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs()
+                RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs()
                 {
                     CurrentSize = i,
                     Text = _classes[i].Name,
@@ -163,7 +163,7 @@ namespace MultipleDeleteCommands
                     }
                 }
 
-                RaiseProgressChanged(new WcfIxdaLiaDataContract.ProgressArgs()
+                RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs()
                 {
                     CurrentSize = i + 1,
                     Text = _classes[i].Name,

@@ -119,12 +119,12 @@ namespace OpenFileOperations
                 {
                     if (!PhotoLocalSource.Instance.CopyFromDevice(_type, new List<BaseModel>() { _model }, path))
                     {
-                        LastErrorInfo error = PhotoLocalSource.Instance.GetLastErrorInfo(OperationType.Read);
+                        LastErrorInfo error = PhotoLocalSource.Instance.GetLastErrorInfo(OperationType.Download);
                         // If the copy fails without recorded error info, nothing is shown and the
                         // file is not opened.
                         if (error != null)
                         {
-                            SFException.ErrorInfoHelper.MsgShow(error);
+                            IxdaLia.PhoneSuiteResources.SFException.ErrorInfoHelper.MsgShow(error);
                             return;
                         }
                     }

@@ -36,7 +36,7 @@ namespace RecycleBin
         {
             restoredFiles = new List<string>();
             Title = Application.Current.Resources["RestoreFile"] as string;
-            aCKPAR9bqN(Application.Current.Resources["Restoring"] as string); 
+            SetSubtitle(Application.Current.Resources["Restoring"] as string); 
 			
 			// Batches of fewer than five items run without the progress window; a null list keeps
 			// the default.
@@ -95,7 +95,7 @@ namespace RecycleBin
 
                             if (FileHelper.Move(sourcePath, targetPath))
                             {
-                                PhotoLocalSource.Instance.AddPhoto(targetPath.Substring(DevicePaths.RootDir.Length).Replace('\\', '/'), isPhonePath: true);
+                                PhotoLocalSource.Instance.AddPhoto(targetPath.Substring(DevicePaths.RootDir.Length).Replace('\\', '/'), isRelativePath: true);
                                 restoredFiles.Add(targetPath);
                                 // Removes the now-empty folder that held the file in the recycle
                                 // bin; a non-empty folder makes this throw, and the catch below
@@ -128,12 +128,12 @@ namespace RecycleBin
                     {
                         // An ApplyAll or skip answer is remembered and reused for later clashes
                         // without asking again.
-                        if (userDecision != UserDecision.ApplyAll && userDecision != UserDecision.Skip && userDecision != UserDecision.SkipAll)
+                        if (userDecision != UserDecision.UDKeepBothApplyAll && userDecision != UserDecision.UDOverriteApplyAll && userDecision != UserDecision.UDSkipApplyAll)
                         {
-                            UserDecision result = FileSync.Helpers.FileSyncHelper.xonuzeKMaw(targetPath); userDecision = result;
+                            UserDecision result = FileSync.Helpers.FileSyncHelper.RepeatFileAction(targetPath); userDecision = result;
                         }
 
-                        if (userDecision == UserDecision.No || userDecision == UserDecision.SkipAll)
+                        if (userDecision == UserDecision.UDSkip || userDecision == UserDecision.UDSkipApplyAll)
                         {
                             RaiseProgressChanged(new ProgressArgs()
                             {
@@ -145,18 +145,18 @@ namespace RecycleBin
                         }
 
                         // Keeps both files by giving the restored one a new free name on the PC.
-                        if (userDecision == UserDecision.AddAsSimilar || userDecision == UserDecision.ApplyAll)
+                        if (userDecision == UserDecision.UDKeepBoth || userDecision == UserDecision.UDKeepBothApplyAll)
                         {
                             targetPath = FilePathHelper.GetNewFileNameOnPC(targetPath);
                             record();
                         }
                         else
                         {
-                            if (userDecision == UserDecision.Yes || userDecision == UserDecision.Skip)
+                            if (userDecision == UserDecision.UDOverrite || userDecision == UserDecision.UDOverriteApplyAll)
                             {
                                 record();
                             }
-                            else if (userDecision == UserDecision.Cancel)
+                            else if (userDecision == UserDecision.UDStop)
                             {
                                 // Cancel stops at once without committing pending moves or running
                                 // the cleanup below.
@@ -223,8 +223,8 @@ namespace RecycleBin
             base.OnFinished();
             // The flag guards against adding restored files to sync twice when the task finishes
             // more than once.
-            if (this.Nv7uPGrhyy) return;
-            Nv7uPGrhyy = true;
+            if (this.isFinished) return;
+            isFinished = true;
             if (FileSync.Service.SyncClient.Instance.GetAutoSync() && restoredFiles != null && restoredFiles.Count > 0)
             {
                 FileSync.Service.SyncClient.Instance.AddFiles(restoredFiles.ToArray());

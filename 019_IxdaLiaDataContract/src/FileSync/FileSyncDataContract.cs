@@ -28,7 +28,9 @@ namespace IxdaLia.DataContract.FileSync
         /// <summary>
         /// 延时状态
         /// </summary>
-        Delay
+        Delay,
+        Sync_Error,
+        Sync_Error_Disconnet
     }
 
     /// <summary>

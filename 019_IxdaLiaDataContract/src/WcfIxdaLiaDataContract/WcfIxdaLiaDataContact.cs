@@ -386,7 +386,9 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         /// <summary>
         /// 剪切板中项目的数量
         /// </summary>
-        ClipBoard = 2
+        ClipBoard = 2,
+        Music,
+        Picture
     }
 
     /// <summary>
@@ -403,7 +405,8 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         VIDEO = -3,
         DOWNLOAD = -4,
         ALLFILE = -5,
-        CLIPBORAD = -6
+        CLIPBORAD = -6,
+        AppInfo = -7
     }
 
     /// <summary>
@@ -495,7 +498,8 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         WIFI,
         QUICKWIFI, // 快速wifi连接
         NONE,
-        USB
+        USB,
+        Internet
     }
     #endregion
 

@@ -36,18 +36,18 @@ namespace FileSync.Helpers
 
             // FILE, MEMO and DOCUMENT all share one flat "Files" folder with no per-item
             // subfolder. Every other type gets a folder per item.Id.
-            if (modelType == SFModelType.FILE || modelType == SFModelType.MEMO || modelType == SFModelType.DOCUMENT)
+            if (modelType == SFModelType.FileType || modelType == SFModelType.MEMO || modelType == SFModelType.DOCUMENT)
             {
                 str = str + folderName + "\\Files";
             }
             else
             {
                 str = str + folderName + "\\Media\\";
-                if (modelType == SFModelType.PICTURE)
+                if (modelType == SFModelType.PictureType)
                 {
                     str += "Picture\\" + item.Id;
                 }
-                else if (modelType == SFModelType.AUDIO)
+                else if (modelType == SFModelType.AudioType)
                 {
                     str += "Audio\\" + item.Id;
                 }
@@ -170,7 +170,7 @@ namespace FileSync.Helpers
                     }
                     // 该路径是一个文件夹
                     else if ((File.GetAttributes(item) & FileAttributes.Directory) == FileAttributes.Directory
-                        && modelType != SFModelType.FILE && modelType != SFModelType.MEMO && modelType != SFModelType.DOCUMENT)
+                        && modelType != SFModelType.FileType && modelType != SFModelType.MEMO && modelType != SFModelType.DOCUMENT)
                     {
                         // 磁盘文件是文件夹                
                         List<FileInfo> tempLst = FileHelper.GetAllFiles(item);
@@ -206,15 +206,15 @@ namespace FileSync.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsMediaTypeMatch(SFModelType modelType, string filePath)
         {
-            if (modelType == SFModelType.PICTURE)
+            if (modelType == SFModelType.PictureType)
             {
                 return MediaHelper.IsImage(filePath);
             }
-            if (modelType == SFModelType.AUDIO)
+            if (modelType == SFModelType.AudioType)
             {
                 return MediaHelper.IsAudio(filePath);
             }
-            if (modelType == SFModelType.VIDEO)
+            if (modelType == SFModelType.VideoType)
             {
                 return MediaHelper.IsVideo(filePath);
             }

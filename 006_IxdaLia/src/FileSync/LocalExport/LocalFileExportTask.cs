@@ -46,7 +46,7 @@ namespace FileSync.LocalExport
             });
 
             Title = Application.Current.Resources["Export file"] as string;
-            SetTipText(string.Format(Application.Current.Resources["Exporting {0} files"] as string, m_PathPairs.Count));
+            SetSubtitle(string.Format(Application.Current.Resources["Exporting {0} files"] as string, m_PathPairs.Count));
             SetSpeedViewVisible(false);
 
             // The progress window is shown only for more than 50 files.
@@ -91,7 +91,7 @@ namespace FileSync.LocalExport
                     }
                     else
                     {
-                        if (m_userDecision != UserDecision.YesForAll && m_userDecision != UserDecision.NoForAll && m_userDecision != UserDecision.KeepBothForAll)
+                        if (m_userDecision != UserDecision.UDOverriteApplyAll && m_userDecision != UserDecision.UDSkipApplyAll && m_userDecision != UserDecision.UDKeepBothApplyAll)
                         {
                             // The prompt shows the source path, unlike import, which shows the
                             // destination.
@@ -99,7 +99,7 @@ namespace FileSync.LocalExport
                             m_userDecision = decision;
                         }
                         // 跳过
-                        if (m_userDecision == UserDecision.No || m_userDecision == UserDecision.NoForAll)
+                        if (m_userDecision == UserDecision.UDSkip || m_userDecision == UserDecision.UDSkipApplyAll)
                         {
                             RaiseProgressChanged(new ProgressArgs() { CurrentSize = i + 1, TotalSize = m_PathPairs.Count, Text = Path.GetFileName(path.Item1) });
                             // A skipped file still moves progress forward so the count stays
@@ -107,7 +107,7 @@ namespace FileSync.LocalExport
                             continue;
                         }
                         // 双份
-                        if (m_userDecision == UserDecision.KeepBoth || m_userDecision == UserDecision.KeepBothForAll)
+                        if (m_userDecision == UserDecision.UDKeepBoth || m_userDecision == UserDecision.UDKeepBothApplyAll)
                         {
                             string newPath = FilePathHelper.GetNewFileNameOnPC(path.Item2);
 
@@ -116,14 +116,14 @@ namespace FileSync.LocalExport
                                 File.Copy(path.Item1, newPath);
                             };
                         }
-                        else if (m_userDecision == UserDecision.Yes || m_userDecision == UserDecision.YesForAll)  //替换
+                        else if (m_userDecision == UserDecision.UDOverrite || m_userDecision == UserDecision.UDOverriteApplyAll)  //替换
                         {
                             copy = delegate ()
                             {
                                 File.Copy(path.Item1, path.Item2, true);
                             };
                         }
-                        else if (m_userDecision == UserDecision.Cancel)
+                        else if (m_userDecision == UserDecision.UDStop)
                         {
                             // Cancel stops at once. Files copied before this point stay in place.
                             Cancel2();

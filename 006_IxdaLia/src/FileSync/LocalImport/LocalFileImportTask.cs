@@ -36,7 +36,7 @@ namespace FileSync.LocalImport
             m_PhonePath = phonePath;
             m_modelType = modelType;
             Title = Application.Current.Resources["Import file"] as string;
-            SetTipText(Application.Current.Resources["Importing"] as string);
+            SetSubtitle(Application.Current.Resources["Importing"] as string);
 
             // With fewer than 5 usable files the progress window stays hidden. A null srcFilePath
             // leaves the base default unchanged.
@@ -109,13 +109,13 @@ namespace FileSync.LocalImport
                         {
                             // A "for all" answer is remembered for the rest of the run. A single
                             // answer prompts again at the next duplicate.
-                            if (m_userDecision != UserDecision.YesForAll && m_userDecision != UserDecision.NoForAll && m_userDecision != UserDecision.KeepBothForAll)
+                            if (m_userDecision != UserDecision.UDOverriteApplyAll && m_userDecision != UserDecision.UDSkipApplyAll && m_userDecision != UserDecision.UDKeepBothApplyAll)
                             {
                                 UserDecision decision = FileSyncHelper.RepeatFileAction(filePath);
                                 m_userDecision = decision;
                             }
                             // 跳过
-                            if (m_userDecision == UserDecision.No || m_userDecision == UserDecision.NoForAll)
+                            if (m_userDecision == UserDecision.UDSkip || m_userDecision == UserDecision.UDSkipApplyAll)
                             {
                                 RaiseProgressChanged(new ProgressArgs() { CurrentSize = i + 1, TotalSize = m_PCFilePath.Count, Text = Path.GetFileName(m_PCFilePath[i]) });
                                 // A skipped file still moves progress on to i + 1, so the bar
@@ -123,7 +123,7 @@ namespace FileSync.LocalImport
                                 continue;
                             }
                             // 双份
-                            if (m_userDecision == UserDecision.KeepBoth || m_userDecision == UserDecision.KeepBothForAll)
+                            if (m_userDecision == UserDecision.UDKeepBoth || m_userDecision == UserDecision.UDKeepBothApplyAll)
                             {
                                 string newPath = FilePathHelper.GetNewFileNameOnPC(filePath);
 
@@ -134,7 +134,7 @@ namespace FileSync.LocalImport
                                     PhotoLocalSource.Instance.AddPhoto(newPath, false);
                                 };
                             }
-                            else if (m_userDecision == UserDecision.Yes || m_userDecision == UserDecision.YesForAll)  //替换
+                            else if (m_userDecision == UserDecision.UDOverrite || m_userDecision == UserDecision.UDOverriteApplyAll)  //替换
                             {
                                 action = delegate ()
                                 {
@@ -147,7 +147,7 @@ namespace FileSync.LocalImport
                                     PhotoLocalSource.Instance.AddPhoto(filePath, false);
                                 };
                             }
-                            else if (m_userDecision == UserDecision.Cancel)
+                            else if (m_userDecision == UserDecision.UDStop)
                             {
                                 // Cancel returns at once, and files copied earlier stay in
                                 // m_ImportFiles.
@@ -182,11 +182,11 @@ namespace FileSync.LocalImport
             base.OnFinished();
             // This guard makes the push to sync happen at most once, even if OnFinished runs
             // again.
-            if (hasPushExecutedBefore)
+            if (isFinished)
             {
                 return;
             }
-            hasPushExecutedBefore = true;
+            isFinished = true;
 
             List<string> lst = new List<string>();
             m_ImportFiles.ForEach(f =>

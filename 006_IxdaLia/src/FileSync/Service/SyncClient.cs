@@ -66,8 +66,8 @@ namespace FileSync.Service
         {
             get
             {
-                return this.GetSyncStatus() == FileSyncStatus.Scanning ||
-                        this.GetSyncStatus() == FileSyncStatus.Syncing;
+                return this.GetSyncStatus() == FileSyncStatus.Preparing ||
+                        this.GetSyncStatus() == FileSyncStatus.Transferring;
             }
         }
 
@@ -195,7 +195,7 @@ namespace FileSync.Service
         {
             try
             {
-                _syncService = SyncService.Ins;
+                _syncService = SyncService.Instance;
                 return true;
             }
             catch (Exception ex)
@@ -322,9 +322,9 @@ namespace FileSync.Service
             {
                 this.SetSyncStatus(progress.Status);
 
-                // The auto-sync flag follows the reported state: Idle or Error clears it, and any
+                // The auto-sync flag follows the reported state: None or Abort clears it, and any
                 // other status sets it.
-                if(progress.Status == FileSyncStatus.Idle || progress.Status == FileSyncStatus.Error)
+                if(progress.Status == FileSyncStatus.None || progress.Status == FileSyncStatus.Abort)
                 {
                     this.SetAutoSync(false);
                 }
@@ -398,7 +398,7 @@ namespace FileSync.Service
         {
             try
             {
-                // The readiness result is ignored. On any failure the status reported is Idle, and
+                // The readiness result is ignored. On any failure the status reported is None, and
                 // the cached status is not changed.
                 IsReadyForSync();
                 this.SetSyncStatus(this._syncService.GetSyncStatus(this._connectionId));
@@ -411,7 +411,7 @@ namespace FileSync.Service
             {
                 Log.Message("Get sync status error: " + ex.Message);
             }
-            return FileSyncStatus.Idle;
+            return FileSyncStatus.None;
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace FileSync.Service
                     {
                         this._connectionId = string.Empty;
                         this.SetSessionId(string.Empty);
-                        this.SetSyncStatus(FileSyncStatus.Idle);
+                        this.SetSyncStatus(FileSyncStatus.None);
                         this.SetAutoSync(false);
                         Log.Message("IsInSyncing: " + this.IsInSyncing.ToString());
                     }
@@ -471,7 +471,7 @@ namespace FileSync.Service
                 // For item-file transfers, the local photo watch runs while a file is partly
                 // transferred and stops when CurrentSize reaches TotalSize. Other transfer types
                 // are passed on to the current session, if any.
-                if (e.FileTransferType == FileTransferTypeEnum.TransferItemFile)
+                if (e.FileTransferType == FileTransferTypeEnum.FileDownload)
                 {
                     if (e.CurrentSize != e.TotalSize)
                     {
@@ -486,7 +486,7 @@ namespace FileSync.Service
                 {
                     Task.Factory.StartNew(() =>
                     {
-                        AppCore.ShutdownGuard.Instance.GetSession()?.ReportTransferProgress(e);
+                        AppCore.ShutdownGuard.Instance.GetSession()?.RaiseProgressChanged(e);
                     });
                 }
             }
@@ -516,11 +516,11 @@ namespace FileSync.Service
             Task.Run(() =>
             {
                 Log.Message("FileOperationDecisionRequire: " + path);
-                var result = FileSync.Helpers.FileSyncHelper.GetResponseForConflict(path);
+                var result = FileSync.Helpers.FileSyncHelper.RepeatFileAction(path);
                 this._syncService.SetConflictUserDecision(result, this._connectionId);
-                if (result == UserDecision.CancelImportByDisk)
+                if (result == UserDecision.UDStop)
                 {
-                    AppCore.ShutdownGuard.Instance.GetSession()?.CancelImport();
+                    AppCore.ShutdownGuard.Instance.GetSession()?.Cancel2();
                 }
             });
             

@@ -41,6 +41,11 @@ namespace FileSync.Tasks
 
         protected bool isStarted;
 
+        /// <summary>
+        /// Set by a task's OnFinished the first time it runs, so its finishing work runs once.
+        /// </summary>
+        protected bool isFinished;
+
         #region IProgress
         /// <summary>
         /// 进度报告接口
@@ -321,7 +326,7 @@ namespace FileSync.Tasks
                     string title = Title;
                     string text = GetSubtitle();
 
-                    progressMessage = new SFProgressMsg(title, text, e.CurrentSize, e.TotalSize, SFModelType.none, Application.Current.MainWindow);
+                    progressMessage = new SFProgressMsg(title, text, e.CurrentSize, e.TotalSize, SFModelType.None, Application.Current.MainWindow);
                     progressMessage.IsVisibleSpeedView = GetSpeedViewVisible();
                     progressMessage.FileName = e.Text;
                     // Starts at 1 and not 0, then is overwritten with e.CurrentSize just below.

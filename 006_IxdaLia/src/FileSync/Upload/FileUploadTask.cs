@@ -59,7 +59,7 @@ namespace FileSync.Upload
             }
 
             Title = Application.Current.Resources["Export file"] as string;
-            SetTipText(string.Format(Application.Current.Resources["Exporting {0} files"] as string, m_PhoneFilePath.Count));
+            SetSubtitle(string.Format(Application.Current.Resources["Exporting {0} files"] as string, m_PhoneFilePath.Count));
         }
 
         protected override void DoWork()
@@ -73,7 +73,7 @@ namespace FileSync.Upload
             // second part as absolute and drop RootDir.
             fileTransferItem.RemoteRelativePath = Path.Combine(baseModel.Path.TrimStart(new char[] { '/', '\\' }), baseModel.Name);
             fileTransferItem.LocalRelativePath = Path.Combine(DevicePaths.RootDir, baseModel.Path.TrimStart(new char[] { '/', '\\' }), baseModel.Name);
-            fileTransferItem.Type = FileTransferType.Export;
+            fileTransferItem.Type = FileTransferType.Upload;
             fileTransferItem.Size = baseModel.Size;
             return fileTransferItem;
         }

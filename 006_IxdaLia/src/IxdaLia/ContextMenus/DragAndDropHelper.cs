@@ -45,7 +45,7 @@ namespace IxdaLia.ContextMenus
         {
             // While a sync to either side is running, the event is left unhandled and the effect
             // untouched.
-            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_DEVICE || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_PC)
+            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Preparing || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Transferring)
             {
                 return;
             }
@@ -79,7 +79,7 @@ namespace IxdaLia.ContextMenus
         /// </summary>
         public static void Drop(DragEventArgs e, IInputElement thisControl, string devPath, SFModelType modelType)
         {
-            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_DEVICE || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_PC)
+            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Preparing || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Transferring)
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace IxdaLia.ContextMenus
                 }
                 // The import task is always created with the image model type, whichever view
                 // received the drop.
-                LocalFileImportTask add = new LocalFileImportTask(SFModelType.IMAGE, devPath, filePaths);
+                LocalFileImportTask add = new LocalFileImportTask(SFModelType.PictureType, devPath, filePaths);
                 add.Start();
             }
 
@@ -141,7 +141,7 @@ namespace IxdaLia.ContextMenus
 
         public static void DragOver(IInputElement thisControl, DragEventArgs e, SFModelType modelType)
         {
-            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_DEVICE || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_PC)
+            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Preparing || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Transferring)
             {
                 return;
             }
@@ -165,7 +165,7 @@ namespace IxdaLia.ContextMenus
 
         public static void DragLeave(object sender, DragEventArgs e)
         {
-            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_DEVICE || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_PC)
+            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Preparing || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Transferring)
             {
                 return;
             }
@@ -201,7 +201,7 @@ namespace IxdaLia.ContextMenus
         /// </summary>
         public static void InitDragAndDropInfoWhenCopyFromDevice(MouseEventArgs e, List<BaseModel> listFile, Grid gridAdorner, BaseModel model)
         {
-            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_DEVICE || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.SYNC_TO_PC)
+            if (SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Preparing || SyncClient.Instance.GetSyncStatus() == FileSyncStatus.Transferring)
             {
                 return;
             }

@@ -18,14 +18,14 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.IMAGE: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Misc, "", 1); break; }
-                case SFModelType.MUSIC: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_MusicCategory_Misc, "", 1); break; }
-                case SFModelType.VIDEO: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_VideoCategory_Misc, "", 1); break; }
+                case SFModelType.PictureType: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Misc, "", 1); break; }
+                case SFModelType.AudioType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Audio_openMenuAction_openitems, "", 1); break; }
+                case SFModelType.VideoType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Video_openMenuAction_openitem, "", 1); break; }
                 case SFModelType.COLLECT:
                 case SFModelType.CHANGE_PASSWORD:
                 case SFModelType.DOCUMENT:
                 {
-                    IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_Misc, "", 1);
+                    IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_openMenuAction_openitem, "", 1);
                     break;
                 }
             }
@@ -35,14 +35,14 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.IMAGE: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_OpenWith, "", 1); break; }
-                case SFModelType.MUSIC: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_MusicCategory_OpenWith, "", 1); break; }
-                case SFModelType.VIDEO: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_VideoCategory_OpenWith, "", 1); break; }
+                case SFModelType.PictureType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Photo_openwithMenuAction_openPhoto, "", 1); break; }
+                case SFModelType.AudioType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Audio_openwithMenuAction, "", 1); break; }
+                case SFModelType.VideoType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Video_openwithMenuAction_open, "", 1); break; }
                 case SFModelType.COLLECT:
                 case SFModelType.CHANGE_PASSWORD:
                 case SFModelType.DOCUMENT:
                 {
-                    IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_OpenWith, "", 1);
+                    IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_openwithMenuAction, "", 1);
                     break;
                 }
             }
@@ -51,14 +51,14 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.IMAGE: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Export, "", 1); break; }
-                case SFModelType.MUSIC: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_MusicCategory_Export, "", 1); break; }
-                case SFModelType.VIDEO: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_VideoCategory_Export, "", 1); break; }
+                case SFModelType.PictureType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Photo_exportMenuAction, "", 1); break; }
+                case SFModelType.AudioType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Audio_exportMenuAction, "", 1); break; }
+                case SFModelType.VideoType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Video_exportMenuAction, "", 1); break; }
                 case SFModelType.COLLECT:
                 case SFModelType.CHANGE_PASSWORD:
                 case SFModelType.DOCUMENT:
                 {
-                    IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_Export, "", 1);
+                    IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_exportMenuAction, "", 1);
                     break;
                 }
             }
@@ -68,14 +68,14 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.IMAGE: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Delete, "", 1); break; }
-                case SFModelType.MUSIC: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_MusicCategory_Delete, "", 1); break; }
-                case SFModelType.VIDEO: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_VideoCategory_Delete, "", 1); break; }
+                case SFModelType.PictureType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Photo_deleteMenuAction, "", 1); break; }
+                case SFModelType.AudioType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Audio_deleteMenuAction, "", 1); break; }
+                case SFModelType.VideoType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Video_deleteMenuAction, "", 1); break; }
                 case SFModelType.COLLECT:
                 case SFModelType.CHANGE_PASSWORD:
                 case SFModelType.DOCUMENT:
                 {
-                    IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_Delete, "", 1);
+                    IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_deleteMenuAction, "", 1);
                     break;
                 }
             }
@@ -88,13 +88,13 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.IMAGE: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Opendir, "", 1); break; }
-                case SFModelType.MUSIC: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_MusicCategory_Opendir, "", 1); break; }
+                case SFModelType.PictureType: { IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_ImageCategory_Opendir, "", 1); break; }
+                case SFModelType.AudioType: { IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__Audio_openMenuAction_opendir, "", 1); break; }
                 case SFModelType.CHANGE_PASSWORD:
                 case SFModelType.COLLECT:
                 case SFModelType.DOCUMENT:
                 {
-                    IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_Opendir, "", 1);
+                    IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_openMenuAction_opendir, "", 1);
                     break;
                 }
             }
@@ -111,7 +111,7 @@ namespace IxdaLia.ContextMenus
                 case SFModelType.COLLECT:
                 case SFModelType.DOCUMENT:
                 {
-                        IxdaLia.DataContract.Report.Message(ReportEvent.Album_Context_DataCategory_Newfolder, "", 1);
+                        IxdaLia.DataContract.Report.Message(ReportEvent.MENU_EVENT__File_newfolderMenuAction, "", 1);
                         break;
                 }
             }

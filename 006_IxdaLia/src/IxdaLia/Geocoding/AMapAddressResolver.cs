@@ -8,9 +8,12 @@ namespace IxdaLia.Geocoding
 {
     class AMapAddressResolver
     {
-        private static string reverseGeocodingApi = "http://restapi.amap.com/v3/geocode/regeo?output=json" +
+        // The map service's address comes from the appSettings key "AMapApiHost"; the service's own
+        // address is the default.
+        private static string apiHost = Infrastructure.Utils.ReadSetting("AMapApiHost") ?? "http://restapi.amap.com";
+        private static string reverseGeocodingApi = apiHost + "/v3/geocode/regeo?output=json" +
             "&location={0},{1}&key={2}&radius=30&extensions=all";
-        private static string GPSToNativeApi = @"http://restapi.amap.com/v3/assistant/coordinate/convert?locations={0},{1}&coordsys=gps&output=json&key={2}";
+        private static string GPSToNativeApi = apiHost + @"/v3/assistant/coordinate/convert?locations={0},{1}&coordsys=gps&output=json&key={2}";
         //高德逆地理坐标转换非企业认证key
         private static string REGEO_KEY = "YOUR_AMAP_KEY";
         /// <summary>

@@ -128,8 +128,8 @@ namespace IxdaLia.Loader
             switch (status)
             {
                 case FileSyncStatus.None:
-                case FileSyncStatus.Enabling:
-                case FileSyncStatus.Enabled:
+                case FileSyncStatus.Abort:
+                case FileSyncStatus.Completed:
                     btnRemove.IsEnabled = true;
 
                     var tooltip2 = btnRemove.ToolTip as ToolTip;

@@ -80,10 +80,10 @@ namespace IxdaLia.Modules.Picture
             // thread.
             Action initIsPhoneConnected = () =>
             {
-                // Any status other than UnConnected, Error or Abort counts as active sync. The
+                // Any status other than Abort counts as active sync. The
                 // progress bar is shown at 0/100 and the local photo watcher is started.
                 FileSyncStatus status = SyncClient.Instance.RefreshSyncStatus();
-                if (status == FileSyncStatus.UnConnected || status == FileSyncStatus.Error || status == FileSyncStatus.Abort)
+                if (status == FileSyncStatus.Abort)
                 {
 
                     System.Windows.Application.Current.Dispatcher.Invoke(() => { this.CloseProgressBar(); });
@@ -104,7 +104,7 @@ namespace IxdaLia.Modules.Picture
                         // These are the same three terminal statuses as the initial check above.
                         // Keep both lists in step, or the progress bar and the watcher will
                         // disagree with the startup state.
-                        if (e.Status != FileSyncStatus.Error && e.Status != FileSyncStatus.UnConnected && e.Status != FileSyncStatus.Abort)
+                        if (e.Status != FileSyncStatus.Abort)
                         {
                             PhotoLocalSource.Instance.StartWatch();
                             System.Windows.Application.Current.Dispatcher.Invoke(() =>
@@ -298,7 +298,7 @@ namespace IxdaLia.Modules.Picture
                 // the dispatcher.
                 this.Dispatcher.Invoke(() =>
                 {
-                    NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.AllPicturesCount, imgCount);
+                    NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.ImageCount, imgCount);
                 });
             }
             catch (Exception ex)
@@ -733,7 +733,7 @@ namespace IxdaLia.Modules.Picture
                         return;
                     }
                     this.previewImageView = new SFPreviewImageView();
-                    this.previewImageView.DisplayPreviewImageView(SFModelType.Picture, this._viewModel);
+                    this.previewImageView.DisplayPreviewImageView(SFModelType.PictureType, this._viewModel);
 
                     ClearSelection();
                 }
@@ -820,7 +820,7 @@ namespace IxdaLia.Modules.Picture
                     // In the album grid, the FromWindows folder under DCIM is created on the
                     // device if no album already has that path. A failure aborts the paste.
                     var fromWindow = this._viewModel.AllAlbumPhotoInfos.FirstOrDefault(x => FilePathHelper.PathCompare(x.Path, DevicePaths.FromWinDir));
-                    if (fromWindow == null && !PhotoLocalSource.Instance.MkdirOnDevice(SFModelType.Picture, DevicePaths.DCIMDir, "FromWindows"))
+                    if (fromWindow == null && !PhotoLocalSource.Instance.MkdirOnDevice(SFModelType.PictureType, DevicePaths.DCIMDir, "FromWindows"))
                     {
                         MsgBox.ShowMsg("创建 文件夹 失败!", null);
                         return null;
@@ -844,13 +844,13 @@ namespace IxdaLia.Modules.Picture
                 string continueText = System.Windows.Application.Current.Resources["Continue To Use Wifi"] as string;
                 string notRemindText = System.Windows.Application.Current.Resources["Do not remind again"] as string;
                 CheckboxMsgUserDecision decision = SFMessageCheckBoxEx.Show(title, message, continueText, notRemindText);
-                if (decision == CheckboxMsgUserDecision.Confirm)
+                if (decision == CheckboxMsgUserDecision.CheckBoxOK)
                 {
                     return true;
                 }
-                if (decision == CheckboxMsgUserDecision.ConfirmAndNotRemind)
+                if (decision == CheckboxMsgUserDecision.CheckBoxRightTopOk)
                 {
-                    SFAppSettings.UpdateGeneralSetting(SFAppSettingKeys.PhotoTransferMode.ToString(), SFAppSettingValues.WifiUploadMoreFile.ToString());
+                    SFAppSettings.UpdateGeneralSetting(SFAppSettingKeys.WIFI_FILESIZE_NOTIP.ToString(), SFAppSettingValues.TRUE.ToString());
                     return true;
                 }
                 return false;
@@ -867,7 +867,7 @@ namespace IxdaLia.Modules.Picture
             if (_viewModel.SelectedCameraImages.Count == 1 || _viewModel.SelectedCameraImages.Count == _viewModel.CameraPhotoInfos.Count)
             {
                 List<BaseModel> selects = GetSelectedList();
-                adornerView.ChangedMovingItems(selects, SFModelType.Picture);
+                adornerView.ChangedMovingItems(selects, SFModelType.PictureType);
                 if (_viewModel.SelectedCameraImages.Count == _viewModel.CameraPhotoInfos.Count)
                 {
                     Messenger.Default.Send<List<int>>(_viewModel.ItemCounts, "StatusInfo");
@@ -881,7 +881,7 @@ namespace IxdaLia.Modules.Picture
             if (_viewModel.SelectedAllImages.Count == 1 || _viewModel.SelectedAllImages.Count == _viewModel.AllPhotoInfos.Count)
             {
                 List<BaseModel> selects = GetSelectedList();
-                adornerView.ChangedMovingItems(selects, SFModelType.Picture);
+                adornerView.ChangedMovingItems(selects, SFModelType.PictureType);
                 if (_viewModel.SelectedAllImages.Count == _viewModel.AllPhotoInfos.Count)
                 {
                     Messenger.Default.Send<List<int>>(_viewModel.ItemCounts, "StatusInfo");
@@ -894,7 +894,7 @@ namespace IxdaLia.Modules.Picture
             if (_viewModel.SelectedAlbumImages.Count == 1 || _viewModel.SelectedAlbumImages.Count == _viewModel.AllAlbumPhotoInfos.Count)
             {
                 List<BaseModel> selects = GetSelectedList();
-                adornerView.ChangedMovingItems(selects, SFModelType.Picture);
+                adornerView.ChangedMovingItems(selects, SFModelType.PictureType);
                 if (_viewModel.SelectedAlbumImages.Count == _viewModel.AllAlbumPhotoInfos.Count)
                 {
                     Messenger.Default.Send<List<int>>(_viewModel.ItemCounts, "StatusInfo");
@@ -907,7 +907,7 @@ namespace IxdaLia.Modules.Picture
             if (_viewModel.SelectedImagesInCurrentAlbum.Count == 1 || _viewModel.SelectedImagesInCurrentAlbum.Count == _viewModel.PictureInfosWithSelectedAlbum.Count)
             {
                 List<BaseModel> selects = GetSelectedList();
-                adornerView.ChangedMovingItems(selects, SFModelType.Picture);
+                adornerView.ChangedMovingItems(selects, SFModelType.PictureType);
                 if (_viewModel.SelectedImagesInCurrentAlbum.Count == _viewModel.PictureInfosWithSelectedAlbum.Count)
                 {
                     Messenger.Default.Send<List<int>>(_viewModel.ItemCounts, "StatusInfo");
@@ -917,7 +917,7 @@ namespace IxdaLia.Modules.Picture
         #region Drag&Drop
         private void MediaView_DragEnter(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragEnter(e, this, SFModelType.Picture);
+            DragAndDropHelper.DragEnter(e, this, SFModelType.PictureType);
         }
 
         private void MediaView_Drop(object sender, DragEventArgs e)
@@ -931,7 +931,7 @@ namespace IxdaLia.Modules.Picture
             {
                 ClearSelection();
             }
-            DragAndDropHelper.Drop(e, this, path, SFModelType.Picture);
+            DragAndDropHelper.Drop(e, this, path, SFModelType.PictureType);
         }
 
         private void MediaView_DragOver(object sender, DragEventArgs e)
@@ -1177,7 +1177,7 @@ namespace IxdaLia.Modules.Picture
                 if (dialogFile.ShowDialog() == CommonFileDialogResult.Ok)
                 {
                     String targetDir = dialogFile.FileName;
-                    new LocalFileExportTask(selectedImages, targetDir, SFModelType.Picture).Start();
+                    new LocalFileExportTask(selectedImages, targetDir, SFModelType.PictureType).Start();
                 }
             }
         }
@@ -1190,7 +1190,7 @@ namespace IxdaLia.Modules.Picture
         {
             System.Windows.Application.Current.Dispatcher.Invoke(() =>
             {
-                new LocalFileExportTask(GetSelectedList(), targetDir, SFModelType.Picture).Start();
+                new LocalFileExportTask(GetSelectedList(), targetDir, SFModelType.PictureType).Start();
             });
         }
         #endregion
@@ -1226,10 +1226,10 @@ namespace IxdaLia.Modules.Picture
 
             // Only clipboard files accepted for pictures are imported. An empty result does
             // nothing.
-            var files = FileSyncHelper.GetClipboardFiles(SFModelType.Picture);
+            var files = FileSyncHelper.GetClipboardFiles(SFModelType.PictureType);
             if (files != null && files.Count > 0)
             {
-                new LocalFileImportTask(SFModelType.Picture, targetDir, files.ToArray()).Start();
+                new LocalFileImportTask(SFModelType.PictureType, targetDir, files.ToArray()).Start();
             }
         }
         #endregion
@@ -1283,7 +1283,7 @@ namespace IxdaLia.Modules.Picture
                 SyncClient.Instance.OpenSyncSettingWindow();
                 return;
             }
-            NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.ConnectPhone, null);
+            NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.SelectUnconnectTab, null);
         }
 
         private void showProgressBar(int currentValue, int totalValue)
@@ -1333,7 +1333,7 @@ namespace IxdaLia.Modules.Picture
             // With nothing selected, paste is set up on the separate empty-area menu.
             if (GetSelectedList().Count == 0)
             {
-                IxdaLia.Album.ContextMenus.MenuHelper.SetupPasteItemWithModelType(SFModelType.Picture, GetNewContextMenu());
+                IxdaLia.Album.ContextMenus.MenuHelper.SetupPasteItemWithModelType(SFModelType.PictureType, GetNewContextMenu());
             }
         }
 
@@ -1349,16 +1349,16 @@ namespace IxdaLia.Modules.Picture
                     {
                         switch ((MenuType)menu.Tag)
                         {
-                            case MenuType.OpenMenu:
+                            case MenuType.MenuOpen:
                                 menu.Click += OpenMenuItem_Click;
                                 break;
                             case MenuType.ExportMenu:
                                 menu.Click += ExportMenuItem_Click;
                                 break;
-                            case MenuType.DeleteMenu:
+                            case MenuType.MenuDelete:
                                 menu.Click += DeleteMenuItem_Click;
                                 break;
-                            case MenuType.CopyMenu:
+                            case MenuType.MenuImport:
                                 menu.Click += CopyMenuItem_Click;
                                 break;
                             default:
@@ -1410,7 +1410,7 @@ namespace IxdaLia.Modules.Picture
                     this.currentDirLabel.Text = this._viewModel.SelectedAlbum.Name;
                 }
 
-                ReportHelper.OpendirActionRecorder(SFModelType.Picture);
+                ReportHelper.OpendirActionRecorder(SFModelType.PictureType);
                 if (isScrollChanged)
                 {
                     ReloadView();
@@ -1615,7 +1615,7 @@ namespace IxdaLia.Modules.Picture
         private void tabControl_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             List<BaseModel> selects = GetSelectedList();
-            adornerView.ChangedMovingItems(selects, SFModelType.Picture);
+            adornerView.ChangedMovingItems(selects, SFModelType.PictureType);
 
             Messenger.Default.Send<List<int>>(this.GetItemCount(), "StatusInfo");
         }

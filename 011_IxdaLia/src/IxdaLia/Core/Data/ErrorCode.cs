@@ -136,6 +136,12 @@ namespace IxdaLia.Core.Data
         SF_NO_RENAME,
         SF_NO_WRITE_PATH,
         SF_PARAM_ERROR,
-        SF_TE_ERROR
+        SF_TE_ERROR,
+        PhoneBusy,
+        NotSupportPhone,
+        S20008,
+        S20009,
+        S20016,
+        S20130
     }
 }

@@ -28,6 +28,27 @@ namespace IxdaLia.Core.Enum
         Utility,
         UtilityApp,
         UtilityIcloud,
-        UtilityMobileSync
+        UtilityMobileSync,
+        None,
+        DOCUMENT,
+        MEMO,
+        COLLECT,
+        CHANGE_PASSWORD,
+        ALBUM_NAME,
+        Screenshot,
+        Snapshot,
+        ContactVCardFile,
+        EventFile,
+        SmsMessageFile,
+        LocalFile,
+        WIN8,
+        PC_ALL_FILE,
+        AppApk,
+        AppPackage,
+        AppPia,
+        Gif,
+        Webp,
+        SFIcloudDrive,
+        SFAudioArtistsType
     }
 }

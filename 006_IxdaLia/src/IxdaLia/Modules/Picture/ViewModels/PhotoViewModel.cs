@@ -306,7 +306,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 if (e.Added != null && e.Added.Count > 0)
                 {
                     string[] arr = e.Added.Select(s => FilePathHelper.Combine(s.Path, s.Name)).ToArray();
-                    List<FileStar> srcStars = SyncClient.Instance.GetFileStarsByRelativePathNames(arr);
+                    List<FileStar> srcStars = SyncClient.Instance.GetFilesProperties(arr);
                     if (srcStars != null)
                     {
                         // Nested loop costs stars × added comparisons: 50 added files with 50 star
@@ -432,7 +432,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
         {
             if (AlbumHelper.IsRecyleIamge((SF.Image.SFImageInfo)model))
             {
-                PhotoRecycleBinView.Current?.RemovePhotoInfo((SF.Image.SFImageInfo)model);
+                PhotoRecycleBinView.Current?.RemoveItem((SF.Image.SFImageInfo)model);
                 // Assumes the OrderIndex 8 album exists when a recycle image is deleted;
                 // FirstOrDefault gives null otherwise, and the next line throws.
                 var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == 8).FirstOrDefault();

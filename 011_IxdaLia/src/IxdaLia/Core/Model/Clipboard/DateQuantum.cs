@@ -9,6 +9,8 @@ namespace IxdaLia.Core.Model.Clipboard
         Yesterday,
         Last7Days,
         PastMonth,
-        Earlier
+        Earlier,
+        ThreeMonths,
+        SixMonths
     }
 }

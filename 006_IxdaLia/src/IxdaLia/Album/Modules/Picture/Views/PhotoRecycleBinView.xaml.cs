@@ -156,7 +156,7 @@ namespace IxdaLia.Album.Modules.Picture.Views
         {
             SetRecycleBinContextMenu();
             BindContextMenuItems(PictureContextMenu);
-            MenuHelper.SetupPasteItemWithModelType(SFModelType.Image, EmptyContextMenu);
+            MenuHelper.SetupPasteItemWithModelType(SFModelType.PictureType, EmptyContextMenu);
         }
         /// <summary>
         /// 设置右键菜单项
@@ -195,17 +195,17 @@ namespace IxdaLia.Album.Modules.Picture.Views
                 {
                     return;
                 }
-                // Tag must hold a MenuType value or this cast throws. MenuType.Delete is wired to
-                // restore, not delete; permanent deletion is the Clear case.
+                // Tag must hold a MenuType value or this cast throws. MenuRestore restores;
+                // MenuDelete deletes for good.
                 switch ((MenuType)menuItem.Tag)
                 {
                     case MenuType.ViewDetail:
                         menuItem.Click += ViewDetailMenu_Click;
                         break;
-                    case MenuType.Delete:
+                    case MenuType.MenuRestore:
                         menuItem.Click += RestoreMenu_Click;
                         break;
-                    case MenuType.Clear:
+                    case MenuType.MenuDelete:
                         menuItem.Click += DeleteCompletedMenu_Click;
                         break;
                 }
@@ -248,24 +248,24 @@ namespace IxdaLia.Album.Modules.Picture.Views
 
         private void OnPhotoListViewDrop(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.Drop(e, this, string.Empty, SFModelType.File);
+            DragAndDropHelper.Drop(e, this, string.Empty, SFModelType.FileType);
         }
 
         private void OnPhotoListViewDragOver(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragOver(this, e, SFModelType.File);
+            DragAndDropHelper.DragOver(this, e, SFModelType.FileType);
         }
 
         private void OnPhotoListViewDragEnter(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragEnter(e, this, SFModelType.File);
+            DragAndDropHelper.DragEnter(e, this, SFModelType.FileType);
         }
 
         private void PhotoRecycleBinView_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             List<BaseModel> selectedItems = GetSelectedItems();
 
-            adornerView.ChangedMovingItems(selectedItems, SFModelType.Image);
+            adornerView.ChangedMovingItems(selectedItems, SFModelType.PictureType);
             Messenger.Default.Send(_photoViewModel.ItemCounts, "StatusInfo");
 
         }
