@@ -17,10 +17,16 @@ namespace IxdaLia.IdeaPills.Core
         PillContainerColor = PillContainerAll + 7,
         PillContainerPlanned = PillContainerAll + 8,
         PillContainerShared = PillContainerAll + 9,
+        // Containers that only the notes views name; no note is stored in them.
+        NewIdeaPill = PillContainerAll + 10,
+        MyPills = PillContainerAll + 11,
+        SimplifiedMode = PillContainerAll + 12,
+        Draft = PillContainerAll + 13,
+        Favourite = PillContainerAll + 14,
     }
 
     /// <summary>
-    /// Groups are numbered 0 to 5 in the order listed, with future dates last.
+    /// Groups are numbered 0 to 7 in the order listed.
     /// </summary>
     public enum PillDateGroup
     {
@@ -29,7 +35,9 @@ namespace IxdaLia.IdeaPills.Core
         PillDateGroupLast7Days = 2,
         PillDateGroupLastMonth = 3,
         PillDateGroupMoreEarlier = 4,
-        PillDateGroupFuture = 5
+        PillDateGroupFuture = 5,
+        PillDateGroupTomorrow = 6,
+        PillDateGroupNow = 7
     }
 
     /// <summary>

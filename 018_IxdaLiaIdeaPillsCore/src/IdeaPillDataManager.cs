@@ -12,6 +12,7 @@ using IxdaLia.DataContract.CommonUtils;
 using IxdaLia.DataContract.IdeaPills;
 using IxdaLia.DataContract.IdeaPillsShared;
 using IxdaLia.IdeaPills.DB;
+using IxdaLia.IdeaPills.Core.Interface;
 using IxdaLia.Infrastructure;
 using IxdaLia.Infrastructure.ConfigSettings;
 using IxdaLia.Infrastructure.TimerController;
@@ -261,7 +262,7 @@ namespace IxdaLia.IdeaPills.Core
         private void ReadTokenSetting()
         {
             //在还没有启动账户同步服务的情况下，调用这个函数会返回null
-            var dictResults = new IxdaLia.Infrastructure.ConfigSettings.ValvodexTokenHelper().ReadValvodexTokenSetting();
+            var dictResults = new IxdaLia.Infrastructure.ValvodexTokenHelper().ReadValvodexTokenSetting();
             // Returns null before the account sync service has started. Token and UID then keep
             // their previous values.
             if(dictResults == null)
@@ -272,8 +273,8 @@ namespace IxdaLia.IdeaPills.Core
             string uid;
             // A missing key leaves the out value null, and that null is written to the network
             // agent.
-            dictResults.TryGetValue("Token", out token);
-            dictResults.TryGetValue("UID", out uid);
+            dictResults.TryGetValue("token", out token);
+            dictResults.TryGetValue("uid", out uid);
             IxdaLia.Framework.Network.SFNetworkAgent.Ins.Token = token;
             IxdaLia.Framework.Network.SFNetworkAgent.Ins.Uid = uid;
         }
@@ -359,7 +360,7 @@ namespace IxdaLia.IdeaPills.Core
             modelShared.ContainerType = PillContainer.PillContainerShared;
             // The shared container is counted by searching for the pink colour. Shared pills are
             // stored with a real colour and are only shown as pink by the mapper.
-            modelShared.PillCount = IdeaPillDB.Ins.GetIdeaPillsCountAdvanced(new SearchConditions() { IdeaPillColor = PillColor.PINK });
+            modelShared.PillCount = IdeaPillDB.Ins.GetIdeaPillsCountAdvanced(new SearchConditions() { IdeaPillColor = PillColor.PillColorShared });
             listData.Add(modelShared);
 
             //Pill Container Planed
@@ -398,9 +399,9 @@ namespace IxdaLia.IdeaPills.Core
             // Colour values 1 to 6 select a colour container, and pink selects the shared one. The
             // checks that follow override it in order: done, then planned, then recycle bin, and
             // search text wins over all of them.
-            if(sc.IdeaPillColor > PillColor.NONE && (int)sc.IdeaPillColor < 7)
+            if(sc.IdeaPillColor > PillColor.PillColorAll && (int)sc.IdeaPillColor < 7)
             {
-                if(sc.IdeaPillColor == PillColor.PINK)
+                if(sc.IdeaPillColor == PillColor.PillColorShared)
                 {
                     container = PillContainer.PillContainerShared;
                 }
@@ -447,16 +448,16 @@ namespace IxdaLia.IdeaPills.Core
                 int NewLocalId; 
                 long position;
                 //云端和本地是分开的，每个客户端都维护自己的自增主键
-                if (model.Color == PillColor.PINK)
+                if (model.Color == PillColor.PillColorShared)
                 {
                     string friendId = IdeaPillsShareModel.Ins.GetFriendId();
                     entity.shared_status = 2;
                     entity.share_pending_status = 2;
                     entity.share_pending_participants = friendId;
                     entity.color = (int)SFConfigAccessor.GetIdeapillDefaultColor();
-                    if (entity.color == (int) PillColor.PINK)
+                    if (entity.color == (int) PillColor.PillColorShared)
                     {
-                        entity.color =(int)( PillColor.YELLOW);
+                        entity.color =(int)( PillColor.PillColorYellow);
                     }
                 }
                 // Created and modified times start equal, in seconds, so a new pill shows no edit.
@@ -591,7 +592,7 @@ namespace IxdaLia.IdeaPills.Core
             entity._id = model.Id;
             // The change flags start from the model's current value, and the plan-time bit and
             // remind-time bit are each added to it, so flags already pending are kept.
-            entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.IDEAPILLCHANGEATTR_USED_TIME);
+            entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.PillsPlanTimeModified);
             if (model.PlanTime.HasValue)
             {
                 entity.used_time = DateTimeHelper.GetDateTimeSeconds(model.PlanTime.Value);
@@ -610,7 +611,7 @@ namespace IxdaLia.IdeaPills.Core
             {
                 entity.remind_time = 0L;
             }
-            entity.meta_need_sync = PillUtils.SetPillsChangeState(entity.meta_need_sync, IdeaPillsEnums.IDEAPILLCHANGEATTR_REMIND_TIME);
+            entity.meta_need_sync = PillUtils.SetPillsChangeState(entity.meta_need_sync, IdeaPillsEnums.PillsRemindTimeModified);
 
             if (UpdateIdeaPillEntity(entity))
             {
@@ -678,7 +679,7 @@ namespace IxdaLia.IdeaPills.Core
         {
             // Setting pink never writes the colour. It marks the pill as shared with the current
             // friend, and the pill keeps its stored colour.
-            if (model.Color == PillColor.PINK) //设置为粉色才会分享
+            if (model.Color == PillColor.PillColorShared) //设置为粉色才会分享
             {
                 string friendId = IdeaPillsShareModel.Ins.GetFriendId();
 
@@ -689,7 +690,7 @@ namespace IxdaLia.IdeaPills.Core
                 entity.share_pending_status = 2;
                 //需要共享
                 entity.share_pending_participants = friendId;
-                entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.IDEAPILLCHANGEATTR_SHARED);
+                entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.PillsShareStatusModified);
                 if (UpdateIdeaPillEntity(entity))
                 {
                     UpdatePillCountInfo();
@@ -721,7 +722,7 @@ namespace IxdaLia.IdeaPills.Core
                         }
                     }
                 }
-                entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.IDEAPILLCHANGEATTR_COLOR);
+                entity.meta_need_sync = PillUtils.SetPillsChangeState(model.Meta_Need_Sync, IdeaPillsEnums.PillsColorModified);
                 if (UpdateIdeaPillEntity(entity))
                 {
                     UpdatePillCountInfo();
@@ -745,7 +746,7 @@ namespace IxdaLia.IdeaPills.Core
             }
             try
             {
-                if (pillColor == PillColor.PINK)
+                if (pillColor == PillColor.PillColorShared)
                 {
                     string friendId = IdeaPillsShareModel.Ins.GetFriendId();
                     // In the batch path, pink is likewise turned into a share with the friend id
@@ -853,7 +854,7 @@ namespace IxdaLia.IdeaPills.Core
                 {
                     destPillID = dest_model.Id;
                 }
-                else if (container != PillColor.NONE)
+                else if (container != PillColor.PillColorAll)
                 {
                     // Without an explicit target, the pills are placed after the previous pill of
                     // that colour.
@@ -867,7 +868,7 @@ namespace IxdaLia.IdeaPills.Core
                 {
                     // Only positions changed, so only positions are synced. Unlike the other
                     // edits, the counts are not refreshed here.
-                    IdeaPillSyncController.Ins.Sync(false, SyncOptions.ONLY_POSITIONS);
+                    IdeaPillSyncController.Ins.Sync(false, SyncOptions.SyncPillSort);
                     return true;
                 }
 
@@ -1071,7 +1072,7 @@ namespace IxdaLia.IdeaPills.Core
                         model.IsPendingShared = true;
                     }
                 }
-                model.Color = PillColor.PINK;
+                model.Color = PillColor.PillColorShared;
             } 
             else if ((o.shared_status != null) && (o.shared_status == 1))
             {
@@ -1388,7 +1389,7 @@ namespace IxdaLia.IdeaPills.Core
         #region ===============IIdeaPillServiceCallback===========
         public void OnZaldavikCloudLoginChanged(bool? isLogin)
         {
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_VALVODEX_LOGIN_CHANGED, isLogin));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnValvodexLoginChanged, isLogin));
             m_eventCallback.Set();
         }
 
@@ -1404,7 +1405,7 @@ namespace IxdaLia.IdeaPills.Core
                 }
                 // Mapping failures are swallowed, and in that case nothing is queued for this
                 // batch.
-                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLADDED, modelList));
+                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillAdded, modelList));
                 m_eventCallback.Set();
             }
             catch (Exception e)
@@ -1418,7 +1419,7 @@ namespace IxdaLia.IdeaPills.Core
                 // controller flag, which the check clears.
                 if (IsNotifyIdeaPillShared(entities, out text))
                 {
-                    IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARE_CREATED_INVITE_ACCEPTED, text);
+                    IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_CREATE_SHARE, text);
                 }
             }
             catch (Exception e)
@@ -1437,7 +1438,7 @@ namespace IxdaLia.IdeaPills.Core
                     IdeaPillShowModel model = CollectionMapper(entity, PillContainer.PillContainerAll);
                     modelList.Add(model);
                 }
-                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLREMOVED, modelList));
+                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillRemoved, modelList));
                 m_eventCallback.Set();
             }
             catch (Exception e)
@@ -1452,7 +1453,7 @@ namespace IxdaLia.IdeaPills.Core
                     // "abort_abort" in the participants field marks a share that the friend ended.
                     if (entities.FirstOrDefault().share_pending_participants == "abort_abort")
                     {
-                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARE_ABORTED_ON_FRIEND, text);
+                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_SHARE, text);
                     }
                     else
                     {
@@ -1460,7 +1461,7 @@ namespace IxdaLia.IdeaPills.Core
                         // until IdeaPillSharedRemoveTimer sets it again.
                         if (IdeaPillsSharedTimer.Ins.IsNotifyIdeaPillSharedRemove)
                         {
-                            IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARE_ABORTED_SINGLE, text);
+                            IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_REMOVE_SHAREIDEAPILL, text);
                         }
                         IdeaPillsSharedTimer.Ins.IsNotifyIdeaPillSharedRemove = false;
                         IdeaPillsSharedTimer.Ins.IdeaPillSharedRemoveTimer();
@@ -1490,7 +1491,7 @@ namespace IxdaLia.IdeaPills.Core
                     }
                     modelList.Add(model);
                 }
-                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLUPDATED, modelList));
+                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillUpdated, modelList));
                 m_eventCallback.Set();
             }
             catch (Exception e)
@@ -1504,11 +1505,11 @@ namespace IxdaLia.IdeaPills.Core
                 {
                     if (entities.FirstOrDefault().is_done == 1)
                     {
-                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARED_PILL_FINISH, text);
+                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_Done_SHARE, text);
                     }
                     else
                     {
-                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARED_PILL_EDIT, text);
+                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_EDIT_SHARED_PILL, text);
                     }
                 }
                 // The friend-abort message is also sent on update whenever the first entity
@@ -1518,7 +1519,7 @@ namespace IxdaLia.IdeaPills.Core
                     text = IdeaPillsShareModel.Ins.GetDisplayRemark();
                     if (!String.IsNullOrEmpty(text))
                     {
-                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARE_ABORTED_ON_FRIEND, text);
+                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_SHARE, text);
                     }
                 }
             }
@@ -1579,7 +1580,7 @@ namespace IxdaLia.IdeaPills.Core
 
         public void OnIdeaPillPositionChanged(Dictionary<int, int> dicPos)
         {
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLPOSITONCHANGED, dicPos));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillPositionChanged, dicPos));
             m_eventCallback.Set();
         }
         /// <summary>
@@ -1588,7 +1589,7 @@ namespace IxdaLia.IdeaPills.Core
         public void OnIdeaPillCountInfo()
         {
             //这个地方不做一般改动，保持线程安全
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLCOUNTINFO, null));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillCountInfo, null));
             m_eventCallback.Set();
         }
         public void OnAttachmentAdded(IdeaPillAttachment attachment)
@@ -1603,7 +1604,7 @@ namespace IxdaLia.IdeaPills.Core
                     Type = (AccessoryType)(int)attachment.attach_type,
                     PillId = attachment.Pill._id
                 };
-                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_ATTACHMENTADDED, accessory));
+                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnAttachmentAdded, accessory));
                 m_eventCallback.Set();
             }
             catch (Exception e)
@@ -1619,7 +1620,7 @@ namespace IxdaLia.IdeaPills.Core
                     // AttachmentAddedTimer sets it again.
                     if (IdeaPillsSharedTimer.Ins.IsNotifyAttachment)
                     {
-                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARED_PILL_EDIT, text);
+                        IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_EDIT_SHARED_PILL, text);
                     }
                     IdeaPillsSharedTimer.Ins.IsNotifyAttachment = false;
                     IdeaPillsSharedTimer.Ins.AttachmentAddedTimer();
@@ -1641,7 +1642,7 @@ namespace IxdaLia.IdeaPills.Core
                     Id = attachment._id,
                     PillId = attachment.Pill._id
                 };
-                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_ATTACHMENTREMOVED, accessory));
+                m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnAttachmentRemoved, accessory));
                 m_eventCallback.Set();
             }
             catch (Exception e)
@@ -1653,7 +1654,7 @@ namespace IxdaLia.IdeaPills.Core
                 String text = String.Empty;
                 if (IsNotifyIdeaPillShared(attachment, out text))
                 {
-                    IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.CALLBACK_ACTION_SHARED_PILL_EDIT, text);
+                    IdeaPillsShareModel.Ins.NotifyPushSharedMessage(SharedIdeaPillShareActionEnum.SHARE_ACTION_EDIT_SHARED_PILL, text);
                 }
             }
             catch (Exception e)
@@ -1666,13 +1667,13 @@ namespace IxdaLia.IdeaPills.Core
         public void OnCloudSyncDataChanged()
         {
             //这个地方不做一般改动，保持线程安全
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_CLOUDCHANGED, null));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnCloudSyncDataChanged, null));
             m_eventCallback.Set();
         }
 
         public void OnSyncFinished()
         {
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_SYNCFINISHED, null));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnSyncFinished, null));
             m_eventCallback.Set();
         }
         public void OnAttachmentDownloadProgress(int pillId, int attachId, String filename, int percentDone)
@@ -1683,13 +1684,13 @@ namespace IxdaLia.IdeaPills.Core
                 Accessory = accessory,
                 PercentDone = percentDone
             };
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_ATTACHMENTDOWNLOADPROGRESS, arg));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnAttachmentDownloadProgress, arg));
             m_eventCallback.Set();
         }
         public void OnIdeaPillRemind(IdeaPillEntity entity)
         {
             IdeaPillShowModel model = CollectionMapper(entity, PillContainer.PillContainerAll);
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_IDEAPILLREMIND, model));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.OnIdeaPillRemind, model));
             m_eventCallback.Set();
         }
 
@@ -1721,52 +1722,52 @@ namespace IxdaLia.IdeaPills.Core
                         item = m_queueData.Dequeue();
                         switch (item.Key)
                         {
-                            case IdeaPillCallBackType.CALLBACK_SYNC_STATUS_CHANED:
+                            case IdeaPillCallBackType.OnIdeaPillSyncChanged:
                                 NotifyValvodexIdeaPillSyncChanged?.Invoke(this, item.Value as bool?);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILL_SWITCH_PATTERN:
+                            case IdeaPillCallBackType.OnIdeaPillIsRecordPatternChanged:
                                 NotifyOnIdeaPillRecordPatternChanged?.Invoke(this, item.Value as bool?);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILL_ENTER_KEY_NEWLINE:
+                            case IdeaPillCallBackType.OnIdeaPillIsEnterKeyNewLineChanged:
                                 NotifyIdeaPillIsEnterKeyNewLineChanged?.Invoke(this, item.Value as bool?);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_VALVODEX_LOGIN_CHANGED:
+                            case IdeaPillCallBackType.OnValvodexLoginChanged:
                                 NotifyValvodexLoginChanged?.Invoke(this, item.Value as bool?);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLADDED:
+                            case IdeaPillCallBackType.OnIdeaPillAdded:
                                 NotifyIdeaPillsAdded?.Invoke(this, item.Value as List<IdeaPillShowModel>);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLREMOVED:
+                            case IdeaPillCallBackType.OnIdeaPillRemoved:
                                 NotifyIdeaPillsRemoved?.Invoke(this, item.Value as List<IdeaPillShowModel>);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLUPDATED:
+                            case IdeaPillCallBackType.OnIdeaPillUpdated:
                                 NotifyIdeaPillsUpdated?.Invoke(this, item.Value as List<IdeaPillShowModel>);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLPOSITONCHANGED:
+                            case IdeaPillCallBackType.OnIdeaPillPositionChanged:
                                 NotifyIdeaPillsPositionChanged?.Invoke(this, item.Value as Dictionary<int, int>);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLCOUNTINFO:
+                            case IdeaPillCallBackType.OnIdeaPillCountInfo:
                                 // A count request does not raise an event here. It starts another
                                 // background query, so NotifyPillCountInfo fires from a separate
                                 // pool thread after the database reads finish.
                                 UpdatePillCountInfo();//更新灵感项分类数量信息列表
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_SYNCFINISHED:
+                            case IdeaPillCallBackType.OnSyncFinished:
                                 NotifySyncFinished?.Invoke(this, null);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_ATTACHMENTADDED:
+                            case IdeaPillCallBackType.OnAttachmentAdded:
                                 NotifyAttachmentAdded?.Invoke(this, item.Value as AccessoryInfo);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_ATTACHMENTREMOVED:
+                            case IdeaPillCallBackType.OnAttachmentRemoved:
                                 NotifyAttachmentRemoved?.Invoke(this, item.Value as AccessoryInfo);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_CLOUDCHANGED:
+                            case IdeaPillCallBackType.OnCloudSyncDataChanged:
                                 NotifyCloudSyncDataChanged?.Invoke(this, null);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_IDEAPILLREMIND:
+                            case IdeaPillCallBackType.OnIdeaPillRemind:
                                 NotifyIdeaPillRemind?.Invoke(this, item.Value as IdeaPillShowModel);
                                 break;
-                            case IdeaPillCallBackType.CALLBACK_ATTACHMENTDOWNLOADPROGRESS:
+                            case IdeaPillCallBackType.OnAttachmentDownloadProgress:
                                 NotifyDownloadAttachmentProgress?.Invoke(this, item.Value as AttachmentTransferProgressArgs);
                                 break;
                         }
@@ -1804,11 +1805,11 @@ namespace IxdaLia.IdeaPills.Core
                 SharedIdeaPillInviteStatusEnum status = IdeaPillsShareModel.Ins.GetInviteStatus();
                 // Only "created" and "invited" are mapped. Every other invite status counts as no
                 // relationship.
-                if (status == SharedIdeaPillInviteStatusEnum.SHARED_INVITE_CREATED)
+                if (status == SharedIdeaPillInviteStatusEnum.INVITE_ACCEPT)
                 {
                     return ShareRelationShip.RELATION_CREATED;
                 }
-                else if (status == SharedIdeaPillInviteStatusEnum.SHARED_INVITE_INVITED)
+                else if (status == SharedIdeaPillInviteStatusEnum.INVITE_Operating)
                 {
                     return ShareRelationShip.RELATION_INVITED;
                 }
@@ -1829,19 +1830,19 @@ namespace IxdaLia.IdeaPills.Core
         #endregion
         #region === IIdeaPillServiceCallback Members ===
         /// <summary>
-        /// 获取共享列表CALLBACK_SHARE_GET_SHARED_PILLS
+        /// 获取共享列表SharedIdeaPillsGot
         /// </summary>
         public void SharedIdeaPillGetSharedPillsCallback(List<IdeaPillEntity> sharedIdeaPills)
         {
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_SHARE_GET_SHARED_PILLS, sharedIdeaPills));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.SharedIdeaPillsGot, sharedIdeaPills));
             m_eventCallback.Set();
         }
         /// <summary>
-        /// 无共享朋友时返回的回调CALLBACK_SHARE_NO_SHARED_FRIENDS
+        /// 无共享朋友时返回的回调SharedNoSharedFriend
         /// </summary>
         public void SharedIdeaPillNoSharedFriendCallback()
         {
-            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.CALLBACK_SHARE_NO_SHARED_FRIENDS, null));
+            m_queueData.Enqueue(new KeyValuePair<IdeaPillCallBackType, object>(IdeaPillCallBackType.SharedNoSharedFriend, null));
             m_eventCallback.Set();
         }
         #endregion

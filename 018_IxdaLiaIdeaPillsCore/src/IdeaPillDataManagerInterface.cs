@@ -4,7 +4,7 @@ using IxdaLia.IdeaPills.Core;
 using System;
 using System.Collections.Generic;
 
-namespace IxdaLia.IdeaPills.Core
+namespace IxdaLia.IdeaPills.Core.Interface
 {
     /// <summary>
     /// Contract for the idea-notes store: querying, editing, attachments, sharing state and cloud

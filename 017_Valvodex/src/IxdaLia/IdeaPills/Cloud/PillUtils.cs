@@ -11,5 +11,13 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             return ((metaNeedSync ?? 0) & (long)state) != 0;
         }
+
+        /// <summary>
+        /// The note's meta_need_sync bits with the given local change added.
+        /// </summary>
+        public static long SetPillsChangeState(long? metaNeedSync, IdeaPillsEnums state)
+        {
+            return (metaNeedSync ?? 0) | (long)state;
+        }
     }
 }
