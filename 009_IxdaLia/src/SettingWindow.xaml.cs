@@ -259,7 +259,7 @@ namespace IxdaLia
                 case SettingViewIndexEnums.SyncSettingView:
                     this.syncSettingButton.IsChecked = true;
                     break;
-                case SettingViewIndexEnums.IdeaPillSharedView:
+                case SettingViewIndexEnums.IdeaPillsShared:
                     // The shared panel needs an account; without a token the user is sent to the
                     // account panel instead.
                     if (String.IsNullOrEmpty(SFNetworkAgent.Ins.Token))

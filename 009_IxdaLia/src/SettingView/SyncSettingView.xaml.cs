@@ -169,7 +169,7 @@ namespace IxdaLia.SettingView
 
 
         /// <summary>
-        /// Fills the bound properties from a device's sync context; only Wait, Fail and Success
+        /// Fills the bound properties from a device's sync context; only None, Abort and Completed
         /// count as idle, every other status counts as in progress.
         /// </summary>
         private void LoadBySynContext(FileSyncContext context)
@@ -178,9 +178,9 @@ namespace IxdaLia.SettingView
 
             switch (context.Status)
             {
-                case FileSyncStatus.Wait:
-                case FileSyncStatus.Fail:
-                case FileSyncStatus.Success:
+                case FileSyncStatus.None:
+                case FileSyncStatus.Abort:
+                case FileSyncStatus.Completed:
                     IsInSyncing = false;
                     break;
                 default:
@@ -235,7 +235,7 @@ namespace IxdaLia.SettingView
             ConnectedPhoneName = string.Empty;
             IsPhoneConnected = true;
             Thread.Sleep(500);
-            var context = SyncController.Ins.GetSyncContextByDeviceUUID(id);
+            var context = SyncController.Instance.GetSyncContextByDeviceUUID(id);
             // With no context for this id, the view shows the phone as connected with an empty
             // name and the previous SyncContext kept.
             if (context != null)
@@ -252,7 +252,7 @@ namespace IxdaLia.SettingView
             {
                 Log.Message("Sync setting view load.");
 
-                var context = SyncController.Ins.GetSyncContext();
+                var context = SyncController.Instance.GetSyncContext();
                 if (context != null && context.Count > 0)
                 {
                     LoadBySynContext(context[0]);
@@ -263,7 +263,7 @@ namespace IxdaLia.SettingView
                 // PhoneDisconnected.
                 FileSyncProxy.NewClientNotify += MonitorRemoveClientEvent;
                 FileSyncProxy.RemoveClientNotifiy += MonitorNewClientEvent;
-                SyncController.Ins.SyncResultUpdated += MonitorFileSyncResultUpdateEvent;
+                SyncController.Instance.SyncResultUpdated += MonitorFileSyncResultUpdateEvent;
 
                 //加载同步盘
                 if (StorageInfos != null)
@@ -317,7 +317,7 @@ namespace IxdaLia.SettingView
         {
             FileSyncProxy.NewClientNotify -= MonitorRemoveClientEvent;
             FileSyncProxy.RemoveClientNotifiy -= MonitorNewClientEvent;
-            SyncController.Ins.SyncResultUpdated -= MonitorFileSyncResultUpdateEvent;
+            SyncController.Instance.SyncResultUpdated -= MonitorFileSyncResultUpdateEvent;
         }
 
         /// <summary>
@@ -347,14 +347,14 @@ namespace IxdaLia.SettingView
                 try
                 {
                     Log.Message("Sync setting view - update sync status: " + p.Status);
-                    // Idle statuses re-enable the controls; Wait and Fail also untick auto-sync.
+                    // Idle statuses re-enable the controls; None and Abort also untick auto-sync.
                     // Any other status locks the checkbox and the drive list while a sync runs.
-                    if (p.Status == FileSyncStatus.Success || p.Status == FileSyncStatus.Fail || p.Status == FileSyncStatus.Wait)
+                    if (p.Status == FileSyncStatus.Completed || p.Status == FileSyncStatus.Abort || p.Status == FileSyncStatus.None)
                     {
                         if (SyncContext != null && SyncContext.LocalSetting != null)
                         {
                             SyncStatusText = string.Format(LastSynTimeFormat, SyncContext.LocalSetting.LastSyncTime.ToString());
-                            if (p.Status == FileSyncStatus.Wait || p.Status == FileSyncStatus.Fail)
+                            if (p.Status == FileSyncStatus.None || p.Status == FileSyncStatus.Abort)
                             {
                                 chkIsAutoSync.IsChecked = false;
                             }
@@ -479,7 +479,7 @@ namespace IxdaLia.SettingView
         private void ShowStorageInfo()
         {
             var storageInfo = StorageInfos.Where(w => w.DriverLetter.ToLower() == (cmbAvaiablePath.SelectedItem as ComboBoxItem).Content.ToString().Substring(0, 2).ToLower()).FirstOrDefault();
-            txtAvaiableStoragePath.Text = string.Format(Application.Current.Resources["AvailableFreeSpace"] as string, FileHelper.FileSize(DevicePaths.RootDir).SizeSuffix(), storageInfo.AvaiableSpace.SizeSuffix());
+            txtAvaiableStoragePath.Text = string.Format(Application.Current.Resources["AvailableFreeSpace"] as string, DataTypeExtension.SizeSuffix(FileHelper.FileSize(DevicePaths.RootDir)), DataTypeExtension.SizeSuffix(storageInfo.AvaiableSpace));
         }
 
         private void cmbAvaiablePath_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -95,47 +95,47 @@ namespace IxdaLia.SettingView.IdeaPills
                     switch (args.Type)
                     {
                         // 闪念胶囊共享提示
-                        case SharedIdeaPillShareActionEnum.Share:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_START_INVITE:
                             {
                                 message = string.Format(Language("startInvite"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Agree:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_ACCEPT_INVITE:
                             {
                                 message = string.Format(Language("acceptInvite"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Disagree:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_REFUSE_INVITE:
                             {
                                 message = string.Format(Language("refuseInvite"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Cancel:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_CANCEL_SHARE:
                             {
                                 message = string.Format(Language("cancelShared"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Delete:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_DELETE_SHARE:
                             {
                                 message = string.Format(Language("deleteSharedPills"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Update:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_UPDATE_SHARE:
                             {
                                 message = string.Format(Language("updateSharedPills"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.Complete:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_Done_SHARE:
                             {
                                 message = string.Format(Language("completeSharedPills"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.AcceptShared:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_CREATE_SHARE:
                             {
                                 message = string.Format(Language("acceptSharedPills"), args.Account);
                                 break;
                             }
-                        case SharedIdeaPillShareActionEnum.CancelShared:
+                        case SharedIdeaPillShareActionEnum.SHARE_ACTION_REMOVE_SHAREIDEAPILL:
                             {
                                 message = string.Format(Language("cancelSharedPills"), args.Account);
                                 break;
@@ -253,7 +253,7 @@ namespace IxdaLia.SettingView.IdeaPills
                         continue;
                     }
 
-                    var date2 = item.remind_time.GetDateTimeBySeconds();
+                    var date2 = DateTimeHelper.GetDateTimeBySeconds(item.remind_time);
                     // Reminders whose time has passed are never shown.
                     if (System.DateTime.Now >= date2)
                     {

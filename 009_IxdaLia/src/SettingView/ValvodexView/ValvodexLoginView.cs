@@ -16,6 +16,7 @@ namespace IxdaLia.SettingView.ValvodexView
     using IxdaLia.Common.Country;
     using IxdaLia.Infrastructure;
     using IxdaLia.Infrastructure.ConfigSettings;
+    using ConfigSettings = IxdaLia.Infrastructure.ConfigSettings;
     using IxdaLia.TPassword.UI.SyncView;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;

@@ -43,9 +43,9 @@ namespace IxdaLia.SettingView.ValvodexView
         /// <param name="viewname">启动的View</param>
         public void Show(Window owner, ShowViewName viewname)
         {
-            // Only StartView sets the frame here. For any other value, the frame keeps whatever
-            // content it already holds.
-            if(viewname == ShowViewName.StartView)
+            // Only ShowValvodexStartSecondView sets the frame here. For any other value, the frame
+            // keeps whatever content it already holds.
+            if(viewname == ShowViewName.ShowValvodexStartSecondView)
             {
                 MainFrame.Content = new ValvodexStartSecondView();
             }

@@ -23,7 +23,7 @@ namespace IxdaLia.Sync.Dialog
         {
             InitializeComponent();
             _deviceUUID = deviceUUID;
-            context = SyncController.Ins.GetSyncContextByDeviceUUID(_deviceUUID);
+            context = SyncController.Instance.GetSyncContextByDeviceUUID(_deviceUUID);
             if (context != null)
             {
                 // Only the title is trimmed to fit the display width; the description uses the

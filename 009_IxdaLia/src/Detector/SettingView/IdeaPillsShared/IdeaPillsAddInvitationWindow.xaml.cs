@@ -1,5 +1,4 @@
 using IxdaLia.Infrastructure.ConfigSettings;
-using IxdaLia.Language;
 using IxdaLia.Setting.Common.Country;
 using IxdaLia.UICommon.Controls;
 using System;

@@ -4,7 +4,6 @@ using IxdaLia.DataContract.IdeaPillsShared;
 using IxdaLia.Framework.Network;
 using IxdaLia.Infrastructure;
 using IxdaLia.Infrastructure.ConfigSettings;
-using IxdaLia.Infrastructure.LogManagement;
 using IxdaLia.IdeaPills.Cloud;
 using IxdaLia.Setting.Common.Country;
 using IxdaLia.UICommon;

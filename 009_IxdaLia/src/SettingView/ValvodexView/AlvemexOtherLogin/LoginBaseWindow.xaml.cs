@@ -3,6 +3,7 @@ using IxdaLia.Common;
 using IxdaLia.Framework.Network;
 using IxdaLia.Infrastructure;
 using IxdaLia.Infrastructure.ConfigSettings;
+using ConfigSettings = IxdaLia.Infrastructure.ConfigSettings;
 using IxdaLia.UICommon;
 using Newtonsoft.Json;
 using System;

@@ -1,0 +1,4 @@
+namespace IxdaLia.SettingView.IdeaPills
+{
+    public delegate void RaiseNotification();
+}

@@ -1,0 +1,24 @@
+// Stand-in for the HockeyApp crash-report SDK, whose service is outside this build. A plain
+// stand-in: it keeps the app id it is configured with and sends no crash report.
+using System.Threading.Tasks;
+
+namespace Microsoft.HockeyApp
+{
+    public class HockeyClient
+    {
+        public static HockeyClient Current { get; } = new HockeyClient();
+
+        public string AppIdentifier { get; private set; }
+
+        public void Configure(string appIdentifier)
+        {
+            AppIdentifier = appIdentifier;
+        }
+
+        /// <summary>Returns whether crash reports were sent: never, here.</summary>
+        public Task<bool> SendCrashesAsync(bool sendAutomatically)
+        {
+            return Task.FromResult(false);
+        }
+    }
+}
