@@ -155,7 +155,7 @@ namespace IxdaLia.IdeaPills.UI
             }
 
             //全部容器不可
-            if (this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.TOTAL || this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.NEW || this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.RECYCLE)
+            if (this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerAll || this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.NewIdeaPill || this.mViewModel.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved)
             {
                 return false;
             }

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using IxdaLia.IdeaPills.Core;
 using IxdaLia.PluginContract;
+using IxdaLia.IdeaPills.UI.Views.IdeaPill;
 namespace IxdaLia.IdeaPills.UI
 {
     /// <summary>
@@ -30,7 +31,7 @@ namespace IxdaLia.IdeaPills.UI
         private void SFIdeaPillsPlugins_NotifyAllPillCount(object sender, int ideaPillCount)
         {
             // Null-conditional because the host may not have attached a handler yet.
-            NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.IdeaPillCountInfo, ideaPillCount);
+            NotifyCurPluginInfo?.Invoke(PluginInfoTypeEnum.IdeaPillsCount, ideaPillCount);
         }
 
         private void SFIdeaPillsPlugins_Unloaded(object sender, RoutedEventArgs e)

@@ -20,7 +20,7 @@ using GalaSoft.MvvmLight.Messaging;
 using System.Windows.Documents;
 using IxdaLia.Infrastructure.ConfigSettings;
 
-namespace IxdaLia.IdeaPills.UI {
+namespace IxdaLia.IdeaPills.UI.Views.IdeaPill {
     /// <summary>
     /// SFIderPillsView.xaml 的交互逻辑
     /// </summary>
@@ -40,7 +40,7 @@ namespace IxdaLia.IdeaPills.UI {
             // remind subscription below run against an initialized service.
             IdeaPillDataService.Get().Init();
 
-            DataContract.Report.Message(ReportIdeaPillEvent.AllIdeaPellsPageWasLoaded, "");
+            DataContract.Report.Message(ReportIdeaPillEvent.APP_EVENT__APP_OPEN, "");
             InitializeComponent();
 
             SFIdeaPillsVM = new SFIdeaPillsViewModel();
@@ -199,7 +199,7 @@ namespace IxdaLia.IdeaPills.UI {
             // Switches to the countdown container and re-queries first, so the pill can be found
             // in CurrentShowIdeaPills below; if the container is already selected, the current
             // list is searched as is.
-            if (SFIdeaPillsVM.SelectedMenuItemItem.ContainerType != PillContainer.RemindCountDown) {
+            if (SFIdeaPillsVM.SelectedMenuItemItem.ContainerType != PillContainer.PillContainerPlanned) {
                 SFIdeaPillsVM.SelectedMenuItemItem = SFIdeaPillsVM.MenuItems[7];
                 SFIdeaPillsVM.QuerypPlannedIdeaPillsInfos();
             }
@@ -299,7 +299,7 @@ namespace IxdaLia.IdeaPills.UI {
             else {
                 SFIdeaPillsVM.CollapsedAllIdeaPillList();
             }
-            DataContract.Report.Message(ReportIdeaPillEvent.AllIdeaPellsToggleChecked, "");
+            DataContract.Report.Message(ReportIdeaPillEvent.APP_EVENT__EXPEND_COLLAPSE_PILL, "");
         }
 
         private void ToggleBtn_OnChecked(object sender, RoutedEventArgs e) {
@@ -322,7 +322,7 @@ namespace IxdaLia.IdeaPills.UI {
             // Without a login or with sync turned off, the account settings are opened instead of
             // starting a sync.
             if (!SFIdeaPillsVM.IsValvodexLogined || !SFIdeaPillsVM.IsIdeaPillSync) {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.AccountSetting);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ValvodexView);
                 return;
             }
 
@@ -334,11 +334,11 @@ namespace IxdaLia.IdeaPills.UI {
 
         private void BtnSetting_OnClick(object sender, RoutedEventArgs e) {
             if (((FrameworkElement)sender).Tag.ToString() == ResourcesDictionaryKeys.IdeaTips) {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ShortSentenceSetting);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.CommonView);
 
             }
             else {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.AccountSetting);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ValvodexView);
             }
         }
 
@@ -482,7 +482,7 @@ namespace IxdaLia.IdeaPills.UI {
 
                 // In the finished-reminder view, rescheduled pills no longer belong there and are
                 // removed from the shown list.
-                if (SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.RemindFinished) {
+                if (SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished) {
                     list.ForEach((p) => {
                         var l = SFIdeaPillsVM.CurrentShowIdeaPills.FirstOrDefault(t => t.Id == p.Id);
                         if (l != null) {
@@ -549,8 +549,8 @@ namespace IxdaLia.IdeaPills.UI {
         public void StartRecord() {
             // Recording is blocked while the finished-reminder or deleted container is shown.
             if (
-                SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.RemindFinished ||
-                SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.Deleted
+                SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished ||
+                SFIdeaPillsVM.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved
                 ) {
                 return;
             }
@@ -570,7 +570,7 @@ namespace IxdaLia.IdeaPills.UI {
         /// </summary>
         public void StopRecord() {
             if (newIdeaPillView.IsRecording)
-                newIdeaPillView.StopRecord();
+                newIdeaPillView.StopRecord(newIdeaPillView.CurrentSelectedNavMenu);
         }
         #endregion
 

@@ -6,7 +6,7 @@ namespace IxdaLia.UICommon.Utils
     /// <summary>
     /// Builds WPF images from the raw picture data the phone sends.
     /// </summary>
-    public static class ImageExtension
+    public static partial class ImageExtension
     {
         /// <summary>
         /// Decodes the bytes at once (OnLoad), so the stream can be closed, and freezes the image so

@@ -36,7 +36,7 @@ namespace IxdaLia.IdeaPills.UI.Converters
             // that is not search results and an int count of zero or less. Search results never
             // show it, so they can supply their own empty view.
             if (values != null && values.Count() == 2 && values[0] != null && values[0] is IdeaPillNavMenuShowModel &&
-                ((IdeaPillNavMenuShowModel)values[0]).ContainerType != PillContainer.SearchResult && values[1] != null
+                ((IdeaPillNavMenuShowModel)values[0]).ContainerType != PillContainer.PillContainerSearchByText && values[1] != null
                 && values[1] is int
                 && (int)values[1] <= 0)
             {

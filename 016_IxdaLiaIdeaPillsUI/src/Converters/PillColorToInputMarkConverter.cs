@@ -39,16 +39,16 @@ namespace IxdaLia.IdeaPills.UI.Converters
 
                 switch ((PillColor)value)
                 {
-                    case PillColor.Blue:
+                    case PillColor.PillColorBlue:
                         returnValue = "#A0D0DB";
                         break;
-                    case PillColor.Green:
+                    case PillColor.PillColorGreen:
                         returnValue = "#CAD07F";
                         break;
-                    case PillColor.Red:
+                    case PillColor.PillColorRed:
                         returnValue = "#FB9B4A";
                         break;
-                    case PillColor.Yellow:
+                    case PillColor.PillColorYellow:
                         returnValue = "#FFE38B";
                         break;
                 }

@@ -18,13 +18,13 @@ namespace IxdaLia.IdeaPills.UI.Converters
             {
                 switch ((PillColor)value)
                 {
-                    case PillColor.Blue:
+                    case PillColor.PillColorBlue:
                        return Application.Current.Resources["ColorBlue"] as System.Windows.Media.SolidColorBrush;
-                    case PillColor.Yellow:
+                    case PillColor.PillColorYellow:
                         return Application.Current.Resources["ColorYellow"] as System.Windows.Media.SolidColorBrush;
-                    case PillColor.Orange:
+                    case PillColor.PillColorShared:
                         return Application.Current.Resources["ColorOrange"] as System.Windows.Media.SolidColorBrush;
-                    case PillColor.Grey:
+                    case PillColor.PillColorPurple:
                         return Application.Current.Resources["ColorGrey"] as System.Windows.Media.SolidColorBrush;
                     // Any other PillColor value yields null, as does a missing resource or one
                     // that is not a SolidColorBrush.

@@ -40,7 +40,7 @@ namespace IxdaLia.IdeaPills.UI.Menu
         {
             // Only the recycle bin entry gets a clear item; other containers leave the menu
             // untouched.
-            if (navMenuModel.ContainerType == PillContainer.RecycleBin)
+            if (navMenuModel.ContainerType == PillContainer.PillContainerRemoved)
             {
                 this._selectedNavMenu = navMenuModel;
                 this._sFVwViewModel = vm;

@@ -54,19 +54,21 @@ namespace IxdaLia.IdeaPills.UI.Model
         {
             switch (tag)
             {
-                case "PaleBlue":
-                    return PillColor.PaleBlue;
-                case "LightBlue":
-                    return PillColor.LightBlue;
-                case "DeepBlue":
-                    return PillColor.DeepBlue;
-                case "DarkBlue":
-                    return PillColor.DarkBlue;
-                case "White":
-                    return PillColor.White;
+                case "Blue":
+                    return PillColor.PillColorBlue;
+                case "Red":
+                    return PillColor.PillColorRed;
+                case "Yellow":
+                    return PillColor.PillColorYellow;
+                case "Green":
+                    return PillColor.PillColorGreen;
+                case "Purple":
+                    return PillColor.PillColorPurple;
+                case "Shared":
+                    return PillColor.PillColorShared;
                 default:
-                    // Unknown, null or wrongly cased tags all map to None instead of throwing.
-                    return PillColor.None;
+                    // Unknown, null or wrongly cased tags all map to no colour instead of throwing.
+                    return PillColor.PillColorAll;
             }
         }
 
@@ -215,14 +217,14 @@ namespace IxdaLia.IdeaPills.UI.Model
                 {
                     
                     FileInfo file = new FileInfo(accItem.FullFileName);
-                    totalSize += file.Length.ConverterBytesToMegabytes();
+                    totalSize += DataTypeExtension.ConverterBytesToMegabytes(file.Length);
 
                 }
             }
             for (int i = 0; i < newAccessorys.Count; i++)
             {
                 FileInfo file = new FileInfo(newAccessorys[i].FullFileName);
-                totalSize += file.Length.ConverterBytesToMegabytes();
+                totalSize += DataTypeExtension.ConverterBytesToMegabytes(file.Length);
                 // The check runs after each new file is added, so the message is shown only once,
                 // for the first file that crosses the limit. The existing total alone is never
                 // checked against the limit.
@@ -245,14 +247,14 @@ namespace IxdaLia.IdeaPills.UI.Model
             String noCardInfo = String.Empty;
             switch (container)
             {
-                case PillContainer.NormalMode:
+                case PillContainer.PillContainerAll:
                 case PillContainer.SimplifiedMode:
                     noCardInfo = Application.Current.Resources["idpNoCards"] as string;
                     break;
                 case PillContainer.MyPills:
                     noCardInfo = Application.Current.Resources["idpNoMyCards"] as string;
                     break;
-                case PillContainer.Sent:
+                case PillContainer.PillContainerShared:
                     noCardInfo = Application.Current.Resources["noSentCards"] as string;
                     break;
                 case PillContainer.Draft:
@@ -261,7 +263,7 @@ namespace IxdaLia.IdeaPills.UI.Model
                 case PillContainer.Favourite:
                     noCardInfo = Application.Current.Resources["noFavouriteCards"] as string;
                     break;
-                case PillContainer.Custom:
+                case PillContainer.PillContainerFolder:
                     noCardInfo = Application.Current.Resources["noBoxCards"] as string;
                     break;
             }

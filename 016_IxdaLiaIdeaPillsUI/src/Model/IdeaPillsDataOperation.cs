@@ -23,7 +23,7 @@ namespace IxdaLia.IdeaPills.UI.Model
             // taken to share one container; an empty list throws here.
             var sourceContainer = sourceItems.FirstOrDefault().Container;
             // Notes dragged out of the recycle bin take their own set of rules for each target.
-            if (sourceContainer == PillContainer.Delete)
+            if (sourceContainer == PillContainer.PillContainerRemoved)
             {
                 #region 回收站想法
 
@@ -31,15 +31,15 @@ namespace IxdaLia.IdeaPills.UI.Model
                 switch (targetItem.ContainerType)
                 {
                     // Dropping bin notes onto the bin or the main list does nothing.
-                    case PillContainer.Delete: break;
+                    case PillContainer.PillContainerRemoved: break;
 
-                    case PillContainer.Main: break;
+                    case PillContainer.PillContainerAll: break;
 
-                    case PillContainer.Normal:
+                    case PillContainer.PillContainerPlanned:
                         vm.RestoreRecycleIdeaPills(sourceItems);
                         break;
 
-                    case PillContainer.Finish://完成
+                    case PillContainer.PillContainerFinished://完成
                         // Finished notes leave the current view only when the finish call reports
                         // success.
                         if (vm.FinishSelectedPills(sourceItems))
@@ -55,14 +55,14 @@ namespace IxdaLia.IdeaPills.UI.Model
                         }
                         break;
 
-                    case PillContainer.ColorPink: //设置颜色
-                    case PillContainer.ColorOrange:
-                        // Orange needs an existing share relationship; without one the drop is
+                    case PillContainer.PillContainerColor: //设置颜色
+                    case PillContainer.PillContainerShared:
+                        // The shared list needs an existing share relationship; without one the drop is
                         // dropped silently.
-                        if ((targetItem.ContainerType == PillContainer.ColorOrange) && (!vm.VerifyIsExistSharedShip())) { return; }
-                        // Recolouring to pink asks for confirmation when any note is already
-                        // coloured OK, and Cancel aborts the whole drop.
-                        if ((targetItem.ContainerType == PillContainer.ColorPink) && (sourceItems.Any(p => p.Color == PillColor.OK) && !ConfirmToRestoreShareIdeaPills()))
+                        if ((targetItem.ContainerType == PillContainer.PillContainerShared) && (!vm.VerifyIsExistSharedShip())) { return; }
+                        // Recolouring to a colour list asks for confirmation when any note is
+                        // already shared, and Cancel aborts the whole drop.
+                        if ((targetItem.ContainerType == PillContainer.PillContainerColor) && (sourceItems.Any(p => p.Color == PillColor.PillColorShared) && !ConfirmToRestoreShareIdeaPills()))
                         {
                             return;
                         }
@@ -77,7 +77,7 @@ namespace IxdaLia.IdeaPills.UI.Model
                             });
                         }
                         break;
-                    case PillContainer.ClassificationContainer:
+                    case PillContainer.PillContainerFolder:
                         // Setting a category is left to whichever listener handles this message
                         // token.
                         Messenger.Default.Send(sourceItems, "SetIdeaPillsClassification");
@@ -93,23 +93,23 @@ namespace IxdaLia.IdeaPills.UI.Model
                 #region 目标容器选择 普通、已完成、指定右下角容器==> 
                 switch (targetItem.ContainerType)
                 {
-                    case PillContainer.ColorOrange:
-                    case PillContainer.ColorPink:
+                    case PillContainer.PillContainerShared:
+                    case PillContainer.PillContainerColor:
                         // Colour drops from other lists only change notes whose colour differs
                         // from the target.
                         ProcessUpdateSharedPillToOtherColor(sourceItems, targetItem, vm, sourceContainer);
                         break;
 
-                    case PillContainer.ClassificationContainer:
+                    case PillContainer.PillContainerFolder:
                         // Moving a note from one category onto a category target is ignored here.
-                        if (sourceContainer == PillContainer.ClassificationContainer) { break; }
+                        if (sourceContainer == PillContainer.PillContainerFolder) { break; }
                         Messenger.Default.Send(sourceItems, "SetIdeaPillsClassification");
                         break;
 
-                    case PillContainer.Finish://完成
+                    case PillContainer.PillContainerFinished://完成
                         List<IdeaPillShowModel> items = new List<IdeaPillShowModel>();
                         // Notes already in the finished list are not finished again.
-                        if (sourceContainer == PillContainer.Finish) { break; }
+                        if (sourceContainer == PillContainer.PillContainerFinished) { break; }
                         sourceItems.ForEach(p =>
                           {
                               // Only unfinished notes are marked done and passed on, so a mix of
@@ -122,13 +122,13 @@ namespace IxdaLia.IdeaPills.UI.Model
                           });
                         if (items.Any()) { vm.FinishSelectedPills(items); }
                         break;
-                    case PillContainer.Delete:
+                    case PillContainer.PillContainerRemoved:
                         // Removal is handled by the view model, which decides what happens to each
                         // note.
                         vm.RemoveSelectedItems(sourceItems);
                         break;
-                    case PillContainer.Main: break;
-                    case PillContainer.Normal: break;
+                    case PillContainer.PillContainerAll: break;
+                    case PillContainer.PillContainerPlanned: break;
                 }
                 #endregion
 
@@ -157,16 +157,16 @@ namespace IxdaLia.IdeaPills.UI.Model
 
         private static void ProcessUpdateSharedPillToOtherColor(List<IdeaPillShowModel> sourceItems, IdeaPillNavMenuShowModel targetItem, SFIdeaPillsViewModel vm, PillContainer sourceContainer)
         {
-            // A pink target makes this method a no-op.
-            if (targetItem.ColorType == PillColor.Pink)
+            // A target in the shared colour makes this method a no-op.
+            if (targetItem.ColorType == PillColor.PillColorShared)
             { return; }
             // Notes already in the target colour are left out, so the service and the share checks
             // only see real changes.
             var items = sourceItems.FindAll(p => p.Color != targetItem.ColorType);//颜色东改变不相等 修改颜色
             if (items.Any())
             {
-                if ((targetItem.ContainerType == PillContainer.ColorOrange) && (!vm.VerifyIsExistSharedShip())) { return; }
-                if ((targetItem.ContainerType == PillContainer.ColorPink) && (sourceItems.Any(p => p.Color == PillColor.OK) && !ConfirmToRestoreShareIdeaPills()))
+                if ((targetItem.ContainerType == PillContainer.PillContainerShared) && (!vm.VerifyIsExistSharedShip())) { return; }
+                if ((targetItem.ContainerType == PillContainer.PillContainerColor) && (sourceItems.Any(p => p.Color == PillColor.PillColorShared) && !ConfirmToRestoreShareIdeaPills()))
                 {
                     return;
                 }
@@ -175,26 +175,26 @@ namespace IxdaLia.IdeaPills.UI.Model
                     #region 修改颜色
                     // When dragged between colour lists the notes no longer belong to the shown
                     // list, so they are removed from it.
-                    if ((vm != null) && (sourceContainer == PillContainer.ColorPink || sourceContainer == PillContainer.ColorOrange))
+                    if ((vm != null) && (sourceContainer == PillContainer.PillContainerColor || sourceContainer == PillContainer.PillContainerShared))
                     {
                         items.ForEach(p => { IdeaPillShowModel rptOne = vm.CurrentShowIdeaPills.FirstOrDefault(t => t.Id == p.Id); if (rptOne != null) { vm.CurrentShowIdeaPills.Remove(rptOne); } });
                     }
                     // In the other lists the notes stay on screen, so their colour and share state
                     // are updated in place.
-                    if ((sourceContainer == PillContainer.Normal) || (sourceContainer == PillContainer.ClassificationContainer) || (sourceContainer == PillContainer.Finish) || (sourceContainer == PillContainer.Main))
+                    if ((sourceContainer == PillContainer.PillContainerPlanned) || (sourceContainer == PillContainer.PillContainerFolder) || (sourceContainer == PillContainer.PillContainerFinished) || (sourceContainer == PillContainer.PillContainerAll))
                     {
                         items.ForEach(p =>
                         {
                             p.Color = targetItem.ColorType;
-                            // Share state is cleared first and set again only for the OK colour.
-                            p.SharedStatus = SharedPillStatus.None;
+                            // Share state is cleared first and set again only for the shared colour.
+                            p.SharedStatus = SharedPillStatus.ShareStatusNotShared;
                             p.IsPendingShared = false;
-                            if (targetItem.ColorType == PillColor.OK)
+                            if (targetItem.ColorType == PillColor.PillColorShared)
                             {
-                                // An OK note waits for sharing and counts as pending only while
+                                // A shared note waits for sharing and counts as pending only while
                                 // the share relationship is OK.
-                                p.SharedStatus = SharedPillStatus.Pending;
-                                if (vm.SharedState == ShareRelationShip.OK)
+                                p.SharedStatus = SharedPillStatus.ShareStatusSharedFromMe;
+                                if (vm.SharedState == ShareRelationShip.RELATION_CREATED)
                                 {
                                     p.IsPendingShared = true;
                                 }

@@ -274,7 +274,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			{
 				// Shared containers, and menus with no colour whose default colour is Share, need
 				// an existing shared relationship before recording.
-				if (this.CurrentSelectedNavMenu.ContainerType == PillContainer.SharedIdeas)
+				if (this.CurrentSelectedNavMenu.ContainerType == PillContainer.PillContainerShared)
 				{
 					var viewModel = this.DataContext as SFIdeaPillsViewModel;
 					if (!viewModel.VerifyIsExistSharedShip())
@@ -283,9 +283,9 @@ namespace IxdaLia.IdeaPills.UI.View
 						return;
 					}
 				}
-				if (this.CurrentSelectedNavMenu.ColorType == DataContract.IdeaPills.PillColor.None)
+				if (this.CurrentSelectedNavMenu.ColorType == DataContract.IdeaPills.PillColor.PillColorAll)
 				{
-					if (ConfigSettings.SFConfigAccessor.GetIdeapillDefaultColor() == (int)DataContract.IdeaPills.PillColor.Share)
+					if (ConfigSettings.SFConfigAccessor.GetIdeapillDefaultColor() == (int)DataContract.IdeaPills.PillColor.PillColorShared)
 					{
 						var viewModel = this.DataContext as SFIdeaPillsViewModel;
 						if (!viewModel.VerifyIsExistSharedShip())
@@ -394,7 +394,7 @@ namespace IxdaLia.IdeaPills.UI.View
 		{
 			string mode = "Local";
 			string appId = "569bff37";
-			if (HttpHelper.PingIP("10.0.150.196"))
+			if (HttpHelper.PingIP(Environment.GetEnvironmentVariable("IXDALIA_VOICE_HOST") ?? "10.0.150.196"))
 			{
 				mode = "ShortOnline";//外网+VPN联通
 			}
@@ -601,7 +601,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			this.NewIdeaPill.Container = navMenu.ContainerType;
 			this.NewIdeaPill.Color = navMenu.ColorType;
 			// A menu without a colour takes the view model's default colour.
-			if (navMenu.ColorType == DataContract.IdeaPills.PillColor.None)
+			if (navMenu.ColorType == DataContract.IdeaPills.PillColor.PillColorAll)
 			{
 				this.NewIdeaPill.Color = (this.DataContext as SFIdeaPillsViewModel).DefaultPillColor;
 			}
@@ -615,7 +615,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			}
 			// A shared pill needs a shared relationship. Without one, the pending pill is replaced
 			// with an empty one and nothing is added.
-			if (this.NewIdeaPill.Color == DataContract.IdeaPills.PillColor.Share)
+			if (this.NewIdeaPill.Color == DataContract.IdeaPills.PillColor.PillColorShared)
 			{
                 SFIdeaPillsViewModel viewModel = this.DataContext as SFIdeaPillsViewModel;
 				if (!viewModel.VerifyIsExistSharedShip())

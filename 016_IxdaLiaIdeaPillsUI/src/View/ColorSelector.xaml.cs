@@ -9,6 +9,7 @@ using IxdaLia.DataContract.IdeaPills;
 using IxdaLia.IdeaPills.Core;
 using IxdaLia.UICommon;
 using IxdaLia.UICommon.Controls;
+using IxdaLia.SettingView;
 
 namespace IxdaLia.IdeaPills.UI.View
 {
@@ -48,22 +49,22 @@ namespace IxdaLia.IdeaPills.UI.View
             PillColor newPillColor = (PillColor)newPillColorObj;
             switch (newPillColor)
             {
-                case PillColor.默认蓝色:
+                case PillColor.PillColorBlue:
                     self.blueButton.IsChecked = true;
                     break;
-                case PillColor.高贵紫:
+                case PillColor.PillColorPurple:
                     self.purpleButton.IsChecked = true;
                     break;
-                case PillColor.积极红:
+                case PillColor.PillColorRed:
                     self.redButton.IsChecked = true;
                     break;
-                case PillColor.阳光黄:
+                case PillColor.PillColorYellow:
                     self.yellowButton.IsChecked = true;
                     break;
-                case PillColor.自然绿:
+                case PillColor.PillColorGreen:
                     self.greenButton.IsChecked = true;
                     break;
-                case PillColor.共享橙:
+                case PillColor.PillColorShared:
                     self.sharedButton.IsChecked = true;
                     break;
                 default:
@@ -143,7 +144,7 @@ namespace IxdaLia.IdeaPills.UI.View
                 // The shared colour is checked only when the note has a share relation; for a note
                 // that is not shared, key 6 marks the note as being edited but leaves the colour
                 // unchanged.
-                if (IdeaPillDataService.Get().ShareRelationStatus != ShareRelationShip.NotSharedPill)
+                if (IdeaPillDataService.Get().ShareRelationStatus != ShareRelationShip.RELATION_NOT_CREATED)
                 {
                     sharedButton.IsChecked = true;
                 }

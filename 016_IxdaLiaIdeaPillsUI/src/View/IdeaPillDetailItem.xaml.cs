@@ -11,7 +11,6 @@ using System.Windows.Media.Animation;
 using IxdaLia.UICommon.Controls;
 using IxdaLia.IdeaPills.Core;
 using IxdaLia.IdeaPills.UI.Model;
-using IxdaLia.IdeaPills.UI.View.Context;
 using IxdaLia.IdeaPills.UI.View.DateSelector;
 using IxdaLia.IdeaPills.UI.View.AccessoryView;
 using IxdaLia.IdeaPills.UI.View.VoiceView;
@@ -240,18 +239,18 @@ namespace IxdaLia.IdeaPills.UI.View
             PillColor iColor = Model.IdeaPillUtils.GetCurrentPillColor(((FrameworkElement)sender).Tag.ToString());
             PillColor oldColor = model.Color;
             // Default is never applied here, and picking the current color does nothing.
-            if (iColor != oldColor && iColor != PillColor.Default)
+            if (iColor != oldColor && iColor != PillColor.PillColorAll)
             {
                 model.Color = iColor;
                 //改变关联状态
-                model.SharedStatus = SharedPillStatus.None;
+                model.SharedStatus = SharedPillStatus.ShareStatusNotShared;
                 model.IsPendingShared = false;
-                // Green is the shared color: it marks the pill as checked for sharing, and as
-                // pending when the share relation is still pending.
-                if (iColor == PillColor.Green)
+                // The shared color marks the pill as checked for sharing, and as pending when
+                // the share relation is still pending.
+                if (iColor == PillColor.PillColorShared)
                 {
-                    model.SharedStatus = SharedPillStatus.Checked;
-                    if (IdeaPillDataService.Get().ShareRelationStatus == ShareRelationShip.Pending)
+                    model.SharedStatus = SharedPillStatus.ShareStatusSharedFromMe;
+                    if (IdeaPillDataService.Get().ShareRelationStatus == ShareRelationShip.RELATION_INVITED)
                     {
                         model.IsPendingShared = true;
                     }
@@ -455,7 +454,7 @@ namespace IxdaLia.IdeaPills.UI.View
             {
                 inputTimer.Stop();
             }
-            Report.Message(ReportIdeaPillEvent.AddIdeaPilliContent, "");
+            Report.Message(ReportIdeaPillEvent.APP_EVENT__NEW_PILL, "");
             // A new pill that is already done gets the current time as DoneTime when it is first
             // added.
             if (model.Id <= 0 && model.Is_Done == true)

@@ -74,7 +74,7 @@ namespace IxdaLia.IdeaPills.UI.View
             // Containers other than a pill always default to blue. Otherwise the radio button that
             // matches the menu colour is checked, which in turn sets the note colour through
             // OnColorRadioButtonChecked.
-            if (tag.ContainerType != PillContainer.Pill)
+            if (tag.ContainerType != PillContainer.PillContainerColor)
             {
                 this.blueButton.IsChecked = true;
             }
@@ -82,16 +82,16 @@ namespace IxdaLia.IdeaPills.UI.View
             {
                 switch (tag.ColorType)
                 {
-                    case PillColor.Red:
+                    case PillColor.PillColorRed:
                         this.redButton.IsChecked = true;
                         break;
-                    case PillColor.Yellow:
+                    case PillColor.PillColorYellow:
                         this.yellowButton.IsChecked = true;
                         break;
-                    case PillColor.Purple:
+                    case PillColor.PillColorPurple:
                         this.purpleButton.IsChecked = true;
                         break;
-                    case PillColor.Green:
+                    case PillColor.PillColorGreen:
                         this.greenButton.IsChecked = true;
                         break;
                     default:
@@ -213,10 +213,10 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private void ResetNewPillData()
         {
-            PillColor color = PillColor.Blue;
+            PillColor color = PillColor.PillColorBlue;
             // The new blank note takes the colour of the selected nav menu, falling back to blue
-            // when that colour is None.
-            if (this.CurrentSelectedNavMenu.ColorType != PillColor.None)
+            // when the menu has no colour.
+            if (this.CurrentSelectedNavMenu.ColorType != PillColor.PillColorAll)
             {
                 color = this.CurrentSelectedNavMenu.ColorType;
             }
@@ -334,7 +334,7 @@ namespace IxdaLia.IdeaPills.UI.View
             string text = string.Empty;
             // The outcome of the ping picks the parameter string handed to the engine, one string
             // when the host answers and another when it does not.
-            if (!HttpHelper.PingIP("203.0.113.1"))
+            if (!HttpHelper.PingIP(Environment.GetEnvironmentVariable("IXDALIA_VOICE_HOST") ?? "203.0.113.1"))
             {
                 text = "medium";
             }

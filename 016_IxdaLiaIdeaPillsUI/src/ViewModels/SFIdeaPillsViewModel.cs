@@ -6,6 +6,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
     using IxdaLia.DataContract;
     using IxdaLia.DataContract.CommonUtils;
     using IxdaLia.DataContract.IdeaPills;
+    using IxdaLia.DataContract.Common;
     using IxdaLia.Infrastructure;
     using IxdaLia.Infrastructure.ConfigSettings;
     using IxdaLia.Infrastructure.IPC.Core;
@@ -14,7 +15,6 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
     using IxdaLia.IdeaPills.Core.Model;
     using IxdaLia.IdeaPills.UI.Model;
     using IxdaLia.IdeaPills.UI.Views.IdeaPill;
-    using IxdaLia.IdeaPills.UI.Views.Notification;
     using IxdaLia.SettingView.IdeaPills;
     using IxdaLia.UICommon;
     using System;
@@ -32,7 +32,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
     using MsgBox = IxdaLia.UICommon.Message.MsgBox;
     using System.Text.RegularExpressions;
     using System.Windows.Media;
-    using IxdaLia.Infrastructure.Utils;
+    using static IxdaLia.Infrastructure.Utils;
     public class SFIdeaPillsViewModel : ViewModelBase
     {
         public System.Windows.Controls.UserControl CurView
@@ -116,7 +116,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
         IdeaPillNavMenuShowModel GetLocalSharedMenuItem()
         {
             // Only the first shared entry is used. Returns null when the menu has none.
-            var loaclSharedItems = MenuItems.Where(t => t.ContainerType == PillContainer.SharedMyIdeaPill).ToList();
+            var loaclSharedItems = MenuItems.Where(t => t.ContainerType == PillContainer.PillContainerShared).ToList();
             if (loaclSharedItems.Count > 0)
             {
                 var locaNavMenuItem = loaclSharedItems.FirstOrDefault();
@@ -174,7 +174,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             // page.
             if (SFMessageBoxEx.Show(null, msg, title, MessageBoxButton.OKCancel, new List<string>() { doConnect, cancel }, MessageBoxImage.None, WindowStartupLocation.CenterScreen) != MessageBoxResult.Cancel)
             {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.IdeaPillSettingView);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ValvodexView);
             }
         }
 
@@ -295,57 +295,57 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
 
         void InitialMenuList()
         {
-            // The order is fixed: all, five colours, shared (Orange), planned, finished, recycled.
+            // The order is fixed: all, five colours, shared, planned, finished, recycled.
             // The menu index sent with search and empty-image messages refers to these positions.
             MenuItems = new ObservableCollection<IdeaPillNavMenuShowModel>()
             {
-                new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.AllMyPills,
+                new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerAll,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_AllIdeaPill"] as string,ColorType=PillColor.Transparent,
+                    Name=Application.Current.Resources["IdeaPills_AllIdeaPill"] as string,ColorType=PillColor.PillColorAll,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
-                    new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.ColoredMyPills,
+                    new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerColor,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_YellowIdeaPill"] as string,ColorType=PillColor.Yellow,
+                    Name=Application.Current.Resources["IdeaPills_YellowIdeaPill"] as string,ColorType=PillColor.PillColorYellow,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
-                    new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.ColoredMyPills,
+                    new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerColor,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_GreenIdeaPill"] as string,ColorType=PillColor.Green,
+                    Name=Application.Current.Resources["IdeaPills_GreenIdeaPill"] as string,ColorType=PillColor.PillColorGreen,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.ColoredMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerColor,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_BlueIdeaPill"] as string,ColorType=PillColor.Blue,
+                    Name=Application.Current.Resources["IdeaPills_BlueIdeaPill"] as string,ColorType=PillColor.PillColorBlue,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.ColoredMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerColor,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_GrayIdeaPill"] as string,ColorType=PillColor.Gray,
+                    Name=Application.Current.Resources["IdeaPills_GrayIdeaPill"] as string,ColorType=PillColor.PillColorPurple,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.ColoredMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerColor,
                     IconString="",
-                    Name=Application.Current.Resources["IdeaPills_RedIdeaPill"] as string,ColorType=PillColor.Red,
+                    Name=Application.Current.Resources["IdeaPills_RedIdeaPill"] as string,ColorType=PillColor.PillColorRed,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,PillCount=0
                     },
 
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.SharedMyIdeaPill,
-                    IconString="",ColorType=PillColor.Orange,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerShared,
+                    IconString="",ColorType=PillColor.PillColorShared,
                     Name=Application.Current.Resources["IdeaPills_ShareIdeaPill"] as string,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsLeftTitle"] as string,IsShowNoticafitionIcon=this.IsShowIdeaPillsShared(),PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PlannedMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerPlanned,
                     IconString="",
                     Name=Application.Current.Resources["IdeaPills_PlannedIdeaPill"] as string,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsRightTitle"] as string,PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.FinishedMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerFinished,
                     IconString="",
                     Name=Application.Current.Resources["IdeaPills_FinishIdeaPill"] as string,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsRightTitle"] as string,PillCount=0
                     },
-                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.RecycledMyPills,
+                     new IdeaPillNavMenuShowModel(){ContainerType=PillContainer.PillContainerRemoved,
                     IconString="",
                     Name=Application.Current.Resources["IdeaPills_RecycledIdeaPill"] as string,
                     GroupName=Application.Current.Resources["IdeaPills_MyIdeaPillsRightTitle"] as string,PillCount=0
@@ -365,7 +365,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
         {
             var sharedConfig = new IdeaPillsSharedConfig().ReadIdeaPillsSharedConfig();
             string configValue = string.Empty;
-            if (sharedConfig.TryGetValue(IdeaPillsSharedConfigEnum.IsShowSharedPointRedIcon.FastDescription(), out configValue))
+            if (sharedConfig.TryGetValue(IdeaPillsSharedConfig.PluginShowRedPoint, out configValue))
             {
                 // The red-dot flag compares case-insensitively with "true". A missing key means no
                 // dot.
@@ -404,25 +404,25 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             {
                 switch (item.ContainerType)
                 {
-                    case PillContainer.AllMyPills:
-                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.AllMyPills).PillCount = item.PillCount;
+                    case PillContainer.PillContainerAll:
+                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerAll).PillCount = item.PillCount;
                         break;
-                    case PillContainer.ColoredMyPills:
-                        var colorSubItem = this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.ColoredMyPills && p.ColorType == item.ColorType);
+                    case PillContainer.PillContainerColor:
+                        var colorSubItem = this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerColor && p.ColorType == item.ColorType);
                         if (colorSubItem != null)
                             colorSubItem.PillCount = item.PillCount;
                         break;
-                    case PillContainer.PlannedMyPills:
-                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PlannedMyPills).PillCount = item.PillCount;
+                    case PillContainer.PillContainerPlanned:
+                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerPlanned).PillCount = item.PillCount;
                         break;
-                    case PillContainer.FinishedMyPills:
-                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.FinishedMyPills).PillCount = item.PillCount;
+                    case PillContainer.PillContainerFinished:
+                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerFinished).PillCount = item.PillCount;
                         break;
-                    case PillContainer.RecycledMyPills:
-                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.RecycledMyPills).PillCount = item.PillCount;
+                    case PillContainer.PillContainerRemoved:
+                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerRemoved).PillCount = item.PillCount;
                         break;
-                    case PillContainer.SharedMyIdeaPill:
-                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.SharedMyIdeaPill).PillCount = item.PillCount;
+                    case PillContainer.PillContainerShared:
+                        this.MenuItems.FirstOrDefault(p => p.ContainerType == PillContainer.PillContainerShared).PillCount = item.PillCount;
                         break;
                     default:
                         break;
@@ -483,8 +483,8 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 else
                 {
                     // The coloured and shared categories filter by colour. The shared item carries
-                    // Orange, so only orange pills enter it.
-                    if ((this.SelectedMenuItemItem.ContainerType == PillContainer.ColoredMyPills) || (this.SelectedMenuItemItem.ContainerType == PillContainer.SharedMyIdeaPill))
+                    // the shared colour, so only shared pills enter it.
+                    if ((this.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerColor) || (this.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared))
                     {
                         if (SelectedMenuItemItem.ColorType == model.Color)
                         {
@@ -558,7 +558,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             {
                 // In the recycled view a removal notice works both ways. A shown pill is taken
                 // out, and an unshown pill with RemovedTime is added as newly recycled.
-                if (SelectedMenuItemItem.ContainerType == PillContainer.RecycledMyPills)
+                if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved)
                 {
                     var removedPill = CurrentShowIdeaPills.FirstOrDefault(p => p.Id == item.Id);
                     if (removedPill != null)
@@ -635,7 +635,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 {
                     // An audio attachment only sets the pill's recording path. It is not added to
                     // Attachments.
-                    if (e.Type == AccessoryType.Audio)
+                    if (e.Type == AccessoryType.VOICE)
                     {
                         pill.URI = e.FullFileName;
                         pill.IsExistAudioFile = true;
@@ -654,7 +654,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             // Each category accepts only matching pills: all (not removed), recycled (removed),
             // finished (Is_Done), planned (has PlanTime and not removed), coloured or shared (same
             // colour and not removed). Search results accept none.
-            if (SelectedMenuItemItem.ContainerType == PillContainer.AllMyPills)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerAll)
             {
                 if (item.RemovedTime.HasValue)
                 {
@@ -668,7 +668,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 return;
             }
 
-            if (SelectedMenuItemItem.ContainerType == PillContainer.RecycledMyPills)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved)
             {
                 if (!item.RemovedTime.HasValue)
                 {
@@ -682,7 +682,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 return;
             }
 
-            if (SelectedMenuItemItem.ContainerType == PillContainer.FinishedMyPills)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished)
             {
                 if (!item.Is_Done)
                 {
@@ -696,7 +696,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 return;
             }
 
-            if (SelectedMenuItemItem.ContainerType == PillContainer.PlannedMyPills)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerPlanned)
             {
                 if (item.PlanTime == null)
                 {
@@ -714,8 +714,8 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 return;
             }
 
-            if (SelectedMenuItemItem.ContainerType == PillContainer.ColoredMyPills ||
-                SelectedMenuItemItem.ContainerType == PillContainer.SharedMyIdeaPill)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerColor ||
+                SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared)
             {
                 if (SelectedMenuItemItem.ColorType != item.Color)
                 {
@@ -738,9 +738,9 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
         {
             // Positions only reorder the manually ordered categories. Date-grouped categories keep
             // their order.
-            if (this.SelectedMenuItemItem.ContainerType == PillContainer.AllMyPills ||
-                this.SelectedMenuItemItem.ContainerType == PillContainer.ColoredMyPills ||
-                this.SelectedMenuItemItem.ContainerType == PillContainer.SharedMyIdeaPill)
+            if (this.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerAll ||
+                this.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerColor ||
+                this.SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared)
             {
                 foreach (var item in CurrentShowIdeaPills)
                 {
@@ -789,7 +789,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                             pill.Is_Done = item.Is_Done;
                             if (pill.Is_Done)
                             {
-                                if (SelectedMenuItemItem.ContainerType == PillContainer.FinishedMyPills)
+                                if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished)
                                 {
                                     pill.Container = SelectedMenuItemItem.ContainerType;
                                     CurView.Dispatcher.Invoke(new Action(() =>
@@ -800,7 +800,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                             }
                             else
                             {
-                                if (SelectedMenuItemItem.ContainerType == PillContainer.FinishedMyPills)
+                                if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished)
                                 {
                                     CurView.Dispatcher.Invoke(new Action(() =>
                                     {
@@ -816,7 +816,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                         {
                             if (pill.IsInRecycleBin)
                             {
-                                if (SelectedMenuItemItem.ContainerType == PillContainer.RecycledMyPills)
+                                if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved)
                                 {
                                     CurView.Dispatcher.Invoke(new Action(() =>
                                     {
@@ -828,9 +828,9 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                         #region [共享]
                         // A pill marked UnDelete no longer belongs in the shared category and is
                         // removed from it.
-                        if (item.SharedStatus == SharedPillStatus.UnDelete)
+                        if (item.SharedStatus == SharedPillStatus.ShareStatusNotShared)
                         {
-                            if (SelectedMenuItemItem.ContainerType == PillContainer.SharedMyIdeaPill)
+                            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared)
                             {
                                 CurView.Dispatcher.Invoke(new Action(() =>
                                 {
@@ -865,7 +865,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
         /// <summary>
         /// 查询数据
         /// </summary>
-        public async void QueryIdeaPillsInfos(IxdaLia.DataContract.IdeaPills.PillColor color = PillColor.Transparent, bool isPlanned = false, bool isDone = false, bool isInRecycleBin = false)
+        public async void QueryIdeaPillsInfos(IxdaLia.DataContract.IdeaPills.PillColor color = PillColor.PillColorAll, bool isPlanned = false, bool isDone = false, bool isInRecycleBin = false)
         {
             this.IsLoaded = false;
             await Task.Run(() =>
@@ -932,7 +932,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
         {
             if (IdeaPillDataService.Get().AddIdeaPill(model))
             {
-                Report.Message(DataContract.ReportIdeaPillEvent.ADD_NEW_PILL, "");
+                Report.Message(DataContract.ReportIdeaPillEvent.APP_EVENT__NEW_PILL, "");
                 return true;
             }
             return false;
@@ -1166,8 +1166,8 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             if (NewIdeaPill != null || this.SelectedMenuItemItem == null)
                 return;
             // New pills cannot be created in the recycled or finished categories.
-            if (SelectedMenuItemItem.ContainerType == PillContainer.RecycledMyPills ||
-                SelectedMenuItemItem.ContainerType == PillContainer.FinishedMyPills)
+            if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerRemoved ||
+                SelectedMenuItemItem.ContainerType == PillContainer.PillContainerFinished)
                 return;
 
             IdeaPillUtils.StopPlayingVoice();
@@ -1184,7 +1184,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             NewIdeaPill = new IdeaPillShowModel() { IsNewPill = true, Text = string.Empty, CreatedTime = DateTime.Now, ModifiedTime = DateTime.Now, Color = SelectedMenuItemItem.ColorType, Container = SelectedMenuItemItem.ContainerType, IsFocused = true, IsExpanded = true, IsSelected = true };
             // The "all" category has no colour of its own, so the configured default colour is
             // used.
-            if (SelectedMenuItemItem.ColorType == PillColor.Transparent)
+            if (SelectedMenuItemItem.ColorType == PillColor.PillColorAll)
             {
                 NewIdeaPill.Color = this.DefaultPillColor;
             }
@@ -1197,9 +1197,9 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 NewIdeaPill.Group = CultureInfo.CurrentCulture.Name == SFSupportedLanguageDomain.zh ? IdeaPillsDateGroup.Tomorrow : IdeaPillsDateGroup.AfterTommorrow;
             }
 
-            // Orange is the shared colour. Creating one requires login, sync and a share
+            // Creating a note in the shared colour requires login, sync and a share
             // relationship, and it gets its shared status from the current relationship.
-            if (NewIdeaPill.Color == PillColor.Orange)
+            if (NewIdeaPill.Color == PillColor.PillColorShared)
             {
                 if (!VerifyIsExistSharedShip())
                 {
@@ -1264,7 +1264,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             if (!IsValvodexLogined)
             {
                 //前往登陆
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.IdeaPillSettingView);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ValvodexView);
                 Task.Delay(1000).ContinueWith(t =>
                 {
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -1277,7 +1277,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             }
             if (!IsIdeaPillSync)
             {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.IdeaPillSettingView);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.ValvodexView);
                 Task.Delay(1000).ContinueWith(t =>
                 {
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -1287,9 +1287,9 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                 });
                 return false;
             }
-            if (SharedState == ShareRelationShip.UnConnected)//还未建立共享
+            if (SharedState == ShareRelationShip.RELATION_NOT_CREATED)//还未建立共享
             {
-                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.IdeaPillsSharedSettingView, true);
+                SFConfigAccessor.OpenSettingView(SettingViewIndexEnums.IdeaPillsShared, true);
                 return false;
             }
             return true;
@@ -1301,15 +1301,15 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             // Connected maps to Shared. Other states leave the model unchanged.
             switch (SharedState)
             {
-                case ShareRelationShip.UnConnected:
-                    model.SharedStatus = SharedPillStatus.UnDelete;
+                case ShareRelationShip.RELATION_NOT_CREATED:
+                    model.SharedStatus = SharedPillStatus.ShareStatusNotShared;
                     break;
-                case ShareRelationShip.Pending:
-                    model.SharedStatus = SharedPillStatus.Shared;
+                case ShareRelationShip.RELATION_INVITED:
+                    model.SharedStatus = SharedPillStatus.ShareStatusSharedFromMe;
                     model.IsPendingShared = true;
                     break;
-                case ShareRelationShip.Connected:
-                    model.SharedStatus = SharedPillStatus.Shared;
+                case ShareRelationShip.RELATION_CREATED:
+                    model.SharedStatus = SharedPillStatus.ShareStatusSharedFromMe;
                     break;
                 default:
                     break;
@@ -1368,7 +1368,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                         newPillCommand();
                     }
                     //根据选定选项
-                    if (SelectedMenuItemItem.ContainerType == PillContainer.SharedMyIdeaPill)
+                    if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared)
                     {
                         if (this.SelectedMenuItemItem.IsShowNoticafitionIcon)
                         {
@@ -1718,26 +1718,26 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             bool isInRecycleBin = false;
             switch (this.SelectedMenuItemItem.ContainerType)
             {
-                case PillContainer.PlannedMyPills:
+                case PillContainer.PillContainerPlanned:
                     isPlanned = true;
                     break;
-                case PillContainer.FinishedMyPills:
+                case PillContainer.PillContainerFinished:
                     isDone = true;
                     break;
-                case PillContainer.RecycledMyPills:
+                case PillContainer.PillContainerRemoved:
                     isInRecycleBin = true;
                     break;
-                case PillContainer.AllMyPills:
+                case PillContainer.PillContainerAll:
                     break;
                 case PillContainer.NewIdeaPill:
                     break;
-                case PillContainer.ColoredMyPills:
+                case PillContainer.PillContainerColor:
                     break;
                 default:
                     break;
             }
             QueryIdeaPillsInfos(colortype, isPlanned, isDone, isInRecycleBin);
-            Report.Message(DataContract.ReportIdeaPillEvent.CLICK_MENU_ITEM, "");
+            Report.Message(DataContract.ReportIdeaPillEvent.APP_EVENT__CATEGORY_CLICK, "");
         }
         #endregion
 
@@ -1751,7 +1751,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
             // categories, and only when some shown pill is finished.
             FinishedFilterVisibility = Visibility.Hidden;
             //排除已经处于完成 回收站菜单中的数据
-            if (this.SelectedMenuItemItem.ContainerType != PillContainer.RecycledMyPills && this.SelectedMenuItemItem.ContainerType != PillContainer.FinishedMyPills)
+            if (this.SelectedMenuItemItem.ContainerType != PillContainer.PillContainerRemoved && this.SelectedMenuItemItem.ContainerType != PillContainer.PillContainerFinished)
             {
                 if (CurrentShowIdeaPills.Any(p => p.Is_Done))
                 {

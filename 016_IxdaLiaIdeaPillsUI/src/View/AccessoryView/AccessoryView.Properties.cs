@@ -31,10 +31,10 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
                        (s as AccessoryView).accessoryBtn.IsEnabled = (bool)e.NewValue;
                    }));
 
-        private SharedPillStatus _currentStatus = SharedPillStatus.NotShared;
+        private SharedPillStatus _currentStatus = SharedPillStatus.ShareStatusNotShared;
 
         public static readonly DependencyProperty CurrentSharedPillStatusProperty = DependencyProperty.Register("CurrentSharedPillStatus", typeof(SharedPillStatus),
-        typeof(AccessoryView), new FrameworkPropertyMetadata(SharedPillStatus.NotShared, OnCurrentSharedPillStatusPropertyChanged));
+        typeof(AccessoryView), new FrameworkPropertyMetadata(SharedPillStatus.ShareStatusNotShared, OnCurrentSharedPillStatusPropertyChanged));
 
         public static readonly DependencyProperty AccessoryInfosProperty = DependencyProperty.Register("AccessoryInfos", typeof(ObservableCollection<AccessoryInfo>),
         typeof(AccessoryView), new FrameworkPropertyMetadata(null, OnAccessoryInfosPropertyChanged));
@@ -155,7 +155,7 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
                 MsgBox.ShowMsg(string.Format(Application.Current.Resources["limittedUpload14fileMsg"] as string, "14"));
                 return;
             }
-            List<AccessoryInfo> infos = IdeaPillUtils.DropAccessoryFiles(arr);
+            List<AccessoryInfo> infos = IdeaPillUtils.CreatAccessory(arr);
             ClassifyFiles(infos);
         }
 
@@ -298,7 +298,7 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
 
             // Once a note is submitted or published to the organisation, attachments still held
             // only on the server cannot be deleted from here.
-            if (CurrentSharedPillStatus == SharedPillStatus.SubmittedToOrg || CurrentSharedPillStatus == SharedPillStatus.PublishedToOrg)
+            if (CurrentSharedPillStatus == SharedPillStatus.ShareStatusSharedFromMe || CurrentSharedPillStatus == SharedPillStatus.ShareStatusSharedFromOther)
             {
                 if (list.Exists(p => p.NeedDownload))
                 {

@@ -14,7 +14,7 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
             // The collection is set before any handler runs, because the add and limit checks
             // assume AccessoryInfos is never null.
             AccessoryInfos = new System.Collections.ObjectModel.ObservableCollection<AccessoryInfo>();
-            CurrentSharedPillStatus = SharedPillStatus.NotShared;
+            CurrentSharedPillStatus = SharedPillStatus.ShareStatusNotShared;
 
             // The subscription to the long-lived service is never removed here, so the service
             // keeps this view alive.

@@ -489,7 +489,7 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
         }
 
         public static readonly DependencyProperty CurrentSharedPillStatusProperty = DependencyProperty.Register(
-            "CurrentSharedPillStatus", typeof(SharedPillStatus), typeof(VoicePlayView), new FrameworkPropertyMetadata(SharedPillStatus.None, (b, c) =>
+            "CurrentSharedPillStatus", typeof(SharedPillStatus), typeof(VoicePlayView), new FrameworkPropertyMetadata(SharedPillStatus.ShareStatusNotShared, (b, c) =>
             {
                 // Reads the current value and mirrors it to both the bindable property and the
                 // Waveform control.
