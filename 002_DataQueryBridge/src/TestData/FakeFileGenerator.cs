@@ -65,7 +65,7 @@ namespace TestData
                 Width = 30,
                 Height = 30,
 
-                Thumbnail = MediaHelper.GetSettingsImage(t),
+                Thumbnail = MediaHelper.GetSettingsImage(t, false),
             };
 
             return file;

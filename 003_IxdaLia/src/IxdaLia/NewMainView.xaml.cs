@@ -228,7 +228,7 @@ namespace IxdaLia
         private void _introWifiView_Unloaded(object sender, RoutedEventArgs e)
         {
             SFUIDetector.Ins.StopScanService();
-            ScanServiceManager.GetInstance().Stop();
+            QRScanManager.GetInstance().Stop();
             // Removing a handler only works if GetRaiseWifiStateChangeHandler returns a delegate
             // equal to the one added in Loaded. Otherwise the handler stays attached.
             SFUIDetector.Ins.WifiStateChanged -= SFUIDetector.Ins.GetRaiseWifiStateChangeHandler(_introWifiView);
@@ -281,6 +281,36 @@ namespace IxdaLia
                     ShowModuleView(CurIxdaLiaView);
                     break;
             }
+        }
+
+        /// <summary>
+        /// Shows one screen on the right: the device search for the intro, home and disconnected
+        /// screens, the loading view while connecting, and CurIxdaLiaView for the others.
+        /// </summary>
+        public void SwitchView(MainViewType viewType)
+        {
+            switch (viewType)
+            {
+                case MainViewType.Connecting:
+                    RightNavChanged(RightNavEnum.RightNavLoading);
+                    break;
+                case MainViewType.Trust:
+                case MainViewType.SFException:
+                    RightNavChanged(RightNavEnum.RightNavIxdaLia);
+                    break;
+                default:
+                    RightNavChanged(RightNavEnum.RightNavDevices);
+                    break;
+            }
+        }
+
+        public void OpenReconnectView(ConnectHintView.ReConnectInfoType infoType)
+        {
+            Dispatcher.Invoke(() =>
+            {
+                CurIxdaLiaView = new ConnectHintView(infoType);
+                RightNavChanged(RightNavEnum.RightNavIxdaLia);
+            });
         }
 
         private void ShowIntroWifiView()
@@ -453,7 +483,7 @@ namespace IxdaLia
             //功能上发生变化
             switch (pluginInfoType)
             {
-                case PluginInfoTypeEnum.EntityChanged:
+                case PluginInfoTypeEnum.IdeaPillsSavedNotify:
                     IdeaPillsSavedNotify();
                     break;
 

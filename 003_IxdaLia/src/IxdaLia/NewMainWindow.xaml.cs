@@ -268,7 +268,7 @@ namespace IxdaLia
             // and the current process id is posted together with the user-experience choice.
             SFUIDetector.Ins.Load(this);
             DataContract.Common.Microsoft32.PostMsgToDetector(1800, Process.GetCurrentProcess().Id, 0);
-            if (ConfigSettings.SFConfigAccessor.IsUserExperience())
+            if (Infrastructure.ConfigSettings.SFConfigAccessor.IsUserExperience())
             {
                 DataContract.Common.Microsoft32.PostMsgToDetector(1900, 0, 0);
             }
@@ -276,6 +276,9 @@ namespace IxdaLia
             {
                 DataContract.Common.Microsoft32.PostMsgToDetector(1901, 0, 0);
             }
+            // A move of the data folder planned in the settings (or an interrupted one) runs now
+            // that the window can own its progress view.
+            new Migration.DataMigrator().Start();
         }
 
         private void NewMainWindow_Closing(object c, CancelEventArgs e)
@@ -376,7 +379,7 @@ namespace IxdaLia
             // UI objects.
             this.Dispatcher.Invoke(() =>
             {
-                PluginsManager.Ins.InvokePluginExited();
+                PluginsManager.Ins.RemoveAndDisposePluginView();
                 FileOperationHelper.mainView = null;
                 WPFVisualTreeHelper.RightView = null;
                 Messenger.Default.Send<bool>(true, "Exit");

@@ -59,8 +59,13 @@ namespace IxdaLia.Tests.Phone
             Phone = new PhoneServer(Folder);
             File.WriteAllText(OnPhone("hello.txt"), "hello");
             SFClientService.Ins.SetCallBack(new Receiver());
-            SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, Phone.Address);
-            Until(() => SFClientService.Ins.GetReadyWifiRemoteClients().ContainsKey(Phone.DeviceUuid));
+            // After an earlier phone has left, the communicator takes addresses again only once its
+            // search restarts, so the address is offered until the phone is listed.
+            Until(() =>
+            {
+                SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, Phone.Address);
+                return SFClientService.Ins.GetReadyWifiRemoteClients().ContainsKey(Phone.DeviceUuid);
+            });
             // The user picks the phone a moment after it is listed; the client's first heartbeat
             // handshake has run by then.
             Thread.Sleep(1000);

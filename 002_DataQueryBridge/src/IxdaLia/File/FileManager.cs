@@ -6,7 +6,7 @@ using IxdaLia.Infrastructure;
 using System.Collections.Generic;
 using TestData;
 
-namespace IxdaLia.File
+namespace IxdaLia.Files
 {
     public class FileManager : IFileManager
     {

@@ -168,27 +168,27 @@ namespace IxdaLia.Context
         {
             if (menuId == PicViewId)
             {
-                Report.Message(ReportEvent.ClickPhonePhoto);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__PICTURE_CLICK);
             }
             else if (menuId == MusicViewId)
             {
-                Report.Message(ReportEvent.ClickPhoneAudio);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__AUDIO_CLICK);
             }
             else if (menuId == VideoViewId)
             {
-                Report.Message(ReportEvent.ClickPhoneVideo);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__VIDEO_CLICK);
             }
             else if (menuId == DownloadViewId)
             {
-                Report.Message(ReportEvent.ClickPhoneVideoDownload);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__DOWNLOAD_CLICK);
             }
             else if (menuId == FileViewId)
             {
-                Report.Message(ReportEvent.ClickPhoneFile);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__FILE_CLICK);
             }
             else if (menuId == ClipboardViewId)
             {
-                Report.Message(ReportEvent.ClickPhoneClipboard);
+                Report.Message(ReportEvent.SIDEBAR_EVENT__CLIPBOARD_CLICK);
             }
         }
     }

@@ -5,7 +5,7 @@ using IxdaLia.Audio;
 using IxdaLia.Picture;
 using IxdaLia.Video;
 using IxdaLia.Download;
-using IxdaLia.File;
+using IxdaLia.Files;
 
 namespace IxdaLia.Context
 {

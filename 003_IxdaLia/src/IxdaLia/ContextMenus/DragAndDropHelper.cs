@@ -128,7 +128,7 @@ namespace IxdaLia.ContextMenus
             }
             finally
             {
-                App.P4IXKollAR = null;
+                App.DragData = null;
                 dragItemTempFileName = string.Empty;
                 bIsDraging = false;
                 
@@ -138,9 +138,9 @@ namespace IxdaLia.ContextMenus
 
         public static void InitDragAndDropInfoWhenCopyFromDevice(MouseEventArgs e, int selectedCount, Grid gridAdorner, BaseModel model)
         {
-            // A drag out starts only while bIsDraging and App.P4IXKollAR are set, the left button
+            // A drag out starts only while bIsDraging and App.DragData are set, the left button
             // is still held and at least one item is selected.
-            if (bIsDraging && App.P4IXKollAR != null && Mouse.LeftButton == MouseButtonState.Pressed && e.Source != null
+            if (bIsDraging && App.DragData != null && Mouse.LeftButton == MouseButtonState.Pressed && e.Source != null
                 && selectedCount > 0)
             {
                 dragItemTempFileName = string.Format(PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(31796), Path.GetTempPath(),

@@ -65,7 +65,7 @@ namespace IxdaLia.ContextMenus
             try
             {
                 string fileName = FilePathHelper.GetFileName(fileInfo.Path);
-                string folderPath = getCachePath(fileInfo, SFModelType.Audio);
+                string folderPath = getCachePath(fileInfo, SFModelType.AudioType);
                 string localFilePath = System.IO.Path.Combine(folderPath, fileName);
                 // A cached copy is handed back right away through the same event that a finished
                 // download uses.
@@ -95,7 +95,7 @@ namespace IxdaLia.ContextMenus
                     // No dialog is shown here. Completion is only signalled through
                     // downloadFilePathEvent, and failures come through DownloadAudioFailed.
                     DataSource.Current.CurMusicDownloadProgress = progress;
-                    DataSource.Current.CopyFromDevice(SFModelType.Audio, new List<BaseModel>() { fileInfo }, folderPath, false, false, UserDecision.Skip_All);
+                    DataSource.Current.CopyFromDevice(SFModelType.AudioType, new List<BaseModel>() { fileInfo }, folderPath, false, false, UserDecision.UDSkipApplyAll);
                 }
             }
             catch(Exception ex)
@@ -247,7 +247,7 @@ namespace IxdaLia.ContextMenus
                     folderPath,
                     true,
                     true,
-                    UserDecision.Overwrite_All);
+                    UserDecision.UDOverriteApplyAll);
             }
             catch (Exception ex)
             {
@@ -294,11 +294,11 @@ namespace IxdaLia.ContextMenus
             {
                 systemTemporaryPath = systemTemporaryPath + applicationTempPath + "\\Files\\";
 
-                if (modelType == SFModelType.Image)
+                if (modelType == SFModelType.PictureType)
                 {
                     systemTemporaryPath += @"Picture\" + fileInfo.Id;
                 }
-                else if (modelType == SFModelType.Audio)
+                else if (modelType == SFModelType.AudioType)
                 {
                     systemTemporaryPath += @"Audio\" + fileInfo.Id;
                 }
@@ -504,7 +504,7 @@ namespace IxdaLia.ContextMenus
                         string title = Application.Current.Resources["UI_Tip"] as string;
                         string msg = string.Format((Application.Current.Resources["UI_FileTransfer_Msg"] as string), files.Count);
 
-                        _progressMsg = new SFProgressMsg(title, msg, x.CurrentSize, x.TotalSize, SFModelType.Image, Application.Current.MainWindow);
+                        _progressMsg = new SFProgressMsg(title, msg, x.CurrentSize, x.TotalSize, SFModelType.PictureType, Application.Current.MainWindow);
                         _progressMsg.Cancel += () =>
                         {
                             CancelSyncFileToLocal();
@@ -550,7 +550,7 @@ namespace IxdaLia.ContextMenus
         {
             ReportHelper.ExportMenuActionRecorder(modelType);
 
-            if (modelType == SFModelType.Image)
+            if (modelType == SFModelType.PictureType)
                 IsImportingPhoto = true;
 
             Progress<ProgressArgs> progress = new Progress<ProgressArgs>();
@@ -606,7 +606,7 @@ namespace IxdaLia.ContextMenus
 
             Log.Message("Before call CopyFromDevice.");
             DataSource.Current.CurFileDownloadProgress = progress;
-            DataSource.Current.CopyFromDevice(modelType, files, targetPath, false, true, UserDecision.Overwrite_All);
+            DataSource.Current.CopyFromDevice(modelType, files, targetPath, false, true, UserDecision.UDOverriteApplyAll);
 
             // The cleanup runs right after CopyFromDevice returns. targetTempPath is a full file
             // path, and it is deleted only if it exists.
@@ -636,7 +636,7 @@ namespace IxdaLia.ContextMenus
 
             // Cancelling a conflict stops the whole transfer, but only if a progress dialog is
             // open.
-            if (decision == UserDecision.Cancel)
+            if (decision == UserDecision.UDStop)
             {
                 if (_progressMsg != null)
                     StopCurrentTransfer();
@@ -896,7 +896,7 @@ namespace IxdaLia.ContextMenus
             // message names the item.
             if (!DataSource.Current.DeleteFileOnDevice(modelType, deleteItem))
             {
-                var lastErrorInfo = DataSource.Current.GetLastErrorInfo(OperationType.Delete);
+                var lastErrorInfo = DataSource.Current.GetLastErrorInfo(OperationType.DeleteFile);
                 if (lastErrorInfo != null)
                 {
                     ErrorInfoHelper.MsgShow(lastErrorInfo);
@@ -1056,7 +1056,7 @@ namespace IxdaLia.ContextMenus
 
                     if (!DataSource.Current.DeleteFilesOnDevice(deleteModelType, delBaseModelList.ToArray()))
                     {
-                        var lastErrorInfo = DataSource.Current.GetLastErrorInfo(OperationType.Delete);
+                        var lastErrorInfo = DataSource.Current.GetLastErrorInfo(OperationType.DeleteFile);
                         if (lastErrorInfo != null)
                         {
                             ErrorInfoHelper.MsgShow(lastErrorInfo);
@@ -1095,7 +1095,7 @@ namespace IxdaLia.ContextMenus
             {
                 // ProgressPercentage carries an item count here, so the text reads like "30 / 70".
                 _progressArgs.Text = percentage.ToString() + " / " + _progressArgs.TotalSize.ToString();
-                _progressArgs.FileTransferType = FileTransferTypeEnum.FileDelete;
+                _progressArgs.FileTransferType = FileTransferTypeEnum.Deleting;
                 _progressArgs.CurrentSize = percentage;
 
                 // The progress is sent back through the shared receiver, presumably to reach
@@ -1191,7 +1191,7 @@ namespace IxdaLia.ContextMenus
         #region Tools
         private static bool IsTypeFile(SFModelType modelType, string filePath)
         {
-            if (modelType == SFModelType.Image)
+            if (modelType == SFModelType.PictureType)
             {
                 bool notBrokenPic = true;
                 try
@@ -1204,11 +1204,11 @@ namespace IxdaLia.ContextMenus
                 catch { }
                 return MediaHelper.IsImage(filePath) && notBrokenPic;
             }
-            else if (modelType == SFModelType.Audio)
+            else if (modelType == SFModelType.AudioType)
             {
                 return MediaHelper.IsAudio(filePath);
             }
-            else if (modelType == SFModelType.Video)
+            else if (modelType == SFModelType.VideoType)
             {
                 return MediaHelper.IsVideo(filePath);
             }

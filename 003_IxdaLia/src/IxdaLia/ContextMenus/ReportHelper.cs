@@ -13,19 +13,19 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Music:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenMusicFromInAppClicksOpen);
+                case SFModelType.AudioType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Audio_openMenuAction_openitems);
                     break;
-                case SFModelType.Picture:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenPictureFromInAppClicksOpen);
+                case SFModelType.PictureType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Photo_openMenuAction_openAlbum);
                     break;
-                case SFModelType.Video:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenVideoFromInAppClicksOpen);
+                case SFModelType.VideoType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Video_openMenuAction_openitem);
                     break;
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenDocumentFromInAppClicksOpen);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_openMenuAction_openitem);
                     break;
             }
         }
@@ -34,19 +34,19 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Music:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenMusicFromInAppClicksOpenwith);
+                case SFModelType.AudioType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Audio_openwithMenuAction);
                     break;
-                case SFModelType.Picture:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenPictureFromInAppClicksOpenwith);
+                case SFModelType.PictureType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Photo_openwithMenuAction_openPhoto);
                     break;
-                case SFModelType.Video:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenVideoFromInAppClicksOpenwith);
+                case SFModelType.VideoType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Video_openwithMenuAction_open);
                     break;
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenDocumentFromInAppClicksOpenwith);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_openwithMenuAction);
                     break;
             }
         }
@@ -55,19 +55,19 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Music:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenMusicFromInAppClicksExport);
+                case SFModelType.AudioType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Audio_exportMenuAction);
                     break;
-                case SFModelType.Picture:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenPictureFromInAppClicksExport);
+                case SFModelType.PictureType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Photo_exportMenuAction);
                     break;
-                case SFModelType.Video:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenVideoFromInAppClicksExport);
+                case SFModelType.VideoType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Video_exportMenuAction);
                     break;
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenDocumentFromInAppClicksExport);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_exportMenuAction);
                     break;
             }
         }
@@ -76,19 +76,19 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Music:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenMusicFromInAppClicksDelete);
+                case SFModelType.AudioType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Audio_deleteMenuAction);
                     break;
-                case SFModelType.Picture:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenPictureFromInAppClicksDelete);
+                case SFModelType.PictureType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Photo_deleteMenuAction);
                     break;
-                case SFModelType.Video:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenVideoFromInAppClicksDelete);
+                case SFModelType.VideoType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Video_deleteMenuAction);
                     break;
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenDocumentFromInAppClicksDelete);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_deleteMenuAction);
                     break;
             }
         }
@@ -100,16 +100,16 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Music:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenMusicFromInAppClicksOpendir);
+                case SFModelType.AudioType:
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__Audio_openMenuAction_opendir);
                     break;
-                case SFModelType.Picture:
+                case SFModelType.PictureType:
                     DataContract.Report.Message(DataContract.ReportEvent.OpenPictureFromInAppClicksOpendir);
                     break;
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.OpenDocumentFromInAppClicksOpendir);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_openMenuAction_opendir);
                     break;
             }
         }
@@ -121,10 +121,10 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
-                    DataContract.Report.Message(DataContract.ReportEvent.RightclickInAppClicksNewfolder);
+                    DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_newfolderMenuAction);
                     break;
             }
         }
@@ -133,19 +133,19 @@ namespace IxdaLia.ContextMenus
         {
             switch (modelType)
             {
-                case SFModelType.Documents:
-                case SFModelType.Downloaded:
+                case SFModelType.DOCUMENT:
+                case SFModelType.DownloadType:
                 case SFModelType.LocalFile:
                     //titleView为0时,表示类别的根目录; titleView为1时,表示子目录(4000340)
                     if (titleView == 0)
                     {
                         // Zero means the category's root directory, any other value a
                         // subdirectory.
-                        DataContract.Report.Message(DataContract.ReportEvent.OpenXInAppClicksRename);
+                        DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_renameMenuAction_editTitleInIconView);
                     }
                     else
                     {
-                        DataContract.Report.Message(DataContract.ReportEvent.OpenFolderInAppClicksRename);
+                        DataContract.Report.Message(DataContract.ReportEvent.MENU_EVENT__File_renameMenuAction_editTitleInListView);
                     }
                     break;
             }

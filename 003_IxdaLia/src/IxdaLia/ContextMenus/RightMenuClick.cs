@@ -34,23 +34,23 @@ namespace IxdaLia.ContextMenus
             {
                 if (sideBarViewType == SideBarViewType.Photos)
                 {
-                    return SFModelType.Picture;
+                    return SFModelType.PictureType;
                 }
                 else if (sideBarViewType == SideBarViewType.Music)
                 {
-                    return SFModelType.Music;
+                    return SFModelType.AudioType;
                 }
                 else if (sideBarViewType == SideBarViewType.Videos)
                 {
-                    return SFModelType.Video;
+                    return SFModelType.VideoType;
                 }
                 else if (sideBarViewType == SideBarViewType.Downloaded)
                 {
-                    return SFModelType.Downloaded;
+                    return SFModelType.DownloadType;
                 }
                 else
                 {
-                    return SFModelType.Documents;
+                    return SFModelType.DOCUMENT;
                 }
             }
         }
@@ -69,7 +69,7 @@ namespace IxdaLia.ContextMenus
             // Open is hidden by default and shown only in the Music view, disabled for multiple
             // selections.
             openItem.Visibility = Visibility.Collapsed;
-            openItem.Tag = MenuType.Open;
+            openItem.Tag = MenuType.MenuOpen;
             rightMenu.Items.Add(openItem);
             menuList.Add(openItem);
             if (sideBarViewType == SideBarViewType.Music)
@@ -89,7 +89,7 @@ namespace IxdaLia.ContextMenus
             //OpenWith
             MenuItem openwithItem = new MenuItem();
             openwithItem.Header = Application.Current.Resources["OpenWithMenuItemHeader"] as string;
-            openwithItem.Tag = MenuType.OpenWith;
+            openwithItem.Tag = MenuType.MenuOpenWith;
             rightMenu.Items.Add(openwithItem);
             menuList.Add(openwithItem);
 
@@ -199,7 +199,7 @@ namespace IxdaLia.ContextMenus
                     string str = Application.Current.Resources["ExportToCompMenuItemHeader"] as string;
                     exportItem.Header = string.Format(str, selectedModels[0].Name);
                 }
-                exportItem.Tag = MenuType.Export;
+                exportItem.Tag = MenuType.ExportMenu;
                 // Export stays disabled while photo auto sync is on.
                 exportItem.IsEnabled = !PhotoSyncClient.Instance.IsAutoSync;
                 rightMenu.Items.Add(exportItem);
@@ -212,7 +212,7 @@ namespace IxdaLia.ContextMenus
             //Properties
             MenuItem propertyItem = new MenuItem();
             propertyItem.Header = Application.Current.Resources["PropertiesMenuItemHeader"] as string;
-            propertyItem.Tag = MenuType.Properties;
+            propertyItem.Tag = MenuType.MenuProperties;
             rightMenu.Items.Add(propertyItem);
             menuList.Add(propertyItem);
             foreach (var model in selectedModels)
@@ -284,17 +284,17 @@ namespace IxdaLia.ContextMenus
             switch (sideBarViewType)
             {
                 case SideBarViewType.Downloaded:
-                    return SFModelType.Downloaded;
+                    return SFModelType.DownloadType;
                 case SideBarViewType.Document:
-                    return SFModelType.Documents;
+                    return SFModelType.DOCUMENT;
                 case SideBarViewType.Photos:
-                    return SFModelType.Picture;
+                    return SFModelType.PictureType;
                 case SideBarViewType.Music:
-                    return SFModelType.Music;
+                    return SFModelType.AudioType;
                 case SideBarViewType.Videos:
-                    return SFModelType.Video;
+                    return SFModelType.VideoType;
                 default:
-                    return SFModelType.Picture;
+                    return SFModelType.PictureType;
             }
         }
     }

@@ -27,6 +27,7 @@ namespace IxdaLia.DesktopQRGenerator
         public event QRScanServerStateChanged QRServerListenOkEvent;
         public event QRScanServerStateChanged QRServerListenFailEvent;
         public event QRScanServerStateChanged QRServerStatusChangedEvent;
+        public event QRScanServerStateChanged QRClientConnectingEvent;
 
         public static Generator Ins
         {
@@ -136,7 +137,8 @@ namespace IxdaLia.DesktopQRGenerator
                     // Only the bytes actually received are decoded, so leftovers from an earlier,
                     // longer message in the shared buffer are ignored.
                     string phoneInfo = Encoding.ASCII.GetString(_receiveByte, 0, bytesRec);
-                    SFCommunicator.RemoteInterface.Ins.AddWifiRmoteClientTag(HCom.ConnectionTypeEnum.Wifi, phoneInfo);
+                    QRClientConnectingEvent?.Invoke(phoneInfo);
+                    SFCommunicator.RemoteInterface.Ins.AddWifiRmoteClientTag(HCom.ConnectionTypeEnum.WIFI, phoneInfo);
                 }
             }
             catch (IOException err)

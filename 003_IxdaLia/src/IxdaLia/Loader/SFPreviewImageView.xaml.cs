@@ -28,7 +28,6 @@ using System.Threading;
 using System.Linq;
 using IxdaLia.UI.Infrastructure.Extensions;
 using IxdaLia.DataContract.WcfIxdaLiaDataContract;
-using IxdaLia.App;
 namespace IxdaLia.Loader
 {
     /// <summary>
@@ -257,7 +256,7 @@ namespace IxdaLia.Loader
                     // Progress is reported through a single shared slot, so a later preview
                     // replaces this handler.
                     DataSource.Current.CurFileDownloadProgress = copyProgress;
-                    DataSource.Current.CopyFromDevice(type, new List<BaseModel> { model }, cachePath, isSilent: true, showOtherUI: true);
+                    DataSource.Current.CopyFromDevice(type, new List<BaseModel> { model }, cachePath, overWriteAll: true, displayProgress: true);
 
                 }
                 catch (Exception ex)
@@ -542,7 +541,7 @@ namespace IxdaLia.Loader
         private void CloseClick(object sender, RoutedEventArgs e)
         {
             // Runs only when the user confirms and the device reports the photo as deleted.
-            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Picture, 1) && FileOperationHelper.DeleteSingleFileFromDevice(SFModelType.Picture, selectModel))
+            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.PictureType, 1) && FileOperationHelper.DeleteSingleFileFromDevice(SFModelType.PictureType, selectModel))
             {
                 Messenger.Default.Send<List<BaseModel>>(new List<BaseModel>() { selectModel }, Constants.HideThumbnailImageMessageToken);
                 if (selectModel != null)
@@ -600,7 +599,7 @@ namespace IxdaLia.Loader
         }
         private void CopyClick(object sender, RoutedEventArgs e)
         {
-            FileOperationHelper.CopyFilesToTargetPath(new List<BaseModel>() { selectModel }, SFModelType.Picture);
+            FileOperationHelper.CopyFilesToTargetPath(new List<BaseModel>() { selectModel }, SFModelType.PictureType);
         }
         private void DeleteClick(object sender, RoutedEventArgs e)
         {

@@ -272,7 +272,7 @@ internal class DataMigrator
             {
                 string text = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14084)] as string;
                 string text2 = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14100)] as string;
-                progressView = new SFProgressMsg(text, text2, args.CurrentSize, args.TotalSize);
+                progressView = new SFProgressMsg(text, text2, args.CurrentSize, args.TotalSize, global::IxdaLia.Core.Enum.SFModelType.None, global::System.Windows.Application.Current.MainWindow);
                 progressView.IsVisibleSpeedView = false;
                 progressView.FileName = args.Text;
                 // Set to 1 at creation; the next step overwrites it with the actual count.

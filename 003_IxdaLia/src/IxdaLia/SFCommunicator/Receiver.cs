@@ -59,67 +59,67 @@ namespace IxdaLia.SFCommunicator
 
 		public void NotifyDeviceInfoDataLoded(DeviceInfoEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.DeviceInfoDataLoaded, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.LoadDeviceInfo, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyDeviceInfoChanged(DeviceInfoEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.DeviceInfoDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateDeviceInfo, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyPictureDataUpdate(PictureDataEventArgs args)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.PictureDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdatePhoto, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyAudioDataUpdate(AudioDataEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.AudioDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateAudio, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyVideoDataUpdate(VideoDataEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.VideoDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateVideo, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyClipboardDataUpdate(ClipboardDataEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.ClipboardDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateClipboard, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyFolderDataUpdate(FileDataEventArgs args = null)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.FolderDataUpdate, args));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateFolderData, args));
 			_resetEvent.Set();
 		}
 
 		public void NotifyPictureThumbnailDataUpdate()
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.PictureThumbnailDataUpdate, null));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdatePictureThumbnailData, null));
 			_resetEvent.Set();
 		}
 
 		public void NotifyAudioThumbnailDataUpdate()
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.AudioThumbnailDataUpdate, null));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateAudioThumbnailData, null));
 			_resetEvent.Set();
 		}
 
 		public void NotifyVideoThumbnailDataUpdate()
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.VideoThumbnailDataUpdate, null));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateVideoThumbnailData, null));
 			_resetEvent.Set();
 		}
 
 		public void NotifyFileThumbnailDataUpdate()
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.FileThumbnailDataUpdate, null));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.UpdateFileThumbnailData, null));
 			_resetEvent.Set();
 		}
 
@@ -134,13 +134,13 @@ namespace IxdaLia.SFCommunicator
 			switch (counttype)
 			{
 				case UpdateCountType.Picture:
-					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.Pictures, ReportEvent.IxdaLia_PicturesTabInfoView, count);
+					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.PIC, ReportEvent.SIDEBAR_EVENT__PICTURE_COUNTS, count);
 					break;
 				case UpdateCountType.Music:
-					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.Musics, ReportEvent.IxdaLia_AudiosTabInfoView, count);
+					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.AUDIO, ReportEvent.SIDEBAR_EVENT__AUDIO_COUNTS, count);
 					break;
-				case UpdateCountType.File:
-					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.ShareFile, ReportEvent.IxdaLia_FilesTabInfoView, count);
+				case UpdateCountType.AllFile:
+					DataSource.Current.UpdateCountInfo?.Invoke(PhoneNavItemEnum.ALLFILE, ReportEvent.SIDEBAR_EVENT__FILE_COUNTS, count);
 					break;
 			}
 		}
@@ -151,7 +151,7 @@ namespace IxdaLia.SFCommunicator
 
 		public void FileTransferProgressReport(ProgressArgs arg)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.ProgressArgs, arg));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.FileTransferProgress, arg));
 			_resetEvent.Set();
 		}
 
@@ -161,7 +161,7 @@ namespace IxdaLia.SFCommunicator
 			// subscriber the answer defaults to Cancel.
 			Task.Run(() =>
 			{
-				var deceison = FileConfilictDeceision == null ? UserDecision.Cancel : FileConfilictDeceision(fileName);
+				var deceison = FileConfilictDeceision == null ? UserDecision.UDStop : FileConfilictDeceision(fileName);
 				DataSource.Current.SetCurFileOperationDeceision(deceison);
 			});
 		}
@@ -209,7 +209,7 @@ namespace IxdaLia.SFCommunicator
 
 		public void ThrowoutException(Exception exp)
 		{
-			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.NotifyUIException, exp));
+			_dataToNotify.Enqueue(new KeyValuePair<CallBackType, object>(CallBackType.ExceptionType, exp));
 			_resetEvent.Set();
 		}
 
@@ -253,11 +253,11 @@ namespace IxdaLia.SFCommunicator
 
 							switch (ctype)
 							{
-								case CallBackType.ClipboardDataUpdate:
+								case CallBackType.UpdateClipboard:
 									DataSource.Current.NotifyClipboardDataUpdate(data.Value as ClipboardDataEventArgs);
 									break;
 
-								case CallBackType.FolderDataUpdate:
+								case CallBackType.UpdateFolderData:
 									var fileArgs = data.Value as FileDataEventArgs;
 									// For APK notifications the download count is requested before
 									// the folder update itself is passed on.
@@ -266,55 +266,55 @@ namespace IxdaLia.SFCommunicator
 									DataSource.Current.NotifyFolderDataUpdate(data.Value as FileDataEventArgs);
 									break;
 
-								case CallBackType.DeviceInfoDataLoaded:
+								case CallBackType.LoadDeviceInfo:
 									DataSource.Current.NotifyDeviceInfoDataLoaded(data.Value as DeviceInfoEventArgs);
 									break;
 
-								case CallBackType.DeviceInfoDataUpdate:
+								case CallBackType.UpdateDeviceInfo:
 									DataSource.Current.NotifyDeviceInfoDataUpdate(data.Value as DeviceInfoEventArgs);
 									break;
 
-								case CallBackType.PictureDataUpdate:
+								case CallBackType.UpdatePhoto:
 									DataSource.Current.NotifyPictureDataUpdate(data.Value as PictureDataEventArgs);
 									break;
 
-								case CallBackType.AudioDataUpdate:
+								case CallBackType.UpdateAudio:
 									DataSource.Current.NotifyAudioDataUpdate(data.Value as AudioDataEventArgs);
 									break;
 
-								case CallBackType.VideoDataUpdate:
+								case CallBackType.UpdateVideo:
 									DataSource.Current.NotifyVideoDataUpdate(data.Value as VideoDataEventArgs);
 									break;
 
-								case CallBackType.PictureThumbnailDataUpdate:
+								case CallBackType.UpdatePictureThumbnailData:
 									DataSource.Current.NotifyPictureThumbnailDataUpdate();
 									break;
 
-								case CallBackType.AudioThumbnailDataUpdate:
+								case CallBackType.UpdateAudioThumbnailData:
 									DataSource.Current.NotifyAudioThumbnailDataUpdate();
 									break;
 
-								case CallBackType.VideoThumbnailDataUpdate:
+								case CallBackType.UpdateVideoThumbnailData:
 									DataSource.Current.NotifyVideoThumbnailDataUpdate();
 									break;
 
-								case CallBackType.FileThumbnailDataUpdate:
+								case CallBackType.UpdateFileThumbnailData:
 									DataSource.Current.NotifyFileThumbnailDataUpdate();
 									break;
 
-								case CallBackType.ProgressArgs:
+								case CallBackType.FileTransferProgress:
 									var conArgs = data.Value as ProgressArgs;
 									// Transfer types not listed here are dropped without being
 									// reported.
 									switch (conArgs.FileTransferType)
 									{
-										case FileTransferTypeEnum.DownLoad:
+										case FileTransferTypeEnum.FileDownload:
 											DataSource.Current.CurFileDownloadProgress?.Report(conArgs);
 											break;
-										case FileTransferTypeEnum.Upload:
+										case FileTransferTypeEnum.FileUpload:
 											DataSource.Current.CurFileUploadProgress?.Report(conArgs);
 											break;
-										case FileTransferTypeEnum.DownLoadMusic:
+										case FileTransferTypeEnum.MusicDownload:
 											// Music downloads that show progress use the general
 											// download reporter; all others use the music
 											// reporter.
@@ -323,13 +323,13 @@ namespace IxdaLia.SFCommunicator
 											else
 												DataSource.Current.CurMusicDownloadProgress?.Report(conArgs);
 											break;
-										case FileTransferTypeEnum.DeleteData:
+										case FileTransferTypeEnum.Deleting:
 											DataSource.Current.CurDeleteProgress?.Report(conArgs);
 											break;
 									}
 									break;
 
-								case CallBackType.NotifyUIException:
+								case CallBackType.ExceptionType:
 									NotifyException?.Invoke(data.Value as Exception);
 									break;
 							}

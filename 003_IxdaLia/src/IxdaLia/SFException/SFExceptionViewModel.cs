@@ -140,12 +140,12 @@ using GalaSoft.MvvmLight.Messaging;
         }
 
         #region Private Field & Pro
-        static readonly BitmapImage IxdaLiaNormalErrorPicSource = new BitmapImage(new System.Uri("pack://application:,,/IxdaLia;component/Resource/SF/NormalError.png", UriKind.RelativeOrAbsolute));
+        static readonly BitmapImage IxdaLiaNormalErrorPicSource = new BitmapImage(new System.Uri("pack://application:,,,/IxdaLia;component/Resource/SF/NormalError.png", UriKind.RelativeOrAbsolute));
         /// <summary>
         /// The language folder is read once, when the type is first used, so later language changes
         /// do not update this image.
         /// </summary>
-        static readonly BitmapImage IxdaLiaNotLightingImageSource = new BitmapImage(new System.Uri(string.Format("pack://application:,,/IxdaLia;component/Resource/{0}/SF/NotLighting.png", System.Windows.Application.Current.Resources[AppResource.CurrentLanguage]), UriKind.RelativeOrAbsolute));
+        static readonly BitmapImage IxdaLiaNotLightingImageSource = new BitmapImage(new System.Uri(string.Format("pack://application:,,,/IxdaLia;component/Resource/{0}/SF/NotLighting.png", System.Windows.Application.Current.Resources[AppResource.CurrentLanguage]), UriKind.RelativeOrAbsolute));
         #region 连接异常相关
         private RelayCommand authorizedCommand;
 

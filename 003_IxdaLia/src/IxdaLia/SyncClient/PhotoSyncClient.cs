@@ -268,7 +268,7 @@ namespace IxdaLia.SyncClient
             {
                 // Any failure while getting the service instance is logged and turns into false,
                 // which is stored in bInit.
-                remoteProxy = SyncService.Ins;
+                remoteProxy = SyncService.Instance;
                 Log.Message("[PhotoSyncClient][InitChannel] Npc SyncService init");
 
                 return true;
@@ -475,7 +475,7 @@ namespace IxdaLia.SyncClient
                 // The decision is sent first so the remote side gets Cancel before the file
                 // operation is stopped below.
                 this.SetConflictDesision(ud);
-                if(ud == UserDecision.Cancel) {
+                if(ud == UserDecision.UDStop) {
                     this.CancelImport();
                     FileOperationHelper.CloseCurrentFransfer();
                 }

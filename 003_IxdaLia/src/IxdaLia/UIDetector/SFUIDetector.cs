@@ -67,6 +67,31 @@ namespace IxdaLia.UIDetector
         internal Action UIOneStartSearchHandler;
 
         /// <summary>
+        /// Raised when the detector asks this instance to show its window.
+        /// </summary>
+        internal event Action DetectorEvent
+        {
+            add { negotiateScheduler.ShowWindowRequested += value; }
+            remove { negotiateScheduler.ShowWindowRequested -= value; }
+        }
+
+        /// <summary>
+        /// The handler gets the serial number of a phone that was unplugged and stayed so.
+        /// </summary>
+        internal void SetConnectStateChangedHandler(Action<string> handler)
+        {
+            negotiateScheduler.SetConnectStateChangedHandler(handler);
+        }
+
+        /// <summary>
+        /// The handler runs when the detector reports that a requested phone restart has ended.
+        /// </summary>
+        internal void SetReconnectRequestDoneHandler(Action<string> handler)
+        {
+            negotiateScheduler.SetReconnectRequestDoneHandler(handler);
+        }
+
+        /// <summary>
         /// The instance is built when the type is first used, before Load has set win; handlers
         /// that use win must not fire before Load.
         /// </summary>
@@ -180,7 +205,7 @@ namespace IxdaLia.UIDetector
         {
             try
             {
-                _sfUIErrorHandler.HandleError();
+                _sfUIErrorHandler.SFErrorHandle(this, new IxdaLia.Core.Data.ErrorEventArgs("E_USBCONNECTWARNING", "E_USBRECONNECTHINT", "AppIcon-Warn", null));
             }
             catch (Exception e)
             {
@@ -207,7 +232,7 @@ namespace IxdaLia.UIDetector
                 // later; plain OK allows this file only.
                 if (checkMessageDecesion == CheckboxMsgUserDecision.CheckBoxRightTopOk)
                 {
-                    SFAppSettings.UpdateGeneralSetting(SFAppSettingKeys.IsCanRuninFileMax.ToString(), SFAppSettingValues.IsCanRuninFileMaxTrue.ToString());
+                    SFAppSettings.UpdateGeneralSetting(SFAppSettingKeys.WIFI_FILESIZE_NOTIP.ToString(), SFAppSettingValues.TRUE.ToString());
                     return true;
                 }
                 return false;
@@ -402,23 +427,23 @@ namespace IxdaLia.UIDetector
         /// </summary>
         private void ConnectByQuickWifi(string uuid)
         {
-            DataSource.ConnectionType = ConnectionTypeEnum.QuickWifi;
+            DataSource.ConnectionType = ConnectionTypeEnum.QUICKWIFI;
             DataSource.Current.CurRemoteClientUUID = uuid;
-            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.QuickWifi, uuid);
+            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.QUICKWIFI, uuid);
         }
 
         private void ConnectByWifiInner(string connstr)
         {
-            DataSource.ConnectionType = ConnectionTypeEnum.Wifi;
+            DataSource.ConnectionType = ConnectionTypeEnum.WIFI;
             DataSource.Current.CurRemoteClientUUID = connstr;
-            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.Wifi, connstr);
+            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.WIFI, connstr);
         }
 
         private void ConnectByUsbInner(string connstr)
         {
-            DataSource.ConnectionType = ConnectionTypeEnum.Usb;
+            DataSource.ConnectionType = ConnectionTypeEnum.USB;
             DataSource.Current.CurRemoteClientUUID = connstr;
-            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.Usb, connstr);
+            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.USB, connstr);
         }
 
         private void TrustCanceled(SFRemoteClientBaseInfo rcb)
@@ -562,6 +587,4 @@ namespace IxdaLia.UIDetector
         }
         #endregion
     }
-
-    public delegate void UIPhoneDeviceChanged(Dictionary<string, string> msg);
 }

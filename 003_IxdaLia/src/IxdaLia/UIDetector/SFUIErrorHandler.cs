@@ -117,7 +117,7 @@ namespace IxdaLia.UIDetector
                 // switches to it, so the error screen replaces the phone view.
                 _newMainWindow.CurMainView.UIPushOutPhone();
                 _newMainWindow.CurMainView.CurIxdaLiaView = view;
-                _newMainWindow.CurMainView.SwitchView(MainView.ViewType.SFException);
+                _newMainWindow.CurMainView.SwitchView(MainViewType.SFException);
             }));
         }
 
@@ -133,7 +133,7 @@ namespace IxdaLia.UIDetector
                 view.DataContext = model;
                 _newMainWindow.CurMainView.UIPushOutPhone();
                 _newMainWindow.CurMainView.CurIxdaLiaView = view;
-                _newMainWindow.CurMainView.SwitchView(MainView.ViewType.SFException);
+                _newMainWindow.CurMainView.SwitchView(MainViewType.SFException);
             }));
         }
 
@@ -145,7 +145,7 @@ namespace IxdaLia.UIDetector
         {
             Microsoft32.PostMsgToDetector(1800, Process.GetCurrentProcess().Id, 0);
             _newMainWindow.CurMainView.UIPushOutPhone();
-            _newMainWindow.CurMainView.SwitchView(MainView.ViewType.Connecting);
+            _newMainWindow.CurMainView.SwitchView(MainViewType.Connecting);
         }
 
         private void BackToHome()
@@ -154,7 +154,7 @@ namespace IxdaLia.UIDetector
             _newMainWindow.Dispatcher.Invoke(new Action(() =>
             {
                 _newMainWindow.CurMainView.UIPushOutPhone();
-                _newMainWindow.CurMainView.SwitchView(MainView.ViewType.Home);
+                _newMainWindow.CurMainView.SwitchView(MainViewType.Home);
             }));
 
         }

@@ -119,7 +119,7 @@ namespace IxdaLia.ViewModel
                 return;
             }
 
-            if (c.Status == IxdaLia.DataContract.FileSync.FileSyncStatus.文件同步任务开始 || c.Status == IxdaLia.DataContract.FileSync.FileSyncStatus.某文件夹开始同步)
+            if (c.Status == IxdaLia.DataContract.FileSync.FileSyncStatus.Preparing || c.Status == IxdaLia.DataContract.FileSync.FileSyncStatus.Transferring)
             {
                 photo.ProgressBarVisibility = Visibility.Visible; 
                 // Integer division truncates toward zero: Current 3 of Total 8 gives 300 / 8 = 37,
@@ -288,7 +288,7 @@ namespace IxdaLia.ViewModel
                     phoneMenu.Children[0].IsSelected = true;
                 }
 
-                if (DataSource.ConnectionType == ConnectionTypeEnum.WiFi)
+                if (DataSource.ConnectionType == ConnectionTypeEnum.WIFI)
                 {
                     IsUSBConnection = false;
                     EjectStr = Application.Current.Resources["StrDisconnect"] as string;
@@ -392,7 +392,7 @@ namespace IxdaLia.ViewModel
                     if(child.Id==(int)phoneInfoFenLei)
                     {
                         child.Count = count;
-                        if (child.Id == (int)PhoneNavItemEnum.ClipboardInfo)
+                        if (child.Id == (int)PhoneNavItemEnum.CLIPBORAD)
                             break;
 
                         Report.Message(reportEvent, "", count ?? 0);
@@ -418,7 +418,7 @@ namespace IxdaLia.ViewModel
 
             phoneMenu.Children.Add(new LeftNavItemInfo
             {
-                Id = (int)PhoneNavItemEnum.PictureInfo,
+                Id = (int)PhoneNavItemEnum.PIC,
                 IsPhoneInfoMenu = true,
                 IsValvodexMenu = sfPhone.IsValvodexDevice,
                 GUID = "-1",
@@ -428,7 +428,7 @@ namespace IxdaLia.ViewModel
             });
             phoneMenu.Children.Add(new LeftNavItemInfo
             {
-                Id = (int)PhoneNavItemEnum.MusicInfo,
+                Id = (int)PhoneNavItemEnum.AUDIO,
                 IsPhoneInfoMenu = true,
                 IsValvodexMenu = sfPhone.IsValvodexDevice,
                 GUID = "-2",
@@ -438,7 +438,7 @@ namespace IxdaLia.ViewModel
             });
             phoneMenu.Children.Add(new LeftNavItemInfo
             {
-                Id = (int)PhoneNavItemEnum.MovieInfo,
+                Id = (int)PhoneNavItemEnum.VIDEO,
                 IsPhoneInfoMenu = true,
                 IsValvodexMenu = sfPhone.IsValvodexDevice,
                 GUID = "-3",
@@ -459,7 +459,7 @@ namespace IxdaLia.ViewModel
 
             phoneMenu.Children.Add(new LeftNavItemInfo
             {
-                Id = (int)PhoneNavItemEnum.FileInfo,
+                Id = (int)PhoneNavItemEnum.ALLFILE,
                 IsPhoneInfoMenu = true,
                 IsValvodexMenu = sfPhone.IsValvodexDevice,
                 GUID = "-5",
@@ -474,7 +474,7 @@ namespace IxdaLia.ViewModel
             {
                 phoneMenu.Children.Add(new LeftNavItemInfo
                 {
-                    Id = (int)PhoneNavItemEnum.ClipboardInfo,
+                    Id = (int)PhoneNavItemEnum.CLIPBORAD,
                     IsPhoneInfoMenu = true,
                     IsValvodexMenu = sfPhone.IsValvodexDevice,
                     GUID = "-6",
@@ -507,7 +507,7 @@ namespace IxdaLia.ViewModel
         {
             switch (pluginInfoTypeEnum)
             {
-                case PluginInfoTypeEnum.PictureInfo:
+                case PluginInfoTypeEnum.ImageCount:
                     {
                         UpdatePictureImageCount(message as int?);
                         break;
@@ -517,7 +517,7 @@ namespace IxdaLia.ViewModel
                         UpdateMusicImageCount(message as int?);
                         break;
                     }
-                case PluginInfoTypeEnum.ProgramInfo:
+                case PluginInfoTypeEnum.SelectUnconnectTab:
                     {
                         SelectRootLocalMenu();
                         break;

@@ -16,6 +16,11 @@ namespace IxdaLia.PhoneSuiteResources.ContextMenus.OpenWith
     {
         public Dictionary<string, cApplicationData> Applicationlist { get; private set; }
 
+        /// <summary>
+        /// Each program file found so far, with the shell command line that opens a file with it.
+        /// </summary>
+        public static Dictionary<string, string> ShellOpensDic { get; } = new Dictionary<string, string>();
+
         public OpenWith(string mimeType)
         {
             Applicationlist = new Dictionary<string, cApplicationData>(StringComparer.OrdinalIgnoreCase);
@@ -85,6 +90,7 @@ namespace IxdaLia.PhoneSuiteResources.ContextMenus.OpenWith
             {
                 return;
             }
+            ShellOpensDic[exe] = command;
             string name = FileVersionInfo.GetVersionInfo(exe).FileDescription;
             Applicationlist[exe] = new cApplicationData
             {

@@ -213,7 +213,7 @@ namespace IxdaLia.Modules.Picture
         {
             if (isTakeOut)
             {
-                photoViewModel.OnSDStorageContentChanged();
+                photoViewModel.RemoveSDCardPictures();
             }
         }
 
@@ -231,7 +231,7 @@ namespace IxdaLia.Modules.Picture
                 || photoViewModel.SelectedCameraImages.Count == photoViewModel.CameraPhotoInfos.Count)
             {
                 var list = getSelectedPhotos();
-                adornerView.ChangedMovingItems(list, SFModelType.Photo);
+                adornerView.ChangedMovingItems(list, SFModelType.PictureType);
 
                 if (photoViewModel.SelectedCameraImages.Count == photoViewModel.CameraPhotoInfos.Count)
                 {
@@ -249,7 +249,7 @@ namespace IxdaLia.Modules.Picture
                 || photoViewModel.SelectedAllImages.Count == photoViewModel.AllPhotoInfos.Count)
             {
                 var list = getSelectedPhotos();
-                adornerView.ChangedMovingItems(list, SFModelType.Photo);
+                adornerView.ChangedMovingItems(list, SFModelType.PictureType);
 
                 if (photoViewModel.SelectedAllImages.Count == photoViewModel.AllPhotoInfos.Count)
                 {
@@ -268,7 +268,7 @@ namespace IxdaLia.Modules.Picture
                 || photoViewModel.SelectedAlbumImages.Count == photoViewModel.AllAlbumPhotoInfos.Count)
             {
                 var list = getSelectedPhotos();
-                adornerView.ChangedMovingItems(list, SFModelType.Photo);
+                adornerView.ChangedMovingItems(list, SFModelType.PictureType);
 
                 if (photoViewModel.SelectedAlbumImages.Count == photoViewModel.AllAlbumPhotoInfos.Count)
                 {
@@ -286,7 +286,7 @@ namespace IxdaLia.Modules.Picture
                 || photoViewModel.SelectedImagesInCurrentAlbum.Count == photoViewModel.PictureInfosWithSelectedAlbum.Count)
             {
                 var list = getSelectedPhotos();
-                adornerView.ChangedMovingItems(list, SFModelType.Photo);
+                adornerView.ChangedMovingItems(list, SFModelType.PictureType);
 
                 if (photoViewModel.SelectedImagesInCurrentAlbum.Count == photoViewModel.PictureInfosWithSelectedAlbum.Count)
                 {
@@ -300,7 +300,7 @@ namespace IxdaLia.Modules.Picture
         #region MyRegion
         private void list_DragEnter(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragEnter(e, this, SFModelType.Photo);
+            DragAndDropHelper.DragEnter(e, this, SFModelType.PictureType);
         }
         /// <summary>
         /// A null path means the target folder could not be resolved or created, so the drop is
@@ -318,11 +318,11 @@ namespace IxdaLia.Modules.Picture
                 ClearSelectedItem();
             }
 
-            DragAndDropHelper.Drop(e, this, path, SFModelType.Photo);
+            DragAndDropHelper.Drop(e, this, path, SFModelType.PictureType);
         }
         private void list_DragOver(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragOver(this, e, SFModelType.Photo);
+            DragAndDropHelper.DragOver(this, e, SFModelType.PictureType);
         }
 
 
@@ -360,12 +360,12 @@ namespace IxdaLia.Modules.Picture
                 if (tabControl.SelectedItem == AlbumPhotoTabItem && !photoViewModel.isAlbumDetailPicture)
                 {
                     // 记录下当前选中的项的名称
-                    App.CurrentModelName = (item.DataContext as SFImageAlbumInfo).Name;
+                    App.DragData = (item.DataContext as SFImageAlbumInfo).Name;
                 }
                 else
                 {
                     // 记录下当前选中的项的名称
-                    App.CurrentModelName = (item.DataContext as SFImageInfo).Name;
+                    App.DragData = (item.DataContext as SFImageInfo).Name;
 
                 }
 
@@ -390,7 +390,7 @@ namespace IxdaLia.Modules.Picture
             Application.Current.Dispatcher.Invoke(() =>
                 {
                     List<BaseModel> listModel = getSelectedPhotos();
-                    FileOperationHelper.CopyFilesWithTargetPath(listModel, SFModelType.Photo, arg1, arg2);
+                    FileOperationHelper.CopyFilesWithTargetPath(listModel, SFModelType.PictureType, arg1, arg2);
                     DragAndDropHelper.bIsDraging = false;
                 }
             );
@@ -603,21 +603,21 @@ namespace IxdaLia.Modules.Picture
                 new PopupInfo
                 {
                     Index = 0,
-                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia.Modules.Picture;component/Images/orderBtn/default_btn_icon.png", UriKind.RelativeOrAbsolute)),
+                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia;component/Images/orderBtn/default_btn_icon.png", UriKind.RelativeOrAbsolute)),
                     Title = (Application.Current.Resources["orderByName"] as String)
                 },
                 
                 new PopupInfo
                 {
                     Index = 1,
-                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia.Modules.Picture;component/Images/orderBtn/time_btn_icon.png", UriKind.RelativeOrAbsolute)),
+                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia;component/Images/orderBtn/time_btn_icon.png", UriKind.RelativeOrAbsolute)),
                     Title = (Application.Current.Resources["orderByExtensionName"] as String)
                 },
 
                 new PopupInfo
                 {
                     Index = 2,
-                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia.Modules.Picture;component/Images/orderBtn/size_btn_icon.png", UriKind.RelativeOrAbsolute)),
+                    Icon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia;component/Images/orderBtn/size_btn_icon.png", UriKind.RelativeOrAbsolute)),
                     Title = (Application.Current.Resources["orderByType"] as String)
                 }
             };
@@ -759,7 +759,7 @@ namespace IxdaLia.Modules.Picture
                 currentDirLabel.Text = photoViewModel.SelectedAlbum.Name;
             }
 
-            ReportHelper.OpendirActionRecorder(SFModelType.Photo);
+            ReportHelper.OpendirActionRecorder(SFModelType.PictureType);
 
 
             //由于页面的切换导致scrollviwer的offset没能直接变成0,只有用黑科技来解决
@@ -839,7 +839,7 @@ namespace IxdaLia.Modules.Picture
                 ((IRightMenuClick)new RightMenuClick()).AddMenuItem(PictureContextMenu, SideBarViewType.PhotoView, list);
                 AddHandleToMenu(PictureContextMenu);
             }
-            MenuHelper.SetupPasteItemWithModelType(SFModelType.Photo, rightBtnMenu);
+            MenuHelper.SetupPasteItemWithModelType(SFModelType.PictureType, rightBtnMenu);
         }
 
         /// <summary>
@@ -859,10 +859,10 @@ namespace IxdaLia.Modules.Picture
                     }
                     switch ((MenuType)miTemp.Tag)
                     {
-                        case MenuType.PhotoOpen:
+                        case MenuType.MenuOpen:
                             miTemp.Click += PreviewButton_Click;
                             break;
-                        case MenuType.Copy:
+                        case MenuType.ExportMenu:
                             miTemp.Click += CopyFilesOrFiles_Handle;
                             break;
                         case MenuType.Delete:
@@ -904,7 +904,7 @@ namespace IxdaLia.Modules.Picture
             {
                 // The overlay is hidden when the import is cancelled, completed or idle, and also
                 // while FileOperationHelper.IsImportingPhoto is true.
-                if (progress.Status == FileSyncStatus.Cancelled
+                if (progress.Status == FileSyncStatus.Abort
                     || progress.Status == FileSyncStatus.Completed
                     || progress.Status == FileSyncStatus.None
                     || FileOperationHelper.IsImportingPhoto)
@@ -956,13 +956,13 @@ namespace IxdaLia.Modules.Picture
                 }
             }
 
-            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Photo, deleteItems.Count))
+            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.PictureType, deleteItems.Count))
             {
                 // Removing the handler before adding it keeps exactly one subscription, however
                 // often delete is run.
                 DeletedEvent -= DeletedPhotoInfos;
                 DeletedEvent += DeletedPhotoInfos;
-                FileOperationHelper.DeleteFilesFromDevice(SFModelType.Photo, deleteItems, DeletedEvent);
+                FileOperationHelper.DeleteFilesFromDevice(SFModelType.PictureType, deleteItems, DeletedEvent);
             }
 
         }
@@ -981,7 +981,7 @@ namespace IxdaLia.Modules.Picture
             if (listModel == null || listModel.Count <= 0)
                 return;
 
-            FileOperationHelper.CopyFilesToTargetPath(listModel, SFModelType.Photo);
+            FileOperationHelper.CopyFilesToTargetPath(listModel, SFModelType.PictureType);
         }
 
         #endregion
@@ -1008,7 +1008,7 @@ namespace IxdaLia.Modules.Picture
             if (!((SFImageInfo)photoViewModel.SelectedItem).IsDisable)
             {
                 previewImageView = new SFPreviewImageView();
-                previewImageView.DisplayPreviewImageView(SFModelType.Photo, photoViewModel);
+                previewImageView.DisplayPreviewImageView(SFModelType.PictureType, photoViewModel);
                 ClearSelectedItem();
             }
         }
@@ -1056,7 +1056,7 @@ namespace IxdaLia.Modules.Picture
 
             ClearSelectedItem();
 
-            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.Photo, targetPath);
+            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.PictureType, targetPath);
         }
 
         private void PasteMenuItem_Click(object sender, RoutedEventArgs e)
@@ -1094,7 +1094,7 @@ namespace IxdaLia.Modules.Picture
             //检查是否有相机,没有则建立
             if (photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.Path == DataSource.Current.FromWinDir) == null)
             {
-                if (!DataSource.Current.MkdirOnDevice(SFModelType.Photo, DataSource.Current.DCIMDir, "Camera"))
+                if (!DataSource.Current.MkdirOnDevice(SFModelType.PictureType, DataSource.Current.DCIMDir, "Camera"))
                 {
                     MsgBox.ShowMsg((string)Application.Current.Resources["CreateCameraFolderFailed"], null);
                     return null;
@@ -1190,7 +1190,7 @@ namespace IxdaLia.Modules.Picture
         private void SelectionChanged(object sender, MouseButtonEventArgs e)
         {
             List<BaseModel> list = getSelectedPhotos();
-            adornerView.ChangedMovingItems(list, SFModelType.Photo);
+            adornerView.ChangedMovingItems(list, SFModelType.PictureType);
 
             SetStatusBarInfo();
         }

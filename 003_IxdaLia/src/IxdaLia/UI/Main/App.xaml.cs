@@ -458,6 +458,14 @@ namespace IxdaLia.UI.Main
 			MainWindow.Activate();
 		}
 
+		/// <summary>
+		/// Opens the online help in the default browser.
+		/// </summary>
+		internal static void OpenHelpUrl()
+		{
+			Process.Start(new ProcessStartInfo("https://support.example/help"));
+		}
+
 		public void FeedbackApplication()
 		{
 			SettingViewController.Ins.FeedbackApplication();
@@ -532,7 +540,7 @@ namespace IxdaLia.UI.Main
 
 		protected override void OnExit(ExitEventArgs e)
 		{
-			Report.Message(ReportEvent.AppExit, "", 1);
+			Report.Message(ReportEvent.APP_EVENT__APP_QUIT, "", 1);
 			base.OnExit(e);
 		}
 
@@ -565,17 +573,17 @@ namespace IxdaLia.UI.Main
 
 		private void RegisterSyncBreakByPhoneDisconnected()
 		{
-			IxdaLia.FileSync.Sync.SyncController.Ins.SyncBreakByPhoneDisconnected += OnSyncBreakByPhoneDisconnected;
+			IxdaLia.FileSync.Sync.SyncController.Instance.SyncBreakByPhoneDisconnected += OnSyncBreakByPhoneDisconnected;
 		}
 
 		private void RegisterNoEnoughSpaceForSync()
 		{
-			IxdaLia.FileSync.Sync.SyncController.Ins.NoEnoughSpaceForSync += OnNoEnoughSpaceForSync;
+			IxdaLia.FileSync.Sync.SyncController.Instance.NoEnoughSpaceForSync += OnNoEnoughSpaceForSync;
 		}
 
 		private void RegisterOpenSyncSetting()
 		{
-			IxdaLia.FileSync.Sync.SyncController.Ins.OpenSyncSetting += OnOpenSyncSetting;
+			IxdaLia.FileSync.Sync.SyncController.Instance.OpenSyncSetting += OnOpenSyncSetting;
 		}
 
 		private void RegisterOpenSetting()
@@ -585,7 +593,7 @@ namespace IxdaLia.UI.Main
 
 		private void RegisterFirstPhoneConnected()
 		{
-			IxdaLia.FileSync.Sync.SyncController.Ins.FirstPhoneContected += OnFirstPhoneConnected;
+			IxdaLia.FileSync.Sync.SyncController.Instance.FirstPhoneContected += OnFirstPhoneConnected;
 		}
 
 		/// <summary>

@@ -31,6 +31,21 @@ namespace IxdaLia.WifiScan.Dns
         private object cs_ServiceResolver;
         private string m_serviceType;
 
+        public WifiDiscoverComponent(WifiWorkManager workManager, string serviceType)
+        {
+            m_workManager = workManager;
+            m_serviceType = serviceType;
+            m_resolvers = new System.Collections.Generic.Dictionary<string, DNSSDService>();
+            m_addressers = new System.Collections.Generic.Dictionary<string, DNSSDService>();
+            cs_ServiceResolver = new object();
+            m_eventManager = new DNSSDEventManager();
+            m_eventManager.ServiceFound += serviceBrowser_ServiceFound;
+            m_eventManager.ServiceLost += serviceBrowser_ServiceLost;
+            m_eventManager.ServiceResolved += service_Resolved;
+            m_eventManager.QueryRecordAnswered += qr_QueryRecordAnswered;
+            m_eventManager.OperationFailed += eventManager_OperationFailed;
+        }
+
         /// <summary>
         /// First stage: records the peer with no address yet and starts a resolve for its host and
         /// port.

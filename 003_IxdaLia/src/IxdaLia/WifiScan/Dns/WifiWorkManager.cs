@@ -261,12 +261,12 @@ namespace IxdaLia.WifiScan.Dns
                 List<PeerData> snapshot = m_finalWifiDevices;
                 for (int i = 0; i < snapshot.Count; ++i)
                 {
-                    RemoteInterface.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WifiDevice, snapshot[i].DeviceIpPortTag);
+                    RemoteInterface.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, snapshot[i].DeviceIpPortTag);
                 }
 
                 for (int i = 0; i < m_clearDevices.Count; ++i)
                 {
-                    RemoteInterface.Ins.AddtoClearClientTag(ConnectionTypeEnum.WifiDevice, m_clearDevices[i].DeviceIpPortTag);
+                    RemoteInterface.Ins.AddtoClearClientTag(ConnectionTypeEnum.WIFI, m_clearDevices[i].DeviceIpPortTag);
                 }
                 // The queued removals are reported once, then forgotten.
                 m_clearDevices.Clear();

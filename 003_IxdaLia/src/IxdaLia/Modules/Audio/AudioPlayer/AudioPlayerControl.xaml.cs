@@ -51,14 +51,14 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             }
         }
 
-        SFPhoneAudioPlayer _sfAudioPlayer;
-        SFPhoneAudioPlayer SFAudioPlayer
+        AudioPlayer _sfAudioPlayer;
+        AudioPlayer SFAudioPlayer
         {
             get
             {
                 if (_sfAudioPlayer == null)
                 {
-                    _sfAudioPlayer = new SFPhoneAudioPlayer();
+                    _sfAudioPlayer = new AudioPlayer();
                 }
                 return _sfAudioPlayer;
             }
@@ -235,8 +235,8 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             IsLoadingViewVisibility = Visibility.Collapsed;
 
             InitializeComponent();
-            SFAudioPlayer.PlaybackStateChanged += SoundOut_PlaybackStateChanged;
-            SFAudioPlayer.PlaybackStopped += _player_PlaybackStopped;
+            SFAudioPlayer.MediaOpenedEvent += SoundOut_PlaybackStateChanged;
+            SFAudioPlayer.PlayCompletedEvent += _player_PlaybackStopped;
 
             // Ten ticks is one microsecond, so the timer fires as often as the dispatcher allows.
             PositionTimer.Interval = new TimeSpan(10);
@@ -352,7 +352,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                     SFAudioPlayModel model = new SFAudioPlayModel(infos.Item1[i]);
                     model.Number = j++;
 
-                    model.SongInfo.AudioStatus = SFAudioStatus.UnSelectedStatus;
+                    model.SongInfo.AudioStatus = SFAudioStatus.Stoped;
                     if (SongModel.SongInfo.Id == infos.Item1[i].Id)
                     {
                         SongModel.Number = model.Number;
@@ -391,7 +391,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                         SFAudioPlayModel model = new SFAudioPlayModel(infos.Item1[i]);
                         model.Number = j++;
 
-                        model.SongInfo.AudioStatus = SFAudioStatus.UnSelectedStatus;
+                        model.SongInfo.AudioStatus = SFAudioStatus.Stoped;
 
                         AudioPlayList.Add(model);
                         // The selected song is matched by reference, not by Id. playModel stays
@@ -497,8 +497,8 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             if (SongModel != null)
             {
                 SongModel.SongInfo.AudioStatus = SongModel.SongInfo.IsSelected
-                        ? SFAudioStatus.PausedSelectedStatus
-                        : SFAudioStatus.PausedUnSelectedStatus;
+                        ? SFAudioStatus.PausedAndSelected
+                        : SFAudioStatus.PausedAndUnSelected;
 
                 Messenger.Default.Send<SFSongInfo>(SongModel.SongInfo, "CurrSFAudioInfoUpdated");
             }
@@ -510,12 +510,12 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             if (SongModel != null)
             {
                 SongModel.SongInfo.AudioStatus = SongModel.SongInfo.IsSelected
-                    ? SFAudioStatus.PlayingSelectedStatus
-                    : SFAudioStatus.StartedUnSelectedStatus;
+                    ? SFAudioStatus.PlayingAndSelected
+                    : SFAudioStatus.PlayingAndUnSelected;
 
                 Messenger.Default.Send<SFSongInfo>(SongModel.SongInfo, "CurrSFAudioInfoUpdated");
 
-                SFAudioPlayer.IsLoop = false;
+                SFAudioPlayer.Repeat = false;
                 try
                 {
                     SFAudioPlayer.Play();
@@ -529,7 +529,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
         {
             if (SongModel != null)
             {
-                SongModel.SongInfo.AudioStatus = SFAudioStatus.UnSelectedStatus;
+                SongModel.SongInfo.AudioStatus = SFAudioStatus.Stoped;
 
                 Messenger.Default.Send<SFSongInfo>(SongModel.SongInfo, "DeleteCurrentAudioSelect");
                 Messenger.Default.Send<SFSongInfo>(SongModel.SongInfo, "CurrSFAudioInfoUpdated");
@@ -537,7 +537,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
 
             // Looping is turned on before Stop, and turned off again in PlayMusic, presumably so
             // that stopping does not count as the natural end of a song.
-            SFAudioPlayer.IsLoop = true;
+            SFAudioPlayer.Repeat = true;
             SFAudioPlayer.Stop();
         }
 
@@ -553,13 +553,13 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             // Maps the play position onto the slider range. For example, 30 s into a 120 s song
             // with Maximum 10 gives a value of 2.5. The value is stored so that ValueChanged can
             // tell a timer update apart from a user drag.
-            _lastTimerValue = (SFAudioPlayer.CurrentPosition.TotalSeconds / SongModel.Duration.TotalSeconds) * sliderPosition.Maximum;
+            _lastTimerValue = (SFAudioPlayer.Position.TotalSeconds / SongModel.Duration.TotalSeconds) * sliderPosition.Maximum;
             sliderPosition.Value = _lastTimerValue;
 
             // Treats anything within 0.1 s of the end as finished. The sleep blocks the UI thread
             // so the last song's status can clear before the next song starts or the player
             // closes.
-            if (SongModel.Duration.TotalSeconds - SFAudioPlayer.CurrentPosition.TotalSeconds <= 0.1)
+            if (SongModel.Duration.TotalSeconds - SFAudioPlayer.Position.TotalSeconds <= 0.1)
             {
                 // 保证最后一首歌播放完，界面上的播放状态能够及时清空
                 System.Threading.Thread.Sleep(500);
@@ -580,7 +580,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             {
                 return;
             }
-            SFAudioPlayer.CurrentPosition = TimeSpan.FromSeconds((sliderPosition.Value / sliderPosition.Maximum) * SongModel.Duration.TotalSeconds);
+            SFAudioPlayer.Position = TimeSpan.FromSeconds((sliderPosition.Value / sliderPosition.Maximum) * SongModel.Duration.TotalSeconds);
             PositionTimer.IsEnabled = true;
         }
 
@@ -620,7 +620,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             }
             if (!PositionTimer.IsEnabled && timeFlag)
             {
-                SFAudioPlayer.CurrentPosition = TimeSpan.FromSeconds(totalSeconds);
+                SFAudioPlayer.Position = TimeSpan.FromSeconds(totalSeconds);
                 PositionTimer.IsEnabled = true;
             }
         }
@@ -703,7 +703,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             }
             else
             {
-                SFAudioPlayer.IsLoop = true;
+                SFAudioPlayer.Repeat = true;
                 // A song whose download has not started yet is fetched after a 500 ms one-shot
                 // delay. Restarting the timer on each click means quick repeated skips request
                 // only the song the user settles on.
@@ -1061,7 +1061,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             var lastModel = AudioPlayList.Last();
             SFAudioPlayModel model = new SFAudioPlayModel(value);
             model.Number = lastModel.Number + 1;
-            model.SongInfo.AudioStatus = SFAudioStatus.UnSelectedStatus;
+            model.SongInfo.AudioStatus = SFAudioStatus.Stoped;
             AudioPlayList.Add(model);
 
             // Only the current song's neighbours can change when a song is appended, and only when

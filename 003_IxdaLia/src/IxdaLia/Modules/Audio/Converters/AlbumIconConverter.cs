@@ -27,7 +27,7 @@ namespace IxdaLia.Modules.Audio.Converters
         /// Created once per type, so every placeholder binding shares one BitmapImage instead of
         /// loading the file again.
         /// </summary>
-        private static readonly BitmapImage AlbumDefalutIcon = new BitmapImage(new Uri("pack://application:,,,/Ixdalia.Modules.Audio;component/Assets/artistArtNull.png", UriKind.RelativeOrAbsolute));
+        private static readonly BitmapImage AlbumDefalutIcon = new BitmapImage(new Uri("pack://application:,,,/IxdaLia;component/Assets/artistArtNull.png", UriKind.RelativeOrAbsolute));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -161,9 +161,20 @@ namespace IxdaLia.Modules.Audio.Skins
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToggleButton_Checked_1(object sender, RoutedEventArgs e)
         {
-            ReportHelper.OpendirActionRecorder(SFModelType.Audio);
+            ReportHelper.OpendirActionRecorder(SFModelType.AudioType);
         }
 
+        [DebuggerNonUserCode]
+        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            Application.LoadComponent(this, new Uri("/IxdaLia;component/src/IxdaLia/Modules/Audio/Skins/AudioFolderSkin.xaml", UriKind.Relative));
+        }
 
         [DebuggerNonUserCode]
         [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]

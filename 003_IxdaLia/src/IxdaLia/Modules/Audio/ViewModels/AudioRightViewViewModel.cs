@@ -40,9 +40,9 @@ namespace IxdaLia.Modules.Audio.ViewModels
 
             // If a media callback is already pending, it is removed and the data is loaded now;
             // otherwise loading waits for AudioDataUpdate.
-            if (IxdaLia.Communicator.Data.DataSource.Current.IsContainsCallback(WcfIxdaLiaDataContract.CallBackType.Media))
+            if (IxdaLia.Communicator.Data.DataSource.Current.IsContainsCallback(WcfIxdaLiaDataContract.CallBackType.UpdateAudio))
             {
-                DataSource.Current.RemoveCallback(WcfIxdaLiaDataContract.CallBackType.Media);
+                DataSource.Current.RemoveCallback(WcfIxdaLiaDataContract.CallBackType.UpdateAudio);
                 LoadingData();
             }
 
@@ -939,6 +939,14 @@ namespace IxdaLia.Modules.Audio.ViewModels
         }
 
         /// <summary>
+        /// A song picked in the search results becomes the selected song of the list.
+        /// </summary>
+        internal void SearchViewItemClicked(SFSongInfo songInfo)
+        {
+            SelectedSongInfo = SongsInfo?.FirstOrDefault(s => s.Id == songInfo.Id) ?? songInfo;
+        }
+
+        /// <summary>
         /// Every list keeps its own song objects, so the play status is applied to each one; errors
         /// are swallowed so the playing state update never throws.
         /// </summary>
@@ -1002,22 +1010,22 @@ namespace IxdaLia.Modules.Audio.ViewModels
                 // With no song playing, every mark is cleared.
                 if (sfSongInfo == null)
                 {
-                    if (info.AudioStatus != SFAudioStatus.NORMAL) info.AudioStatus = SFAudioStatus.NORMAL;
+                    if (info.AudioStatus != SFAudioStatus.Stoped) info.AudioStatus = SFAudioStatus.Stoped;
                     return;
                 }
 
                 // Clears a status left from an earlier song so only one path is ever marked.
-                if (info.AudioStatus != SFAudioStatus.NORMAL && info.Path != sfSongInfo.Path)
-                    info.AudioStatus = SFAudioStatus.NORMAL;
+                if (info.AudioStatus != SFAudioStatus.Stoped && info.Path != sfSongInfo.Path)
+                    info.AudioStatus = SFAudioStatus.Stoped;
 
                 if (info.Path == sfSongInfo.Path)
                 {
                     // The selected row gets the light variant of the same play state.
-                    if (sfSongInfo.AudioStatus == SFAudioStatus.LIGHTSMALLPLAY || sfSongInfo.AudioStatus == SFAudioStatus.SMALLPLAY)
-                        info.AudioStatus = info.IsSelected ? SFAudioStatus.LIGHTSMALLPLAY : SFAudioStatus.SMALLPLAY;
+                    if (sfSongInfo.AudioStatus == SFAudioStatus.PausedAndSelected || sfSongInfo.AudioStatus == SFAudioStatus.PausedAndUnSelected)
+                        info.AudioStatus = info.IsSelected ? SFAudioStatus.PausedAndSelected : SFAudioStatus.PausedAndUnSelected;
 
-                    if (sfSongInfo.AudioStatus == SFAudioStatus.LIGHTPLAY || sfSongInfo.AudioStatus == SFAudioStatus.PLAY)
-                        info.AudioStatus = info.IsSelected ? SFAudioStatus.LIGHTPLAY : SFAudioStatus.PLAY;
+                    if (sfSongInfo.AudioStatus == SFAudioStatus.PlayingAndSelected || sfSongInfo.AudioStatus == SFAudioStatus.PlayingAndUnSelected)
+                        info.AudioStatus = info.IsSelected ? SFAudioStatus.PlayingAndSelected : SFAudioStatus.PlayingAndUnSelected;
                 }
             }
 
@@ -1028,23 +1036,23 @@ namespace IxdaLia.Modules.Audio.ViewModels
                 var info = model as SFFoldInfo;
                 if (sfSongInfo == null)
                 {
-                    if (info.AudioStatus != SFAudioStatus.NORMAL)
+                    if (info.AudioStatus != SFAudioStatus.Stoped)
                     {
-                        info.AudioStatus = SFAudioStatus.NORMAL;
+                        info.AudioStatus = SFAudioStatus.Stoped;
                     }
                     return;
                 }
 
-                if (info.AudioStatus != SFAudioStatus.NORMAL && info.Path != sfSongInfo.Path)
-                    info.AudioStatus = SFAudioStatus.NORMAL;
+                if (info.AudioStatus != SFAudioStatus.Stoped && info.Path != sfSongInfo.Path)
+                    info.AudioStatus = SFAudioStatus.Stoped;
 
                 if (info.Path == sfSongInfo.Path)
                 {
-                    if (sfSongInfo.AudioStatus == SFAudioStatus.LIGHTSMALLPLAY || sfSongInfo.AudioStatus == SFAudioStatus.SMALLPLAY)
-                        info.AudioStatus = info.IsSelected ? SFAudioStatus.LIGHTSMALLPLAY : SFAudioStatus.SMALLPLAY;
+                    if (sfSongInfo.AudioStatus == SFAudioStatus.PausedAndSelected || sfSongInfo.AudioStatus == SFAudioStatus.PausedAndUnSelected)
+                        info.AudioStatus = info.IsSelected ? SFAudioStatus.PausedAndSelected : SFAudioStatus.PausedAndUnSelected;
 
-                    if (sfSongInfo.AudioStatus == SFAudioStatus.LIGHTPLAY || sfSongInfo.AudioStatus == SFAudioStatus.PLAY)
-                        info.AudioStatus = info.IsSelected ? SFAudioStatus.LIGHTPLAY : SFAudioStatus.PLAY;
+                    if (sfSongInfo.AudioStatus == SFAudioStatus.PlayingAndSelected || sfSongInfo.AudioStatus == SFAudioStatus.PlayingAndUnSelected)
+                        info.AudioStatus = info.IsSelected ? SFAudioStatus.PlayingAndSelected : SFAudioStatus.PlayingAndUnSelected;
                 }
             }
         }

@@ -272,13 +272,13 @@ namespace IxdaLia.Modules.Audio.Views
                         case MenuType.Play:
                             menuItem.Click += new RoutedEventHandler(this.PlayMenuItemClick);
                             break;
-                        case MenuType.Open:
+                        case MenuType.MenuOpen:
                             menuItem.Click += new RoutedEventHandler(this.OpenActionMenuItemClick);
                             break;
                         case MenuType.Delete:
                             menuItem.Click += new RoutedEventHandler(this.DeleteMenuItemClick);
                             break;
-                        case MenuType.SongExport:
+                        case MenuType.ExportMenu:
                             menuItem.Click += this.ExportSongsMenuItemClick;
                             break;
                     }
@@ -325,7 +325,7 @@ namespace IxdaLia.Modules.Audio.Views
                 return;
             }
 
-            FileOperationHelper.OpenFile(this.ViewModel.SelectedSongInAlbum, SFModelType.Audio, FileOperationHelper.OpenWay.DefaultWay, null);
+            FileOperationHelper.OpenFile(this.ViewModel.SelectedSongInAlbum, SFModelType.AudioType, FileOperationHelper.OpenWay.DefaultWay, null);
         }
 
         /// <summary>
@@ -365,13 +365,13 @@ namespace IxdaLia.Modules.Audio.Views
             {
                 // The helper's check runs before anything is removed; when it returns false
                 // nothing is deleted.
-                if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Audio, selectedItems.Count))
+                if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.AudioType, selectedItems.Count))
                 {
                     // Removing before adding keeps exactly one subscription, so repeated deletes
                     // do not call the view model several times.
                     this.deleteCallBack -= this.ViewModel.AudioDeleteItemsEvent;
                     this.deleteCallBack += this.ViewModel.AudioDeleteItemsEvent;
-                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.Audio, selectedItems, this.deleteCallBack);
+                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, selectedItems, this.deleteCallBack);
                 }
             }
         }
@@ -409,7 +409,7 @@ namespace IxdaLia.Modules.Audio.Views
                 sourceFilePaths = new List<BaseModel>() { this.ViewModel.SelectedSongInAlbum };
             }
 
-            FileOperationHelper.CopyFilesToTargetPath(sourceFilePaths, SFModelType.Audio);
+            FileOperationHelper.CopyFilesToTargetPath(sourceFilePaths, SFModelType.AudioType);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace IxdaLia.Modules.Audio.Views
                 UpdateAlbumToggleToChecked(sender as AlbumToggleButton);
             }
 
-            ReportHelper.OpendirActionRecorder(Core.Enum.SFModelType.Audio);
+            ReportHelper.OpendirActionRecorder(Core.Enum.SFModelType.AudioType);
         }
 
         /// <summary>

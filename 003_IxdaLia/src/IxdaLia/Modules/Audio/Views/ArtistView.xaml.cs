@@ -153,12 +153,12 @@ namespace IxdaLia.Modules.Audio.Views
 							menuItem.Click += PlayMenuItemClick;
 							continue;
 						}
-					case MenuType.OpenFile:
+					case MenuType.MenuOpen:
 						{
 							menuItem.Click += OpenFileMenuItemClick;
 							continue;
 						}
-					case MenuType.Export:
+					case MenuType.ExportMenu:
 						{
 							menuItem.Click += CopyToMenuItemClick;
 							continue;
@@ -261,12 +261,12 @@ namespace IxdaLia.Modules.Audio.Views
 				}
 			}
 
-			if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Audio, softToolModels.Count))
+			if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.AudioType, softToolModels.Count))
 			{
 				// DeleteMe is invoked through this event, with the deleted items, once the device
 				// deletion completes.
 				DeleteItemsFromDevice += DeleteMe;
-				FileOperationHelper.DeleteFilesFromDevice(SFModelType.Audio, softToolModels, DeleteItemsFromDevice);
+				FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, softToolModels, DeleteItemsFromDevice);
 			}
 		}
 
@@ -350,7 +350,7 @@ namespace IxdaLia.Modules.Audio.Views
 			{
 				range.AddRange(ViewModel.SelectedSongsInArtistAlbum);
 			}
-			FileOperationHelper.CopyFilesToTargetPath(range, SFModelType.Audio);
+			FileOperationHelper.CopyFilesToTargetPath(range, SFModelType.AudioType);
 		}
 
 		private void OpenFileMenuItemClick(object sender, RoutedEventArgs e)
@@ -367,7 +367,7 @@ namespace IxdaLia.Modules.Audio.Views
 
 			if (selectedModel != null)
 			{
-				FileOperationHelper.OpenFile(selectedModel, SFModelType.Audio, FileOperationHelper.OpenWay.DefaultWay, null);
+				FileOperationHelper.OpenFile(selectedModel, SFModelType.AudioType, FileOperationHelper.OpenWay.DefaultWay, null);
 			}
 		}
 

@@ -99,10 +99,10 @@ namespace IxdaLia.Modules.Audio.Views
                         case MenuType.Play:
                             menuItem.Click += PlayerMenuItemClick;
                             break;
-                        case MenuType.OpenFolder:
+                        case MenuType.OpenDirectory:
                             menuItem.Click += OpenMenuItemClick;
                             break;
-                        case MenuType.CopyItem:
+                        case MenuType.ExportMenu:
                             menuItem.Click += CopyMenuItemClick;
                             break;
                         case MenuType.Delete:
@@ -219,13 +219,13 @@ namespace IxdaLia.Modules.Audio.Views
                 Vm.SelectedAudioFoldInfos.Select(p => p as BaseModel)
                     .ToList();
 
-            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Audio, toDeleteItemList.Count))
+            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.AudioType, toDeleteItemList.Count))
             {
                 // Removing before adding keeps exactly one subscription, so repeated deletes do
                 // not run OnDeleteFoldItemsSucceed more than once per callback.
                 deleteItemsSucceedCallback -= OnDeleteFoldItemsSucceed;
                 deleteItemsSucceedCallback += new Action<List<BaseModel>>(OnDeleteFoldItemsSucceed);
-                FileOperationHelper.DeleteFilesFromDevice(SFModelType.Audio, astyItemList, deleteItemsSucceedCallback);
+                FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, astyItemList, deleteItemsSucceedCallback);
             }
         }
 
@@ -325,7 +325,7 @@ namespace IxdaLia.Modules.Audio.Views
                     selectItemList2.Add(item);
                 }
             }
-            FileOperationHelper.CopyFilesToTargetPath(selectItemList2, SFModelType.Audio);
+            FileOperationHelper.CopyFilesToTargetPath(selectItemList2, SFModelType.AudioType);
         }
 
 
@@ -342,11 +342,11 @@ namespace IxdaLia.Modules.Audio.Views
                 if (Vm.SelectedAudioFoldInfos.First().IsDirectory)
                 {
                     Vm.SelectedAudioFoldInfos.First().IsExpanded = true;
-                    ReportHelper.OpendirActionRecorder(SFModelType.Audio);
+                    ReportHelper.OpendirActionRecorder(SFModelType.AudioType);
                 }
                 else
                 {
-                    FileOperationHelper.OpenFile(Vm.SelectedAudioFoldInfos.First(), SFModelType.Audio);
+                    FileOperationHelper.OpenFile(Vm.SelectedAudioFoldInfos.First(), SFModelType.AudioType);
                 }
             }
         }
@@ -404,7 +404,7 @@ namespace IxdaLia.Modules.Audio.Views
                 if (Vm.SelectedAudioFoldInfos.First().IsDirectory)
                 {
                     Vm.SelectedAudioFoldInfos.First().IsExpanded = true;
-                    ReportHelper.OpendirActionRecorder(SFModelType.Audio);
+                    ReportHelper.OpendirActionRecorder(SFModelType.AudioType);
                 }
                 else
                 {

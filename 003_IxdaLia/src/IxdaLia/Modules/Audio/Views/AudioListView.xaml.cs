@@ -105,16 +105,16 @@ namespace IxdaLia.Modules.Audio.Views
                     MenuType itemType = (MenuType)mItem.Tag;
                     switch (itemType)
                     {
-                        case MenuType.DefaultOpen:
+                        case MenuType.MenuOpen:
                             mItem.Click += OpenFileMenuItemClick;
                             break;
-                        case MenuType.OpenLocalFolder:
+                        case MenuType.OpenDirectory:
                             mItem.Click += OpenFloderMenuItemClick;
                             break;
                         case MenuType.Delete:
                             mItem.Click += DeleteMenuItemClick;
                             break;
-                        case MenuType.Copy:
+                        case MenuType.ExportMenu:
                             mItem.Click += CopyMenuItemClick;
                             break;
                     }
@@ -140,7 +140,7 @@ namespace IxdaLia.Modules.Audio.Views
                 // Remembers the position of the first selected song before deletion, so that
                 // selection can move to its neighbour afterwards.
                 currentIndex = ViewModel.SongsInfo.IndexOf(selectedSongInfo);
-                if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Mp3, deleteSongs.Count))
+                if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.AudioType, deleteSongs.Count))
                 {
                     // The handler is added to an event field that is never cleared. Each confirmed
                     // delete therefore adds one more subscriber, and the same delegate instance is
@@ -155,7 +155,7 @@ namespace IxdaLia.Modules.Audio.Views
                         // is less than 5, so the last song is selected.
                         ViewModel.SelectedSongInfo = ViewModel.SongsInfo.Count >= currentIndex + 1 ? ViewModel.SongsInfo[currentIndex] : ViewModel.SongsInfo.LastOrDefault();
                     });
-                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.Mp3, deleteSongs, CompleteDelegate1);
+                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, deleteSongs, CompleteDelegate1);
                 }
             }
         }
@@ -164,13 +164,13 @@ namespace IxdaLia.Modules.Audio.Views
         {
             if (ViewModel.SelectedSongsInList == null || ViewModel.SelectedSongsInList.Count <= 0) return;
             var models = ViewModel.SelectedSongsInList.Select(p => p as BaseModel).ToList();
-            FileOperationHelper.CopyFilesToTargetPath(models, SFModelType.Mp3);
+            FileOperationHelper.CopyFilesToTargetPath(models, SFModelType.AudioType);
         }
 
         private void OpenFloderMenuItemClick(object sender, RoutedEventArgs e)
         {
             if (ViewModel.SelectedSongInfo == null) return;
-            FileOperationHelper.OpenFile(ViewModel.SelectedSongInfo, SFModelType.Mp3);
+            FileOperationHelper.OpenFile(ViewModel.SelectedSongInfo, SFModelType.AudioType);
         }
 
         private void MusicList_OnKeyDown(object sender, KeyEventArgs e)

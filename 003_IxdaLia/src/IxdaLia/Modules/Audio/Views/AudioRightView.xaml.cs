@@ -109,7 +109,7 @@ namespace IxdaLia.Modules.Audio.Views
         {
             if(isTakeOut)
             {
-                audioModuleViewModel.SDCardTakenOut();
+                audioModuleViewModel.AudioRrmoveFromSDCardItems();
             }
         }
 
@@ -144,7 +144,7 @@ namespace IxdaLia.Modules.Audio.Views
             if (audioModuleViewModel.SelectedSongsInList.Count == 1)
             {
                 List<BaseModel> selectedItems = ConvertListSFSongInfoToBaseModel();
-                adornerView.ChangedMovingItems(selectedItems, SFModelType.SFAudio);
+                adornerView.ChangedMovingItems(selectedItems, SFModelType.AudioType);
             }
 
             SetItemCount();
@@ -152,7 +152,7 @@ namespace IxdaLia.Modules.Audio.Views
 
         private void HandleListViewDragEnter(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragEnter(e,this,SFModelType.SFAudio);
+            DragAndDropHelper.DragEnter(e,this,SFModelType.AudioType);
         }
 
         /// <summary>
@@ -176,12 +176,12 @@ namespace IxdaLia.Modules.Audio.Views
                 //if not selectedItems, then clear treeview SelectedItems
                 UnCheckSelectedItems();
             }
-            DragAndDropHelper.Drop(e, this,targetPath, SFModelType.SFAudio);
+            DragAndDropHelper.Drop(e, this,targetPath, SFModelType.AudioType);
         }
 
         private void HandleListViewDragOver(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragOver(this, e, SFModelType.SFAudio);
+            DragAndDropHelper.DragOver(this, e, SFModelType.AudioType);
         }
 
         private void ListView_PreviewMouseDown(object sender, MouseButtonEventArgs e)
@@ -229,7 +229,7 @@ namespace IxdaLia.Modules.Audio.Views
         private void ProcessListViewPreviewMouseDown(BaseModel model,MouseButtonEventArgs e)
         {
             //记录拖动的项目
-            App.tmp_Name = model.Name;
+            App.DragData = model.Name;
 
             //保证DragAndDropHelper.DragDropToTarget单一事件
             App.RemoveAllEvents();
@@ -247,7 +247,7 @@ namespace IxdaLia.Modules.Audio.Views
             // be reset on the same thread that set it.
             Application.Current.Dispatcher.Invoke(new Action(delegate()
             {
-                FileOperationHelper.CopyFilesWithTargetPath(ConvertListSFSongInfoToBaseModel(), SFModelType.SFAudio, targetPath, srcFilePath);
+                FileOperationHelper.CopyFilesWithTargetPath(ConvertListSFSongInfoToBaseModel(), SFModelType.AudioType, targetPath, srcFilePath);
                 // The flag is reset only after the copy has been queued, so later mouse moves stop
                 // starting new outgoing drags.
                 DragAndDropHelper.bIsDraging = false;
@@ -416,7 +416,7 @@ namespace IxdaLia.Modules.Audio.Views
             if (audioTabControl.SelectedItem == audioListItem)
             {
                 List<BaseModel> selectedItems = ConvertListSFSongInfoToBaseModel();
-                adornerView.ChangedMovingItems(selectedItems, SFModelType.SFAudio);
+                adornerView.ChangedMovingItems(selectedItems, SFModelType.AudioType);
             }
             SetItemCount();
         }
@@ -549,7 +549,7 @@ namespace IxdaLia.Modules.Audio.Views
         {
             string targetPath = null;
             targetPath = Communicator.Data.DataSource.Current.MusicDir;
-            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.SFAudio,targetPath);
+            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.AudioType,targetPath);
         }
 
         private void Paste_Click(object sender, RoutedEventArgs e)
@@ -561,7 +561,7 @@ namespace IxdaLia.Modules.Audio.Views
         {
             // The paste entry is set up again each time the menu opens, so it reflects what the
             // clipboard holds at that moment.
-            MenuHelper.SetupPasteItemWithModelType(SFModelType.SFAudio, audiosContextMenu);
+            MenuHelper.SetupPasteItemWithModelType(SFModelType.AudioType, audiosContextMenu);
         }
 
         private ContextMenu audiosContextMenu

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using IxdaLia.Android.Common;
-using IxdaLia.App.Helper;
 using IxdaLia.Communicator.Data;
 using IxdaLia.Core;
 using IxdaLia.Core.Data;
@@ -135,7 +134,7 @@ namespace IxdaLia.Modules.Clipboard.ViewModels
                 // Phone updates arrive oldest first so that the loop in UpdateClipboardInfo,
                 // inserting each new item at index 0, leaves the newest entry at the top.
                 var datas = ((ClipboardDataEventArgs)e).ClipboardList.OrderBy(p => p.CreateDate).ToList();
-                DataSource.Current.UpdateCountInfo?.Invoke(DataContract.WcfIxdaLiaDataContract.PhoneNavItemEnum.Clipboard, DataContract.ReportEvent.DataCount, datas.Count);
+                DataSource.Current.UpdateCountInfo?.Invoke(DataContract.WcfIxdaLiaDataContract.PhoneNavItemEnum.CLIPBORAD, DataContract.ReportEvent.DataCount, datas.Count);
                 // The event may arrive off the UI thread, and ClipboardsInfo is bound to the view,
                 // so changes to it are marshalled onto the dispatcher. The count is reported
                 // before that, from the event's own list.
@@ -226,7 +225,7 @@ namespace IxdaLia.Modules.Clipboard.ViewModels
             // produce.
             var datas = DataSource.Current.QueryClipboards().OrderByDescending(p => p.CreateDate).ToList();
             ProcessClipboardData(datas);
-            DataSource.Current.UpdateCountInfo?.Invoke(DataContract.WcfIxdaLiaDataContract.PhoneNavItemEnum.Clipboard, DataContract.ReportEvent.DataCount, datas.Count);
+            DataSource.Current.UpdateCountInfo?.Invoke(DataContract.WcfIxdaLiaDataContract.PhoneNavItemEnum.CLIPBORAD, DataContract.ReportEvent.DataCount, datas.Count);
         }
 
         private void ProcessClipboardData(List<SFClipboardShowModel> clipboardDatas)
@@ -264,10 +263,10 @@ namespace IxdaLia.Modules.Clipboard.ViewModels
         {
             switch (item.ShowDateQuantum)
             {
-                case DateQuantum.ThisWeek:
+                case DateQuantum.Last7Days:
                     item.DateWQuantumStr = Application.Current.Resources["TxtThisWeek"] as string;
                     break;
-                case DateQuantum.ThisMonth:
+                case DateQuantum.PastMonth:
                     item.DateWQuantumStr = Application.Current.Resources["TxtThisMonth"] as string;
                     break;
                 case DateQuantum.ThreeMonths:
@@ -276,7 +275,7 @@ namespace IxdaLia.Modules.Clipboard.ViewModels
                 case DateQuantum.SixMonths:
                     item.DateWQuantumStr = Application.Current.Resources["TxtSixMonths"] as string;
                     break;
-                case DateQuantum.BeyondSixMonths:
+                case DateQuantum.Earlier:
                     item.DateWQuantumStr = Application.Current.Resources["TxtBeyondSixMonths"] as string;
                     break;
             }

@@ -168,7 +168,7 @@ namespace IxdaLia.Modules.Clipboard.Views
             var isDelFrDevice = true;
             if(_clipboardViewModel.SelectedClipboardsInList.Count > 1)
             {
-                isDelFrDevice = FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Clipboard, _clipboardViewModel.SelectedClipboardsInList.Count) ;
+                isDelFrDevice = FileOperationHelper.IsDeleteFileFromDevice(SFModelType.ClipboardType, _clipboardViewModel.SelectedClipboardsInList.Count) ;
             }
             if(isDelFrDevice)
             {

@@ -18,7 +18,7 @@ namespace IxdaLia.Modules.Download.Converters
       if (values[0] == null || !(values[0] is SFFileShowModel))
       {
         // A missing section type counts as the download section.
-        if (values[1] == null || values[1] is SFModelType && (SFModelType) values[1] == SFModelType.Download)
+        if (values[1] == null || values[1] is SFModelType && (SFModelType) values[1] == SFModelType.DownloadType)
           return Application.Current.Resources["VideoHubId"] as string;
         // Only Hidden matches here; Collapsed also gives an empty title.
         if (values[2] is Visibility && (Visibility) values[2] == Visibility.Hidden)

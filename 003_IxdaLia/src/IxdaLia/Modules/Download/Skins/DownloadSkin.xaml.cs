@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using XmlHelper = IxdaLia.UICommon.Utils.XmlHelper;
 
 namespace IxdaLia.Modules.Download.Skins
 {
@@ -359,7 +360,7 @@ namespace IxdaLia.Modules.Download.Skins
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/IxdaLia.Download;component/Common/Skins/DownloadSkin.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/IxdaLia;component/src/IxdaLia/Modules/Download/Skins/DownloadSkin.xaml", System.UriKind.Relative);
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }
 

@@ -284,7 +284,7 @@ namespace IxdaLia.Modules.Download.ViewModels
                 {
                     return (Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryDownloadFiles(LastSelectedFileDir, false);
                 }
-                else if (modelType == SFModelType.SDCard)
+                else if (modelType == SFModelType.SDCardType)
                 {
                     return (Application.Current as App).CurrSFPhoneContext.FileManager.QueryFiles(LastSelectedFileDir, true);
                 }
@@ -365,7 +365,7 @@ namespace IxdaLia.Modules.Download.ViewModels
                     // This replaces the pending list. Paths still waiting from an earlier request
                     // are no longer matched when thumbnails arrive.
                     _imageOrVideosFullName = fullName;
-                    if (CurrentModelType == SFModelType.SDCard)
+                    if (CurrentModelType == SFModelType.SDCardType)
                     {
                         // The flag is true only for the SDCard module, matching the flag used when
                         // the thumbnails are queried.
@@ -440,7 +440,7 @@ namespace IxdaLia.Modules.Download.ViewModels
                 if (_imageOrVideosFullName != null && _imageOrVideosFullName.Count > 0)
                 {
                     Dictionary<string, byte[]> temp = null;
-                    if (CurrentModelType == SFModelType.SDCard)
+                    if (CurrentModelType == SFModelType.SDCardType)
                     {
                         temp = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryFileThumbnails(_imageOrVideosFullName, true);
                     }
@@ -741,7 +741,7 @@ namespace IxdaLia.Modules.Download.ViewModels
             List<SFFileShowModel> temp = new List<SFFileShowModel>();
             if (sortDirection == ListSortDirection.Ascending)
             {
-                if (selectedType == SFFileSortBy.Name.ToString())
+                if (selectedType == SFFileSortBy.SFFileSortByName.ToString())
                 {
                     // LINQ orderby is a stable sort, so items with equal keys keep their incoming
                     // order.
@@ -749,25 +749,25 @@ namespace IxdaLia.Modules.Download.ViewModels
                             orderby f.Name
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.Extension.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByKind.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.Extension
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.MoidifyDate.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByModifiedDate.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.ModifiedDate
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.CreateTime.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByCreatedDate.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.CreatedDate
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.Size.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortBySize.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.Size
@@ -776,31 +776,31 @@ namespace IxdaLia.Modules.Download.ViewModels
             }
             else
             {
-                if (selectedType == SFFileSortBy.Name.ToString())
+                if (selectedType == SFFileSortBy.SFFileSortByName.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.Name descending
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.Extension.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByKind.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.Extension descending
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.MoidifyDate.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByModifiedDate.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.ModifiedDate descending
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.CreateTime.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortByCreatedDate.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.CreatedDate descending
                             select f).ToList<SFFileShowModel>();
                 }
-                else if (selectedType == SFFileSortBy.Size.ToString())
+                else if (selectedType == SFFileSortBy.SFFileSortBySize.ToString())
                 {
                     temp = (from f in fileLists
                             orderby f.Size descending
@@ -860,7 +860,7 @@ namespace IxdaLia.Modules.Download.ViewModels
 
             // This is recorded under DOWNLOAD for every module, whether or not the mkdir
             // succeeded.
-            ReportHelper.NewfolderMenuActionRecorder(SFModelType.DOWNLOAD);
+            ReportHelper.NewfolderMenuActionRecorder(SFModelType.DownloadType);
         }
 
         string UniqueFolderName()
@@ -976,7 +976,7 @@ namespace IxdaLia.Modules.Download.ViewModels
             List<SFFileShowModel> downloadInfos = new List<SFFileShowModel>();
             // This reloads without registering a monitor, so the children do not raise folder
             // update events of their own.
-            if (CurrentModelType == SFModelType.SDCard)
+            if (CurrentModelType == SFModelType.SDCardType)
             {
                 // Children are always ordered by extension, ascending, whatever the current sort
                 // type.

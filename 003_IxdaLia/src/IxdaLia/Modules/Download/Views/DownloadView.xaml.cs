@@ -18,13 +18,13 @@ namespace IxdaLia.Modules.Download.Views
     public void SetFileData()
     {
       // Both calls pass the download type so the shared view works only on download data.
-      this.downloadViewEx.ReloadFileData(SFModelType.Download);
+      this.downloadViewEx.ReloadFileData(SFModelType.DownloadType);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void RefreshCurrentFilePath()
     {
-      this.downloadViewEx.RefreshCurrentFilePath(SFModelType.Download);
+      this.downloadViewEx.RefreshCurrentFolder(SFModelType.DownloadType);
     }
   }
 }

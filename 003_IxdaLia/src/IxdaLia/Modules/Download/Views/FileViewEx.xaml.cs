@@ -115,7 +115,7 @@ namespace IxdaLia.Modules.Download.Views
 
                 // true browses the downloads (Download model type); false browses phone storage
                 // (File model type), which can later switch to SDCard.
-                var modelType = value ? SFModelType.Download : SFModelType.File;
+                var modelType = value ? SFModelType.DownloadType : SFModelType.FileType;
                 vm = new DownloadViewModel(modelType);              
                
                 this.DataContext = vm;
@@ -166,7 +166,7 @@ namespace IxdaLia.Modules.Download.Views
             }
             if (classSwitchStackPanel.Visibility == Visibility.Visible && externalStorageButtton.IsChecked == true)
             {
-                DataSource.Current.RegisterWatchFolderChange(vm.LastSelectedFileDir, SFModelType.SDCard, false);
+                DataSource.Current.RegisterWatchFolderChange(vm.LastSelectedFileDir, SFModelType.SDCardType, false);
                 return;
             }
             DataSource.Current.RegisterWatchFolderChange(vm.LastSelectedFileDir, modelType, false);
@@ -247,7 +247,7 @@ namespace IxdaLia.Modules.Download.Views
                 rightMenuClick.AddMenuItem(DownloadContextMenu, SideBarViewType.Download, models);
                 AddMenuItemEvents(DownloadContextMenu);
             }
-            MenuHelper.SetupPasteItemWithModelType(IsDownloadView ? SFModelType.Download : SFModelType.File, PasteContextMenu);
+            MenuHelper.SetupPasteItemWithModelType(IsDownloadView ? SFModelType.DownloadType : SFModelType.FileType, PasteContextMenu);
         }
 
         /// <summary>
@@ -265,13 +265,13 @@ namespace IxdaLia.Modules.Download.Views
                         return;
                     switch ((MenuType)menuItem.Tag)
                     {
-                        case MenuType.Open:
+                        case MenuType.MenuOpen:
                             menuItem.Click += OpenMenuItem_Click;
                             break;
-                        case MenuType.Rename:
+                        case MenuType.MenuRename:
                             menuItem.Click += RenameMenuItem_Click;
                             break;
-                        case MenuType.Copy:
+                        case MenuType.ExportMenu:
                             menuItem.Click += CopyMenuItem_Click;
                             break;
                         case MenuType.Delete:
@@ -687,7 +687,7 @@ namespace IxdaLia.Modules.Download.Views
                 e.Handled = true;
             }
 
-            App.backUpFilePath = model.Name;
+            App.DragData = model.Name;
             // Clears every earlier TargetPathEvent subscriber so a drop copies only from this
             // view.
             App.RemoveAllEvents();
@@ -855,7 +855,7 @@ namespace IxdaLia.Modules.Download.Views
         {
             get
             {
-                string result = vm.CurrentModelType == SFModelType.Download ? @"/" : "/";
+                string result = vm.CurrentModelType == SFModelType.DownloadType ? @"/" : "/";
                 if (vm.LastSelectedFileDir != null && vm.LastSelectedFileDir.Path != null)
                 {
                     result = vm.LastSelectedFileDir.Path + "/";
@@ -877,13 +877,13 @@ namespace IxdaLia.Modules.Download.Views
             {
                 if (IsDownloadView)
                 {
-                    emptyView.ImageIcon = "/PhoneSuite.IxdaLia;Component/Resource/Media/default_page_history.png";
+                    emptyView.ImageIcon = "/IxdaLia;Component/Resource/Media/default_page_history.png";
                     emptyView.MainContent = Application.Current.Resources["download_file_empty_history_main_string"] as string;
                     emptyView.DetailContent = Application.Current.Resources["download_file_empty_history_detail_string"] as string;
                 }
                 else
                 {
-                    emptyView.ImageIcon = "/PhoneSuite.IxdaLia;component/Resource/Media/default_page_file.png";
+                    emptyView.ImageIcon = "/IxdaLia;component/Resource/Media/default_page_file.png";
                     emptyView.MainContent = Application.Current.Resources["file_file_empty_main_string"] as string;
                     emptyView.DetailContent = Application.Current.Resources["file_file_empty_detail_string"] as string;
                 }
@@ -1279,7 +1279,7 @@ namespace IxdaLia.Modules.Download.Views
                 return;
             }
             vm.LastSelectedFileDir = null;
-            vm.QueryDownloadFiles(SFModelType.File);
+            vm.QueryDownloadFiles(SFModelType.FileType);
             RefreshPath();
         }
 
@@ -1290,7 +1290,7 @@ namespace IxdaLia.Modules.Download.Views
                 return;
             }
             vm.LastSelectedFileDir = null;
-            vm.QueryDownloadFiles(SFModelType.SDCard);
+            vm.QueryDownloadFiles(SFModelType.SDCardType);
             RefreshPath();
         }
         #endregion

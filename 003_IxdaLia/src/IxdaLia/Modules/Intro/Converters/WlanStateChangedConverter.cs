@@ -19,8 +19,8 @@ namespace IxdaLia.Modules.Intro.Converters
         /// </summary>
         static WlanStateChangedConverter()
         {
-            HornBitmap = new BitmapImage(new Uri("/IxdaLia.Modules.Intro;component/Resources/Images/horn.png", UriKind.RelativeOrAbsolute));
-            UnhornBitmap = new BitmapImage(new Uri("/IxdaLia.Modules.Intro;component/Resources/Images/unhorn.png", UriKind.RelativeOrAbsolute));
+            HornBitmap = new BitmapImage(new Uri("/IxdaLia;component/Resources/Images/horn.png", UriKind.RelativeOrAbsolute));
+            UnhornBitmap = new BitmapImage(new Uri("/IxdaLia;component/Resources/Images/unhorn.png", UriKind.RelativeOrAbsolute));
         }
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

@@ -112,9 +112,9 @@ namespace IxdaLia.Modules.Picture.ViewModels
             // When a picture callback is already registered, the phone's picture data is ready, so
             // the callback is dropped and the first load starts here rather than waiting for the
             // next data event.
-            if (DataSource.Current.IsContainsCallback(CallBackType.PICTURE))
+            if (DataSource.Current.IsContainsCallback(CallBackType.UpdatePhoto))
             {
-                DataSource.Current.RemoveCallback(CallBackType.PICTURE);
+                DataSource.Current.RemoveCallback(CallBackType.UpdatePhoto);
 
                 PicentDataSource_InitCompletedEvent(null, new EventArgs());
             }

@@ -13,6 +13,7 @@ using IxdaLia.Core.Data;
 using IxdaLia.Core.Model;
 using IxdaLia.Core.Model.Video;
 using IxdaLia.DataContract.FileDownload;
+using IxdaLia.Localization;
 using IxdaLia.Infrastructure;
 using IxdaLia.UI.Main;
 using IxdaLia.UICommon.Utils;
@@ -83,8 +84,8 @@ namespace IxdaLia.Modules.Video.ViewModels {
 
             // A queued Video callback means data is waiting. It is removed before loading so it is
             // handled once.
-            if (IxdaLia.Communicator.Data.DataSource.Current.IsContainsCallback(IxdaLia.DataContract.WcfIxdaLiaDataContract.CallBackType.Video)) {
-                DataSource.Current.RemoveCallback(IxdaLia.DataContract.WcfIxdaLiaDataContract.CallBackType.Video);
+            if (IxdaLia.Communicator.Data.DataSource.Current.IsContainsCallback(IxdaLia.DataContract.WcfIxdaLiaDataContract.CallBackType.UpdateVideo)) {
+                DataSource.Current.RemoveCallback(IxdaLia.DataContract.WcfIxdaLiaDataContract.CallBackType.UpdateVideo);
                 LoadVideoData();
             }
 

@@ -73,12 +73,12 @@ namespace IxdaLia.UI.Main.ViewModel
                             Messenger.Default.Send<bool?>((e as DeviceInfoEventArgs).SDCardTakeOut, "NotifyHasSD");
                         }); 
                     }
-                    Report.Message(ReportEvent.Req_Photo, number: DataSource.Current.PhoneInfo.picture_number);
-                    Report.Message(ReportEvent.Req_Audio, number: DataSource.Current.PhoneInfo.audio_number);
-                    Report.Message(ReportEvent.Req_Video, number: DataSource.Current.PhoneInfo.video_number);
+                    Report.Message(ReportEvent.Req_Photo, num: DataSource.Current.PhoneInfo.picture_number);
+                    Report.Message(ReportEvent.Req_Audio, num: DataSource.Current.PhoneInfo.audio_number);
+                    Report.Message(ReportEvent.Req_Video, num: DataSource.Current.PhoneInfo.video_number);
                     // File and download counts are nullable and are reported as 0 when absent.
-                    Report.Message(ReportEvent.Req_FileManager, number: DataSource.Current.PhoneInfo.file_num ?? 0);
-                    Report.Message(ReportEvent.Req_Download, number: DataSource.Current.PhoneInfo.download_number ?? 0);
+                    Report.Message(ReportEvent.Req_FileManager, num: DataSource.Current.PhoneInfo.file_num ?? 0);
+                    Report.Message(ReportEvent.Req_Download, num: DataSource.Current.PhoneInfo.download_number ?? 0);
                 };
             }
         }

@@ -27,7 +27,7 @@ namespace IxdaLia.UI.Main.Controls.File
 
         public void RefreshCurrentFilePath()
         {
-            fileViewEx.RefreshCurrentFilePath(SFModelType.PC_ALL_FILE);
+            fileViewEx.RefreshCurrentFolder(SFModelType.PC_ALL_FILE);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace IxdaLia.UI.Main.Controls.File
         /// </summary>
         public override void SDCardStateChanged(bool isTakeOut)
         {
-            fileViewEx.SDCardStateChanged(isTakeOut);
+            fileViewEx.ChangeClassSwitchStackPanelVisibility(isTakeOut);
         }
     }
 }

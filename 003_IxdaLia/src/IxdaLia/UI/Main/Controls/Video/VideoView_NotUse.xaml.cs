@@ -117,7 +117,7 @@ namespace IxdaLia.UI.Main.Controls.Video
         {
             if (isTakeOut)
             {
-                _videoViewModel.RemoveSDCardVideos();
+                _videoViewModel.FilterSDCard();
             }
         }
 
@@ -154,7 +154,7 @@ namespace IxdaLia.UI.Main.Controls.Video
             if (_videoViewModel.SelectedVideosInOtherAlbum.Count == 1)
             {
                 List<BaseModel> baseModels = GetSelectedItems();
-adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
+adornerView.ChangedMovingItems(baseModels, SFModelType.VideoType);
             }
 
             // Counts are refreshed only when the selection covers the whole list, for example
@@ -170,7 +170,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
             if (_videoViewModel.SelectedAlbumsInOtherVideo.Count == 1)
             {
                 List<BaseModel> baseModels = GetSelectedItems();
-adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
+adornerView.ChangedMovingItems(baseModels, SFModelType.VideoType);
             }
 
             if (_videoViewModel.SelectedAlbumsInOtherVideo.Count == _videoViewModel.OtherVideoInfos.Count)
@@ -184,7 +184,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
             if (_videoViewModel.SelectedPhoneVideos.Count == 1)
             {
                 List<BaseModel> baseModels = GetSelectedItems();
-adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
+adornerView.ChangedMovingItems(baseModels, SFModelType.VideoType);
             }
 
             if (_videoViewModel.SelectedPhoneVideos.Count == _videoViewModel.CameraVideoInfos.Count)
@@ -197,7 +197,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
         #region 拖拽功能
         private void OnListDragEnter(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragEnter(e, this, SFModelType.Video);
+            DragAndDropHelper.DragEnter(e, this, SFModelType.VideoType);
         }
 
         private void OnListDrop(object sender, DragEventArgs e)
@@ -215,11 +215,11 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                 ClearSelection();
             }
 
-            DragAndDropHelper.Drop(e, this, targetPath, SFModelType.Video);
+            DragAndDropHelper.Drop(e, this, targetPath, SFModelType.VideoType);
         }
         private void OnListDragOver(object sender, DragEventArgs e)
         {
-            DragAndDropHelper.DragOver(this, e, SFModelType.Video);
+            DragAndDropHelper.DragOver(this, e, SFModelType.VideoType);
         }
 
         private void OnListPreviewMouseDown(object sender, MouseButtonEventArgs e)
@@ -248,11 +248,11 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                     // SFVideoInfo. The cast has to match the list that is showing.
                     if (this.tabControl.SelectedItem == this.tabItemOtherVideo && !this._videoViewModel.isAlbumDetailVideo)
                     {
-                        App.dragName = (item.DataContext as SFVideoAlbumInfo).Name;
+                        App.DragData = (item.DataContext as SFVideoAlbumInfo).Name;
                     }
                     else
                     {
-                        App.dragName = (item.DataContext as SFVideoInfo).Name;
+                        App.DragData = (item.DataContext as SFVideoInfo).Name;
                     }
                     // Earlier subscribers are dropped first, so only the handler for this press
                     // receives the target path.
@@ -264,7 +264,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                         // at mouse-down.
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
-                            FileOperationHelper.CopyFilesWithTargetPath(GetSelectedItems(), SFModelType.Video, sourcePath, targetPath);
+                            FileOperationHelper.CopyFilesWithTargetPath(GetSelectedItems(), SFModelType.VideoType, sourcePath, targetPath);
                             DragAndDropHelper.bIsDraging = false;
                         }));
                     };
@@ -490,7 +490,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                 }
             }
 
-            ReportHelper.OpendirActionRecorder(SFModelType.Video);
+            ReportHelper.OpendirActionRecorder(SFModelType.VideoType);
         }
 
         private void LoadAlbumVideos()
@@ -570,7 +570,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                 BindMenuItemEvents(VideoContextMenu);
             }
 
-            MenuHelper.SetupPasteItemWithModelType(SFModelType.Video, GetPasteContextMenu());
+            MenuHelper.SetupPasteItemWithModelType(SFModelType.VideoType, GetPasteContextMenu());
         }
 
         //将菜单选项绑定到事件上
@@ -587,15 +587,15 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                     { return; }
                     switch ((MenuType)item.Tag)
                     {
-                        case MenuType.OpenWith_Open:
+                        case MenuType.MenuOpen:
                             item.Click += OnOpenClick;    //打开
                             break;
 
-                        case MenuType.RightClick_Copy:
+                        case MenuType.ExportMenu:
                             item.Click += OnCopyClick; //拷贝
                             break;
 
-                        case MenuType.RightClick_Delete:
+                        case MenuType.Delete:
                             item.Click += OnDeleteClick;
                             break;
 
@@ -626,7 +626,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                 }
             }
 
-            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.Video, files.Count))
+            if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.VideoType, files.Count))
             {
                 // The completion handler is attached once, so repeated deletes do not run
                 // OnVideosDeleted more than once per completion.
@@ -635,7 +635,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                     DeleteCompleted += OnVideosDeleted;
                 }
                 //将可见视图项进行清理
-                FileOperationHelper.DeleteFilesFromDevice(SFModelType.Video, files, DeleteCompleted);
+                FileOperationHelper.DeleteFilesFromDevice(SFModelType.VideoType, files, DeleteCompleted);
             }
         }
 
@@ -650,7 +650,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
             List<BaseModel> selectedItem = GetSelectedItems();
             if (selectedItem != null && selectedItem.Count > 0)
             {
-                FileOperationHelper.CopyFilesToTargetPath(selectedItem, SFModelType.Video);
+                FileOperationHelper.CopyFilesToTargetPath(selectedItem, SFModelType.VideoType);
             }
         }
 
@@ -664,7 +664,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
                 OnAlbumDoubleClick(null, null);
                 return;
             }
-            FileOperationHelper.OpenFile(_videoViewModel.SelectedItem, SFModelType.Video, FileOperationHelper.OpenWay.DefaultWay, null);
+            FileOperationHelper.OpenFile(_videoViewModel.SelectedItem, SFModelType.VideoType, FileOperationHelper.OpenWay.DefaultWay, null);
         }
 
         //键盘事件
@@ -701,7 +701,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
             }
             // The selection is cleared before the pasted files arrive.
             ClearSelection();
-            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.Video, targetPath);
+            FileOperationHelper.CopyFileToDeviceFromClipboard(SFModelType.VideoType, targetPath);
         }
 
         private void ClearSelection()
@@ -738,7 +738,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
             // In the album list the target is FromWinDir. A folder is created on the device only
             // when no listed album already has that path; if creation fails, null stops the
             // caller.
-            if(_videoViewModel.OtherVideoInfos.FirstOrDefault(p => p.Path == DataSource.Current.FromWinDir) == null && !DataSource.Current.MkdirOnDevice(SFModelType.Video, DataSource.Current.DCIMDir, DataSource.Current.DCIMDir))
+            if(_videoViewModel.OtherVideoInfos.FirstOrDefault(p => p.Path == DataSource.Current.FromWinDir) == null && !DataSource.Current.MkdirOnDevice(SFModelType.VideoType, DataSource.Current.DCIMDir, DataSource.Current.DCIMDir))
             {
                 MsgBox.ShowMsg("Failed to create the folder on the device.", null);
                 return null;
@@ -780,7 +780,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
         private void efmXjJHALj(object sender, MouseButtonEventArgs e)
         {
             List<BaseModel> selectedItems = GetSelectedItems();
-            adornerView.ChangedMovingItems(selectedItems, SFModelType.Video);
+            adornerView.ChangedMovingItems(selectedItems, SFModelType.VideoType);
             _videoViewModel.RefreshItemCounts();
         }
 
@@ -847,7 +847,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.Video);
         {
             // The previous button is shown and fresh video data is requested before the local
             // lists are cleared.
-            Messenger.Default.Send(new Tuple<int, bool>((int)SFModelType.Video, true), GlobalBroadCastString.ShowPreButton);
+            Messenger.Default.Send(new Tuple<int, bool>((int)SFModelType.VideoType, true), GlobalBroadCastString.ShowPreButton);
             DataSource.Current.RequestVideoData();
             _videoViewModel.ClearData();
         }
