@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using IxdaLia.Detector;
+using IxdaLia.Modules.Preference;
 using System.ComponentModel;
 using System.Threading;
 

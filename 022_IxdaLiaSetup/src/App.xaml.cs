@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace IxdaLiaSetup
+{
+    public partial class App : Application
+    {
+    }
+}
