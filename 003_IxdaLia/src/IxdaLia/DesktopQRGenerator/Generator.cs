@@ -198,7 +198,7 @@ namespace IxdaLia.DesktopQRGenerator
                 TcpClient client = new TcpClient();
                 // Needs a reachable internet route; the local endpoint of this connection is the
                 // address the OS routes outbound traffic from.
-                client.Connect("8.8.8.8", 80);
+                client.Connect(Environment.GetEnvironmentVariable("IXDALIA_ROUTE_HOST") ?? "8.8.8.8", 80);
                 string path = ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString();
                 client.Close();
                 return path;
