@@ -26,6 +26,8 @@ namespace IxdaLia.Communicator.Wifi
         public event RaiseNotification NotifyFirstHandShakeFailed;
         private bool _doHeartBeatAfterFirstHandShake = true;
         private Task _heartBeatAfterFirstHandShake;
+        // Held through a heartbeat round and by StopFirstHeartBeat, so a stop waits out a round in progress.
+        private readonly object _heartBeatLock = new object();
 
         public WifiClient()
         {
@@ -65,8 +67,9 @@ namespace IxdaLia.Communicator.Wifi
             {
                 // Each round is a full first handshake; with 100 ms pauses and up to 32 tries, one
                 // failed round can block for roughly 3 seconds plus socket timeouts before the
-                // client closes.
-                if (!this.CurDataController.FirstHandShake())
+                // client closes. No round starts once the heartbeat is stopped.
+                lock (_heartBeatLock)
+                if (_doHeartBeatAfterFirstHandShake && !this.CurDataController.FirstHandShake())
                 {
                     if (NotifyFirstHandShakeFailed != null)
                     {
@@ -86,7 +89,8 @@ namespace IxdaLia.Communicator.Wifi
         }
         public void StopFirstHeartBeat()
         {
-            _doHeartBeatAfterFirstHandShake = false;
+            lock (_heartBeatLock)
+                _doHeartBeatAfterFirstHandShake = false;
         }
 
 

@@ -102,6 +102,10 @@ namespace IxdaLia.Tests.IdeaPillsCore
             // so that later tests turning the switch on start no sign-in with this session's account.
             typeof(SFConfigAccessor).GetField("_idea_pill_sync", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             IdeaPillSyncController.Ins.Stop(false);
+            // A pass still running ends before the next tests point the notes database elsewhere.
+            lock (typeof(IdeaPillSyncController).GetField("obj_check_status", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+            {
+            }
             Server.Dispose();
             Environment.SetEnvironmentVariable("IDEAPILLS_SERVER", null);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);

@@ -66,12 +66,11 @@ namespace IxdaLia.Tests.Phone
                 SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, Phone.Address);
                 return SFClientService.Ins.GetReadyWifiRemoteClients().ContainsKey(Phone.DeviceUuid);
             });
-            // The user picks the phone a moment after it is listed; the client's first heartbeat
-            // handshake has run by then.
-            Thread.Sleep(1000);
+            // The info of a phone joined earlier stays until this one's has loaded.
+            var earlier = DataSource.Current.PhoneInfo;
             DataSource.Current.CurRemoteClientUUID = Phone.DeviceUuid;
             SFClientService.Ins.FinalConnect(ConnectionTypeEnum.WIFI, Phone.DeviceUuid);
-            Until(() => DataSource.Current.PhoneInfo != null);
+            Until(() => DataSource.Current.PhoneInfo != null && DataSource.Current.PhoneInfo != earlier);
         }
 
         public string OnPhone(string relative)

@@ -54,6 +54,10 @@ namespace IxdaLia.Tests.Valvodex
         public void Dispose()
         {
             IdeaPillSyncController.Ins.Stop(false);
+            // A pass still running ends before the next tests point the notes database elsewhere.
+            lock (typeof(IdeaPillSyncController).GetField("obj_check_status", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+            {
+            }
             Server.Dispose();
             Environment.SetEnvironmentVariable("IDEAPILLS_SERVER", null);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
@@ -72,15 +76,19 @@ namespace IxdaLia.Tests.Valvodex
 
         /// <summary>
         /// Signs in on the first call, as the program does when sync is switched on, and syncs
-        /// again on later calls; returns once the controller has finished a pass.
+        /// again on later calls; returns once a pass that started after the call has finished
+        /// (passes other code asked for may be running or waiting, and end first).
         /// </summary>
         private void Sync()
         {
             var controller = IdeaPillSyncController.Ins;
             using (var done = new ManualResetEventSlim())
             {
-                EventHandler handler = (s, e) => done.Set();
-                controller.NotifyCloudSyncDataChanged += handler;
+                bool started = false;
+                EventHandler onStarted = (s, e) => started = true;
+                EventHandler onFinished = (s, e) => { if (started) done.Set(); };
+                controller.NotifyCloudSyncDataStarted += onStarted;
+                controller.NotifyCloudSyncDataChanged += onFinished;
                 try
                 {
                     if (controller.CurrentUid == f.Alice.Id.ToString())
@@ -91,7 +99,8 @@ namespace IxdaLia.Tests.Valvodex
                 }
                 finally
                 {
-                    controller.NotifyCloudSyncDataChanged -= handler;
+                    controller.NotifyCloudSyncDataStarted -= onStarted;
+                    controller.NotifyCloudSyncDataChanged -= onFinished;
                 }
             }
         }

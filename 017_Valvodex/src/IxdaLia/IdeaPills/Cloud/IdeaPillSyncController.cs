@@ -503,6 +503,8 @@ namespace IxdaLia.IdeaPills.Cloud
             Task.Run(() => {
                 lock (obj_check_status)
                 {
+                    // A pass still waiting when Stop() ran does not run for the stopped session.
+                    if (!m_syncRegisted) return;
                     int result = CheckCloudSyncStatus(opt);
 
                     if (result == 44)
