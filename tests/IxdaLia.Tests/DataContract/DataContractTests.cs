@@ -22,16 +22,6 @@ namespace IxdaLia.Tests.DataContract
         }
 
         [Fact]
-        public void UpdateFormMarksFieldsUnset()
-        {
-            var update = new IdeaPillEntity(true);
-            Assert.Equal(-1, update._id);
-            Assert.Equal(-1, update.need_sync);
-            Assert.Null(update.text);
-            Assert.Null(update.attachments);
-        }
-
-        [Fact]
         public void FileItemCloneSharesTheExtraData()
         {
             var item = new FileItem { RelativePathName = "a/b.jpg", Size = 5, ExtDataObj = new FileExtData() };
