@@ -144,10 +144,9 @@ namespace IxdaLia.IdeaPills.UI.Menu
                     rightMenu.Items.Add(markDoneMenu);
                 }
 
-                // No click handler is attached here or on the move-to-recycle-bin item below; code
-                // reading the menu item Tag must handle these.
                 var addAccessoryMenu = new MenuItem();
                 addAccessoryMenu.Header = Application.Current.Resources[Strings.KEY_SFNav_AddAccessoryMenuItem] as string;
+                addAccessoryMenu.Click += this.OpenReminder;
                 addAccessoryMenu.Tag = Strings.KEY_AddAccessory;
                 rightMenu.Items.Add(addAccessoryMenu);
 
@@ -156,8 +155,8 @@ namespace IxdaLia.IdeaPills.UI.Menu
 
                 var property = new MenuItem();
                 property.Header = Application.Current.Resources[Strings.KEY_IdeaPillPropertyClick] as string;
-                property.Click += this.OpenReminder;
-                property.Tag = Strings.KEY_IdeaPillPropertyClick;
+                // The view (SetEventHandler) opens the plan/remind time window for this tag.
+                property.Tag = IxdaLia.Infrastructure.IxdaLiaSetting.ResourcesDictionaryKeys.IdeaPillSetPlanTime;
                 rightMenu.Items.Add(property);
 
                 // The property item works on a single note, so it stays visible but disabled for
@@ -173,6 +172,7 @@ namespace IxdaLia.IdeaPills.UI.Menu
                 // Delete to recycle
                 var deleteMenu = new MenuItem();
                 deleteMenu.Header = Application.Current.Resources[Strings.KEY_SFNav_MoveToRecycleBinMenuItem] as string;
+                deleteMenu.Click += this.DeleteIdeaPillReq;
                 deleteMenu.Tag = Strings.KEY_DeleteIdeaPill;
                 rightMenu.Items.Add(deleteMenu);
 
@@ -186,7 +186,7 @@ namespace IxdaLia.IdeaPills.UI.Menu
         }
 
         /// <summary>
-        /// Wired to the property item, yet it adds attachments to the view model's SelectedIdeaPill
+        /// Wired to the add-attachment item; it adds attachments to the view model's SelectedIdeaPill
         /// rather than to the stored selection.
         /// </summary>
         private void OpenReminder(object sender, RoutedEventArgs e)

@@ -242,7 +242,7 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
             MenuItem menu = null;
             foreach (MenuItem item in accessoryContextMenu.Items)
             {
-                if (item.Tag.Equals(UICommon.Enums.MenuType.Delete))
+                if (item.Tag.Equals(UICommon.Enums.MenuType.DeleteAccessory))
                 {
                     menu = item;
                     break;
@@ -272,10 +272,13 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
                     }
                     switch ((UICommon.Enums.MenuType)mi.Tag)
                     {
-                        case UICommon.Enums.MenuType.Preview:
+                        case UICommon.Enums.MenuType.OpenAccessory:
                             mi.Click += Preview_Click;
                             break;
-                        case UICommon.Enums.MenuType.Delete:
+                        case UICommon.Enums.MenuType.AddAccessory:
+                            mi.Click += _addBtn_Click;
+                            break;
+                        case UICommon.Enums.MenuType.DeleteAccessory:
                             mi.Click += Delete_Click;
                             break;
                         case UICommon.Enums.MenuType.Download:
