@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace IxdaLia.Infrastructure
 {
@@ -70,21 +69,11 @@ namespace IxdaLia.Infrastructure
         }
 
         /// <summary>
-        /// True when another process holds the file open so that it cannot be read exclusively.
+        /// True when the file can't be opened exclusively for reading (see FileOperation.IsFileInUse).
         /// </summary>
         public static bool IsFileInUse(string fileName)
         {
-            try
-            {
-                using (new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None))
-                {
-                    return false;
-                }
-            }
-            catch (IOException)
-            {
-                return true;
-            }
+            return FileOperation.IsFileInUse(fileName);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ namespace IxdaLia.UICommon.Enums
     /// </summary>
     public enum MenuType
     {
-        Preview,
         Delete,
         Download,
         OpenAccessory,

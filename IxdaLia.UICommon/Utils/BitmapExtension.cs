@@ -15,14 +15,7 @@ namespace IxdaLia.UICommon.Utils
             using (MemoryStream stream = new MemoryStream())
             {
                 bitmap.Save(stream, ImageFormat.Png);
-                stream.Position = 0;
-                BitmapImage image = new BitmapImage();
-                image.BeginInit();
-                image.CacheOption = BitmapCacheOption.OnLoad;
-                image.StreamSource = stream;
-                image.EndInit();
-                image.Freeze();
-                return image;
+                return stream.ToArray().GetBitmapImageWithBytes();
             }
         }
     }

@@ -17,7 +17,7 @@ namespace IxdaLia.UICommon.Utils
     public static partial class ImageExtension
     {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        private struct SHFILEINFO
+        internal struct SHFILEINFO
         {
             public IntPtr hIcon;
             public int iIcon;
@@ -28,13 +28,13 @@ namespace IxdaLia.UICommon.Utils
             public string szTypeName;
         }
 
-        private const uint FILE_ATTRIBUTE_NORMAL = 0x80;
+        internal const uint FILE_ATTRIBUTE_NORMAL = 0x80;
         private const uint SHGFI_ICON = 0x100;
         private const uint SHGFI_LINKOVERLAY = 0x8000;
-        private const uint SHGFI_USEFILEATTRIBUTES = 0x10;
+        internal const uint SHGFI_USEFILEATTRIBUTES = 0x10;
 
         [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr SHGetFileInfo(string path, uint fileAttributes, ref SHFILEINFO info, uint infoSize, uint flags);
+        internal static extern IntPtr SHGetFileInfo(string path, uint fileAttributes, ref SHFILEINFO info, uint infoSize, uint flags);
 
         /// <summary>
         /// The shell's icon for files of a MIME type: the type's extension is read from the

@@ -59,13 +59,10 @@ namespace Aliyun.OSS
     {
         public StreamTransferProgressArgs(long transferredBytes, long totalBytes)
         {
-            TransferredBytes = transferredBytes;
-            TotalBytes = totalBytes;
+            PercentDone = totalBytes == 0 ? 100 : (int)(transferredBytes * 100 / totalBytes);
         }
 
-        public long TransferredBytes { get; private set; }
-        public long TotalBytes { get; private set; }
-        public int PercentDone { get { return TotalBytes == 0 ? 100 : (int)(TransferredBytes * 100 / TotalBytes); } }
+        public int PercentDone { get; private set; }
     }
 
     public abstract class ObjectRequest

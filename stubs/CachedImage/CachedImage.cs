@@ -12,7 +12,6 @@ namespace CachedImage
     {
         public enum CacheMode
         {
-            WinINet,
             Dedicated
         }
 

@@ -6,8 +6,5 @@ namespace Bonjour
     [System.Flags]
     public enum DNSSDFlags
     {
-        kDNSSDFlagsMoreComing = 1,
-        kDNSSDFlagsAdd = 2,
-        kDNSSDFlagsDefault = 4
     }
 }

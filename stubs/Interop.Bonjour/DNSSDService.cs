@@ -15,8 +15,6 @@ namespace Bonjour
 
     public enum DNSSDError
     {
-        kDNSSDError_NoError = 0,
-        kDNSSDError_Unknown = -65537
     }
 
     public class TXTRecord

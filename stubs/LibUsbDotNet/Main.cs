@@ -20,13 +20,7 @@ namespace LibUsbDotNet.Main
     {
         public UsbDeviceFinder(int vid, int pid)
         {
-            Vid = vid;
-            Pid = pid;
         }
-
-        public int Vid { get; }
-
-        public int Pid { get; }
 
         public Guid DeviceInterfaceGuid { get; set; }
     }

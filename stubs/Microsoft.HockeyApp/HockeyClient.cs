@@ -1,5 +1,5 @@
 // Stand-in for the HockeyApp crash-report SDK, whose service is outside this build. A plain
-// stand-in: it keeps the app id it is configured with and sends no crash report.
+// stand-in: it takes the app id it is configured with and sends no crash report.
 using System.Threading.Tasks;
 
 namespace Microsoft.HockeyApp
@@ -8,11 +8,8 @@ namespace Microsoft.HockeyApp
     {
         public static HockeyClient Current { get; } = new HockeyClient();
 
-        public string AppIdentifier { get; private set; }
-
         public void Configure(string appIdentifier)
         {
-            AppIdentifier = appIdentifier;
         }
 
         /// <summary>Returns whether crash reports were sent: never, here.</summary>

@@ -13,11 +13,8 @@ namespace Microsoft.WindowsAPICodePack.Shell
     {
         private ShellFile(string path)
         {
-            Path = path;
             Thumbnail = new ShellThumbnail(path);
         }
-
-        public string Path { get; private set; }
 
         public ShellThumbnail Thumbnail { get; private set; }
 

@@ -11,7 +11,6 @@ namespace Phone
     public sealed partial class PhoneServer
     {
         const SSPHandShakeTrustType TrustAccepted = SSPHandShakeTrustType.TRUST_ALWAYS;
-        const SSPHandShakeTrustType TrustRefused = SSPHandShakeTrustType.TRUST_NO;
         const string VerdictOk = "OK";
 
         sealed class HostKey

@@ -2,8 +2,8 @@
 // WifiDevice, SFSocketDevice) speaks. It listens on loopback, answers the two-step handshake and the
 // `ixdezo` requests in the client's framing, and computes every answer from a folder on disk (see
 // PhoneStorage.cs): "phone/" is the internal storage, "sdcard/" the SD card, "clipboard/" the
-// clipboard; the photo, music and video libraries are the media files found there. The user's
-// answer on the handset to a new PC is AcceptNewHosts.
+// clipboard; the photo, music and video libraries are the media files found there. The user on
+// the handset accepts every PC.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -22,16 +22,10 @@ namespace Phone
     {
         readonly TcpListener _listener;
         readonly List<Connection> _connections = new List<Connection>();
-        // Hosts the user trusted: host UUID -> the derived key handed to it.
-        readonly ConcurrentDictionary<string, string> _trustedHosts = new ConcurrentDictionary<string, string>();
 
         public int Port { get; private set; }
         public string DeviceUuid { get; set; }
         public string DeviceName { get; set; }
-        /// <summary>
-        /// What the user answers on the handset when a PC it does not know yet asks to connect.
-        /// </summary>
-        public bool AcceptNewHosts { get; set; }
 
         /// <summary>
         /// Serves on 127.0.0.1:port (0 picks a free port), with folder as the phone's storage.
@@ -44,7 +38,6 @@ namespace Phone
             Directory.CreateDirectory(Path.Combine(folder, "clipboard"));
             DeviceUuid = "phone-" + Guid.NewGuid().ToString("N");
             DeviceName = "Phone";
-            AcceptNewHosts = true;
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -171,8 +164,7 @@ namespace Phone
                     }
                     else if (type == 2)
                     {
-                        var request = SSPIxdaLiaequest02.CreateBuilder().MergeFrom(body).Build();
-                        return Trust(request);
+                        return Trust();
                     }
                     else
                     {
@@ -182,34 +174,22 @@ namespace Phone
             }
 
             /// <summary>
-            /// A host is trusted when it brings back the key this phone gave it, or when the user
-            /// accepts it; it then gets a (new) derived key and the verdict OK encrypted with its
-            /// public key.
+            /// The user accepts the host: it gets a new derived key and the verdict OK encrypted with
+            /// its public key.
             /// </summary>
-            bool Trust(SSPIxdaLiaequest02 request)
+            bool Trust()
             {
-                string known;
-                bool trusted = request.HasDerivedKey && _phone._trustedHosts.TryGetValue(request.HostUuid, out known)
-                    && known == request.DerivedKey.ToBase64();
+                var key = new byte[32];
+                using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+                    rng.GetBytes(key);
                 var response = SSPIxdaLiaesponse02.CreateBuilder()
                     .SetType(SSPRequestType.HANDSHAKE_RESPONSE_02)
                     .SetDeviceUuid(_phone.DeviceUuid)
-                    .SetDeviceName(_phone.DeviceName);
-                if (trusted || _phone.AcceptNewHosts)
-                {
-                    var key = new byte[32];
-                    using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
-                        rng.GetBytes(key);
-                    var derivedKey = ByteString.CopyFrom(key);
-                    _phone._trustedHosts[request.HostUuid] = derivedKey.ToBase64();
-                    response.SetTrustType(TrustAccepted).SetDerivedKey(derivedKey)
-                        .SetResult(_hostKey.Encrypt(VerdictOk));
-                    SendHandshake(response.Build().ToByteArray());
-                    return true;
-                }
-                response.SetTrustType(TrustRefused).SetDerivedKey(ByteString.Empty);
+                    .SetDeviceName(_phone.DeviceName)
+                    .SetTrustType(TrustAccepted).SetDerivedKey(ByteString.CopyFrom(key))
+                    .SetResult(_hostKey.Encrypt(VerdictOk));
                 SendHandshake(response.Build().ToByteArray());
-                return false;
+                return true;
             }
 
             /// <summary>

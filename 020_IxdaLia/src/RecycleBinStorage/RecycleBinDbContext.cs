@@ -1,9 +1,7 @@
 using FileSyncDatabaseSetup;
 using FileSyncModelConfiguration;
-using System;
 using System.Data.Entity;
 using System.Data.SQLite;
-using System.IO;
 
 namespace RecycleBinStorage
 {
@@ -28,9 +26,7 @@ namespace RecycleBinStorage
 
         private static string DbFile()
         {
-            var dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxdaLia", "FileSync");
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, "RecycleBin.db");
+            return IxdaLia.Infrastructure.Utils.GetDataDir("FileSync") + "RecycleBin.db";
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

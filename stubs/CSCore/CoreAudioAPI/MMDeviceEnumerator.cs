@@ -4,33 +4,26 @@ namespace CSCore.CoreAudioAPI
 {
     public enum DataFlow
     {
-        Render,
-        Capture,
-        All
+        Capture
     }
 
     public enum Role
     {
-        Console,
-        Multimedia,
         Communications
     }
 
     public class MMDevice
     {
-        internal MMDevice(DataFlow dataFlow)
+        internal MMDevice()
         {
-            DataFlow = dataFlow;
         }
-
-        public DataFlow DataFlow { get; }
     }
 
     public class MMDeviceEnumerator
     {
         public static MMDevice DefaultAudioEndpoint(DataFlow dataFlow, Role role)
         {
-            return new MMDevice(dataFlow);
+            return new MMDevice();
         }
     }
 }

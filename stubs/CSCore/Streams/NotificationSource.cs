@@ -6,20 +6,12 @@ namespace CSCore.Streams
 {
     public class BlockReadEventArgs<T> : EventArgs
     {
-        public BlockReadEventArgs(T[] data, int length)
-        {
-            Data = data;
-            Length = length;
-        }
-
-        public T[] Data { get; }
-        public int Length { get; }
     }
 
     public class NotificationSource : ISampleSource
     {
         private readonly ISampleSource _source;
-        private float[] _block = new float[0];
+        private int _blockSize;
         private int _blockCount;
 
         public NotificationSource(ISampleSource source)
@@ -46,17 +38,16 @@ namespace CSCore.Streams
         {
             int read = _source.Read(buffer, offset, count);
             int blockSize = Math.Max(WaveFormat.Channels, WaveFormat.SampleRate * WaveFormat.Channels / 1000 * Interval);
-            if (_block.Length != blockSize)
+            if (_blockSize != blockSize)
             {
-                _block = new float[blockSize];
+                _blockSize = blockSize;
                 _blockCount = 0;
             }
             for (int i = 0; i < read; i++)
             {
-                _block[_blockCount++] = buffer[offset + i];
-                if (_blockCount == blockSize)
+                if (++_blockCount == blockSize)
                 {
-                    BlockRead?.Invoke(this, new BlockReadEventArgs<float>(_block, blockSize));
+                    BlockRead?.Invoke(this, new BlockReadEventArgs<float>());
                     _blockCount = 0;
                 }
             }

@@ -1,5 +1,6 @@
-// Stands in for Google.ProtocolBuffers.FieldAccess.FieldAccessorTable of the older protobuf runtime:
-// a message type's descriptor with the names of its properties, in field order.
+// Stands in for Google.ProtocolBuffers.FieldAccess.FieldAccessorTable of the older protobuf runtime.
+// The generated files build one per message type from its descriptor and property names; nothing
+// reads them back, so neither is kept.
 using Google.ProtocolBuffers.Descriptors;
 
 namespace Google.ProtocolBuffers.FieldAccess
@@ -8,13 +9,8 @@ namespace Google.ProtocolBuffers.FieldAccess
         where TMessage : GeneratedMessage<TMessage, TBuilder>
         where TBuilder : GeneratedBuilder<TMessage, TBuilder>
     {
-        private readonly MessageDescriptor descriptor;
-        private readonly string[] propertyNames;
-
         public FieldAccessorTable(MessageDescriptor descriptor, string[] propertyNames)
         {
-            this.descriptor = descriptor;
-            this.propertyNames = propertyNames;
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using IxdaLia.FileSync.Sync;
 
 namespace IxdaLia.FileSync.Model
@@ -17,9 +15,7 @@ namespace IxdaLia.FileSync.Model
 
         private static string DbFile()
         {
-            var dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxdaLia", "FileSync");
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, "PhotoSync.db");
+            return IxdaLia.Infrastructure.Utils.GetDataDir("FileSync") + "PhotoSync.db";
         }
     }
 }
