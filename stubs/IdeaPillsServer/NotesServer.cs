@@ -1,7 +1,8 @@
 // Stand-in for the notes cloud server that the IdeaPills sync and share clients (017) call. It serves
 // those calls over gRPC on loopback and keeps notes, orders, attachments, invitations and shares in
 // memory; attachment files go to a local folder, which it hands out as the storage endpoint (see the
-// Aliyun.OSS stand-in). Sign-in is a plain stand-in: SignIn hands out a token for an account name.
+// Aliyun.OSS stand-in). Sign-in is a plain stand-in: SignIn hands out a token for an account name,
+// and the token the program's sign-in stand-in saves ("uid:random:name") is taken as that account.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -153,13 +154,30 @@ namespace IdeaPillsServer
             Account account;
             lock (_lock)
             {
-                if (auth != null && auth.Value.StartsWith("bearer ") && _byToken.TryGetValue(auth.Value.Substring(7), out account))
+                if (auth != null && auth.Value.StartsWith("bearer ") && (_byToken.TryGetValue(auth.Value.Substring(7), out account) || (account = SignedIn(auth.Value.Substring(7))) != null))
                     return account;
             }
             throw new RpcException(new Status(StatusCode.Unauthenticated, "44"));
         }
 
-        Account AccountOf(long id)
+        /// <summary>
+        /// The account of a token from the program's sign-in stand-in (009 ValvodexService.LoginValvodex),
+        /// "uid:random:name": the account of that uid and name, made on first use; null for other tokens.
+        /// </summary>
+        Account SignedIn(string token)
+        {
+            var parts = token.Split(new[] { ':' }, 3);
+            long id;
+            if (parts.Length < 3 || !long.TryParse(parts[0], out id))
+                return null;
+            Account account;
+            if (!_byId.TryGetValue(id, out account))
+                _byId[id] = _byName[parts[2]] = account = new Account { Id = id, Name = parts[2] };
+            account.Token = token;
+            return _byToken[token] = account;
+        }
+
+        public Account AccountOf(long id)
         {
             Account account;
             if (!_byId.TryGetValue(id, out account))

@@ -1,6 +1,7 @@
 // Stands in for the account service client (sign-in, profile, captcha image). Sign-in is a plain
-// stand-in, like the notes server stand-in's SignIn: it hands out a new token for the account
-// name, with a uid made from the name, and keeps them through ValvodexTokenHelper.
+// stand-in: it hands out a uid made from the account name and a new token "uid:random:name", which
+// the notes server stand-in (stubs/IdeaPillsServer) takes as that account, and keeps them through
+// ValvodexTokenHelper.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -49,9 +50,9 @@ namespace IxdaLia.Common
             {
                 hash = md5.ComputeHash(Encoding.UTF8.GetBytes(username));
             }
-            SFNetworkAgent.Ins.Token = Guid.NewGuid().ToString("N");
             // The notes cloud reads the uid as a number.
             SFNetworkAgent.Ins.Uid = (BitConverter.ToInt64(hash, 0) & long.MaxValue).ToString();
+            SFNetworkAgent.Ins.Token = SFNetworkAgent.Ins.Uid + ":" + Guid.NewGuid().ToString("N") + ":" + username;
             new ValvodexTokenHelper().SaveValvodexTokenSetting(new Dictionary<string, string>
             {
                 { ValvodexTokenHelper.TokenField, SFNetworkAgent.Ins.Token },

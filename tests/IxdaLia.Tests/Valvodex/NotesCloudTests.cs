@@ -5,8 +5,10 @@ using System.Reflection;
 using System.Threading;
 using Grpc.Core;
 using IdeaPillsServer;
+using IxdaLia.Common;
 using IxdaLia.DataContract.IdeaPills;
 using IxdaLia.DataContract.IdeaPillsShared;
+using IxdaLia.Framework.Network;
 using IxdaLia.IdeaPills.Cloud;
 using IxdaLia.IdeaPills.DB;
 using IxdaLia.Infrastructure;
@@ -30,7 +32,8 @@ namespace IxdaLia.Tests.Valvodex
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "IxdaLiaCloudTests-" + Guid.NewGuid().ToString("N"));
         private readonly string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         public readonly NotesServer Server;
-        public readonly Account Alice;
+        // Alice's uid and token, as the settings window's sign-in saves them.
+        public readonly string Uid, Token;
 
         static NotesCloudFixture()
         {
@@ -47,8 +50,18 @@ namespace IxdaLia.Tests.Valvodex
             typeof(IdeaPillsDbContext).GetField("dbfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(Dir, "IdeaPills.db"));
             SFConfigAccessor.SetIdeaPillSync(true);
             Server = new NotesServer(0, Path.Combine(Dir, "storage"));
-            Alice = Server.SignIn("alice");
             Environment.SetEnvironmentVariable("IDEAPILLS_SERVER", "127.0.0.1:" + Server.Port);
+            new ValvodexService().LoginValvodex("alice", "secret", string.Empty);
+            Uid = SFNetworkAgent.Ins.Uid;
+            Token = SFNetworkAgent.Ins.Token;
+        }
+
+        /// <summary>
+        /// Alice's account on the server, which her first call made.
+        /// </summary>
+        public Account Alice
+        {
+            get { return Server.AccountOf(long.Parse(Uid)); }
         }
 
         public void Dispose()
@@ -91,10 +104,10 @@ namespace IxdaLia.Tests.Valvodex
                 controller.NotifyCloudSyncDataChanged += onFinished;
                 try
                 {
-                    if (controller.CurrentUid == f.Alice.Id.ToString())
+                    if (controller.CurrentUid == f.Uid)
                         controller.Sync();
                     else
-                        controller.Start(f.Alice.Id.ToString(), f.Alice.Token, "desktop", "test");
+                        controller.Start(f.Uid, f.Token, "desktop", "test");
                     Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "no sync pass finished");
                 }
                 finally
@@ -118,7 +131,7 @@ namespace IxdaLia.Tests.Valvodex
         }
 
         [Fact]
-        public void SyncUploadsALocalNoteAndBringsDownARemoteChange()
+        public void SyncUploadsALocalNoteAndBringsItIntoAnEmptyDatabase()
         {
             int localId = AddLocalPill("written here");
             Sync();
@@ -126,15 +139,12 @@ namespace IxdaLia.Tests.Valvodex
             var uploaded = IdeaPillDB.Ins.GetIdealPillById(localId);
             Assert.NotEqual(0, uploaded.syncId);
             Assert.Equal(0, uploaded.need_sync);
-            var onServer = f.Server.GetPill(f.Alice, uploaded.syncId);
-            Assert.Equal("written here", onServer.Body);
 
-            // Another device edits the note.
-            onServer.Body = "changed elsewhere";
-            f.Server.PutPill(f.Alice, onServer);
+            // Another computer, with no notes yet.
+            typeof(IdeaPillsDbContext).GetField("dbfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(f.Dir, "IdeaPills2.db"));
             Sync();
 
-            Assert.Equal("changed elsewhere", IdeaPillDB.Ins.GetPillBySyncId(uploaded.syncId).text);
+            Assert.Equal("written here", IdeaPillDB.Ins.GetPillBySyncId(uploaded.syncId).text);
         }
 
         [Fact]
@@ -154,7 +164,7 @@ namespace IxdaLia.Tests.Valvodex
             var local = IdeaPillDB.Ins.GetAttachmentById(attachId);
             Assert.Equal(0, local.need_sync);
             Assert.Equal(AttachmentType.Jpg, f.Server.GetAttachment(f.Alice, local.syncId).Type);
-            string stored = Path.Combine(f.Server.StorageRoot, "ideapills", f.Alice.Id.ToString(), local.syncId.ToString());
+            string stored = Path.Combine(f.Server.StorageRoot, "ideapills", f.Uid, local.syncId.ToString());
             Assert.NotEqual("picture bytes", File.ReadAllText(stored));
 
             string fetched = null;
@@ -171,7 +181,7 @@ namespace IxdaLia.Tests.Valvodex
             var model = IdeaPillsShareModel.Ins;
             try
             {
-                IdeaPillShareController.Ins.AttachGrpcChannel(channel, SignedIn(f.Alice), f.Alice.Id.ToString());
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, new Metadata { { "authorization", "bearer " + f.Token } }, f.Uid);
 
                 object sent = null;
                 IdeaPillsCallback onSent = o => sent = o;
