@@ -159,7 +159,7 @@ namespace Phone
                             .SetDeviceUuid(_phone.DeviceUuid)
                             .SetDeviceName(_phone.DeviceName)
                             .SetUsbSerial(_phone.DeviceUuid.Substring(6, 16))
-                            .SetIsValvodexDevice(false)
+                            .SetIsValvodexDevice(true)
                             .Build().ToByteArray());
                     }
                     else if (type == 2)
@@ -300,6 +300,15 @@ namespace Phone
                     case SSPRequestType.MONITOR_FOLDER_REQUEST:
                         response = Monitor(SSPMonitorFolderRequest.CreateBuilder().MergeFrom(message).Build());
                         break;
+                    case SSPRequestType.PHOTO_SYNC_REQUEST:
+                        response = _phone.PhotoSync(SSPPhotoSyncRequest.CreateBuilder().MergeFrom(message).Build());
+                        break;
+                    case SSPRequestType.SYNC_MONITOR_REQUEST:
+                        response = SSPSyncMonitorResponse.CreateBuilder().SetType(type).Build();
+                        break;
+                    case SSPRequestType.UPDATE_FILE_INFO:
+                        response = _phone.UpdateFileInfo(SSPUpdateFileRequest.CreateBuilder().MergeFrom(message).Build());
+                        break;
                 }
                 if (response != null)
                     Send(session, response.ToByteArray());
@@ -389,6 +398,8 @@ namespace Phone
                 if (disk == null || Directory.Exists(disk))
                     return header.SetReady(false).SetErrorCode(SSPFileIOError.FILE_IO_INVALID_NAME).Build();
                 Directory.CreateDirectory(Path.GetDirectoryName(disk));
+                if (request.File.Checksum != "")
+                    _phone.KeepSyncInfo(request.File);
                 var upload = new Upload { Stream = File.Create(disk), Path = disk, Left = request.File.FileSize };
                 if (upload.Left == 0)
                     upload.Stream.Dispose();

@@ -21,6 +21,8 @@ namespace Phone
         const ulong MinHostVersionCode = 14;
 
         readonly ConcurrentDictionary<string, ulong> _ids = new ConcurrentDictionary<string, ulong>();
+        readonly ConcurrentDictionary<string, SSPFile> _syncInfo = new ConcurrentDictionary<string, SSPFile>();
+        readonly ConcurrentDictionary<string, bool> _syncedPcs = new ConcurrentDictionary<string, bool>();
         long _lastId;
 
         public string Folder { get; private set; }
@@ -41,11 +43,12 @@ namespace Phone
         }
 
         /// <summary>
-        /// The file behind a phone path, or null for a path outside the storage.
+        /// The file behind a phone path, or null for a path outside the storage; '\' separates
+        /// as '/' does.
         /// </summary>
         string ToDisk(string phonePath)
         {
-            string path = Regex.Replace(phonePath ?? "", "/+", "/").TrimEnd('/') + "/";
+            string path = Regex.Replace(phonePath ?? "", @"[/\\]+", "/").TrimEnd('/') + "/";
             foreach (var root in new[] { Tuple.Create(RootPath, PhoneDir), Tuple.Create(SDCardPath, SDCardDir) })
             {
                 if (!path.StartsWith(root.Item1))
@@ -145,6 +148,7 @@ namespace Phone
                 .SetPhoneColor("Black")
                 .SetProductBrand("Phone")
                 .SetProductManufacturer("Phone")
+                .SetValvodexVersion("3.1.0")
                 .SetBatteryPercentage(100)
                 .SetRootPath(RootPath)
                 .SetDiskSize(DiskSize)
@@ -350,6 +354,46 @@ namespace Phone
                 response.AddAudioAlbum(album.ToBuilder().SetThumbnail(ByteString.CopyFrom(cover != null ? File.ReadAllBytes(cover) : new byte[0])));
             }
             return response.Build();
+        }
+
+        /// <summary>
+        /// Keeps what the PC tells of a file (its checksum and extra data), keyed by its path
+        /// relative to the internal storage; the PC names it by that path or by its full one.
+        /// </summary>
+        void KeepSyncInfo(SSPFile file)
+        {
+            string path = file.Path.Replace('\\', '/');
+            if (path.StartsWith(RootPath))
+                path = path.Substring(RootPath.Length);
+            _syncInfo["/" + path.TrimStart('/')] = file;
+        }
+
+        /// <summary>
+        /// The photo sync's file list: the pictures and videos of the internal storage, by path
+        /// relative to it, with the checksum and extra data last kept for the file while its
+        /// size is unchanged. The first request of a PC is flagged as its first sync.
+        /// </summary>
+        IMessage PhotoSync(SSPPhotoSyncRequest request)
+        {
+            var response = SSPPhotoSyncResponse.CreateBuilder().SetType(request.Type).SetIsSuccess(true)
+                .SetIsFirst(_syncedPcs.TryAdd(request.PcId, true));
+            foreach (var disk in Directory.GetFiles(PhoneDir, "*", SearchOption.AllDirectories).Where(MediaHelper.IsImageOrVideo).OrderBy(p => p, StringComparer.Ordinal))
+            {
+                var file = FileOf(disk).ToBuilder();
+                file.SetPath("/" + file.Path.Substring(RootPath.Length));
+                SSPFile kept;
+                if (_syncInfo.TryGetValue(file.Path, out kept) && kept.FileSize == file.FileSize)
+                    file.SetChecksum(kept.Checksum).SetExtData(kept.ExtData);
+                response.AddFiles(file);
+            }
+            return response.Build();
+        }
+
+        IMessage UpdateFileInfo(SSPUpdateFileRequest request)
+        {
+            foreach (var file in request.FilesList)
+                KeepSyncInfo(file);
+            return SSPUpdateFileResponse.CreateBuilder().SetType(SSPRequestType.UPDATE_FILE_INFO_RESPONSE).Build();
         }
 
         string ClipboardDir

@@ -1237,9 +1237,10 @@ namespace IxdaLia.Communicator.Common
                 {
                     SFImageInfo photoInfo = SFGerneralInfo.SSPImageFile_SFImageInfo(imageFile, RootDir);
 
-                    // A photo counts as a camera photo when its directory equals CameraDir, or the
-                    // SD camera directory when an SD card is present, ignoring case.
-                    string photoDir = FilePathHelper.GetDirectoryName(imageFile.Path);
+                    // A photo counts as a camera photo when its directory, with the trailing '/' that
+                    // CameraDir has, equals CameraDir, or the SD camera directory when an SD card is
+                    // present, ignoring case.
+                    string photoDir = FilePathHelper.GetDirectoryName(imageFile.Path) + "/";
                     if (photoDir.EqualsIgnoreCase(CameraDir) || (HasSDCard && photoDir.EqualsIgnoreCase(SDCardCameraDir)))
                     {
                         cameraPhotoList.Add(photoInfo);

@@ -254,7 +254,7 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         public bool MkdirOnDevice(SFModelType type, string devPath, string dirName)
         {
-            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+            if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
             {
                 // Download, Phone and SDCard paths are kept relative to their root, so they are
                 // made absolute first. Other types already carry full device paths.
@@ -314,7 +314,7 @@ namespace IxdaLia.Communicator.Common
         {
             String path = "";
 
-            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+            if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
             {
                 path = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, baseModel.Path);
             }
@@ -362,7 +362,7 @@ namespace IxdaLia.Communicator.Common
         {
             List<BaseModel> ModelList = new List<BaseModel>();
 
-            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+            if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
             {
                 foreach (BaseModel baseModel in baseModels)
                 {
@@ -429,7 +429,7 @@ namespace IxdaLia.Communicator.Common
         /// </summary>
         public bool RenameFileOnDevice(SFModelType type,string devPath, string newName)
         {
-            if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+            if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
             {
                 devPath = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, devPath);
 
@@ -694,7 +694,7 @@ namespace IxdaLia.Communicator.Common
                 if (!filterModels[i].IsDirectory)
                 {
                     string fileName = filterModels[i].Path;
-                    if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+                    if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
                     {
                         fileName = _curContext.CurDataMgr.GetFullPath(type == SFModelType.SDCardType, filterModels[i].Path);
                     }
@@ -715,7 +715,7 @@ namespace IxdaLia.Communicator.Common
                     List<SFFileShowModel> filesInDirectory = null;
 
                     bool isSDCard = false;
-                    if (type == SFModelType.DownloadType || type == SFModelType.Phone || type == SFModelType.SDCardType)
+                    if (type == SFModelType.DownloadType || type == SFModelType.FileType || type == SFModelType.SDCardType)
                     {
                         isSDCard = type == SFModelType.SDCardType;
                         filterModels[i].Path = _curContext.CurDataMgr.GetFullPath(isSDCard, filterModels[i].Path);
@@ -862,7 +862,7 @@ namespace IxdaLia.Communicator.Common
                 }
                 else
                 {
-                    file.ModelType = Core.Enum.SFModelType.Phone;
+                    file.ModelType = Core.Enum.SFModelType.FileType;
                 }
                 string fileName = file.Path.ToLower();
                 // The data folder under the root is matched case-insensitively and is marked as

@@ -39,9 +39,11 @@ namespace IxdaLia.Communicator.SFFileOperation
         {
             if (_type == SFModelType.Utility || 
                 _type == SFModelType.UtilityIcloud || 
-                _type == SFModelType.UtilityMobileSync)
+                _type == SFModelType.UtilityMobileSync ||
+                _type == SFModelType.DownloadType || _type == SFModelType.FileType || _type == SFModelType.SDCardType)
             {
-                _devPath = _curContext.CurDataMgr.GetFullPath((this._type == SFModelType.UtilityMobileSync), _devPath);
+                // Like the Utility types, the file views' paths are relative to their storage root.
+                _devPath = _curContext.CurDataMgr.GetFullPath((this._type == SFModelType.UtilityMobileSync || this._type == SFModelType.SDCardType), _devPath);
             }
 
             // Trailing separators are trimmed so that joining with "/" at line 138 never produces

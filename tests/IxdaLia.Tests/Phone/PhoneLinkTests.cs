@@ -10,6 +10,7 @@ using IxdaLia.Core.Data;
 using IxdaLia.Core.Enum;
 using IxdaLia.Core.Model;
 using IxdaLia.Core.Model.Clipboard;
+using IxdaLia.DataContract;
 using IxdaLia.DataContract.WcfIxdaLiaDataContract;
 using IxdaLia.InterfaceContract.WcfInterfaceContract;
 using Phone;
@@ -154,28 +155,31 @@ namespace IxdaLia.Tests.Phone
             string phoneFile = PhoneFile("Down/d.bin", new string('x', 100000) + "end");
             string pc = Path.Combine(_link.Folder, "pc");
             var item = new BaseModel { Path = "/Down/d.bin", Name = "d.bin", Size = new FileInfo(phoneFile).Length };
-            Assert.True(Source.CopyFromDevice(SFModelType.Phone, new List<BaseModel> { item }, pc + "\\"));
+            Assert.True(Source.CopyFromDevice(SFModelType.FileType, new List<BaseModel> { item }, pc + "\\"));
             // The copy runs in the background and writes Windows paths: the file lands at pc\d.bin.
             PhoneLink.Until(() => File.ReadAllBytes(pc + "\\d.bin").SequenceEqual(File.ReadAllBytes(phoneFile)));
         }
 
+        /// <summary>
+        /// The file view's paste: the shown folder as the view names it, relative to the phone's root.
+        /// </summary>
         [Fact]
         public void UploadsAFile()
         {
             string local = Path.Combine(_link.Folder, "up.bin");
             File.WriteAllBytes(local, Enumerable.Range(0, 70000).Select(i => (byte)i).ToArray());
-            Assert.True(Source.CopyToDevice(SFModelType.Phone, new List<string> { local }, PhoneServer.RootPath + "Up"));
+            Assert.True(Source.CopyToDevice(SFModelType.FileType, new List<string> { local }, "/Up/"));
             PhoneLink.Until(() => File.ReadAllBytes(_link.OnPhone("Up/up.bin")).SequenceEqual(File.ReadAllBytes(local)));
         }
 
         [Fact]
         public void CreatesRenamesAndDeletesAFolder()
         {
-            Assert.True(Source.MkdirOnDevice(SFModelType.Phone, "/", "Made"));
+            Assert.True(Source.MkdirOnDevice(SFModelType.FileType, "/", "Made"));
             Assert.True(Directory.Exists(_link.OnPhone("Made")));
-            Assert.True(Source.RenameFileOnDevice(SFModelType.Phone, "/Made", "Renamed"));
+            Assert.True(Source.RenameFileOnDevice(SFModelType.FileType, "/Made", "Renamed"));
             Assert.True(Directory.Exists(_link.OnPhone("Renamed")) && !Directory.Exists(_link.OnPhone("Made")));
-            Assert.True(Source.DeleteFileOnDevice(SFModelType.Phone, new BaseModel { Path = "/Renamed", IsDirectory = true }));
+            Assert.True(Source.DeleteFileOnDevice(SFModelType.FileType, new BaseModel { Path = "/Renamed", IsDirectory = true }));
             Assert.False(Directory.Exists(_link.OnPhone("Renamed")));
         }
 
@@ -184,7 +188,7 @@ namespace IxdaLia.Tests.Phone
         {
             PhoneFile("Clash/one.txt", "1");
             PhoneFile("Clash/two.txt", "2");
-            Assert.False(Source.RenameFileOnDevice(SFModelType.Phone, "/Clash/one.txt", "two.txt"));
+            Assert.False(Source.RenameFileOnDevice(SFModelType.FileType, "/Clash/one.txt", "two.txt"));
             var error = Source.GetLastErrorInfo(OperationType.Rename);
             Assert.Equal(ErrorCode.ErrorCodeFileIOError, error.ErrCode);
             Assert.Equal(PhoneServer.RootPath + "Clash/one.txt", error.ErrInfo);
@@ -203,6 +207,60 @@ namespace IxdaLia.Tests.Phone
             Source.RequestPictureThumbnailData(new List<int> { info.Id });
             PhoneLink.Until(() => Source.QueryPhotoThumbnails(new List<int> { info.Id })[info.Id] != null);
             Assert.Equal(File.ReadAllBytes(photo), Source.QueryPhotoThumbnails(new List<int> { info.Id })[info.Id]);
+        }
+
+        [Fact]
+        public void CameraRollHoldsTheCameraFolderOnly()
+        {
+            PhoneFile("DCIM/Camera/c.jpg", "camera");
+            PhoneFile("Pictures/o.jpg", "other");
+            Source.RequestPictureData();
+            PhoneLink.Until(() => Source.QueryPhotos().Count(p => p.Name == "c" || p.Name == "o") == 2);
+            var camera = Source.QueryCameraPhotos().Select(p => p.Name).ToList();
+            Assert.Contains("c", camera);
+            Assert.DoesNotContain("o", camera);
+        }
+
+        /// <summary>
+        /// PhotoView's paste target for an open album: the album's path and a backslash.
+        /// </summary>
+        [Fact]
+        public void PastesIntoAnAlbum()
+        {
+            PhoneFile("Pictures/Trip/a.jpg", "a");
+            Source.RequestPictureData();
+            PhoneLink.Until(() => Source.QueryPhotoAlbums().Any(a => a.Name == "Trip"));
+            string local = Path.Combine(_link.Folder, "b.jpg");
+            File.WriteAllText(local, "b");
+            Assert.True(Source.CopyToDevice(SFModelType.PictureType, new List<string> { local }, Source.QueryPhotoAlbums().Single(a => a.Name == "Trip").Path + @"\"));
+            PhoneLink.Until(() => File.ReadAllText(_link.OnPhone("Pictures/Trip/b.jpg")) == "b");
+        }
+
+        /// <summary>
+        /// The folder sync's phone list: its pictures and videos by path from its root, with what
+        /// the PC last told of them.
+        /// </summary>
+        [Fact]
+        public void ListsThePhoneFilesForSync()
+        {
+            PhoneFile("DCIM/Sync/s.jpg", "sync");
+            var client = SFRemoteClientManager.Ins.GetConnectedClientByUUID(Source.CurRemoteClientUUID);
+            string pc = "pc-" + Guid.NewGuid().ToString("N");
+            List<FileItem> files;
+            bool before;
+            Assert.True(client.RequestFileList(new List<FileItem>(), pc, out files, out before));
+            Assert.False(before);
+            var synced = files.Single(f => f.RelativePathName == "/DCIM/Sync/s.jpg");
+            Assert.Equal(4UL, synced.Size);
+            Assert.DoesNotContain(files, f => f.RelativePathName.EndsWith(".txt"));
+
+            synced.Checksum = "sum";
+            synced.ExtDataObj = new FileExtData { star = true, UpdateTime = DateTime.Now };
+            client.UpdateExtData(synced, true);
+            Assert.True(client.RequestFileList(new List<FileItem>(), pc, out files, out before));
+            Assert.True(before);
+            synced = files.Single(f => f.RelativePathName == "/DCIM/Sync/s.jpg");
+            Assert.True(synced.Checksum == "sum" && synced.ExtDataObj.star);
         }
 
         [Fact]

@@ -439,12 +439,16 @@ namespace IxdaLia.ContextMenus
             }
         }
 
+        /// <summary>
+        /// The sync names a phone file by its path below the phone's root, on both sides.
+        /// </summary>
         private static FileTransferItem ToFileTransferItem(BaseModel file)
         {
+            string relativePath = file.Path.Substring(DataSource.Current.RootDir.Length);
             return new FileTransferItem()
             {
-                LocalRelativePath = file.Path,
-                RemoteRelativePath = file.Path,
+                LocalRelativePath = relativePath,
+                RemoteRelativePath = relativePath,
                 Size = file.Size,
                 Type = FileTransferType.Download,
             };
