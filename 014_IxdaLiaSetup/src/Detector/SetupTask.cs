@@ -128,7 +128,8 @@ namespace IxdaLia.Detector
         }
 
         /// <summary>
-        /// Writes every carried file that Properties.Resources lists into the install folder.
+        /// Writes every carried file that Properties.Resources lists into the install folder, then the
+        /// program's build output over them, each file under its own path (resources "IxdaLia/...").
         /// </summary>
         public void ReleaseFiles()
         {
@@ -150,6 +151,18 @@ namespace IxdaLia.Detector
                     File.WriteAllText(path, text);
                 else
                     File.WriteAllBytes(path, (byte[])value);
+            }
+            foreach (string name in typeof(SetupTask).Assembly.GetManifestResourceNames())
+            {
+                if (!name.StartsWith("IxdaLia/"))
+                    continue;
+                string path = Path.Combine(InstallPath, name.Substring("IxdaLia/".Length));
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                using (Stream carried = typeof(SetupTask).Assembly.GetManifestResourceStream(name))
+                using (FileStream file = File.Create(path))
+                {
+                    carried.CopyTo(file);
+                }
             }
         }
 

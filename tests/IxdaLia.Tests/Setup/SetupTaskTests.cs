@@ -25,18 +25,22 @@ namespace IxdaLia.Tests.Setup
         }
 
         [Fact]
-        public void ReleaseFilesWritesTheCarriedFilesIntoTheInstallFolder()
+        public void ReleaseFilesWritesTheProgramsBuildOutputAndTheCarriedFilesIntoTheInstallFolder()
         {
             Assert.True(SetupTask.Current.Init());
             SetupTask.Current.ReleaseFiles();
 
-            // The program's own assemblies are its build outputs; other names keep their own
-            // file names and folders.
-            Assert.Equal(File.ReadAllBytes(typeof(IxdaLia.DataContract.AppVersion).Assembly.Location), File.ReadAllBytes(Installed("IxdaLia.DataContract.dll")));
+            // Every file of the program's build output (003_IxdaLia/bin/<these tests' configuration>/net48),
+            // plug-ins and config included, stands under its own name with its bytes; other names keep
+            // their own file names and folders.
+            string tests = Path.GetDirectoryName(typeof(SetupTaskTests).Assembly.Location);
+            string program = Path.GetFullPath(Path.Combine(tests, "..", "..", "..", "..", "..", "003_IxdaLia", "bin", Path.GetFileName(Path.GetDirectoryName(tests)), "net48"));
+            string[] files = Directory.GetFiles(program, "*", SearchOption.AllDirectories);
+            Assert.Contains(Path.Combine(program, "10344", "IxdaLia.Album", "IxdaLia.Album.dll"), files);
+            foreach (string file in files)
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Installed(file.Substring(program.Length + 1))));
             Assert.True(File.Exists(Installed("Adb/adb.exe")));
             Assert.True(File.Exists(Installed("x64/SQLite.Interop.dll")));
-            Assert.True(File.Exists(Installed("taglib-sharp.dll")));
-            Assert.Contains("<configuration>", File.ReadAllText(Installed("IxdaLia.exe.config")));
             // The installers and driver archives are left to their own steps.
             Assert.False(File.Exists(Installed("Bonjour.dll")));
             Assert.False(File.Exists(Installed("usb.driver.dll")));
