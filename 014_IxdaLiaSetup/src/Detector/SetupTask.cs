@@ -41,9 +41,10 @@ namespace IxdaLia.Detector
             { "IxdaLiaUpdateUnzip", "IxdaLiaUpdateUnzip.exe" }, { "HSUpdater", "HSUpdater.exe" },
             { "IxdaLia_IdeaPill_Core", "IxdaLia.IdeaPills.Core.dll" }, { "IxdaLia_IdeaPills_Cloud", "Valvodex.dll" },
             { "devcon32", "devcon32.exe" }, { "devcon64", "devcon64.exe" }, { "dpinst32", "dpinst32.exe" }, { "dpinst64", "dpinst64.exe" },
-            { "taglib_sharp", "taglib-sharp.dll" }, { "policy_2_0_taglib_sharp", "policy.2.0.taglib-sharp.dll" },
+            { "taglib_sharp", "TagLibSharp.dll" }, { "policy_2_0_taglib_sharp", "policy.2.0.taglib-sharp.dll" },
             { "grpc_csharp_ext_x64", "grpc_csharp_ext.x64.dll" }, { "grpc_csharp_ext_x86", "grpc_csharp_ext.x86.dll" },
             { "SQLite_Interop_x64", "x64/SQLite.Interop.dll" }, { "SQLite_Interop_x86", "x86/SQLite.Interop.dll" },
+            { "LibUsbDotNet_LibUsbDotNet", "LibUsbDotNet.dll" }, { "Microsoft_HockeyApp_Kit", "Microsoft.HockeyApp.dll" },
             { "lame_enc", "lame_enc.dll" }, { "matchingdevices", "matchingdevices.xml" }, { "mscZip", "msc.zip" },
             { "Bonjour", null }, { "Bonjour64", null }, { "usb_driver", null }, { "aoa_driver", null }, { "build_version", null },
         };
