@@ -472,7 +472,7 @@ namespace IxdaLia.Communicator.Common
             // Over USB the flag comes from the remote client. Otherwise it is true when the
             // manufacturer equals "valvodex" ignoring case, or when any ValvodexVersion is
             // reported.
-            if (_sfPhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.USB)
+            if (_sfPhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.ADB)
             {
                 _sfPhoneInfo.IsValvodexDevice_Serialized = _curContext.CurRemoteClient.IsValvodex;
             }

@@ -279,13 +279,13 @@ namespace IxdaLia.Communicator.Common
                 else
                 {
                     // Zero bytes or a socket error means the phone side closed; the client is
-                    // closed, and over USBMUX also marked as phone disconnect.
+                    // closed, and over ADB also marked as phone disconnect.
                     Log.Message(string.Format("receive socket error and bytestransfer asyncei error: {0}, {1}",
                         e.SocketError.ToString(), e.BytesTransferred.ToString()));
                     //收不到数据了,也就是socket关闭了，连接中断了
 
                     //有线连接的需要设断开原因
-                    if(CurContext.CurDataMgr.PhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.USB)
+                    if(CurContext.CurDataMgr.PhoneInfo.ConnectionType == WcfIxdaLiaDataContract.ConnectionTypeEnum.ADB)
                         CurContext.CurRemoteClient.SetRemoteDisconnected();
                     CurContext.CurRemoteClient.Close();
                 }

@@ -172,7 +172,8 @@ namespace IxdaLia.Communicator.Services
 		}
 
 		/// <summary>
-		/// Connection types other than WIFI, ADB and AOA fall through the switch and do nothing.
+		/// A quick Wi-Fi phone, already made ready by its quick handshake, connects as a Wi-Fi one.
+		/// NONE and Internet fall through the switch and do nothing.
 		/// </summary>
 		public void FinalConnect(ConnectionTypeEnum connType, string deviceUUID)
 		{
@@ -180,6 +181,7 @@ namespace IxdaLia.Communicator.Services
 			switch (connType)
 			{
 				case ConnectionTypeEnum.WIFI:
+				case ConnectionTypeEnum.QUICKWIFI:
 					wifiFinalConnect(deviceUUID, callbackSession);
 					break;
 				case ConnectionTypeEnum.ADB:

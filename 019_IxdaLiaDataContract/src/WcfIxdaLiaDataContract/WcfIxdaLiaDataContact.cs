@@ -498,7 +498,6 @@ namespace IxdaLia.DataContract.WcfIxdaLiaDataContract
         WIFI,
         QUICKWIFI, // 快速wifi连接
         NONE,
-        USB,
         Internet
     }
     #endregion

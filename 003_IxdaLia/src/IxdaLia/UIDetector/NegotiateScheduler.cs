@@ -90,15 +90,16 @@ namespace IxdaLia.UIDetector
         }
 
         /// <summary>
-        /// The device text starts with the phone's serial number, which is the USB connection's id.
+        /// The device text is "vendor/serial/vid/pid"; the USB connect takes it whole, as its adb
+        /// forward reads all four and keeps it as the connection's id.
         /// </summary>
         private void UsbDeviceAdded(string usbData)
         {
-            string serialNum = usbData.Split('/')[0];
+            string serialNum = usbData.Split('/')[1];
             state = NegotiateState.Negotiating;
             SearchStarted?.Invoke();
             deviceFoundHandler?.Invoke(serialNum);
-            usbConnectHandler?.Invoke(serialNum);
+            usbConnectHandler?.Invoke(usbData);
             state = NegotiateState.Idle;
             searchEndHandler?.Invoke(serialNum);
         }

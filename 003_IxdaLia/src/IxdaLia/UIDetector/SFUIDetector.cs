@@ -441,9 +441,9 @@ namespace IxdaLia.UIDetector
 
         private void ConnectByUsbInner(string connstr)
         {
-            DataSource.ConnectionType = ConnectionTypeEnum.USB;
+            DataSource.ConnectionType = ConnectionTypeEnum.ADB;
             DataSource.Current.CurRemoteClientUUID = connstr;
-            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.USB, connstr);
+            RemoteInterface.Ins.FinalConnect(ConnectionTypeEnum.ADB, connstr);
         }
 
         private void TrustCanceled(SFRemoteClientBaseInfo rcb)

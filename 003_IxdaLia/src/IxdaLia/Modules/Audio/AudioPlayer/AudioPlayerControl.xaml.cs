@@ -658,7 +658,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
 
             // A USB connection hides the loading view straight away, on the assumption that
             // fetching the song will be quick.
-            if (DataSource.ConnectionType == ConnectionTypeEnum.USB)
+            if (DataSource.ConnectionType == ConnectionTypeEnum.ADB)
             {
                 IsLoadingViewVisibility = Visibility.Collapsed;
             }
@@ -937,7 +937,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             // The current song starts playing only if it still had no local file.
             if (SongModel != null && SongModel.SongInfo != null && SongModel.LocalPath == null && SongModel.SongInfo.Path == tuple.Item1.Path)
             {
-                if (DataSource.ConnectionType == ConnectionTypeEnum.USB)
+                if (DataSource.ConnectionType == ConnectionTypeEnum.ADB)
                 {
                     IsLoadingViewVisibility = Visibility.Collapsed;
                 }
