@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using IxdaLia.Communicator.Common;
 using IxdaLia.Communicator.Data;
 using IxdaLia.Communicator.Services;
@@ -29,7 +30,7 @@ namespace IxdaLia.Tests.Phone
         public readonly PhoneServer Phone;
 
         /// <summary>What the program's receiver does with the notifications these tests wait for.</summary>
-        private sealed class Receiver : ISFClientServiceCallback
+        internal sealed class Receiver : ISFClientServiceCallback
         {
             public void NotifyDeviceInfoDataLoded(DeviceInfoEventArgs args = null) { DataSource.Current.NotifyDeviceInfoDataLoaded(args); }
             public void NotifyDeviceInfoChanged(DeviceInfoEventArgs args = null) { }
@@ -52,7 +53,15 @@ namespace IxdaLia.Tests.Phone
             public void ThrowoutException(Exception exp) { }
             public void PushoutPhone() { }
             public void WifiDeviceDettached(string clientTag) { }
-            public void DoQuickWifiConnection(string devUUID) { }
+            /// <summary>As SFUIDetector.ConnectByQuickWifi does with a phone its quick handshake readied.</summary>
+            public void DoQuickWifiConnection(string devUUID)
+            {
+                Task.Run(() =>
+                {
+                    DataSource.Current.CurRemoteClientUUID = devUUID;
+                    SFClientService.Ins.FinalConnect(ConnectionTypeEnum.QUICKWIFI, devUUID);
+                });
+            }
         }
 
         public PhoneLink()
