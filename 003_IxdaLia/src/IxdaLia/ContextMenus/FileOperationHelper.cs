@@ -322,11 +322,11 @@ namespace IxdaLia.ContextMenus
         {
             try
             {
-                // Start.exe is run through cmd.exe. The file path gets an opening quote but no
-                // closing quote, so the argument ends with the path.
+                // Start.exe is run through cmd.exe /c. The command is wrapped in an outer pair of
+                // quotes, which cmd strips, so both paths stay quoted.
                 if (System.IO.Path.GetFileName(exePath).Equals("Start.exe", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    string arg = "\"" + exePath + "\"" + " \"" + filePath;
+                    string arg = "/c \"\"" + exePath + "\"" + " \"" + filePath + "\"\"";
                     System.Threading.Tasks.Task.Run(() =>
                     {
                         Process.Start("cmd.exe", arg).WaitForExit();
@@ -854,9 +854,15 @@ namespace IxdaLia.ContextMenus
                     _progressMsg.Cancel += () =>
                     {
                         StopCurrentTransfer();
+                        IxdaLia.SyncClient.PhotoSyncClient.Instance.AwakenSync();
                     };
                     _progressMsg.Show();
                     mainView.Children.Add(mask);
+                }
+                else if (_progressMsg == null && string.IsNullOrWhiteSpace(lastFileName) && x.CurrentSize >= x.TotalSize)
+                {
+                    lastFileName = x.Text;
+                    IxdaLia.SyncClient.PhotoSyncClient.Instance.AwakenSync();
                 }
 
                 if (_progressMsg != null)
@@ -948,6 +954,9 @@ namespace IxdaLia.ContextMenus
         {
             ReportHelper.DeleteMenuActionRecorder(modelType);
 
+            if (_backgroundWorkerDel != null && _backgroundWorkerDel.IsBusy)
+                return;
+
             // The worker reads these statics instead of arguments, so they must be set before
             // RunWorkerAsync is called.
             deleteItemsList = deleteItems;
@@ -967,9 +976,8 @@ namespace IxdaLia.ContextMenus
                 _backgroundWorkerDel.RunWorkerCompleted += _bkgroundWork_RunWorkerCompleted;
             }
 
-            // If a delete is already running, the new request is dropped without a message.
-            // However, the lines above have already replaced deleteItemsList and _deleteEvent,
-            // which the running worker reads.
+            // If a delete is already running, the new request is dropped without a message,
+            // before deleteItemsList and _deleteEvent, which the running worker reads, are replaced.
             if (!_backgroundWorkerDel.IsBusy)
             {
 
