@@ -242,13 +242,13 @@ namespace IxdaLia.DesktopQRGenerator
                 p.Start();
                 using (StreamReader strmrdr = new StreamReader(p.StandardOutput.BaseStream, Encoding.Default))
                 {
-                    //this sleep is neccessary. if not, the p object would be exit before the out put reader read the end of stream
-                    Thread.Sleep(100);
+                    //the output is read to the end first, then the process is waited on, so it is not stopped before it finishes writing
+                    string output = strmrdr.ReadToEnd();
+                    p.WaitForExit();
                     if (!p.HasExited)
                     {
                         p.Kill();
                     }
-                    string output = strmrdr.ReadToEnd();
                     strmrdr.Close();
                     if (isneedtrace)
                     {
