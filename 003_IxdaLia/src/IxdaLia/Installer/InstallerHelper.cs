@@ -122,9 +122,9 @@ namespace IxdaLia.Installer
                 Log.Message("StartupMobileManagerService path:" + fileFullPath);
                 try
                 {
-                    // The sc syntax needs the space after "binPath="; a path containing spaces is
-                    // passed without quotes.
-                    ProcessHelper.RunAsAsmin("sc", string.Format("create {0} binPath= {1}", UPCompanion.StartUPServiceCommand, fileFullPath));
+                    // The sc syntax needs the space after "binPath="; the path is passed in
+                    // escaped quotes so that it is registered quoted.
+                    ProcessHelper.RunAsAsmin("sc", string.Format("create {0} binPath= \"\\\"{1}\\\"\"", UPCompanion.StartUPServiceCommand, fileFullPath));
                 }
                 catch (Exception err)
                 {
