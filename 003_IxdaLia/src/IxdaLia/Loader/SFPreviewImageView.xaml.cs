@@ -453,6 +453,7 @@ namespace IxdaLia.Loader
                                 {
                                     var ms = new MemoryStream();
                                     bitmap.Save(ms, ImageFormat.Gif);
+                                    ms.Position = 0;
                                     AnimationBehavior.SetSourceStream(ImgObject, ms);
                                 }
                             }
