@@ -132,7 +132,7 @@ internal class DataMigrator
             global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(13846) + global::IxdaLia.Core.Common.DataMigrationHelper.settingPath);
         }
         // Every path that does not start the worker raises MigrationCompleted here, so listeners
-        // are notified exactly once, either here or when progress reaches the total.
+        // are notified exactly once, either here or when the worker completes.
         MigrationCompleted?.Invoke();
         return false;
     }
@@ -140,6 +140,7 @@ internal class DataMigrator
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private void MigrateFiles()
     {
+        bool moveFailed = false;
         for (int i = 0; i < filesToMigrate.Count; i++)
         {
             if (cancellationSource.IsCancellationRequested)
@@ -178,13 +179,18 @@ internal class DataMigrator
                         continue;
                     }
                 }
-                IxdaLia.Core.Common.FileHelper.Move(fileInfo.FullName, fileInfo.FullName.Replace(migrationSetting.OriginalDrive, migrationSetting.TargetDrive));
+                // FileHelper.Move logs a failure and returns false rather than throwing.
+                if (!IxdaLia.Core.Common.FileHelper.Move(fileInfo.FullName, fileInfo.FullName.Replace(migrationSetting.OriginalDrive, migrationSetting.TargetDrive)))
+                {
+                    moveFailed = true;
+                }
                 global::IxdaLia.Core.Common.FileHelper.SetFileModifyTime(text, fileInfo.LastWriteTime);
                 global::IxdaLia.Core.Common.FileHelper.SetFileCreateTime(text, fileInfo.CreationTime);
                 global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(13898) + fileInfo.Name);
             }
             catch (global::System.Exception ex)
             {
+                moveFailed = true;
                 global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(13922) + ex.Message);
             }
             progressReporter.Report(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs
@@ -204,10 +210,12 @@ internal class DataMigrator
         IxdaLia.Infrastructure.XmlSerializeHelper.SaveObjectToXmlFile(global::IxdaLia.Core.Common.DataMigrationHelper.storageRootPathSetting, value);
         IxdaLia.Core.Enum.DevicePaths.SetStoragePartition(migrationSetting.TargetDrive);
         global::IxdaLia.Core.Common.FileHelper.Remove(global::IxdaLia.Core.Common.DataMigrationHelper.settingPath, false);
-        // Deleting the whole original root also removes files that failed to move or were skipped
-        // as older than the target copy, so a failed move loses that file rather than leaving it
-        // behind.
-        global::System.IO.Directory.Delete(originalRootDir, recursive: true);
+        // Deleting the whole original root also removes files skipped as older than the target
+        // copy; when any move failed the original root is kept so that file is left behind.
+        if (!moveFailed)
+        {
+            global::System.IO.Directory.Delete(originalRootDir, recursive: true);
+        }
         global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14020), migrationSetting.OriginalDrive, migrationSetting.TargetDrive);
     }
 
@@ -221,6 +229,7 @@ internal class DataMigrator
         worker.RunWorkerCompleted += delegate
         {
             global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(35958));
+            MigrationCompleted?.Invoke();
         };
         Progress<IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs> progress = new Progress<IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs>();
         cancellationSource = new CancellationTokenSource();
@@ -291,13 +300,11 @@ internal class DataMigrator
                 progressView.CurrentValue = args.CurrentSize;
                 progressView.FileName = args.Text;
                 progressView.Speed = args.SpeedPerSecond;
-                // Completion is signalled from the progress callback rather than
-                // RunWorkerCompleted; if the window was never created, MigrationCompleted is not
-                // raised here.
+                // The window is closed when progress reaches the total; MigrationCompleted is
+                // raised from RunWorkerCompleted once the worker has finished.
                 if (args.CurrentSize >= args.TotalSize)
                 {
                     CloseProgressView();
-                    MigrationCompleted?.Invoke();
                 }
             }
         }
