@@ -80,10 +80,11 @@ namespace IxdaLia.Modules.Audio.AudioPlayer.Ape
                 // The native call takes a count in blocks, so count is divided by BlockAlign. For
                 // example, 4096 bytes with a BlockAlign of 4 gives 1024 blocks.
                 ApeNative.c_APEDecompress_GetData(Handle, filledByte, count / WaveFormat.BlockAlign, out i);
-                // The decoded bytes are always copied to the start of buffer, and count is always
-                // returned, even when fewer blocks were decoded.
-                Buffer.BlockCopy(filledByte, 0, buffer, 0, filledByte.Length);
-                return count;
+                // The decoded bytes are copied to buffer at offset, and the number of decoded bytes
+                // is returned.
+                int bytesRead = i * WaveFormat.BlockAlign;
+                Buffer.BlockCopy(filledByte, 0, buffer, offset, bytesRead);
+                return bytesRead;
             }
         }
 
