@@ -74,6 +74,8 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                 _source = value;
                 if (_source != null)
                 {
+                    var previous = WaveSource;
+
                     // Monkey's Audio files go through the native decoder; every other extension is
                     // left to the CSCore codec factory.
                     if (FilePathHelper.GetExtension(value.LocalPath) ==
@@ -84,7 +86,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                     }
                     else
                     {
-                        // The previous source is replaced without being disposed here.
+                        // The previous source is disposed below, once the new one has opened.
                         WaveSource = CodecFactory.Instance.GetCodec(value.LocalPath);
 
                         Duration = WaveSource.GetLength();
@@ -92,6 +94,8 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
 
                     //load the track
                     SoundOut.Initialize(WaveSource);
+                    if (previous != null)
+                        previous.Dispose();
 
                     // Raised only after the output has been initialized, so handlers can call Play
                     // straight away. It is not raised when Source is set to null.
