@@ -241,8 +241,6 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             // Ten ticks is one microsecond, so the timer fires as often as the dispatcher allows.
             PositionTimer.Interval = new TimeSpan(10);
             PositionTimer.Tick += datatimer_Tick;
-
-            Messenger.Default.Register<int>(this, "DeleteSongItem", RemoveAudioListWithParameters);
         }
 
         private void RemoveAudioListWithParameters(int obj)
@@ -266,12 +264,12 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
 
             if (SongModel != null && SongModel.SongInfo.Id == value)
             {
-                RemovePrevNextSong(SongModel);
-
                 UpdatePrevNextSongModel();
 
-                // When the playing song is deleted, the neighbours are computed again from the
-                // shortened list. Playback moves to the new next song, or the player closes if
+                RemovePrevNextSong(SongModel);
+
+                // When the playing song is deleted, its neighbours are computed before it leaves
+                // the list. Playback moves to the next song, or the player closes if
                 // there is none.
                 if (NextSongModel == null || AudioPlayList.Count == 0)
                 {
@@ -288,6 +286,10 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                 // stays equal to the index.
                 AudioPlayList = AudioPlayList.Where(s => s.SongInfo.Id != value).ToList();
                 RefreshSongModelNumber();
+                if (SongModel != null)
+                {
+                    UpdatePrevNextSongModel();
+                }
             }
         }
 
@@ -687,14 +689,14 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                     // in repeat-one or a single-song list, from looping forever.
                     if (_playNextFlag)
                     {
-                        if (PrevSongModel.SongInfo.Path != SongModel.SongInfo.Path)
+                        if (PrevSongModel != null && PrevSongModel.SongInfo.Path != SongModel.SongInfo.Path)
                         {
                             ChangePrevNextSong(PrevSongModel);
                         }
                     }
                     else
                     {
-                        if (NextSongModel.SongInfo.Path != SongModel.SongInfo.Path)
+                        if (NextSongModel != null && NextSongModel.SongInfo.Path != SongModel.SongInfo.Path)
                         {
                             ChangePrevNextSong(NextSongModel);
                         }
@@ -956,7 +958,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                 }
                 catch (Exception)
                 {
-                    if (SongModel.SongInfo.Path != NextSongModel.SongInfo.Path)
+                    if (NextSongModel != null && SongModel.SongInfo.Path != NextSongModel.SongInfo.Path)
                     {
                         System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                         {
@@ -1042,6 +1044,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             Messenger.Default.Register<System.Tuple<List<SFSongInfo>, SFSongInfo>>(this, "AudioPlaybackKey", CurrSfAudioPlaylistUpdate);
             Messenger.Default.Register<System.Tuple<List<SFSongInfo>, SFSongInfo>>(this, "AudioPlayList", CurrSfAudioPlaylistsUpdate);
             Messenger.Default.Register<SFSongInfo>(this, "AudioStatusChanged", AddAudioListWithParameters);
+            Messenger.Default.Register<int>(this, "DeleteSongItem", RemoveAudioListWithParameters);
         }
 
         private void AddAudioListWithParameters(SFSongInfo obj)
