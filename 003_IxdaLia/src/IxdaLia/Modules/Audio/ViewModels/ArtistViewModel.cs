@@ -263,6 +263,7 @@ namespace IxdaLia.Modules.Audio.ViewModels
                                 AudioArtists.RemoveAt(i--);
                             }
                         }
+                        RaisePropertyChanged("SongCount");
                         return;
                     }
                 }
@@ -359,6 +360,7 @@ namespace IxdaLia.Modules.Audio.ViewModels
                                 AudioArtists.RemoveAt(i--);
                             }
                         }
+                        RaisePropertyChanged("SongCount");
                         return;
                     }
                 }
