@@ -412,9 +412,10 @@ namespace IxdaLia.Modules.Audio.ViewModels
         private void LoadAudioData()
         {
             SetSongs(((App)Application.Current).CurrSFPhoneContext.AudioManager.QuerySongs());
-            // AlbumInfos is set here directly from the worker thread, not through the dispatcher
+            // Albums are queried on the worker thread and AlbumInfos is set through the dispatcher
             // like the other lists.
-            AlbumInfos = new ObservableCollection<SFAlbumInfo>(((App)Application.Current).CurrSFPhoneContext.AudioManager.QueryAlbums());
+            var albums = ((App)Application.Current).CurrSFPhoneContext.AudioManager.QueryAlbums();
+            Application.Current.Dispatcher.Invoke(new Action(() => AlbumInfos = new ObservableCollection<SFAlbumInfo>(albums)));
             SetFolds(((App)Application.Current).CurrSFPhoneContext.AudioManager.QueryFolds());
             SetArtists(((App)Application.Current).CurrSFPhoneContext.AudioManager.QueryArtistInfos());
             SetGenres(((App)Application.Current).CurrSFPhoneContext.AudioManager.QueryGenreInfos());
@@ -718,10 +719,11 @@ namespace IxdaLia.Modules.Audio.ViewModels
                             var queryFrom1 = this.AudioFolds[i].Children.Where(p => ids.Contains(p.Id));
                             if (queryFrom1.Count() > 0)
                             {
+                                deletedFolds.Clear();
                                 deletedFolds.AddRange(queryFrom1);
 
-                                // deletedFolds is never cleared, but since the loop breaks after
-                                // the first match it only ever holds children of this one folder.
+                                // deletedFolds is cleared for each folder, so it only ever holds
+                                // children of this one folder.
                                 foreach (var p in deletedFolds)
                                 {
                                     this.AudioFolds[i].Children.Remove(p);
@@ -733,10 +735,10 @@ namespace IxdaLia.Modules.Audio.ViewModels
                                 // deletion is dropped from the list.
                                 if (this.AudioFolds[i].Children != null && this.AudioFolds[i].Children.Count > 0)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 this.AudioFolds.RemoveAt(i);
-                                break;
+                                i--;
                             }
                         }
                         // Raised by hand because changing SongCount and Size on a folder does not
