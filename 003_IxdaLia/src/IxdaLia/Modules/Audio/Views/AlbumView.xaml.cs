@@ -65,7 +65,7 @@ namespace IxdaLia.Modules.Audio.Views
                         {
                             // A song already in the open album re-renders the detail panel; one
                             // not in it closes the album tile instead.
-                            if (!albumInfo.songInfos.Contains(songInfo))
+                            if (albumInfo.songInfos.Contains(songInfo))
                             {
                                 UpdateAlbumToggleToChecked(child as AlbumToggleButton);
                                 return;
@@ -129,6 +129,7 @@ namespace IxdaLia.Modules.Audio.Views
                     }
 
                     this.ItemsPanel.Children.Clear();
+                    this.allAlbumButtons.Clear();
                     // With no albums the mask and detail panel are hidden, so an empty view shows
                     // no leftover detail area.
                     if (this.ViewModel.AlbumInfos.Count <= 0)
@@ -162,8 +163,8 @@ namespace IxdaLia.Modules.Audio.Views
                         albumToggleButton.PreviewMouseLeftButtonDown += this.AlbumItem_PreviewMouseLeftMouseButtonUp;
                         albumToggleButton.PreviewMouseRightButtonUp += this.AlbumItem_PreviewMouseRightButtonUp;
                         albumToggleButton.PreviewMouseUp += this.AlbumToggleButton_PreviewMouseUp;
-                        // Tiles are added to this list on every refresh and the list is never
-                        // cleared here, so it keeps tiles from earlier refreshes.
+                        // Tiles are added to this list on every refresh; the list is cleared at
+                        // the start of each refresh, so it holds only the current tiles.
                         allAlbumButtons.Add(albumToggleButton);
 
                         this.ItemsPanel.Children.Add(albumToggleButton);
