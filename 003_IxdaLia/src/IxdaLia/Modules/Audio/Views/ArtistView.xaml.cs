@@ -202,7 +202,7 @@ namespace IxdaLia.Modules.Audio.Views
 						// Only the album holding the selected song is queued, and playback starts
 						// at that song rather than the album's first track. The return stops after
 						// the first matching album.
-						if (albumInfo.Id != ViewModel.SelectedSongInArtistAlbum.AlbumId)
+						if (ViewModel.SelectedSongInArtistAlbum == null || albumInfo.Id != ViewModel.SelectedSongInArtistAlbum.AlbumId)
 						{
 							continue;
 						}
@@ -226,6 +226,10 @@ namespace IxdaLia.Modules.Audio.Views
 		public void DeleteMenuItemClick(object sender, RoutedEventArgs e)
 		{
 			var softToolModels = new List<BaseModel>();
+			if (!ViewModel.SelectedArtists.Any())
+			{
+				return;
+			}
 			// Remember where the first selected artist sat before anything is deleted, so DeleteMe
 			// can select the artist that moves into that slot.
 			artistIndex = ViewModel.AudioArtists.IndexOf(ViewModel.SelectedArtists[0]);
@@ -265,6 +269,7 @@ namespace IxdaLia.Modules.Audio.Views
 			{
 				// DeleteMe is invoked through this event, with the deleted items, once the device
 				// deletion completes.
+				DeleteItemsFromDevice -= DeleteMe;
 				DeleteItemsFromDevice += DeleteMe;
 				FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, softToolModels, DeleteItemsFromDevice);
 			}
