@@ -130,6 +130,10 @@ namespace IxdaLia.Modules.Audio.Views
                         }
                     }
 
+                    if (songItems.Count == 0)
+                    {
+                        return;
+                    }
                     //这是一个文件夹的双击操作，找到第一个，然后从songsinfo里面找到匹配列表里面的第一个
                     songInfo = songItems.First();
                 }
@@ -239,16 +243,15 @@ namespace IxdaLia.Modules.Audio.Views
             if (selecteFileIndex == -1)
             {
                 //如果删除的是一个文件夹则找到未删除之前的文件夹位置 将该位置的文件夹选中
-                if (Vm.AudioFolds.Count >= selectedFoldIndex+1)
+                if (selectedFoldIndex >= 0 && Vm.AudioFolds.Count >= selectedFoldIndex+1)
                 {
                     foreach (var item in Vm.AudioFolds)
                     {
                         item.IsSelected = false;
                     }
                     // Before the delete, selectedFoldIndex held the removed folder's position, so
-                    // after removal the folder that moved up into that slot is selected. The Count
-                    // >= index+1 guard keeps the indexer in range; index -1 also passes it, so a
-                    // folder not found in AudioFolds would fail here.
+                    // after removal the folder that moved up into that slot is selected. The index
+                    // >= 0 and Count >= index+1 guards keep the indexer in range.
                     Vm.AudioFolds[selectedFoldIndex].IsSelected = true;
                 }
                 else if (Vm.AudioFolds.LastOrDefault() != null)
