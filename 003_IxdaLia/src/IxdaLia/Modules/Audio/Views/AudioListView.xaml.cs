@@ -142,10 +142,9 @@ namespace IxdaLia.Modules.Audio.Views
                 currentIndex = ViewModel.SongsInfo.IndexOf(selectedSongInfo);
                 if (FileOperationHelper.IsDeleteFileFromDevice(SFModelType.AudioType, deleteSongs.Count))
                 {
-                    // The handler is added to an event field that is never cleared. Each confirmed
-                    // delete therefore adds one more subscriber, and the same delegate instance is
-                    // passed on every time.
-                    CompleteDelegate1 += new Action<List<BaseModel>>(p =>
+                    // The event field is replaced on each confirmed delete, so only this delete's
+                    // handler is passed on.
+                    CompleteDelegate1 = new Action<List<BaseModel>>(p =>
                     {
                         ViewModel.AudioDeleteItemsEvent(p);
                         // Runs after the device delete finishes. It reselects the song at the
@@ -239,6 +238,7 @@ namespace IxdaLia.Modules.Audio.Views
             if (tagStr != null)
             {
                 var contentBinding = GetTagContentName(tagStr);
+                if (contentBinding == null) return;
                 // The sort is applied to the default view of the bound collection. DeferRefresh
                 // batches the clear and the add into a single re-sort.
                 var cvs = System.Windows.Data.CollectionViewSource.GetDefaultView(MusicList.ItemsSource) as ListCollectionView;
