@@ -35,6 +35,7 @@ namespace IxdaLia.Modules.Download.ViewModels
         public ListSortDirection sortDirection = ListSortDirection.Ascending;
 
         private object thislock = new object();
+        private int _queryVersion;
 
         private const string FolderIconResourceMarker = "FOLDER_ICON_RESOURCE_MARKER";
         private const string DisplayDataLoadedToken = "DownloadDisplayDataLoaded";
@@ -242,12 +243,16 @@ namespace IxdaLia.Modules.Download.ViewModels
             }
             //排序模式，因为目前没有设置选项，这里默认为当前的排序模式
             string selectedType = defaultSortType;
+            int version = ++_queryVersion;
             // The await resumes on the calling context, so when this is started from the UI
             // thread, DisplayData and the closing busy message run there. This happens only after
             // the old list has been cleared and the new one fetched.
             List<SFFileShowModel> files = await QueryFilesAsync(modelType);
 
-            DisplayData(selectedType, files);
+            if (version == _queryVersion)
+            {
+                DisplayData(selectedType, files);
+            }
 
             if (modelType == SFModelType.WIN8)
             {
@@ -339,6 +344,7 @@ namespace IxdaLia.Modules.Download.ViewModels
             {
                 lock (thislock)
                 {
+                    CurrPathDownloadInfos.Clear();
                     for (int i = 0; i < infos.Count; i++)
                     {
                         CurrPathDownloadInfos.Add(infos[i]);
@@ -390,14 +396,15 @@ namespace IxdaLia.Modules.Download.ViewModels
         /// <param name="selected"></param>
         private void UnselectOtherDirectoryFiles(SFFileShowModel selected)
         {
-            // SelectedDownloadInfos is rebuilt on each access in this loop, both for the bound and
-            // for the indexer.
-            for (int i = 0; i < SelectedDownloadInfos.Count; i++)
+            // SelectedDownloadInfos is rebuilt on each access, so it is read once before this
+            // loop.
+            List<SFFileShowModel> selectedInfos = SelectedDownloadInfos;
+            for (int i = 0; i < selectedInfos.Count; i++)
             {
                 //当前文件的目录与选中文件的目录不一致时取消勾选
-                if (selected != null && (FilePathHelper.GetDirectoryName(SelectedDownloadInfos[i].Path) != FilePathHelper.GetDirectoryName(selected.Path)))
+                if (selected != null && (FilePathHelper.GetDirectoryName(selectedInfos[i].Path) != FilePathHelper.GetDirectoryName(selected.Path)))
                 {
-                    SelectedDownloadInfos[i].IsSelected = false;
+                    selectedInfos[i].IsSelected = false;
                 }
             }
         }
@@ -982,9 +989,13 @@ namespace IxdaLia.Modules.Download.ViewModels
                 // type.
                 downloadInfos = (System.Windows.Application.Current as App).CurrSFPhoneContext.FileManager.QueryFiles_WithoutRegisterMonitor(models, true).OrderBy(p => p.Extension).ToList();
             }
-            else
+            else if (CurrentModelType == SFModelType.WIN8)
             {
                 downloadInfos = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryDownloadFiles_WithoutRegisterMonitor(models, false).OrderBy(p => p.Extension).ToList();
+            }
+            else
+            {
+                downloadInfos = (System.Windows.Application.Current as App).CurrSFPhoneContext.FileManager.QueryFiles_WithoutRegisterMonitor(models, false).OrderBy(p => p.Extension).ToList();
             }
             foreach (var fileBM in downloadInfos)
             {
