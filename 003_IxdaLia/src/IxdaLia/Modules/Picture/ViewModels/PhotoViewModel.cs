@@ -237,6 +237,8 @@ namespace IxdaLia.Modules.Picture.ViewModels
                             // before the first entry that is not newer; for example, with
                             // TakeDates 12:00, 10:00 and 08:00, an item taken at 10:00 is inserted
                             // at index 1, ahead of the existing 10:00 entry.
+                            lock (lockCamera)
+                            {
                             for (var i = 0; i < CameraPhotoInfos.Count; i++)
                             {
                                 if (Convert.ToDateTime(CameraPhotoInfos[i].TakeDate) <=
@@ -253,6 +255,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                                 // ends up appended at the end.
                                 CameraPhotoInfos.Add(item);
                             }
+                            }
                         }
                         if (IsAllPhotoLoaded)
                         {
@@ -260,6 +263,8 @@ namespace IxdaLia.Modules.Picture.ViewModels
                             // The all-photos list is ordered newest CreatedDate first. The strict
                             // < puts a new item after any entries with the same date; with 12:00,
                             // 10:00 and 08:00, a new 10:00 item lands at index 2.
+                            lock (lockAll)
+                            {
                             for (var i = 0; i < AllPhotoInfos.Count; i++)
                             {
                                 if (Convert.ToDateTime(AllPhotoInfos[i].CreatedDate) <
@@ -275,6 +280,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                             if (!isadded)
                             {
                                 AllPhotoInfos.Add(addItem);
+                            }
                             }
                         }
                         if (IsAlbumPhotoLoaded)
@@ -359,7 +365,10 @@ namespace IxdaLia.Modules.Picture.ViewModels
                                 // there can differ from the one it got in album.imageInfos.
                                 if (SelectedAlbum == album)
                                 {
-                                    PictureInfosWithSelectedAlbum.Add(item);
+                                    lock (lockAlbumDetail)
+                                    {
+                                        PictureInfosWithSelectedAlbum.Add(item);
+                                    }
                                 }
                             }
                             else
@@ -386,7 +395,10 @@ namespace IxdaLia.Modules.Picture.ViewModels
                                     imageInfos = new ObservableCollection<SFImageInfo>()
                                 };
                                 album.imageInfos.Add(item);
-                                AllAlbumPhotoInfos.Add(album);
+                                lock (lockAlbum)
+                                {
+                                    AllAlbumPhotoInfos.Add(album);
+                                }
                             }
                         }
                     }
@@ -1051,7 +1063,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 {
                     // An album detail view whose album is missing or empty reports itself deleted.
                     // Processing then continues, and the total count below reads
-                    // SelectedAlbum.imageInfos.
+                    // SelectedAlbum.imageInfos, or 0 when it is missing.
                     if (SelectedAlbum == null || SelectedAlbum.imageInfos == null || SelectedAlbum.imageInfos.Count <= 0)
                     {
                         Messenger.Default.Send((int?)null, MessageType.AlbumSelectedDeleted);
@@ -1072,7 +1084,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                     }
                     ItemCounts = new List<int>()
                         {
-                            selectedCount, SelectedAlbum.imageInfos.Count, 0
+                            selectedCount, SelectedAlbum?.imageInfos?.Count ?? 0, 0
                         };
                 }
                 else
