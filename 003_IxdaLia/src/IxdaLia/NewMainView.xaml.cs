@@ -102,8 +102,7 @@ namespace IxdaLia
                     //设备断开，发消息给UploadFillView，关闭所有上传线程（共享工作空间可能正在向手机上传中）
                     Log.Message($"UploadFillView Stop! {333}");
                     // Goes back to the device intro view once the phone is gone. RightNavChanged
-                    // dereferences _selectedLeftNavItemInfo, so a tree item must have been
-                    // selected before this runs.
+                    // also handles the case where no tree item has been selected yet.
                     RightNavChanged(RightNavEnum.RightNavDevices);
                 }
             });
@@ -261,8 +260,8 @@ namespace IxdaLia
             // The state is stored even when a local menu stops the switch here, so selecting a
             // remote item later can replay it.
             _rightNav = rightNav;
-            // Throws NullReferenceException if no tree item has been selected yet.
-            if (_selectedLeftNavItemInfo.IsLocalMenu)
+            // With no tree item selected yet, the switch below still runs.
+            if (_selectedLeftNavItemInfo != null && _selectedLeftNavItemInfo.IsLocalMenu)
             {
                 return;
             }
@@ -436,6 +435,12 @@ namespace IxdaLia
 
         private void NewMainView_Loaded(object sender, RoutedEventArgs e)
         {
+            Messenger.Default.Unregister(this);
+            Messenger.Default.Register<Tuple<string, bool>>(this, "LeftNavRefreshLoading", Leftchange);
+            Messenger.Default.Register<Tuple<string, long?>>(this, "LeftNavRefreshCount", LeftChangeCount);
+            Messenger.Default.Register<bool?>(this, "LeftNavSelectedNull", NavSelect);
+            Messenger.Default.Register<bool>(this, "ConnectSuccess", ShowScView);
+            Messenger.Default.Register<string>(this, "ShowDupTipWhenFileDeleted", ShowTip);
             CreateIntroWifiView();
         }
 
