@@ -75,6 +75,8 @@ namespace IxdaLia.UI.Main
 		/// </summary>
 		private readonly Mutex singleInstanceMutex = new Mutex(true, ProtectedStrings.Get(10504));
 
+		private bool isSecondInstance;
+
 		[DllImport("User32.dll", EntryPoint = "SetForegroundWindow")]
 		private static extern bool SetForegroundWindow(IntPtr hWnd);
 
@@ -161,6 +163,7 @@ namespace IxdaLia.UI.Main
 		{
 			if (!singleInstanceMutex.WaitOne(TimeSpan.Zero))
 			{
+				isSecondInstance = true;
 				ActivateExistingInstance();
 				Shutdown();
 			}
@@ -351,6 +354,10 @@ namespace IxdaLia.UI.Main
 		/// </summary>
 		protected override async void OnStartup(StartupEventArgs e)
 		{
+			if (isSecondInstance)
+			{
+				return;
+			}
 			Log.SetLogFileName(ProtectedStrings.Get(34370));
 			DataMigrationHelper.InitRootPath();
 			try
