@@ -273,9 +273,12 @@ namespace IxdaLia.WifiScan.Dns
 
                 try
                 {
-                    // The result of TryEnter is ignored, so after 300 ms the body runs without the
-                    // lock. The finally block exits only when the lock was actually taken.
-                    System.Threading.Monitor.TryEnter(syncHelper, 300);
+                    // If the lock is not taken within 300 ms, this cycle is skipped. The finally
+                    // block exits only when the lock was actually taken.
+                    if (!System.Threading.Monitor.TryEnter(syncHelper, 300))
+                    {
+                        return;
+                    }
                     Dictionary<string, SFRemoteClientBaseInfo> tempPeerInformationBase = RemoteInterface.Ins.GetReadyWifiRemoteClients();
                     // Refilled each cycle with keys that are no longer ready, and deleted after
                     // the loop so the dictionary is not changed while it is enumerated.
