@@ -95,12 +95,14 @@ namespace IxdaLia.WifiScan
                 }
 
                 // Every Win32_NetworkAdapter row is reported as connected, whatever its type or
-                // status.
+                // status; a row without a connection name is skipped.
                 ManagementObjectCollection collection = mos.Get();
                 if (collection.Count > 0)
                 {
                     foreach (ManagementObject obj in collection)
                     {
+                        if (obj.Properties["NetConnectionID"].Value == null)
+                            continue;
                         ssid = obj.Properties["NetConnectionID"].Value.ToString();
                         WifiChanged?.Invoke(true, ssid);
                     }
@@ -114,7 +116,7 @@ namespace IxdaLia.WifiScan
             }
             catch (Exception ex)
             {
-                // Any failure, including a null NetConnectionID, is reported as disconnected.
+                // Any failure is reported as disconnected.
                 WifiChanged?.Invoke(false, null);
                 Log.Message("Errors occured in scanning network " + ex.ToString());
             }
