@@ -63,10 +63,11 @@ namespace AlbumDeleteCommands
                 });
                 // Progress counts up while the index counts down: with 4 items, i = 3 reports 1 of
                 // 4 and i = 0 reports 4 of 4.
+                int removedFrom = count;
                 for (int i = Classes.Count - 1; i >= 0; i--)
                 {
-                    // Cancelling stops local removal, but the recycle-bin purge below still
-                    // receives every item in the list.
+                    // Cancelling stops local removal, and the recycle-bin purge below only
+                    // receives the items already removed.
                     if (cancellationSource.IsCancellationRequested)
                     {
                         break;
@@ -76,6 +77,7 @@ namespace AlbumDeleteCommands
                         .Combine(path, Classes[i].Name);
 
                     PhotoLocalSource.Instance.RemovePhoto(fileNamePath);
+                    removedFrom = i;
 
                     RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs
                     {
@@ -85,7 +87,7 @@ namespace AlbumDeleteCommands
                     });
                 }
 
-                SyncClient.Instance.DeleteItemsFromRecycleBin(Classes.Select(c => FilePathHelper.Combine(c.Path, c.Name)).ToArray());
+                SyncClient.Instance.DeleteItemsFromRecycleBin(Classes.Skip(removedFrom).Select(c => FilePathHelper.Combine(c.Path, c.Name)).ToArray());
             }
             // The entry is only removed when it exists and now holds no images.
             if (SingleClass != null && SingleClass.imageInfos.Count == 0)
