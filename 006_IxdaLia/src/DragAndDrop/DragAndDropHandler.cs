@@ -178,8 +178,7 @@ namespace DragAndDrop
             if (sender is ListView)
             {
                 var item = ItemsControl.ContainerFromElement(sender as ListView, e.OriginalSource as DependencyObject) as ListViewItem;
-                if (item != null)
-                    _bsInDragMode = true;
+                _bsInDragMode = item != null;
             }
         }
 
