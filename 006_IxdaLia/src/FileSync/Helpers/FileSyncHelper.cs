@@ -93,8 +93,8 @@ namespace FileSync.Helpers
             {
                 Log.Message("GetAvailableFiles2....." + item.Name);
 
-                // A directory entry is expanded recursively, and then it also goes through the
-                // match and size check below, because there is no else.
+                // A directory entry is expanded recursively and skips the match and size check
+                // below.
                 if ((item.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
                 {
                     // 磁盘文件是文件夹                
@@ -102,7 +102,7 @@ namespace FileSync.Helpers
                 }
                 // Both checks use the default limits of 10 KB up to 100 KB, with no way to pass
                 // other limits here.
-                if (IsMediaTypeMatch(modelType, item.FullName)
+                else if (IsMediaTypeMatch(modelType, item.FullName)
                     && IsFileSizeValid(item.FullName))
                 {
                     // 磁盘文件是文件
