@@ -421,7 +421,8 @@ namespace FileSync.Service
         {
             try
             {
-                this.SetPhoneConnected(isConnected);
+                if (isConnected || deviceId == _connectionId)
+                    this.SetPhoneConnected(isConnected);
 
                 // On connect, the reported device becomes the current one, replacing any earlier
                 // device.
