@@ -304,7 +304,16 @@ namespace FileSync.Tasks
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Log.Message("Background worker completed.");
+            if (e.Error != null)
+            {
+                Log.Message("Background worker failed: {0}", e.Error);
+                cancellationSource?.Cancel();
+                CloseProgressWindow();
+            }
+            else
+            {
+                Log.Message("Background worker completed.");
+            }
             OnFinished();
         }
 
