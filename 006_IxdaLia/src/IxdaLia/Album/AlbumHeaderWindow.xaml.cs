@@ -17,8 +17,8 @@ namespace IxdaLia.Album
         }
 
         /// <summary>
-        /// Only one details window exists at a time; this field is cleared only by the close
-        /// button.
+        /// Only one details window exists at a time; this field is cleared when that window
+        /// closes.
         /// </summary>
         private static AlbumHeaderWindow headerWindow;
 
@@ -29,6 +29,7 @@ namespace IxdaLia.Album
             if (headerWindow != null) return;
 
             headerWindow =new AlbumHeaderWindow();
+            headerWindow.Closed += (s, args) => headerWindow = null;
             var imd = new PictureDetailsView();
             imd.Detais = info;
             imd.IsShowCorner = false;
