@@ -71,6 +71,12 @@ namespace IxdaLia.Album.Modules.Picture.Skins
             else
             {
                 var result = PhotoLocalSource.Instance.RenameDir(dir.Path, newName);
+                if (!result)
+                {
+                    dir.Name = oldName;
+                    dir.IsEditing = false;
+                    return;
+                }
                 // Rebuild the album path from its parent plus the trimmed name before the loop,
                 // because every photo copies this new dir.Path.
                 dir.Path = FilePathHelper.GetDirectoryName(dir.Path) + "/" + newName;
