@@ -135,13 +135,15 @@ namespace IxdaLia.Album.Modules.Picture.Views
             // Items are copied off the UI thread so a large bin does not block the screen. The
             // list fills in afterwards, so its item count can be zero right after this method
             // returns.
+            var photoInfos = _photoInfos;
+            var sourceInfos = photoViewModel.RecycleBinPhotoInfos == null ? null : photoViewModel.RecycleBinPhotoInfos.ToList();
             Task.Run(() =>
             {
                 lock (lockobj)
                 {
-                    foreach (var photoInfo in _photoViewModel.RecycleBinPhotoInfos)
+                    foreach (var photoInfo in sourceInfos)
                     {
-                        _photoInfos.Add(photoInfo);
+                        photoInfos.Add(photoInfo);
                     }
                 }
             });
