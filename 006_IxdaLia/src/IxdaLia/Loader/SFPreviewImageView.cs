@@ -224,6 +224,7 @@ namespace IxdaLia.Loader
             if ((_viewModel.CurrentDisplayPicture[CurrentIndex - 2] as SFImageInfo).IsDisable)
             {
                 CurrentIndex--;
+                _currentModel = _viewModel.CurrentDisplayPicture[CurrentIndex - 1];
                 ShowLoadingError();
             }
             else
@@ -251,6 +252,7 @@ namespace IxdaLia.Loader
             if ((_viewModel.CurrentDisplayPicture[CurrentIndex] as SFImageInfo).IsDisable)
             {
                 CurrentIndex++;
+                _currentModel = _viewModel.CurrentDisplayPicture[CurrentIndex - 1];
                 ShowLoadingError();
 
             }
@@ -695,6 +697,7 @@ namespace IxdaLia.Loader
                         CurrentIndex = CurrentIndex - 1;
                     }
                    
+                    DataChange();
                     ShowCurrentPicture(0);
                 }
                 else
