@@ -327,6 +327,8 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 Application.Current.Dispatcher.Invoke(() =>
                 {
                     lock (starPictureListLock)
+                    lock (cameraPhotoLock)
+                    lock (allPhotoLock)
                     {
                         var deletedList = e.Deleted;
                         if (deletedList != null && deletedList.Count > 0)
@@ -433,13 +435,16 @@ namespace IxdaLia.Modules.Picture.ViewModels
             if (AlbumHelper.IsRecyleIamge((SF.Image.SFImageInfo)model))
             {
                 PhotoRecycleBinView.Current?.RemoveItem((SF.Image.SFImageInfo)model);
-                // Assumes the OrderIndex 8 album exists when a recycle image is deleted;
-                // FirstOrDefault gives null otherwise, and the next line throws.
+                // The OrderIndex 8 album may be absent; FirstOrDefault then gives null and
+                // nothing more is removed.
                 var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == 8).FirstOrDefault();
-                recyclePhotoInfo.imageInfos.Remove((SF.Image.SFImageInfo)model);
-                if (recyclePhotoInfo.imageInfos.Count == 0)
+                if (recyclePhotoInfo != null)
                 {
-                    AllAlbumPhotoInfos.Remove(recyclePhotoInfo);
+                    recyclePhotoInfo.imageInfos.Remove((SF.Image.SFImageInfo)model);
+                    if (recyclePhotoInfo.imageInfos.Count == 0)
+                    {
+                        AllAlbumPhotoInfos.Remove(recyclePhotoInfo);
+                    }
                 }
                 return;
             }
@@ -842,10 +847,13 @@ namespace IxdaLia.Modules.Picture.ViewModels
             {
                 if (value != null)
                 {
-                    AllPhotoInfos.Clear();
-                    foreach (var info in value)
+                    lock (allPhotoLock)
                     {
-                        AllPhotoInfos.Add(info);
+                        AllPhotoInfos.Clear();
+                        foreach (var info in value)
+                        {
+                            AllPhotoInfos.Add(info);
+                        }
                     }
                 }
             }
@@ -864,10 +872,13 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 {
                     Utils.RunWithTimeRecord(() =>
                     {
-                        CameraPhotoInfos.Clear();
-                        foreach (var info in value)
+                        lock (cameraPhotoLock)
                         {
-                            CameraPhotoInfos.Add(info);
+                            CameraPhotoInfos.Clear();
+                            foreach (var info in value)
+                            {
+                                CameraPhotoInfos.Add(info);
+                            }
                         }
                     }, "CameraPhotoInfoList");
                     // The empty-list text changes from the loading hint only after a non-null
@@ -958,9 +969,10 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 // An album's cover is its first image; only covers whose ids were requested get a
                 // thumbnail.
                 SFImageInfo imageInfo = albumImageInfo.imageInfos.FirstOrDefault();
-                if (imageInfo != null && _albumIds.Contains(imageInfo.Id))
+                byte[] thumb;
+                if (imageInfo != null && _albumIds.Contains(imageInfo.Id) && thumbInfos.TryGetValue(imageInfo.Id, out thumb))
                 {
-                    imageInfo.Thumbnail = thumbInfos[imageInfo.Id];
+                    imageInfo.Thumbnail = thumb;
                     albumImageInfo.Thumbnail = imageInfo.Thumbnail;
                     albumImageInfo.Orientation = imageInfo.Orientation;
                 }
