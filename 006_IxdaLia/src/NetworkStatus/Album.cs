@@ -124,10 +124,20 @@ public void RemoveShutdownCheck(ShutdownCheck check)
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public bool CanShutdown()
         {
-            // Each handler returns a bool, and invoking a multicast delegate returns only the last
-            // handler's result; earlier handlers still run, but their answers are discarded. With
-            // no handlers registered the field is null, so closing is allowed.
-            return shutdownChecks == null ? true : shutdownChecks();
+            // Each handler returns a bool; every handler runs, and closing is allowed only when
+            // all of them allow it. With no handlers registered the field is null, so closing is
+            // allowed.
+            ShutdownCheck checks = shutdownChecks;
+            if (checks == null)
+            {
+                return true;
+            }
+            bool allowed = true;
+            foreach (ShutdownCheck check in checks.GetInvocationList())
+            {
+                allowed &= check();
+            }
+            return allowed;
         }
 
         /// <summary>
