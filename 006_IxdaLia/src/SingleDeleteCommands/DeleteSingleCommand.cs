@@ -28,6 +28,7 @@ namespace SingleDeleteCommands
     internal class DeleteSingleCommand : BackgroundJob
     {
         private BaseModel _class;
+        private bool _moved;
         /// <summary>
         /// Initializes a new instance of the <see cref="DeleteSingleCommand"/> class.
         /// </summary>
@@ -39,14 +40,14 @@ namespace SingleDeleteCommands
 
         protected override void DoWork()
         {
-            // Starts the delete and returns immediately, so OnFinished can run before DeleteSingle
-            // has finished.
-            Task.Factory.StartNew(DeleteSingle);
+            // Runs the delete to completion before OnFinished runs.
+            DeleteSingle();
         }
 
         protected override void OnFinished()
         {
-            // The sync entry leaves Size unset and is queued whether or not the move succeeded.
+            // The sync entry leaves Size unset and is queued only when the move succeeded.
+            if (!_moved) return;
             Task.Factory.StartNew(AddToDeleteFromPhonSyncQueue);
         }
 
@@ -72,6 +73,7 @@ namespace SingleDeleteCommands
                 // The path returned by the move goes into the local cache. The original relative
                 // path is then removed from it.
                 var oldPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _class.Path, _class.Name));
+                _moved = !string.IsNullOrEmpty(oldPath);
                 PhotoLocalSource.Instance.AddPhoto(oldPath, true);
                 PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(_class.Path, _class.Name));
             }
