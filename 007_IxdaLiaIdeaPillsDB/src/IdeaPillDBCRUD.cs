@@ -24,15 +24,14 @@ namespace IxdaLia.IdeaPills.DB
             {
                 try
                 {
-                    // Position -1 asks for the top spot. When the current maximum is 0 the new
-                    // pill also gets 0; with maximum 5 it gets 6. Max throws on an empty table,
-                    // which yields 0.
+                    // Position -1 asks for the top spot: with maximum 5 the new pill gets 6.
+                    // Max throws on an empty table, which yields 0.
                     if (entity.position == -1)
                     {
                         try
                         {
                             long maxPos = context.IdeaPills.Max(c => c.position);
-                            entity.position = (maxPos == 0) ? 0 : maxPos + 1;
+                            entity.position = maxPos + 1;
                         }
                         catch (Exception)
                         {
@@ -383,7 +382,7 @@ namespace IxdaLia.IdeaPills.DB
                     }
 
                     // When another unsynced pill holds the target position it is moved to the top
-                    // and this pill keeps its old position; otherwise the position is taken even
+                    // and this pill takes the freed position; otherwise the position is taken even
                     // if a synced pill shares it.
                     if (entity.position != -1 && entity.position != pill.position)
                     {
@@ -392,6 +391,7 @@ namespace IxdaLia.IdeaPills.DB
                         {
                             long maxPos = context.IdeaPills.Max(c => c.position);
                             exPill.position = maxPos + 1;
+                            pill.position = entity.position;
                         }
                         else
                         {
