@@ -53,11 +53,11 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
         /// </summary>
         private void btnInvite_Click(object sender, RoutedEventArgs e)
         {
-            // Closes when a partner is already in the "Shared" state, but execution goes on to the
-            // checks below.
+            // Closes when a partner is already in the "Shared" state, and skips the checks below.
             if (_vm.IdeaPillsInvitionList.Where(c => c.RelationShipDisplay == Application.Current.Resources["Shared"] as string).ToList().Count > 0)
             {
                this.Close();
+               return;
             }
 
 
