@@ -36,7 +36,7 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
             this.Loaded+= IdeaPillsSharedView_Loaded;
             this.Unloaded += IdeaPillsSharedView_Unloaded;
 
-            // Subscribed once here; the handler reads only the items added by the current change.
+            // Subscribed once here; the handler reads the whole list after each change.
             vm.IdeaPillsInvitionList.CollectionChanged += IdeaPillsInvitionList_CollectionChanged;
 
             InitOperation();
@@ -300,9 +300,8 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
 
         private void IdeaPillsInvitionList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Only the added items are checked. A removal or reset leaves NewItems null and
-            // collapses the list even when items remain.
-            if (e.NewItems == null || e.NewItems.Count == 0)
+            // The whole list is checked, so the list collapses only when no items remain.
+            if (vm.IdeaPillsInvitionList.Count == 0)
             {
                 this.ListViewContent.Visibility = Visibility.Collapsed;
                 btnAdd.IsEnabled = true;
