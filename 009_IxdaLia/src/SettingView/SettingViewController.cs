@@ -160,7 +160,7 @@ namespace IxdaLia.SettingView
         /// </summary>
         private void Dm_Closed(object sender, EventArgs e)
         {
-            Sw.Close();
+            Sw.Closed -= Dm_Closed;
             Sw = null;
         }
 
