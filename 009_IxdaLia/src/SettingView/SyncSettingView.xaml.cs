@@ -393,6 +393,11 @@ namespace IxdaLia.SettingView
         /// </summary>
         private void chkIsAutoSync_Click(object sender, RoutedEventArgs e)
         {
+            if (SyncContext == null)
+            {
+                chkIsAutoSync.IsChecked = false;
+                return;
+            }
             if (chkIsAutoSync.IsChecked.Value)
             {
                 var result = SFMessageBoxEx.Show(Window.GetWindow(this), Application.Current.Resources["SyncSettingConfirmContent"] as string,
@@ -443,8 +448,8 @@ namespace IxdaLia.SettingView
                 DataMigrationHelper.SaveMigrationSetting(currentDriveLetter, pathDriveLetter);
 
                 //关闭IxdaLia.Detector进程
-                var procIxdaLiaDetector = Process.GetProcessesByName("IxdaLia.Detector")[0];
-                procIxdaLiaDetector.Kill();
+                var procIxdaLiaDetector = Process.GetProcessesByName("IxdaLia.Detector").FirstOrDefault();
+                procIxdaLiaDetector?.Kill();
 
                 //启动IxdaLiaStart
                 var procIxdaLiaStart = new Process()
