@@ -67,7 +67,7 @@ namespace IxdaLia.SettingView.ValvodexView.AlvemexOtherLogin
         /// </summary>
         private void Dm_Closed(object sender, EventArgs e)
         {
-            Sw.Close();
+            ((LoginBaseWindow)sender).Closed -= Dm_Closed;
             Sw = null;
         }
         /// <summary>
