@@ -62,9 +62,9 @@ namespace IxdaLia.TPassword.UI.SyncView
         {
             ValvodexService valvodexService = new ValvodexService();
             string userInfoResult = valvodexService.GetValvodexUserImage();
-            // A null or empty result makes DeserializeObject return null, which leaves the default
+            // A null or empty result leaves uinfo null, which leaves the default
             // portrait and empty name and phone.
-            userInfo uinfo =  JsonConvert.DeserializeObject<userInfo>(userInfoResult);
+            userInfo uinfo = String.IsNullOrEmpty(userInfoResult) ? null : JsonConvert.DeserializeObject<userInfo>(userInfoResult);
             if (uinfo != null)
             {
                 // Keeps the default portrait when the account has no avatar URL.
