@@ -257,9 +257,10 @@ namespace IxdaLia.ViewModel
 
            
             // The stream wraps the image bytes and Write then overwrites them with the same bytes,
-            // leaving the position at the end.
+            // so the position is moved back to the start before decoding.
             var stream = new MemoryStream(ImageSource, 0, ImageSource.Length);
             stream.Write(ImageSource, 0, ImageSource.Length);
+            stream.Position = 0;
             var image = new BitmapImage();
 
             // With the default cache option the image may read the stream after EndInit, so the
