@@ -782,7 +782,7 @@ namespace IxdaLia.Communicator.AoaSSP
                 return;
             }
 
-            string arg = @"-install -path " + infPath + " -title_msg " + Constants.AppName + "CurTaskTitle";
+            string arg = @"-install -path """ + infPath + "\\\" -title_msg " + Constants.AppName + "CurTaskTitle";
 
             Log.Message("Installer path:" + exePath + ",args:" + arg);
 
