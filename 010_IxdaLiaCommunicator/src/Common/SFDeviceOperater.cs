@@ -103,15 +103,14 @@ namespace IxdaLia.Communicator.Common
             }
 
             // This blocks until the task ends. A stop from another thread takes the task out of
-            // the map first, so the TryRemove below then finds nothing, and that is harmless.
+            // the map first, so the removal below then finds nothing, and that is harmless.
             bool result = task.Run(displayProgress);
 
             // Done runs before the map entry is removed, so answers that come in late still find
             // the task object.
             task.Done();
 
-            SFFileOperationTask value;
-            dictory.TryRemove(operationUUID, out value);
+            ((ICollection<KeyValuePair<string, SFFileOperationTask>>)dictory).Remove(new KeyValuePair<string, SFFileOperationTask>(operationUUID, task));
 
             return result;
         }
@@ -155,8 +154,7 @@ namespace IxdaLia.Communicator.Common
 
             task.Done();
 
-            SFFileOperationTask value;
-            _fileUploadOperations.TryRemove(operationUUID, out value);
+            ((ICollection<KeyValuePair<string, SFFileOperationTask>>)_fileUploadOperations).Remove(new KeyValuePair<string, SFFileOperationTask>(operationUUID, task));
 
             return result;
         }
@@ -188,7 +186,7 @@ namespace IxdaLia.Communicator.Common
             }
 
             // Stop comes before removal, so the Run call that is blocked returns and its own
-            // TryRemove finds nothing.
+            // removal finds nothing.
             if (fileOper.ContainsKey(operationUUID))
             {
                 fileOper[operationUUID].Stop();
