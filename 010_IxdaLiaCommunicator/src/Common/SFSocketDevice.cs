@@ -200,6 +200,8 @@ namespace IxdaLia.Communicator.Common
 
             // put filep package into buffer
             // merge package then send
+            try
+            {
             while (true)
               {
                   // Refreshing the receive time here keeps a long upload from being taken as a
@@ -241,8 +243,15 @@ namespace IxdaLia.Communicator.Common
                       Infrastructure.Log.Message("SFSocketDevice syncSendFile Exception: " + exc.ToString());
                   }
               }
-
+            }
+            catch (Exception exc)
+            {
+                Infrastructure.Log.Message("SFSocketDevice syncSendFile Exception: " + exc.ToString());
+            }
+            finally
+            {
             CurContext.CurHeartBeatController.StartHeartBeat();
+            }
         }
 
           protected bool receiveAsync(SocketAsyncEventArgs e)
@@ -270,8 +279,8 @@ namespace IxdaLia.Communicator.Common
                     {
 
                         // ReceiveAsync returning false means it finished synchronously and
-                        // Completed will not fire, so the result is processed here.
-                        ProcessReceive(e);
+                        // Completed will not fire, so the result is processed on a pool thread.
+                        ThreadPool.QueueUserWorkItem(state => ProcessReceive(e));
 
                     }
                         
