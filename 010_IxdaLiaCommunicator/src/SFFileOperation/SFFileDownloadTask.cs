@@ -260,12 +260,13 @@ namespace IxdaLia.Communicator.SFFileOperation
                         {
                             // A partial file left by cancellation is deleted, after a short pause,
                             // and deletion errors are ignored.
-                            if ((System.IO.File.Exists(filePc) && (new FileInfo(filePc).Length < item.fileSize)))
+                            string partialFile = this.IsSync ? tmpFile : filePc;
+                            if ((System.IO.File.Exists(partialFile) && (new FileInfo(partialFile).Length < item.fileSize)))
                             {
                                 Thread.Sleep(500);
                                 try
                                 {
-                                    File.Delete(filePc);
+                                    File.Delete(partialFile);
                                 }
                                 catch (Exception)
                                 {
