@@ -213,8 +213,8 @@ namespace IxdaLia.Communicator.SFFileOperation
                     }
                     // Percentage is relative to the whole transfer: with pastSize 40, CurrentSize
                     // 10 and totalSize 200 it is (40 + 10) * 100 / 200 = 25. A totalSize still 0
-                    // after the fallback above makes this long division throw.
-                    progressArgs.Percentage = (int)((pastSize + e.CurrentSize) * 100 / totalSize);
+                    // after the fallback above has nothing to transfer and reports 100.
+                    progressArgs.Percentage = totalSize == 0 ? 100 : (int)((pastSize + e.CurrentSize) * 100 / totalSize);
                     progressArgs.Text = text;
                     progressArgs.TotalSize = totalSize;
                     progressArgs.CurrentSize = pastSize + e.CurrentSize;
