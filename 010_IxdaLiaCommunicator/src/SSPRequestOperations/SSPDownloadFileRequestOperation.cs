@@ -101,6 +101,8 @@ namespace IxdaLia.Communicator.SSPRequestOperations {
                 fileLength = header.File.FileSize;
 
                 InitFile();
+                if (bfs == null)
+                    Done();
             } else if (header.File.FileSize == 0) //Sync Download, when the download file size is 0, no more subsequent response, just finish Request directly
               {
                 //Fix file=0 length
@@ -117,6 +119,8 @@ namespace IxdaLia.Communicator.SSPRequestOperations {
                 bfs = new BufferedStream(fs, 1024 * 1024 * 2);
                 _StartTime = DateTime.Now;
             } catch (Exception e) {
+                HasError = true;
+                SSPErrorCode = ixdezo.SSPFileIOError.SSPFILEIO_CREATE_FAIL;
                 SFFileOpTask.Stop();
                 Log.Message("SSPDownloadFileRequestOperation.FinishBlock a FileStream Exception" + e.ToString());
             }
