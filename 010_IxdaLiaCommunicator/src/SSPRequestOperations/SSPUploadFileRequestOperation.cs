@@ -226,6 +226,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                 catch(Exception ex)
                 {
                     Log.Message("ReadFile exception: " + ex.ToString());
+                    HasError = true;
                     SFFileOpTask.Stop();
                     if (fs != null) { fs.Close(); }
                     if (bfs != null) { bfs.Close(); }
