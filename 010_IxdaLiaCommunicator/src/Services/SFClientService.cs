@@ -72,14 +72,14 @@ namespace IxdaLia.Communicator.Services
 			SFRemoteClient o = info as SFRemoteClient;
 			if (o != null)
 			{                
-				callbackSession.DoQuickWifiConnection(o.DeviceUUID);
+				callbackSession?.DoQuickWifiConnection(o.DeviceUUID);
 			}
 		}
 
 		void SFRemoteClientManager_WifiDeviceDettached(object info)
 		{
 			// A payload that is not a string is forwarded as null.
-			callbackSession.WifiDeviceDettached(info as string);
+			callbackSession?.WifiDeviceDettached(info as string);
 		}
 
 		void SFRemoteClient_NotifyQuit(SFRemoteClient rc)
