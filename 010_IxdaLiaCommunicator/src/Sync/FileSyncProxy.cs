@@ -113,10 +113,11 @@ namespace IxdaLia.Communicator.Sync
         {
             //保存到远程连接
             remoteClient = SFRemoteClientManager.Ins.GetConnectedClientByUUID(deviceUUID);
-            // The constructor dereferences the looked-up client right away. If no client is
-            // connected under deviceUUID, this line throws before any of the null checks below can
-            // apply.
-            remoteClient.SyncFileChange += new EventHandler<FileSyncDataEventArgs>(FileSyncProxy_SyncFileChange);
+            // The change event is only subscribed when a client is connected under deviceUUID.
+            if (remoteClient != null)
+            {
+                remoteClient.SyncFileChange += new EventHandler<FileSyncDataEventArgs>(FileSyncProxy_SyncFileChange);
+            }
         }
 
 
@@ -344,7 +345,7 @@ namespace IxdaLia.Communicator.Sync
             Action<string> conflictDecisionCallback, Action canOverSizeCallback, UserDecision ud = UserDecision.UDNone)
         {
             //确认是否有连接
-            remoteClient?.CopyToDevice(fileType, list, devPath, true, checksum, operationUUID, reportProgressCallback,
+            remoteClient?.CopyToDevice(fileType, list, devPath, isSync, checksum, operationUUID, reportProgressCallback,
                 conflictDecisionCallback, canOverSizeCallback, ud);
         }
 
