@@ -47,7 +47,7 @@ namespace IxdaLia.Core.Model.Audio
             set
             {
                 this.songInfo = value;
-                this.NotifyPropertyChanged("SongInfo");
+                this.NotifyPropertyChanged("songInfos");
             }
         }
 
