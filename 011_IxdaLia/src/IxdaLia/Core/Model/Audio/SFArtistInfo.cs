@@ -24,7 +24,7 @@ namespace IxdaLia.Core.Model.Audio
                 // Replacing the collection is announced. Adding to or removing from it raises only
                 // the collection's own events.
                 this.albumInfos = value;
-                this.NotifyPropertyChanged("AlbumInfo");
+                this.NotifyPropertyChanged("albumInfo");
             }
         }
 
