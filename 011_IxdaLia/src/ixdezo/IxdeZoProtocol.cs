@@ -396,7 +396,7 @@ namespace ixdezo {
         internal__static_ixdezo_SSPVideoAlbum__Descriptor = Descriptor.MessageTypes[6];
         internal__static_ixdezo_SSPVideoAlbum__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::ixdezo.SSPVideoAlbum, global::ixdezo.SSPVideoAlbum.Builder>(internal__static_ixdezo_SSPVideoAlbum__Descriptor,
-                new string[] { "Name", "FileCount", "FileSize", });
+                new string[] { "Name", "FileCount", "FileSize", "Thumbnail", });
         // The accessor names here must match the three fields of this message in schema order.
         internal__static_ixdezo_SSPDataRange__Descriptor = Descriptor.MessageTypes[7];
         internal__static_ixdezo_SSPDataRange__FieldAccessorTable =
