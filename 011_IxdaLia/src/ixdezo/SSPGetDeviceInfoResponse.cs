@@ -19,13 +19,13 @@ namespace ixdezo {
     /// here and reads the tag at the matching index, so an entry added or moved here must be added
     /// or moved at the same index there.
     /// </summary>
-    private static readonly string[] _fieldNames = new string[] { "ApkVersion", "ApkVersionName", "AppSize", "AudioSize", "BatteryCapacity", "BatteryPercentage", "CacheSize", "ClientMinHostVersion", "ClientMinHostVersionCode", "ClientIxdeZoProtocolVersion", "ClientTimestamp", "DebugBuildTime", "DiskSize", "DownloadSize", "ExtDiskSize", "ExtUsedDiskSize", "ExternalStoragePath", "ExternalStoragePermission", "HostAppVersion", "HostMinClientVersion", "HostIxdeZoProtocolVersion", "HostTimestamp", "OtherSize", "PhoneColor", "PhoneId", "PhoneLocked", "PhoneModel", "PhoneName", "PicVideoSize", "ProductBrand", "ProductManufacturer", "RamSize", "RootPath", "ValvodexVersion", "Type", "UsedDiskSize" };
+    private static readonly string[] _fieldNames = new string[] { "ApkVersion", "ApkVersionName", "AppSize", "AudioSize", "BatteryCapacity", "BatteryPercentage", "CacheSize", "ClientIxdeZoProtocolVersion", "ClientMinHostVersion", "ClientMinHostVersionCode", "ClientTimestamp", "DebugBuildTime", "DiskSize", "DownloadSize", "ExtDiskSize", "ExtUsedDiskSize", "ExternalStoragePath", "ExternalStoragePermission", "HostAppVersion", "HostIxdeZoProtocolVersion", "HostMinClientVersion", "HostTimestamp", "OtherSize", "PhoneColor", "PhoneId", "PhoneLocked", "PhoneModel", "PhoneName", "PicVideoSize", "ProductBrand", "ProductManufacturer", "RamSize", "RootPath", "Type", "UsedDiskSize", "ValvodexVersion" };
     /// <summary>
     /// A tag is the field number shifted left by three, OR'd with the wire type: 0 for varint, 1
     /// for 64-bit and 2 for length-delimited. For example, ApkVersion is field 4 and a string, so
     /// its tag is 4*8+2 = 34. BatteryCapacity is field 13 and a double, so its tag is 13*8+1 = 105.
     /// </summary>
-    private static readonly uint[] _fieldTags = new uint[] { 34, 186, 264, 232, 105, 112, 272, 178, 288, 50, 40, 282, 88, 248, 208, 216, 194, 200, 58, 66, 26, 16, 256, 82, 226, 168, 74, 122, 240, 146, 154, 96, 138, 162, 8, 128 };
+    private static readonly uint[] _fieldTags = new uint[] { 34, 186, 264, 232, 105, 112, 272, 50, 178, 288, 40, 282, 88, 248, 208, 216, 194, 200, 58, 26, 66, 16, 256, 82, 226, 168, 74, 122, 240, 146, 154, 96, 138, 8, 128, 162 };
     public static pbd::MessageDescriptor Descriptor {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       get { return global::ixdezo.IxdeZoProtocol.internal__static_ixdezo_SSPGetDeviceInfoResponse__Descriptor; }
@@ -510,13 +510,13 @@ namespace ixdezo {
       string[] field_names = _fieldNames;
       if (hasType) {
         // The enum is passed both as its int and as itself, so the stream can write either form.
-        output.WriteEnum(1, field_names[34], (int) Type, Type);
+        output.WriteEnum(1, field_names[33], (int) Type, Type);
       }
       if (hasHostTimestamp) {
         output.WriteUInt64(2, field_names[21], HostTimestamp);
       }
       if (hasHostIxdeZoProtocolVersion) {
-        output.WriteString(3, field_names[20], HostIxdeZoProtocolVersion);
+        output.WriteString(3, field_names[19], HostIxdeZoProtocolVersion);
       }
       if (hasApkVersion) {
         output.WriteString(4, field_names[0], ApkVersion);
@@ -525,13 +525,13 @@ namespace ixdezo {
         output.WriteUInt64(5, field_names[10], ClientTimestamp);
       }
       if (hasClientIxdeZoProtocolVersion) {
-        output.WriteString(6, field_names[9], ClientIxdeZoProtocolVersion);
+        output.WriteString(6, field_names[7], ClientIxdeZoProtocolVersion);
       }
       if (hasHostAppVersion) {
         output.WriteString(7, field_names[18], HostAppVersion);
       }
       if (hasHostMinClientVersion) {
-        output.WriteString(8, field_names[19], HostMinClientVersion);
+        output.WriteString(8, field_names[20], HostMinClientVersion);
       }
       if (hasPhoneModel) {
         output.WriteString(9, field_names[26], PhoneModel);
@@ -555,7 +555,7 @@ namespace ixdezo {
         output.WriteString(15, field_names[27], PhoneName);
       }
       if (hasUsedDiskSize) {
-        output.WriteUInt64(16, field_names[35], UsedDiskSize);
+        output.WriteUInt64(16, field_names[34], UsedDiskSize);
       }
       if (hasRootPath) {
         output.WriteString(17, field_names[32], RootPath);
@@ -567,13 +567,13 @@ namespace ixdezo {
         output.WriteString(19, field_names[30], ProductManufacturer);
       }
       if (hasValvodexVersion) {
-        output.WriteString(20, field_names[33], ValvodexVersion);
+        output.WriteString(20, field_names[35], ValvodexVersion);
       }
       if (hasPhoneLocked) {
         output.WriteBool(21, field_names[25], PhoneLocked);
       }
       if (hasClientMinHostVersion) {
-        output.WriteString(22, field_names[7], ClientMinHostVersion);
+        output.WriteString(22, field_names[8], ClientMinHostVersion);
       }
       if (hasApkVersionName) {
         output.WriteString(23, field_names[1], ApkVersionName);
@@ -615,7 +615,7 @@ namespace ixdezo {
         output.WriteString(35, field_names[11], DebugBuildTime);
       }
       if (hasClientMinHostVersionCode) {
-        output.WriteInt64(36, field_names[8], ClientMinHostVersionCode);
+        output.WriteInt64(36, field_names[9], ClientMinHostVersionCode);
       }
       UnknownFields.WriteTo(output);
     }
