@@ -20,14 +20,14 @@ namespace ixdezo {
     /// binary-searches them. WriteTo picks a name by index, so reordering this array also changes
     /// which name each written field carries.
     /// </summary>
-    private static readonly string[] _ixdezoFieldNames = new string[] { "Enckey", "HeartbeatTimeoutSecond", "HostAppVersion", "HostMinClientVersion", "HostModel", "HostName", "HostIxdeZoProtocolVersion", "HostTimestamp", "HostUuid", "Md5", "Type" };
+    private static readonly string[] _ixdezoFieldNames = new string[] { "Enckey", "HeartbeatTimeoutSecond", "HostAppVersion", "HostIxdeZoProtocolVersion", "HostMinClientVersion", "HostModel", "HostName", "HostTimestamp", "HostUuid", "Md5", "Type" };
     /// <summary>
     /// Each tag is the field number shifted left by three, OR'd with the wire type. For example,
     /// Enckey is field 9 with length-delimited type 2, so 9&lt;&lt;3|2 = 74. HeartbeatTimeoutSecond
     /// is field 11 with varint type 0, so 11&lt;&lt;3|0 = 88. Entries pair by index with the sorted
     /// names above.
     /// </summary>
-    private static readonly uint[] _ixdezoFieldTags = new uint[] { 74, 88, 50, 58, 82, 26, 42, 32, 18, 66, 8 };
+    private static readonly uint[] _ixdezoFieldTags = new uint[] { 74, 88, 50, 42, 58, 82, 26, 32, 18, 66, 8 };
     #endregion
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -237,19 +237,19 @@ namespace ixdezo {
         output.WriteString(2, field_names[8], HostUuid);
       }
       if (hasHostName) {
-        output.WriteString(3, field_names[5], HostName);
+        output.WriteString(3, field_names[6], HostName);
       }
       if (hasHostTimestamp) {
         output.WriteUInt64(4, field_names[7], HostTimestamp);
       }
       if (hasHostIxdeZoProtocolVersion) {
-        output.WriteString(5, field_names[6], HostIxdeZoProtocolVersion);
+        output.WriteString(5, field_names[3], HostIxdeZoProtocolVersion);
       }
       if (hasHostAppVersion) {
         output.WriteString(6, field_names[2], HostAppVersion);
       }
       if (hasHostMinClientVersion) {
-        output.WriteString(7, field_names[3], HostMinClientVersion);
+        output.WriteString(7, field_names[4], HostMinClientVersion);
       }
       if (hasMd5) {
         output.WriteBytes(8, field_names[9], Md5);
@@ -258,7 +258,7 @@ namespace ixdezo {
         output.WriteBytes(9, field_names[0], Enckey);
       }
       if (hasHostModel) {
-        output.WriteString(10, field_names[4], HostModel);
+        output.WriteString(10, field_names[5], HostModel);
       }
       if (hasHeartbeatTimeoutSecond) {
         output.WriteUInt64(11, field_names[1], HeartbeatTimeoutSecond);
