@@ -11,13 +11,13 @@ namespace ixdezo {
     /// Array.BinarySearch; a name added out of order is silently not found and the field goes to
     /// the unknown set.
     /// </summary>
-    private static readonly string[] _ixdaLiaesponse01FieldNames = new string[] { "apkVersion", "apkVersionName", "clientMinHostVersion", "clientMinHostVersionCode", "clientIxdeZoProtocolVersion", "clientTimestamp", "deviceName", "deviceUuid", "isValvodexDevice", "type", "usbSerial" };
+    private static readonly string[] _ixdaLiaesponse01FieldNames = new string[] { "apkVersion", "apkVersionName", "clientIxdeZoProtocolVersion", "clientMinHostVersion", "clientMinHostVersionCode", "clientTimestamp", "deviceName", "deviceUuid", "isValvodexDevice", "type", "usbSerial" };
     /// <summary>
     /// Wire tags listed in the same order as the names above, not by field number. Each tag is
     /// (field number &lt;&lt; 3) | wire type, for example apkVersion is field 2, length-delimited:
     /// 2*8+2 = 18, and clientMinHostVersionCode is field 11, varint: 11*8+0 = 88.
     /// </summary>
-    private static readonly uint[] _ixdaLiaesponse01FieldTags = new uint[] { 18, 26, 50, 88, 42, 32, 66, 58, 80, 8, 74 };
+    private static readonly uint[] _ixdaLiaesponse01FieldTags = new uint[] { 18, 26, 42, 50, 88, 32, 66, 58, 80, 8, 74 };
     
     public const int TypeFieldNumber = 1;
     private bool hasType;
@@ -199,10 +199,10 @@ namespace ixdezo {
         output.WriteUInt64(4, field_names[5], ClientTimestamp);
       }
       if (hasClientIxdeZoProtocolVersion) {
-        output.WriteString(5, field_names[4], ClientIxdeZoProtocolVersion);
+        output.WriteString(5, field_names[2], ClientIxdeZoProtocolVersion);
       }
       if (hasClientMinHostVersion) {
-        output.WriteString(6, field_names[2], ClientMinHostVersion);
+        output.WriteString(6, field_names[3], ClientMinHostVersion);
       }
       if (hasDeviceUuid) {
         output.WriteString(7, field_names[7], DeviceUuid);
@@ -217,7 +217,7 @@ namespace ixdezo {
         output.WriteBool(10, field_names[8], IsValvodexDevice);
       }
       if (hasClientMinHostVersionCode) {
-        output.WriteUInt64(11, field_names[3], ClientMinHostVersionCode);
+        output.WriteUInt64(11, field_names[4], ClientMinHostVersionCode);
       }
       // Unknown fields picked up while parsing are written last, so they round-trip with the known
       // ones.
