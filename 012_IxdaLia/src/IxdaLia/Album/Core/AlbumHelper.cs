@@ -190,13 +190,13 @@ namespace IxdaLia.Album.Core
                 for (int i = 0; i < list.Count; i++)
                 {
                     DateTime longtemp;
-                    if (!DateTime.TryParse(list[i].TakeDate, out longtemp))
+                    if (!DateTime.TryParseExact(list[i].TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out longtemp) && !DateTime.TryParse(list[i].TakeDate, out longtemp))
                     {
                         DateTime.TryParse(list[i].ModifiedDate, out longtemp);
                     }
 
                     DateTime shorttemp;
-                    if (!DateTime.TryParse(item.TakeDate, out shorttemp))
+                    if (!DateTime.TryParseExact(item.TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out shorttemp) && !DateTime.TryParse(item.TakeDate, out shorttemp))
                     {
                         Log.Message("LoadImageByCreateDate>>" + item.Path + "/" + item.Name+ "/" + item.TakeDate +"/" + item.ModifiedDate+"/"+ item.CreatedDate);
                         DateTime.TryParse(item.ModifiedDate, out shorttemp);
@@ -438,7 +438,7 @@ namespace IxdaLia.Album.Core
 
                 if (dic.ContainsKey("System.Image.Dimensions"))
                 {
-                    image.Width = Int32.Parse(dic["System.Image.Dimensions"].Replace(" x ", ""));
+                    image.Width = Int32.Parse(dic["System.Image.Dimensions"].Split(new[] { " x " }, StringSplitOptions.None)[0]);
                 }
                 else
                 {
@@ -447,7 +447,7 @@ namespace IxdaLia.Album.Core
 
                 if (dic.ContainsKey("System.Image.Dimensions"))
                 {
-                    image.Height = Int32.Parse(dic["System.Image.Dimensions"].Replace(" x ", ""));
+                    image.Height = Int32.Parse(dic["System.Image.Dimensions"].Split(new[] { " x " }, StringSplitOptions.None)[1]);
                 }
                 else
                 {
