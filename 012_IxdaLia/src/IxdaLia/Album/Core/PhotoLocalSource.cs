@@ -147,6 +147,7 @@ namespace IxdaLia.Album.Core
                 catch (Exception ex)
                 {
                     Log.Message("拷贝到设备出错：{0}", ex.Message);
+                    return false;
                 }
             }
             return true;
@@ -159,7 +160,12 @@ namespace IxdaLia.Album.Core
         {
             try
             {
-                Directory.CreateDirectory(Path.Combine(devPath, dirName));
+                var target = Path.Combine(DevicePaths.RootDir, devPath.TrimStart('/', '\\'), dirName);
+                if (!IsUnderRootDir(target))
+                {
+                    throw new UnauthorizedAccessException("Path is outside the device root: " + target);
+                }
+                Directory.CreateDirectory(target);
                 return true;
             }
             catch (Exception ex)
@@ -328,7 +334,7 @@ namespace IxdaLia.Album.Core
             try
             {
                 if (PictureDataUpdateInternal != null)
-                    PictureDataUpdateInternal(this, args);
+                    PictureDataUpdateInternal(this, args ?? new PictureDataEventArgs());
             }
             catch (Exception ex)
             {
