@@ -229,7 +229,7 @@ namespace IxdaLia.Album.Core
       {
         // Both sides are normalised to forward slashes before comparing, since Path.Combine
         // inserts a backslash between folder and name.
-        SFImageInfo photo = images.Where(w => FilePathHelper.PathCompare(Path.Combine(w.Path, w.Name).Replace('\\', '/'), relativePath.Replace('\\', '/'))).FirstOrDefault();
+        SFImageInfo photo = Images.Where(w => FilePathHelper.PathCompare(Path.Combine(w.Path, w.Name).Replace('\\', '/'), relativePath.Replace('\\', '/'))).FirstOrDefault();
         if (photo != null)
         {
           images.Remove(photo);
@@ -254,7 +254,7 @@ namespace IxdaLia.Album.Core
         var relativePath = isRelativePath ? path.Replace('\\', '/') : path.Substring(DevicePaths.RootDir.Length).Replace('\\', '/');
         // Duplicate guard: a path already in the catalogue is logged and ignored, so a repeated
         // Created event adds nothing.
-        if (images.Exists(e => FilePathHelper.Combine(e.Path, e.Name) == relativePath))
+        if (Images.Exists(e => FilePathHelper.Combine(e.Path, e.Name) == relativePath))
         {
           Log.Message("PhotoRepository.AddPhoto: photo existed in repository.\r\n" + path);
           return;
