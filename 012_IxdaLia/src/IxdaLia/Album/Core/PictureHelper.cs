@@ -59,7 +59,8 @@ namespace IxdaLia.Album.Core
                     using (var ep = new EncoderParameters(1))
                     {
                         ep.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
-                        using (var stream = new MemoryStream())
+                        // The stream stays open because GDI+ needs it for as long as the returned image is used.
+                        var stream = new MemoryStream();
                         {
                             // The encoder is chosen by the source's raw format, so the thumbnail
                             // keeps the original encoding. Quality 100 applies where the codec
@@ -93,7 +94,17 @@ namespace IxdaLia.Album.Core
                 // The image is opened without validating image data or applying embedded colour
                 // management, so reading the metadata does not decode pixels.
                 var fs = File.OpenRead(originalImagePath);
-                var image = Image.FromStream(fs, false, false);
+                Image image;
+                try
+                {
+                    image = Image.FromStream(fs, false, false);
+                }
+                catch (ArgumentException)
+                {
+                    // Files GDI+ cannot decode, such as videos, use the shell thumbnail.
+                    fs.Close();
+                    return GetBytesFromShellFileThumbnail(originalImagePath);
+                }
                 var exif = false;
                 // The method searches for property 0x501B. If present, its raw bytes are returned
                 // as the thumbnail and width and height are not used.
