@@ -9,7 +9,7 @@ namespace Sorting
         {
             // String.Compare uses the current culture, so order can differ between machines; a
             // null string sorts before any other string.
-            if (String.Compare(x, y) >= 0)
+            if (String.Compare(x, y) > 0)
             {
                 return 1;
             }
