@@ -68,10 +68,10 @@ namespace IxdaLia.Infrastructure
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ulong GetAbsoluteSeconds(DateTime d)
         {
-            // Unlike GetDateTimeSeconds, no conversion to UTC is made, so the local clock value is
-            // counted; dates before 1970 give a negative span cast to ulong.
-            var ts = d.Subtract(new DateTime(1970, 1, 1));
-            return (ulong) ts.TotalSeconds;
+            // As in GetDateTimeSeconds, the input is converted to UTC first; dates before 1970
+            // give 0.
+            var ts = d.ToUniversalTime().Subtract(new DateTime(1970, 1, 1));
+            return ts.TotalSeconds < 0 ? 0UL : (ulong) ts.TotalSeconds;
         }
 
         /// <summary>
