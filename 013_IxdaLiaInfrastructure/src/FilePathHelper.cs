@@ -175,15 +175,20 @@ namespace IxdaLia.Infrastructure
 
             if (Directory.Exists(directory))
             {
-                // Counts existing "name(n)" files and proposes n = count + 1, so gaps in numbering
-                // can produce a name that already exists.
+                // Counts existing "name(n)" files and starts from n = count + 1, moving past any
+                // number whose file already exists.
                 var regstr = @"^" + Regex.Escape(fileName) + @"\(\d+\)$";
                 var regex = new Regex(regstr);
                 var lst = Directory.GetFiles(directory, "*" + extension).Where(path =>
                             regex.IsMatch(Path.GetFileNameWithoutExtension(path))).ToArray();
 
                 // Always joins with a backslash, whatever separator the input used.
-                return directory + @"\" + fileName + @"(" + (lst.Length + 1) + ")" + extension;
+                var num = lst.Length + 1;
+                while (File.Exists(directory + @"\" + fileName + @"(" + num + ")" + extension))
+                {
+                    num++;
+                }
+                return directory + @"\" + fileName + @"(" + num + ")" + extension;
             }
 
             return string.Empty;
