@@ -22,8 +22,9 @@ namespace IxdaLia.Infrastructure
             var firstReg = new Regex(@"^0\d{2,3}$");
             if (firstReg.IsMatch(phone))
                 return true;
-            // Not anchored at the start, so any string ending in 7–8 digits starting 1–9 passes.
-            var secReg = new Regex(@"(0\d{2,3}-)?[1-9]\d{6,7}$");
+            // Accepts digits ending in a 7–8 digit number starting 1–9, with an optional area
+            // code prefix; longer numbers of other countries pass too.
+            var secReg = new Regex(@"^(0\d{2,3}-)?\d*[1-9]\d{6,7}$");
             return secReg.IsMatch(phone);
         }
 
