@@ -82,9 +82,12 @@ namespace IxdaLia.Infrastructure
                 // file.
                 request.Method = "HEAD";
                 // Only status 200 counts as present; other statuses and any exception give false.
-                if (((HttpWebResponse)(request.GetResponse())).StatusCode == HttpStatusCode.OK)
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    return true;
+                    if (response.StatusCode == HttpStatusCode.OK)
+                    {
+                        return true;
+                    }
                 }
             }
             catch (Exception)
