@@ -281,9 +281,8 @@ namespace IxdaLia.Infrastructure
             string imgPath = GetIconPath(ext, isFolder);
             BitmapImage bitmap = new BitmapImage();
             bitmap.BeginInit();
-            // new Uri throws on a relative string, so imgPath must form an absolute URI at this
-            // point.
-            bitmap.UriSource = new Uri(imgPath);
+            // imgPath may be relative; it is resolved against the application's base URI.
+            bitmap.UriSource = new Uri(imgPath, UriKind.RelativeOrAbsolute);
             bitmap.EndInit();
             return BitmapImageToByteArray(bitmap);
         }
@@ -312,7 +311,7 @@ namespace IxdaLia.Infrastructure
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RotateAndSaveImage(string filename, uint orientation)
         {
-            using (Image image = Image.FromFile(filename))
+            using (Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(filename))))
             {
                 foreach (PropertyItem item in image.PropertyItems)
                 {
@@ -367,8 +366,8 @@ namespace IxdaLia.Infrastructure
                 {
                     imageFormat = ImageFormat.Gif;
                 }
-                // The result overwrites the source file while the image loaded from it is still
-                // open.
+                // The result overwrites the source file; the image was read into memory, so the
+                // file is not held open.
                 image.Save(filename, imageFormat);
             }
         }
