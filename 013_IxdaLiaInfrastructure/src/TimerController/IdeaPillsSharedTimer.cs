@@ -17,6 +17,8 @@ namespace IxdaLia.Infrastructure.TimerController {
         Timer removeIdeaPillTimer;
         public bool IsNotifyIdeaPillSharedRemove;
 
+        private readonly object timerLock = new object();
+
         static IdeaPillsSharedTimer() {
             _ins = new IdeaPillsSharedTimer();
         }
@@ -31,38 +33,54 @@ namespace IxdaLia.Infrastructure.TimerController {
         /// the re-enable back to five seconds after the last call.
         /// </summary>
         public void AttachmentAddedTimer() {
-            if(attachmentTimer != null) {
-                attachmentTimer.Dispose();
-                attachmentTimer = null;
-            }
+            lock(timerLock) {
+                if(attachmentTimer != null) {
+                    attachmentTimer.Dispose();
+                    attachmentTimer = null;
+                }
 
-            // The period of 5000 would fire again, but the callback disposes the timer on its
-            // first run, so in practice it fires once.
-            attachmentTimer = new Timer(OnAttachmentTimerStop, null, 5000, 5000);
+                // The period of 5000 would fire again, but the callback disposes the timer on its
+                // first run, so in practice it fires once.
+                attachmentTimer = new Timer(OnAttachmentTimerStop);
+                attachmentTimer.Change(5000, 5000);
+            }
         }
 
         public void IdeaPillSharedRemoveTimer() {
-            if(removeIdeaPillTimer != null) {
-                removeIdeaPillTimer.Dispose();
-                removeIdeaPillTimer = null;
-            }
+            lock(timerLock) {
+                if(removeIdeaPillTimer != null) {
+                    removeIdeaPillTimer.Dispose();
+                    removeIdeaPillTimer = null;
+                }
 
-            removeIdeaPillTimer = new Timer(OnIdeaPillSharedRemoveTimerStop, null, 5000, 5000);
+                removeIdeaPillTimer = new Timer(OnIdeaPillSharedRemoveTimerStop);
+                removeIdeaPillTimer.Change(5000, 5000);
+            }
         }
 
         /// <summary>
         /// Runs on a thread-pool thread, not the caller's thread.
         /// </summary>
         private void OnAttachmentTimerStop(object state) {
-            IsNotifyAttachment = true;
-            attachmentTimer.Dispose();
-            attachmentTimer = null;
+            lock(timerLock) {
+                if(state != attachmentTimer) {
+                    return;
+                }
+                IsNotifyAttachment = true;
+                attachmentTimer.Dispose();
+                attachmentTimer = null;
+            }
         }
 
         private void OnIdeaPillSharedRemoveTimerStop(object state) {
-            IsNotifyIdeaPillSharedRemove = true;
-            removeIdeaPillTimer.Dispose();
-            removeIdeaPillTimer = null;
+            lock(timerLock) {
+                if(state != removeIdeaPillTimer) {
+                    return;
+                }
+                IsNotifyIdeaPillSharedRemove = true;
+                removeIdeaPillTimer.Dispose();
+                removeIdeaPillTimer = null;
+            }
         }
     }
 }
