@@ -33,13 +33,14 @@ namespace IxdaLia.PhoneSuiteResources.Controls
         public static UserDecision Show(string filePath)
         {
             Application.Current.Dispatcher.Invoke(() => { ShowInternal(filePath); });
-            // Closing the window without a button leaves the previous decision in place.
+            // Closing the window without a button returns UDStop, as the stop button does.
             return userDecision;
         }
 
         [HandleProcessCorruptedStateExceptions]
         private static void ShowInternal(string filePath)
         {
+            userDecision = UserDecision.UDStop;
             msg = new SFRepeatFileMsg();
             msg.Owner = Application.Current.MainWindow;
             // The message text is looked up from application resources by its English wording and
@@ -73,11 +74,22 @@ namespace IxdaLia.PhoneSuiteResources.Controls
         }
 
         /// <summary>
-        /// Only Checked is handled, so unchecking the box does not clear the apply-to-all choice.
+        /// Checking the box sets the apply-to-all choice; unchecking it clears the choice again.
         /// </summary>
         private void CheckBox_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
+            var box = e.Source as System.Windows.Controls.Primitives.ToggleButton;
+            if (box != null)
+            {
+                box.Unchecked -= CheckBox_Unchecked;
+                box.Unchecked += CheckBox_Unchecked;
+            }
             this.isAllApply = true;
+        }
+
+        private void CheckBox_Unchecked(object sender, System.Windows.RoutedEventArgs e)
+        {
+            this.isAllApply = false;
         }
 
         private void StopBtn_Click(object sender, System.Windows.RoutedEventArgs e)
