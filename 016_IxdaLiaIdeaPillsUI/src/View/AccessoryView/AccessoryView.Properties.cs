@@ -494,7 +494,9 @@ namespace IxdaLia.IdeaPills.UI.View.AccessoryView
                 {
                     if (File.Exists(currItem.FullFileName))
                     {
-                        var tempFilePath = Path.GetDirectoryName(currItem.FullFileName) + "\\" + GetLeafFileName(currItem.FileName);
+                        var tempDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                        Directory.CreateDirectory(tempDir);
+                        var tempFilePath = tempDir + "\\" + GetLeafFileName(currItem.FileName);
                         tempFilePath = Utils.FormatLongFileName(tempFilePath);
                         File.Copy(currItem.FullFileName, tempFilePath, true);
                         FileOperation.OpenWithDefaultWay(tempFilePath);
