@@ -517,8 +517,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			if (this._voiceEngine != null && this._voiceEngine.Recognizing)
 			{
 				// This must be set before the stop click, so that the completion handler puts the
-				// note under this menu. It is cleared in the finally block only when text was
-				// recognized.
+				// note under this menu. It is cleared when the recording completes.
 				this._nva = nva;
 				this.BtnStop.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
 			}
@@ -580,6 +579,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			}
 			else
 			{
+				this._nva = null;
 				this.txtTip.Text = Application.Current.Resources["StrNoVoiceRecord"] as string;
 				this.NoVoiceContent();
 			}
