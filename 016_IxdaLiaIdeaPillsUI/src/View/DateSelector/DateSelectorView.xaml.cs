@@ -401,6 +401,7 @@ namespace IxdaLia.IdeaPills.UI.View.DateSelector
             List<PopupInfo> remindDatas = GetRemindData();
             this.popupBtn.PopupInfos = remindDatas;
             popupBtn.SelectedPopupInfo = remindDatas.First();
+            this.remindIndex = remindDatas.First().Index;
             popupBtn.selectedTypeEvent += OnPopupSelectedTypeEvent;
         }
 
