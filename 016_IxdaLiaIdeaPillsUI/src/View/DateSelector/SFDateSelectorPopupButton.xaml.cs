@@ -28,9 +28,9 @@ namespace IxdaLia.IdeaPills.UI.View.DateSelector
         {
             var value = d.GetValue(IsExpandedProperty);
 
-            if (value != null && value is bool && !(bool)value)
+            if (value != null && value is bool)
             {
-                (d as SFDateSelectorPopupButton).dateSelectorBtn.IsChecked = true;
+                (d as SFDateSelectorPopupButton).dateSelectorBtn.IsChecked = (bool)value;
             }
         }
 
