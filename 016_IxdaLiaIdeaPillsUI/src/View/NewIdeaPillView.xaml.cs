@@ -32,6 +32,7 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private LocalAudioIsrEngine _LALAE;
         private bool _RecognizeSatrted = false;
+        private bool _saveAfterRecognize = false;
         private string _RecognizeFilePath = string.Empty;
         private int i = 0;
         private int thinkValue = 0;
@@ -192,8 +193,15 @@ namespace IxdaLia.IdeaPills.UI.View
             this.pillPreEditView.Visibility = Visibility.Visible;
             this.pillEditView.Visibility = Visibility.Collapsed;
             this.autioButton.Visibility = Visibility.Visible;
-            // Any recording still running is cancelled before the note is saved.
+            // Any recording still running is cancelled, and the note is then saved once the
+            // recording completes.
+            bool recording = this._LALAE != null && this._LALAE.Recognizing;
             this.BtnRecordStop_Click(null, null);
+            if (recording)
+            {
+                this._saveAfterRecognize = true;
+                return;
+            }
             this.BtnPlay.Visibility = Visibility.Collapsed;
             IdeaPillUtils.StopPlayingVoice();
             if (this.AddNewIdeaPill())
@@ -439,6 +447,16 @@ namespace IxdaLia.IdeaPills.UI.View
             this.canvas1.Width = 260.0;
             this._RecognizeSatrted = false;
             this.thinkValue = 0;
+            if (this._saveAfterRecognize)
+            {
+                this._saveAfterRecognize = false;
+                this.BtnPlay.Visibility = Visibility.Collapsed;
+                IdeaPillUtils.StopPlayingVoice();
+                if (this.AddNewIdeaPill())
+                {
+                    this.ResetNewPillData();
+                }
+            }
         }
 
         private void LALAE_ResultArrived(object sender, ResultArrivedEventArgs e)
