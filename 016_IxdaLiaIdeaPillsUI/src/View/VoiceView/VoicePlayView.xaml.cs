@@ -466,8 +466,13 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
             // dispatcher.
             Dispatcher.InvokeAsync(() =>
             {
+                var channels = Channels;
+                if (channels == null)
+                {
+                    return;
+                }
                 var v = (float)_sampleSource.Position / AudioExtensions.RATE;
-                foreach (var channel in Channels)
+                foreach (var channel in channels)
                 {
                     channel.PositionInPerc = v;
                 }
