@@ -178,6 +178,7 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
                                 {
                                 }
                             }
+                            writeIdx = 0;
                         }
 
                         // Reset so the next bar measures only its own interval.
