@@ -758,6 +758,7 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                     {
                         CurrentShowIdeaPills.Insert(0, NewIdeaPill);
                     }
+                    IdeaPillsMarkCommonInvokeWithFilter();
                 }));
             }
         }
@@ -1365,7 +1366,10 @@ namespace IxdaLia.IdeaPills.UI.ViewModels
                     this.currentShowIdeaPills = value;
                     if (isAutoCreateNewPill)
                     {
-                        newPillCommand();
+                        CurView.Dispatcher.Invoke(new Action(() =>
+                        {
+                            newPillCommand();
+                        }));
                     }
                     //根据选定选项
                     if (SelectedMenuItemItem.ContainerType == PillContainer.PillContainerShared)
