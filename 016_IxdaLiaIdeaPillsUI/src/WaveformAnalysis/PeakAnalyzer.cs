@@ -56,7 +56,7 @@ namespace WaveformAnalysis
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
             public int Read(byte[] buffer, int offset, int count)
             {
-                return _source.Read(buffer, 0, count);
+                return _source.Read(buffer, offset, count);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,6 +152,10 @@ namespace WaveformAnalysis
                     return Math.Abs(x);
                 });
                 average /= 2;
+                if (float.IsInfinity(average))
+                {
+                    average = 0;
+                }
                 for (int i = 0; i < retVal.Length; i++)
                 {
                     retVal[i] *= average;
