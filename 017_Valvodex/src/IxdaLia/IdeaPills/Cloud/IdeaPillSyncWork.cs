@@ -238,6 +238,7 @@ namespace IxdaLia.IdeaPills.Cloud
                                     IdeaPillDB.Ins.RemoveIdeaPillAttachment(attach.Pill._id, attach._id, true);
                                 }
                                 else {
+                                    attach.need_sync = 0;
                                     IdeaPillDB.Ins.UpdateAttachment(attach);
                                 }
                             }
