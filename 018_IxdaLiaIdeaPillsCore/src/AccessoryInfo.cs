@@ -115,13 +115,13 @@ public class AccessoryInfo : NotifyProperty
             {
                 var type = GetAttachmentTypeByExtName(_FileName);
                 // This range test depends on enum order: every image type must sit between JPG and
-                // WEBP, and nothing else may.
-                return type >= AccessoryType.JPG && type <= AccessoryType.WEBP;
+                // WBMP, and nothing else may.
+                return type >= AccessoryType.JPG && type <= AccessoryType.WBMP;
             }
 
             // For example, a stored PNG type counts as an image even if the file name ends in
             // ".mp4".
-            return Type >= AccessoryType.JPG && Type <= AccessoryType.WEBP;
+            return Type >= AccessoryType.JPG && Type <= AccessoryType.WBMP;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set { }
