@@ -124,7 +124,7 @@ public class PeerData {
 	public string DeviceIpPortTag {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get {
-			return Address.ToString() + "-" + Port.ToString();
+			return Address?.ToString() + "-" + Port.ToString();
 		}
 	}
 }
