@@ -74,18 +74,19 @@ namespace FileSyncQueuing
         public FileSyncAction Dequeue()
         {
             FileSyncAction action = null;
+            mylock.EnterWriteLock();
             if (queue.Count > 0)
             {
-                mylock.EnterReadLock();
                 action = queue.Dequeue();
-                mylock.ExitReadLock();
+                mylock.ExitWriteLock();
             }
             else
             {
-                // Empty handlers run before the event is reset, and each waiting caller raises
+                // Empty handlers run after the event is reset, and each waiting caller raises
                 // them once.
-                queueEmptyHandler?.Invoke(null, null);
                 manualEvent.Reset();
+                mylock.ExitWriteLock();
+                queueEmptyHandler?.Invoke(null, null);
                 manualEvent.WaitOne();
             }
             return action;
