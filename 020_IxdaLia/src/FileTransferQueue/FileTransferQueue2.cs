@@ -98,13 +98,16 @@ namespace FileTransferQueue
                 if (this.stack.Count > 0)
                 {
                     this.lockSlim.EnterWriteLock();
-                    transferMission = this.stack.Pop();
+                    if (this.stack.Count > 0)
+                    {
+                        transferMission = this.stack.Pop();
+                    }
                     this.lockSlim.ExitWriteLock();
                 }
                 else
                 {
-                    this.RequestAddMission?.Invoke(null, null);
                     manualReset.Reset();
+                    this.RequestAddMission?.Invoke(null, null);
                     this.manualReset.WaitOne();
                 }
             }
