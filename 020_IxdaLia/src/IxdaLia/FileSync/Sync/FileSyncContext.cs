@@ -903,9 +903,9 @@ namespace IxdaLia.FileSync.Sync
                 if (IsSupportStarAndRatation)
                 {
                     List<FileStar> listExtData = StarredFileRepository.Instance().GetAllStars();
-                    Log.Message("[FileSyncContext] Star data count = " + listExtData.Count);
-                    // listExtData has already been used in the log line above, so this null check
-                    // comes too late to guard it.
+                    Log.Message("[FileSyncContext] Star data count = " + (listExtData == null ? 0 : listExtData.Count));
+                    // The repository may return no list, so the loop below runs only when one was
+                    // returned.
                     if (listExtData != null)
                     {
                         localFiles.ForEach((file) =>
