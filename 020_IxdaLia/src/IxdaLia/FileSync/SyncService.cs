@@ -52,7 +52,7 @@ namespace IxdaLia.FileSync
             {
                 if (cid == deviceUUID)
                 {
-                    return;
+                    continue;
                 }
                 ISyncProgressCallback callback;
                 // The entry may have been removed since the snapshot was taken. The lookup then
