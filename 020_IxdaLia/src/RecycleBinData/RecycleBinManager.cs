@@ -115,7 +115,8 @@ namespace RecycleBinData
                 if (item != null)
                 {
                     // Removing an item that this context is not tracking makes Entity Framework
-                    // throw.
+                    // throw, so the item is attached to this context first.
+                    set.Attach(item);
                     set.Remove(item);
                 }
                 db.SaveChanges();
