@@ -147,9 +147,13 @@ namespace IxdaLiaSetup
 
         private void CompleteWork(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A cancelled run shuts down without launching the app.
-            if (e.Cancelled)
+            // A cancelled or failed run shuts down without launching the app.
+            if (e.Cancelled || e.Error != null)
             {
+                if (e.Error != null)
+                {
+                    System.Windows.MessageBox.Show(e.Error.Message);
+                }
                 Application.Current.Shutdown();
             }
             else
@@ -179,6 +183,7 @@ namespace IxdaLiaSetup
                 {
                     string msg = Application.Current.Resources["Install framework prompt"] as string;
                     System.Windows.MessageBox.Show(msg);
+                    e.Cancel = true;
                     return;
                 }
 
@@ -187,6 +192,7 @@ namespace IxdaLiaSetup
                 {
                     string msg = Application.Current.Resources["Install framework error"] as string;
                     System.Windows.MessageBox.Show(msg);
+                    e.Cancel = true;
                     return;
                 }
 
