@@ -533,9 +533,13 @@ namespace IxdaLia.Modules.Audio.Views
             string header = (_lastSortedColumn.Column.Header as ContentControl).Content.ToString();
             if (header != null)
             {
-                // sortBy is null for a header outside the three known columns; a SortDescription
-                // with a null property name is then added.
+                // sortBy is null for a header outside the three known columns; such a header
+                // does not sort.
                 string sortBy = this.GetBindingForGridViewColumn(header);
+                if (sortBy == null)
+                {
+                    return;
+                }
                 // The cast assumes ItemsSource is a list, so its default view is a
                 // ListCollectionView. Only top-level items in that view are sorted.
                 ListCollectionView lcv = (ListCollectionView)CollectionViewSource.GetDefaultView(foldTreeView.ItemsSource);
