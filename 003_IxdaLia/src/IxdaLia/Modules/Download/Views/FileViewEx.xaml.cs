@@ -1130,6 +1130,10 @@ namespace IxdaLia.Modules.Download.Views
             if (sortBy != null)
             {
                 string sortProperty = SortPropertyFromZH(sortBy);
+                if (sortProperty == null)
+                {
+                    return;
+                }
                 SetDefaultSortType(sortProperty);
                 vm.sortDirection = _lastDirection;
                 // The sort is applied to the default view of the tree's source; direction and key
