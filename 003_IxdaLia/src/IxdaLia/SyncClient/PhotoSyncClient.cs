@@ -383,6 +383,8 @@ namespace IxdaLia.SyncClient
 
         public void PhoneConnectStatusChange(bool isConnected,string deviceUUID, string deviceName, bool isAutoSync)
         {
+            // A disconnect of a device other than the current one leaves the state alone.
+            if (!isConnected && deviceUUID != this.deviceUUID) return;
             if (!isConnected)
             {
                 this.IsAutoSync = false;
