@@ -70,5 +70,24 @@ namespace IxdaLia.Tests.Album
                 ResetLibrary();
             }
         }
+
+        [Fact]
+        public void OneRefusingShutdownCheckRefusesShutdown()
+        {
+            ShutdownGuard.ShutdownCheck refuse = () => false;
+            ShutdownGuard.ShutdownCheck allow = () => true;
+            ShutdownGuard.Instance.AddShutdownCheck(refuse);
+            ShutdownGuard.Instance.AddShutdownCheck(allow);
+            try
+            {
+                Assert.False(ShutdownGuard.Instance.CanShutdown());
+            }
+            finally
+            {
+                ShutdownGuard.Instance.RemoveShutdownCheck(refuse);
+                ShutdownGuard.Instance.RemoveShutdownCheck(allow);
+            }
+        }
+
     }
 }
