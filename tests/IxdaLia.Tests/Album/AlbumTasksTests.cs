@@ -89,5 +89,19 @@ namespace IxdaLia.Tests.Album
             }
         }
 
+        [Fact]
+        public void ADisconnectOfAnotherDeviceKeepsThePhoneConnected()
+        {
+            SyncClient.Instance.PhoneConnectStatusChange(true, "device-1", "Phone A", false);
+            try
+            {
+                SyncClient.Instance.PhoneConnectStatusChange(false, "device-2", "Phone B", false);
+                Assert.True(SyncClient.Instance.IsPhoneConnected());
+            }
+            finally
+            {
+                SyncClient.Instance.PhoneConnectStatusChange(false, "device-1", "Phone A", false);
+            }
+        }
     }
 }
