@@ -93,6 +93,14 @@ namespace IxdaLia.Tests.IdeaPillsDb
         }
 
         [Fact]
+        public void ASecondNoteAtTheTopGoesAboveTheFirst()
+        {
+            int first = 0, second = 0;
+            Assert.Equal(0, db.AddIdeaPill(new IdeaPillEntity { text = "first", position = -1 }, ref first));
+            Assert.Equal(1, db.AddIdeaPill(new IdeaPillEntity { text = "second", position = -1 }, ref second));
+        }
+
+        [Fact]
         public void AttachmentsAreKeptWithTheirNote()
         {
             int pillId = AddPill("with files");
