@@ -265,6 +265,8 @@ namespace IxdaLia.Communicator.AoaSSP
 
             int sent = 0;
             CurContext.CurHeartBeatController.StopHearBeat();
+            try
+            {
             while (true)
             {
                 // The receive timestamp is refreshed on each chunk, so the upload counts as
@@ -320,8 +322,15 @@ namespace IxdaLia.Communicator.AoaSSP
                     Log.Message("Failed to send file data:" + e.ToString());
                 }
             }
-
+            }
+            catch (Exception e)
+            {
+                Log.Message("Failed to send file data:" + e.ToString());
+            }
+            finally
+            {
             CurContext.CurHeartBeatController.StartHeartBeat();
+            }
         }
 
         private void OnRxEndPointData(object sender, EndpointDataEventArgs e)
