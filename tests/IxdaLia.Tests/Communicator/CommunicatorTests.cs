@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Google.ProtocolBuffers;
 using IxdaLia.Communicator.Common;
+using IxdaLia.Communicator.SFFileOperation;
 using IxdaLia.Communicator.SSPRequestOperations;
 using IxdaLia.Core.Data;
 using IxdaLia.DataContract.WcfIxdaLiaDataContract;
@@ -151,6 +153,19 @@ namespace IxdaLia.Tests.Communicator
             new Receiver { CurContext = context }.Receive(Frame(5, new byte[] { 0xFF, 0xFF, 0xFF }));
             Assert.True(rename.Wait(0));
             Assert.Null(context.CurDataMgr.RenameFileResponse);
+        }
+
+        [Fact]
+        public void ADownloadWhoseFileCannotBeCreatedEndsWithAnError()
+        {
+            SFClientContext context = NewContext();
+            string target = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N"), "f.bin");
+            var download = new SSPDownloadFileRequestOperation("/sdcard/f.bin", target) { SessionId = 6, CurContext = context, SFFileOpTask = new SFFileDownloadTask() };
+            context.CurSessionMgr.Add(download);
+            new Receiver { CurContext = context }.Receive(Frame(6, SSPDownloadFileResponseHeader.CreateBuilder().SetReady(true)
+                .SetFile(SSPFile.CreateBuilder().SetPath("/sdcard/f.bin").SetFileSize(10)).Build().ToByteArray()));
+            Assert.True(download.HasError && download.Wait(0));
+            Assert.Equal(SSPFileIOError.SSPFILEIO_CREATE_FAIL, download.SSPErrorCode);
         }
 
         [Fact]
