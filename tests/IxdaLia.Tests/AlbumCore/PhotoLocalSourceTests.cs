@@ -48,5 +48,17 @@ namespace IxdaLia.Tests.AlbumCore
                 PhotoRepository.images = null;
             }
         }
+
+        [Fact]
+        public void ACopyOntoAFileAlreadyOnTheDeviceIsReportedAsFailed()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                root.Write("sdcard/DCIM/Camera/a.jpg", "on the device");
+                string source = root.Write("pc/a.jpg", "from the pc");
+
+                Assert.False(PhotoLocalSource.Instance.CopyToDevice(SFModelType.PictureType, new List<string> { source }, "/sdcard/DCIM/Camera"));
+            }
+        }
     }
 }
