@@ -60,5 +60,15 @@ namespace IxdaLia.Tests.AlbumCore
                 Assert.False(PhotoLocalSource.Instance.CopyToDevice(SFModelType.PictureType, new List<string> { source }, "/sdcard/DCIM/Camera"));
             }
         }
+
+        [Fact]
+        public void AFolderMadeOnTheDeviceLiesUnderTheDeviceRoot()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                Assert.True(PhotoLocalSource.Instance.MkdirOnDevice(SFModelType.PictureType, DevicePaths.DCIMDir, "FromWindows"));
+                Assert.True(Directory.Exists(root.Full("sdcard/DCIM/FromWindows")));
+            }
+        }
     }
 }
