@@ -70,5 +70,20 @@ namespace IxdaLia.Tests.AlbumCore
                 Assert.True(Directory.Exists(root.Full("sdcard/DCIM/FromWindows")));
             }
         }
+
+        [Fact]
+        public void APhotoAddedBeforeTheLibraryIsReadJoinsIt()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                DevicePaths._rootDir = root.Dir;
+                PhotoRepository.images = null;
+                root.Write("sdcard/DCIM/Camera/a.jpg", "a");
+
+                PhotoLocalSource.Instance.AddPhoto("/sdcard/DCIM/Camera/a.jpg");
+                Assert.Equal(new[] { "a.jpg" }, PhotoLocalSource.Instance.QueryPhotos().Select(p => p.Name));
+                PhotoRepository.images = null;
+            }
+        }
     }
 }
