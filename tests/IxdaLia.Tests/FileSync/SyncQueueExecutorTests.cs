@@ -59,6 +59,19 @@ namespace IxdaLia.Tests.FileSync
         }
 
         [Fact]
+        public void AnEmptyHandlerThatEnqueuesWakesTheWaitingWorker()
+        {
+            using (var queue = new FileSyncActionQueue())
+            {
+                var next = Action(FileSyncActionType.Upload, "/d.jpg");
+                queue.AddQueueEmptyHandler((s, e) => queue.EnqueueActions(new List<FileSyncAction> { next }));
+                var worker = Task.Run(() => queue.Dequeue());
+                Assert.True(worker.Wait(5000));
+                Assert.Same(next, queue.Dequeue());
+            }
+        }
+
+        [Fact]
         public void ExecutorAppliesPhoneMarksAndLeavesFilesWhenThePhoneFails()
         {
             string dbFile = Path.Combine(Path.GetTempPath(), "IxdaLiaExec" + Guid.NewGuid().ToString("N") + ".db");
