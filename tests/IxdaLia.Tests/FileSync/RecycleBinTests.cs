@@ -26,6 +26,21 @@ namespace IxdaLia.Tests.FileSync
         }
 
         [Fact]
+        public void AFileInTheBinIsRestoredAndItsRecordRemoved()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                string binPath = ".RecyleBin/" + Guid.NewGuid().ToString("N") + "/a.jpg";
+                root.Write(binPath, "a");
+                RecycleBinManager.GetInstance().UpsertItem(new RecyleBinItem { PathName = binPath, OriginalPathName = "a.jpg", DeleteTime = DateTime.Now });
+
+                Assert.True(RecycleBinHelper.RestoreFromRecycleBin(binPath));
+                Assert.True(File.Exists(root.Full("a.jpg")));
+                Assert.Null(RecycleBinManager.GetInstance().FindItemByPath(binPath));
+            }
+        }
+
+        [Fact]
         public void TheSchedulerRemovesFilesOlderThanThirtyDaysAndUnstarsExpiredRecords()
         {
             using (var root = new TempDeviceRoot())
