@@ -111,6 +111,7 @@ namespace IxdaLia.Loader
             if ((_vm.CurrentDisplayPicture[CurrentIndex - 2] as SFImageInfo).IsDisable)
             {
                 CurrentIndex--;
+                selectModel = _vm.CurrentDisplayPicture[CurrentIndex - 1];
                 ShowErrorPage();
             }
             else if (_vm.CurrentDisplayPicture[CurrentIndex - 2].Thumbnail == null)
@@ -132,6 +133,7 @@ namespace IxdaLia.Loader
             if ((_vm.CurrentDisplayPicture[CurrentIndex] as SFImageInfo).IsDisable)
             {
                 CurrentIndex++;
+                selectModel = _vm.CurrentDisplayPicture[CurrentIndex - 1];
                 ShowErrorPage();
             }
             else if (_vm.CurrentDisplayPicture[CurrentIndex].Thumbnail == null)
