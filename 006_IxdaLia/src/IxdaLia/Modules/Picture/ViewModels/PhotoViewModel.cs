@@ -367,6 +367,12 @@ namespace IxdaLia.Modules.Picture.ViewModels
             }
         }
 
+        private static DateTime ParseTakeDate(string takeDate)
+        {
+            DateTime date;
+            return DateTime.TryParseExact(takeDate, "yyyy:MM:dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : Convert.ToDateTime(takeDate);
+        }
+
         /// <summary>
         /// Camera images go into CameraPhotoInfos sorted newest first by TakeDate and into
         /// AllPhotoInfos by CreatedDate, placed before the first older item. Equal dates go after
@@ -385,9 +391,9 @@ namespace IxdaLia.Modules.Picture.ViewModels
                     Log.Message("Add Camera Image: " + info.Path + "\\" + info.Name + "," + info.TakeDate);
                     for (int i = 0; i < CameraPhotoInfos.Count; i++)
                     {
-                        // Convert.ToDateTime returns DateTime.MinValue for a null value and throws
-                        // on text it cannot parse.
-                        if (Convert.ToDateTime(CameraPhotoInfos[i].TakeDate) < Convert.ToDateTime(info.TakeDate))
+                        // The EXIF form "yyyy:MM:dd HH:mm:ss" is read exactly; other text goes through
+                        // Convert.ToDateTime, which returns DateTime.MinValue for a null value.
+                        if (ParseTakeDate(CameraPhotoInfos[i].TakeDate) < ParseTakeDate(info.TakeDate))
                         {
                             CameraPhotoInfos.Insert(i, info);
                             isAdded = true;
