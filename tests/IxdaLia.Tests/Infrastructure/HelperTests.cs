@@ -82,6 +82,15 @@ namespace IxdaLia.Tests.Infrastructure
         }
 
         [Fact]
+        public void NewFileNameOnPCSkipsACopyThatExists()
+        {
+            // Only copy 2 exists: one numbered copy counted must not propose "a(2)" again.
+            File.WriteAllText(Path.Combine(_dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(_dir, "a(2).txt"), "a2");
+            Assert.Equal(_dir + @"\a(3).txt", FilePathHelper.GetNewFileNameOnPC(Path.Combine(_dir, "a.txt")));
+        }
+
+        [Fact]
         public void PathAndTextComparisonsIgnoreCase()
         {
             Assert.True(FilePathHelper.PathCompare(@"C:\Photos", @"c:\photos"));
