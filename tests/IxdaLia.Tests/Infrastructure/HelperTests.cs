@@ -154,8 +154,8 @@ namespace IxdaLia.Tests.Infrastructure
         {
             var local = new DateTime(2024, 5, 15, 10, 30, 0, DateTimeKind.Local);
             Assert.Equal(local, DateTimeHelper.GetDateTimeBySeconds(DateTimeHelper.GetDateTimeSeconds(local)));
-            // The absolute forms count the clock value as it stands.
-            Assert.Equal(86400UL, DateTimeHelper.GetAbsoluteSeconds(new DateTime(1970, 1, 2)));
+            // The absolute forms count from 1970-01-01 UTC.
+            Assert.Equal(86400UL, DateTimeHelper.GetAbsoluteSeconds(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc)));
             Assert.Equal(1500L, DateTimeHelper.GetAbsoluteMilliseconds(new DateTime(1970, 1, 1).AddMilliseconds(1500)));
             // Out of range: an empty text, or the epoch itself.
             Assert.Equal(string.Empty, DateTimeHelper.GetDateTimeFromSeconds(double.MaxValue));
