@@ -67,6 +67,16 @@ namespace IxdaLia.Tests.IdeaPillsUI
         }
 
         [Fact]
+        public void WaveformOfASilentVoiceNoteIsFlat()
+        {
+            using (var voice = CodecFactory.Instance.GetCodec(WriteVoice(0, 0, 0, 0)))
+            {
+                // No sample to scale by: every point stays 0, none becomes NaN.
+                Assert.All(voice.ChannelSampleData(2).Result[0], p => Assert.Equal(0f, p));
+            }
+        }
+
+        [Fact]
         public void RecognitionRecordsTheVoiceToAWaveFile()
         {
             string path = Path.Combine(_dir, "new_idea_pill_voice");
