@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using CSCore.Codecs.WAV;
 using CSCore.SoundIn;
@@ -79,7 +80,7 @@ namespace IxdaLia.VoiceCloudV5
             _capture.Start();
         }
 
-        /// <summary>Stops recording; the rest of the text, the file and the completion follow on a worker.</summary>
+        /// <summary>Stops recording; the rest of the text and the file follow on a worker, the completion on the caller's context.</summary>
         public void CancelAsync()
         {
             if (!Recognizing)
@@ -87,13 +88,14 @@ namespace IxdaLia.VoiceCloudV5
                 return;
             }
             Recognizing = false;
+            SynchronizationContext context = SynchronizationContext.Current ?? new SynchronizationContext();
             Task.Run(() =>
             {
                 _capture.Stop();
                 _capture.Dispose();
                 _writer.Dispose();
                 RaiseText(_service.End());
-                RecognizeCompleted?.Invoke(this, new RecognizeCompletedEventArgs());
+                context.Post(state => RecognizeCompleted?.Invoke(this, new RecognizeCompletedEventArgs()), null);
             });
         }
 
