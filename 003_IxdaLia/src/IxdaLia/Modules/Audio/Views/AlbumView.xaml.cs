@@ -658,12 +658,12 @@ namespace IxdaLia.Modules.Audio.Views
         {
             List<int> ids = new List<int>();
             FrameworkElement scrollHost = (VisualTreeHelper.GetParent(this.ItemsPanel) as FrameworkElement);
-            var tt = GapPanelHelper.GetVisibleItemsFromGapPanel(this.ItemsPanel, scrollHost);
-            foreach (var e1 in tt)
+            var visibleItems = GapPanelHelper.GetVisibleItemsFromGapPanel(this.ItemsPanel, scrollHost);
+            foreach (var visibleItem in visibleItems)
             {
-                if (e1 is SFAlbumInfo)
+                if (visibleItem is SFAlbumInfo)
                 {
-                    ids.Add((e1 as SFAlbumInfo).Id);
+                    ids.Add((visibleItem as SFAlbumInfo).Id);
                 }
             }
         }
