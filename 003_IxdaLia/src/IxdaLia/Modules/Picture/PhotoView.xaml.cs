@@ -766,10 +766,10 @@ namespace IxdaLia.Modules.Picture
             Decorator decorator = VisualTreeHelper.GetChild(albumPhotoDetailList, 0) as Decorator;
             if (decorator != null)
             {
-                ScrollViewer scrollViewer1 = decorator.Child as ScrollViewer;
-                if (scrollViewer1 != null)
+                ScrollViewer scrollViewer = decorator.Child as ScrollViewer;
+                if (scrollViewer != null)
                 {
-                    scrollViewer1.ScrollToVerticalOffset(0);
+                    scrollViewer.ScrollToVerticalOffset(0);
                 }
             }
         }
