@@ -313,22 +313,22 @@ namespace IxdaLia.Modules.Audio.Views
                     }
                 }
             }
-            var selectItemList2 = new List<BaseModel>();
+            var itemsToCopy = new List<BaseModel>();
             foreach (var item in selectItemList)
             {
                 if (item.IsDirectory)
                 {
-                    selectItemList2.Add(item);
+                    itemsToCopy.Add(item);
                 }
                 else
                 {
                     // Each loose file is tagged with its source folder's name as the target
                     // subfolder, so copies keep the phone's folder grouping on the computer.
                     item.DestFolderWhenDownload = FilePathHelper.GetFileName(FilePathHelper.GetDirectoryName(item.Path));
-                    selectItemList2.Add(item);
+                    itemsToCopy.Add(item);
                 }
             }
-            FileOperationHelper.CopyFilesToTargetPath(selectItemList2, SFModelType.AudioType);
+            FileOperationHelper.CopyFilesToTargetPath(itemsToCopy, SFModelType.AudioType);
         }
 
 
