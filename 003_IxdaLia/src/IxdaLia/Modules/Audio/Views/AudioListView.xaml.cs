@@ -60,7 +60,7 @@ namespace IxdaLia.Modules.Audio.Views
             get { return DataContext as AudioRightViewViewModel; }
         }
 
-        event Action<List<BaseModel>> CompleteDelegate1;
+        event Action<List<BaseModel>> DeleteCompleted;
         int currentIndex;
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace IxdaLia.Modules.Audio.Views
                 {
                     // The event field is replaced on each confirmed delete, so only this delete's
                     // handler is passed on.
-                    CompleteDelegate1 = new Action<List<BaseModel>>(p =>
+                    DeleteCompleted = new Action<List<BaseModel>>(p =>
                     {
                         ViewModel.AudioDeleteItemsEvent(p);
                         // Runs after the device delete finishes. It reselects the song at the
@@ -154,7 +154,7 @@ namespace IxdaLia.Modules.Audio.Views
                         // is less than 5, so the last song is selected.
                         ViewModel.SelectedSongInfo = ViewModel.SongsInfo.Count >= currentIndex + 1 ? ViewModel.SongsInfo[currentIndex] : ViewModel.SongsInfo.LastOrDefault();
                     });
-                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, deleteSongs, CompleteDelegate1);
+                    FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, deleteSongs, DeleteCompleted);
                 }
             }
         }
