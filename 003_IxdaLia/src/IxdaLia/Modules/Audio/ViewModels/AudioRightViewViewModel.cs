@@ -716,11 +716,11 @@ namespace IxdaLia.Modules.Audio.ViewModels
                         /* 处理 AudioFolds */
                         for (int i = 0; i < this.AudioFolds.Count; i++)
                         {
-                            var queryFrom1 = this.AudioFolds[i].Children.Where(p => ids.Contains(p.Id));
-                            if (queryFrom1.Count() > 0)
+                            var matchedChildren = this.AudioFolds[i].Children.Where(p => ids.Contains(p.Id));
+                            if (matchedChildren.Count() > 0)
                             {
                                 deletedFolds.Clear();
-                                deletedFolds.AddRange(queryFrom1);
+                                deletedFolds.AddRange(matchedChildren);
 
                                 // deletedFolds is cleared for each folder, so it only ever holds
                                 // children of this one folder.
