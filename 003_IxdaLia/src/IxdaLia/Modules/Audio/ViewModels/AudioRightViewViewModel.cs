@@ -31,7 +31,7 @@ namespace IxdaLia.Modules.Audio.ViewModels
             artistAlbumIds = new List<int>();
             albumIds = new List<int>();
             IsLastFocusAlbum = true;
-            obj = new object();
+            deleteLock = new object();
             // The busy layer shown here is hidden only at the end of LoadingData, so it stays up
             // until a load completes.
             Messenger.Default.Send<Tuple<string, bool>>(Tuple.Create("UI_LABEL_LOADING", true), "BusyLayer");
@@ -571,7 +571,7 @@ namespace IxdaLia.Modules.Audio.ViewModels
             }
         }
 
-        System.Object obj = new System.Object();
+        System.Object deleteLock = new System.Object();
 
         public void AudioDeleteItemsEvent(List<BaseModel> obj)
         {
@@ -677,7 +677,7 @@ namespace IxdaLia.Modules.Audio.ViewModels
         /// </summary>
         private void OnAudioDeleteItems(List<BaseModel> deletedBaseModes)
         {
-            lock (obj)
+            lock (deleteLock)
             {
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                     {
