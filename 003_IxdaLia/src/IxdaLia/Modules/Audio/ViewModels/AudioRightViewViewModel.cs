@@ -573,11 +573,11 @@ namespace IxdaLia.Modules.Audio.ViewModels
 
         System.Object deleteLock = new System.Object();
 
-        public void AudioDeleteItemsEvent(List<BaseModel> obj)
+        public void AudioDeleteItemsEvent(List<BaseModel> deletedItems)
         {
             try
             {
-                OnAudioDeleteItems(obj);
+                OnAudioDeleteItems(deletedItems);
             }
             catch (Exception ex)
             {
@@ -587,11 +587,11 @@ namespace IxdaLia.Modules.Audio.ViewModels
             this.RefreshItemCounts();
         }
 
-        public void AudioAddItemsEvent(List<SFSongInfo> obj)
+        public void AudioAddItemsEvent(List<SFSongInfo> addedSongs)
         {
             try
             {
-                foreach (SFSongInfo info in obj)
+                foreach (SFSongInfo info in addedSongs)
                 {
                     OnAudioAddItem(info);
                 }
