@@ -219,13 +219,13 @@ namespace IxdaLia.Modules.Audio.ViewModels
             }
         }
 
-        public void AudioDeleteItemsEvent(List<BaseModel> obj)
+        public void AudioDeleteItemsEvent(List<BaseModel> deletedItems)
         {
             try
             {
                 // An exception stops the remaining deletions, but the status bar is still
                 // refreshed below.
-                foreach (var sfFile in obj)
+                foreach (var sfFile in deletedItems)
                 {
                     RemoveAudioArtist(sfFile);
                 }
