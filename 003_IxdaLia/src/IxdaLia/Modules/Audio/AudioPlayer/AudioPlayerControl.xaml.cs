@@ -243,26 +243,25 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             PositionTimer.Tick += datatimer_Tick;
         }
 
-        private void RemoveAudioListWithParameters(int obj)
+        private void RemoveAudioListWithParameters(int deletedSongId)
         {
-            var value = obj;
             // In repeat-one mode, any deletion closes the player. The rest of the handler then
             // runs with no current song.
             if (AudioPlayerOrder == SFAudioPlayerOrder.OneLoop)
             {
                 ClosePlayer_Click(null, null);
             }
-            if (PrevSongModel != null && PrevSongModel.SongInfo.Id == value)
+            if (PrevSongModel != null && PrevSongModel.SongInfo.Id == deletedSongId)
             {
                 RemovePrevNextSong(PrevSongModel);
             }
 
-            if (NextSongModel != null && NextSongModel.SongInfo.Id == value)
+            if (NextSongModel != null && NextSongModel.SongInfo.Id == deletedSongId)
             {
                 RemovePrevNextSong(NextSongModel);
             }
 
-            if (SongModel != null && SongModel.SongInfo.Id == value)
+            if (SongModel != null && SongModel.SongInfo.Id == deletedSongId)
             {
                 UpdatePrevNextSongModel();
 
@@ -284,7 +283,7 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             {
                 // Builds a new list instead of removing in place, then renumbers so that Number
                 // stays equal to the index.
-                AudioPlayList = AudioPlayList.Where(s => s.SongInfo.Id != value).ToList();
+                AudioPlayList = AudioPlayList.Where(s => s.SongInfo.Id != deletedSongId).ToList();
                 RefreshSongModelNumber();
                 if (SongModel != null)
                 {
@@ -1047,22 +1046,21 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
             Messenger.Default.Register<int>(this, "DeleteSongItem", RemoveAudioListWithParameters);
         }
 
-        private void AddAudioListWithParameters(SFSongInfo obj)
+        private void AddAudioListWithParameters(SFSongInfo song)
         {
-            var value = obj;
-            if (value == null || AudioPlayList == null || AudioPlayList.Count == 0)
+            if (song == null || AudioPlayList == null || AudioPlayList.Count == 0)
             {
                 return;
             }
             // Duplicate Ids are ignored. A new song is appended after the last one with Number one
             // higher, which keeps Number equal to the index.
-            if (AudioPlayList.Where(s => s.SongInfo.Id == value.Id).Count() > 0)
+            if (AudioPlayList.Where(s => s.SongInfo.Id == song.Id).Count() > 0)
             {
                 return;
             }
 
             var lastModel = AudioPlayList.Last();
-            SFAudioPlayModel model = new SFAudioPlayModel(value);
+            SFAudioPlayModel model = new SFAudioPlayModel(song);
             model.Number = lastModel.Number + 1;
             model.SongInfo.AudioStatus = SFAudioStatus.Stoped;
             AudioPlayList.Add(model);
