@@ -43,9 +43,9 @@ namespace IxdaLia.Modules.Audio.AudioPlayer
                     // into the list of extensions that are checked. ".acc" is added to that list.
                     _supportedFormats = items.LastOrDefault().Replace("All Playlist(*.*)|", "")
                         .Split(';');
-                    var tmp = _supportedFormats.ToList();
-                    tmp.Add(".acc");
-                    _supportedFormats = tmp.ToArray();
+                    var formats = _supportedFormats.ToList();
+                    formats.Add(".acc");
+                    _supportedFormats = formats.ToArray();
                 }
                 return _supportedFormats;
             }
