@@ -150,9 +150,9 @@ namespace IxdaLia.Modules.Clipboard.Views
 
         private void ClearBtn_Click(object sender,RoutedEventArgs e)
         {
-            String Msg1 = System.Windows.Application.Current.Resources["DeleteSureTitle"] as string;
-            String Msg2 = System.Windows.Application.Current.Resources["ClearMessage"] as string;
-            var result=UICommon.Message.SFDeleteFileMsg.Show(Msg1,Msg2);
+            String deleteSureTitle = System.Windows.Application.Current.Resources["DeleteSureTitle"] as string;
+            String clearMessage = System.Windows.Application.Current.Resources["ClearMessage"] as string;
+            var result=UICommon.Message.SFDeleteFileMsg.Show(deleteSureTitle,clearMessage);
             if(result==MessageBoxResult.Yes)
             {
                 _clipboardViewModel.ClearAllClipboardInfo();
