@@ -71,14 +71,14 @@ namespace IxdaLia.Modules.Audio.Views
 		/// </summary>
 		public static DependencyObject GetScrollViewer(DependencyObject o)
 		{
-			if ((object)o is System.Windows.Controls.ScrollViewer)
+			if (o is System.Windows.Controls.ScrollViewer)
 			{
 				return o;
 			}
 			for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(o); i++)
 			{
 				DependencyObject val = ArtistView.GetScrollViewer(System.Windows.Media.VisualTreeHelper.GetChild(o, i));
-				if ((object)val != null)
+				if (val != null)
 				{
 					return val;
 				}
