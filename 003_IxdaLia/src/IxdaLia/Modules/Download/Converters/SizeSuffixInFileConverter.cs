@@ -32,7 +32,7 @@ namespace IxdaLia.Modules.Download.Converters
       {
         throw;
       }
-      return (object) null;
+      return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
