@@ -77,10 +77,10 @@ namespace IxdaLia.Modules.Audio.Views
 			}
 			for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(o); i++)
 			{
-				DependencyObject val = ArtistView.GetScrollViewer(System.Windows.Media.VisualTreeHelper.GetChild(o, i));
-				if (val != null)
+				DependencyObject found = ArtistView.GetScrollViewer(System.Windows.Media.VisualTreeHelper.GetChild(o, i));
+				if (found != null)
 				{
-					return val;
+					return found;
 				}
 			}
 			return null;
