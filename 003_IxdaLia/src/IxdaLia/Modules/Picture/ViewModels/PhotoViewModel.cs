@@ -1325,63 +1325,63 @@ namespace IxdaLia.Modules.Picture.ViewModels
         {
             // A path equal to RootDir itself is checked only after all of its named subfolders.
             // Returns null for any other path, and callers then keep the name they already had.
-            string str = null;
+            string displayName = null;
             if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.CameraFolder))
             {
-                str = Application.Current.Resources[Constant.KeyMypc] as string;
+                displayName = Application.Current.Resources[Constant.KeyMypc] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.WeChatFolder))
             {
-                str = Application.Current.Resources[Constant.KeyWeiChat] as string;
+                displayName = Application.Current.Resources[Constant.KeyWeiChat] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.ScreenShotFolder))
             {
-                str = Application.Current.Resources[Constant.KeyShoot] as string;
+                displayName = Application.Current.Resources[Constant.KeyShoot] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.QQFolder))
             {
-                str = Application.Current.Resources[Constant.KeyQQ] as string;
+                displayName = Application.Current.Resources[Constant.KeyQQ] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.InstagramFolder))
             {
-                str = Application.Current.Resources[Constant.KeyInstas] as string;
+                displayName = Application.Current.Resources[Constant.KeyInstas] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.FaceBookFolder))
             {
-                str = Application.Current.Resources[Constant.KeyFaceBook] as string;
+                displayName = Application.Current.Resources[Constant.KeyFaceBook] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.DownloadFolder))
             {
-                str = Application.Current.Resources[Constant.KeyDownload] as string;
+                displayName = Application.Current.Resources[Constant.KeyDownload] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.WhatssFolder))
             {
-                str = Application.Current.Resources[Constant.KeyWWhats] as string;
+                displayName = Application.Current.Resources[Constant.KeyWWhats] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.KakaoTalkFolder))
             {
-                str = Application.Current.Resources[Constant.KeyKaKa] as string;
+                displayName = Application.Current.Resources[Constant.KeyKaKa] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.LinkedInFolder))
             {
-                str = Application.Current.Resources[Constant.KeyLink] as string;
+                displayName = Application.Current.Resources[Constant.KeyLink] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir + Constant.PinterestFolder))
             {
                 // Pinterest folders use the same resource key as LinkedIn, so both show the same
                 // name.
-                str = Application.Current.Resources[Constant.KeyLink] as string;
+                displayName = Application.Current.Resources[Constant.KeyLink] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.RootDir))
             {
-                str = Application.Current.Resources[Constant.KeyPhone] as string;
+                displayName = Application.Current.Resources[Constant.KeyPhone] as string;
             }
             else if (FilePathHelper.PathCompare(Path, DataSource.Current.SDCardDir))
             {
-                str = Application.Current.Resources[Constant.KeySDCard] as string;
+                displayName = Application.Current.Resources[Constant.KeySDCard] as string;
             }
 
-            return str;
+            return displayName;
         }
 
         internal void RemoveSDCardPictures()
