@@ -836,12 +836,12 @@ namespace IxdaLia.Modules.Download.ViewModels
             string name = UniqueFolderName();
             if (FileOperationHelper.MkdirOnDevice(CurrentModelType, fileDir, name))
             {
-                string s = fileDir;
+                string parentPath = fileDir;
                 // At the root, the prefix is dropped so that the path becomes "\New folder" and
                 // not "\\New folder". Under "\Music" it becomes "\Music\New folder".
                 if (fileDir == @"\")
                 {
-                    s = "";
+                    parentPath = "";
                 }
                 var folder = new SFFileShowModel
                 {
@@ -854,7 +854,7 @@ namespace IxdaLia.Modules.Download.ViewModels
                     IsExpanded = false,
                     IsSelected = true,
                     Mime_type = new FileTag.Folder().Mime_Type,
-                    Path = s + @"\" + name,
+                    Path = parentPath + @"\" + name,
                     Parent = LastSelectedFileDir,
                     ModelType = CurrentModelType
                 };
