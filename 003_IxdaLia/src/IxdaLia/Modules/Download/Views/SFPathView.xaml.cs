@@ -25,12 +25,12 @@ namespace IxdaLia.Modules.Download.Views
                 // Storage paths get "/sdcard" prepended so the root becomes its own segment. For
                 // example, "/DCIM/Camera" gives ["sdcard","DCIM","Camera"], which is three items,
                 // while download paths are split as given.
-                var temp = (isDownloadView ? path : "/sdcard" + path).Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
+                var segments = (isDownloadView ? path : "/sdcard" + path).Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
                 var names = new List<PathName>();
-                for (int i = 0; i < temp.Length; i++) {
+                for (int i = 0; i < segments.Length; i++) {
                     PathName pathName = new PathName();
                     pathName.ID = i + 1;
-                    pathName.Name = temp[i];
+                    pathName.Name = segments[i];
 
                     // The first segment's raw folder name is replaced by a localized title, and
                     // the resource chosen depends on download view, SD card or phone storage.
@@ -48,7 +48,7 @@ namespace IxdaLia.Modules.Download.Views
                     // Item i maps to the model that is (Length - i - 1) parents above fileModel.
                     // With three segments, "Camera" uses fileModel itself and the root uses
                     // fileModel.Parent.Parent.
-                    pathName.fileModel = GetParentFileModel((temp.Length - i - 1), fileModel);
+                    pathName.fileModel = GetParentFileModel((segments.Length - i - 1), fileModel);
                     names.Add(pathName);
                 }
                 // One list is assigned in a single step, so the setter raises a change and
