@@ -76,9 +76,9 @@ namespace IxdaLia.Modules.Download.Converters
                 }
                 // Builds the small shell icon from the MIME type; the default file icon is
                 // returned only if this yields null.
-                BitmapSource temp = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(ImageExtension.GetFileIcon(fileShow.Mime_type, IconSize.Small, false).Handle, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
-                if (temp != null)
-                    return temp;
+                BitmapSource shellIcon = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(ImageExtension.GetFileIcon(fileShow.Mime_type, IconSize.Small, false).Handle, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                if (shellIcon != null)
+                    return shellIcon;
                 return defalutFile;
             }
             return null;
@@ -101,10 +101,10 @@ namespace IxdaLia.Modules.Download.Converters
                 // type.
                 if (fileShow.IsDirectory)
                     return Application.Current.Resources["MyComputer"] as string;
-                string temp = FileExtension.GetShellFileType(fileShow.Mime_type);
+                string shellType = FileExtension.GetShellFileType(fileShow.Mime_type);
                 // An empty or null shell type falls back to the literal "File".
-                if (temp != null && temp != string.Empty)
-                    return temp;
+                if (shellType != null && shellType != string.Empty)
+                    return shellType;
                 else return "File";
             }
             return null;
