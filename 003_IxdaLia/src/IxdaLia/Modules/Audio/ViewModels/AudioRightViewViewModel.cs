@@ -876,20 +876,20 @@ namespace IxdaLia.Modules.Audio.ViewModels
 
         string GetCurFolderName(string path)
         {
-            string res = null;
+            string folderName = null;
 
             // Paths are compared exactly, so a different case or a trailing backslash gets no
             // localized name.
             if (path == DataSource.Current.RootDir + @"\Movies")
-                res = System.Windows.Application.Current.Resources["MOVIES"] as string;
+                folderName = System.Windows.Application.Current.Resources["MOVIES"] as string;
 
             else if (path == DataSource.Current.RootDir)
-                res = System.Windows.Application.Current.Resources["MEDIA_DEVICE"] as string;
+                folderName = System.Windows.Application.Current.Resources["MEDIA_DEVICE"] as string;
 
             else if (path == DataSource.Current.SDCardDir)
-                res = System.Windows.Application.Current.Resources["MEDIA_SD_CARD"] as string;
+                folderName = System.Windows.Application.Current.Resources["MEDIA_SD_CARD"] as string;
 
-            return res;
+            return folderName;
         }
         #endregion Method
 
