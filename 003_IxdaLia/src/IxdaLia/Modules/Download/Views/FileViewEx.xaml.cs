@@ -256,11 +256,11 @@ namespace IxdaLia.Modules.Download.Views
         /// <param name="contextMenu"></param>
         private void AddMenuItemEvents(ContextMenu contextMenu)
         {
-            foreach (var obj in contextMenu.Items)
+            foreach (var item in contextMenu.Items)
             {
-                if (obj is MenuItem)
+                if (item is MenuItem)
                 {
-                    var menuItem = (MenuItem)obj;
+                    var menuItem = (MenuItem)item;
                     if (menuItem.Tag == null)
                         return;
                     switch ((MenuType)menuItem.Tag)
