@@ -385,12 +385,12 @@ namespace IxdaLia.Modules.Picture
         /// current selection to the target path. The dragging flag is reset only after the copy
         /// call returns.
         /// </summary>
-        void App_TargetPathEvent(string arg1, string arg2)
+        void App_TargetPathEvent(string targetPath, string targetTempPath)
         {
             Application.Current.Dispatcher.Invoke(() =>
                 {
                     List<BaseModel> listModel = getSelectedPhotos();
-                    FileOperationHelper.CopyFilesWithTargetPath(listModel, SFModelType.PictureType, arg1, arg2);
+                    FileOperationHelper.CopyFilesWithTargetPath(listModel, SFModelType.PictureType, targetPath, targetTempPath);
                     DragAndDropHelper.bIsDraging = false;
                 }
             );
