@@ -698,15 +698,15 @@ namespace IxdaLia.Modules.Download.Views
         /// <summary>
         /// 复制文件到目标路径
         /// </summary>
-        /// <param name="path1"></param>
-        /// <param name="path2"></param>
-        private void CopyFilesToDevice(string path1, string path2)
+        /// <param name="targetPath"></param>
+        /// <param name="targetTempPath"></param>
+        private void CopyFilesToDevice(string targetPath, string targetTempPath)
         {
             var selectedItems = new List<BaseModel>();
             vm.SelectedDownloadInfos.ForEach(p => selectedItems.Add(p));
             // The copy is marshalled to the UI thread because TargetPathEvent may be raised from
             // elsewhere. The selection is captured before the call.
-            Application.Current.Dispatcher.Invoke(() => FileOperationHelper.CopyFilesWithTargetPath(selectedItems, vm.CurrentModelType, path1, path2));
+            Application.Current.Dispatcher.Invoke(() => FileOperationHelper.CopyFilesWithTargetPath(selectedItems, vm.CurrentModelType, targetPath, targetTempPath));
             DragAndDropHelper.bIsDraging = false;
         }
 
