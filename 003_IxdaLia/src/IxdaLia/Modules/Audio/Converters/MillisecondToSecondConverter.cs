@@ -14,27 +14,27 @@ namespace IxdaLia.Modules.Audio.Converters
             String duration = "--:--";
             if(value!=null)
             {
-                double int_value = -1;
+                double milliseconds = -1;
                 if (value is string)
                 {
                     // A failed parse sets the value to 0, not -1, so bad text shows "00:00".
-                    double.TryParse((string)value, out int_value);
+                    double.TryParse((string)value, out milliseconds);
                 }
 
                 if (value is long)
                 {
-                    int_value = (long)value;
+                    milliseconds = (long)value;
                 }
 
                 if (value is int)
                 {
-                    int_value = (int)value;
+                    milliseconds = (int)value;
                 }
 
                 // Only the sentinel -1 is skipped; other negative durations are still formatted.
-                if (int_value != -1)
+                if (milliseconds != -1)
                 {
-                    var timespan = TimeSpan.FromMilliseconds(int_value);
+                    var timespan = TimeSpan.FromMilliseconds(milliseconds);
                     // Under one hour gives mm:ss, e.g. 185000 ms gives "03:05".
                     if (timespan.Hours == 0 || timespan.Hours == 0)
                     {
