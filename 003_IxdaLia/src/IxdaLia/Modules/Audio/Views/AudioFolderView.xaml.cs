@@ -196,7 +196,7 @@ namespace IxdaLia.Modules.Audio.Views
                 }
             }
 
-            var astyItemList = new List<BaseModel>();
+            var filesToDelete = new List<BaseModel>();
 
             //如果是文件则直接加入List等待删除
             //如果是文件夹 则将该文件夹下的所有文件加入到List
@@ -206,19 +206,19 @@ namespace IxdaLia.Modules.Audio.Views
                 {
                     foreach (var item in (itemlist[i] as SFFoldInfo).Children)
                     {
-                        if (!astyItemList.Contains(item))
-                            astyItemList.Add(item);
+                        if (!filesToDelete.Contains(item))
+                            filesToDelete.Add(item);
                     }
                 }
                 else
                 {
-                    if (!astyItemList.Contains(itemlist[i]))
-                        astyItemList.Add(itemlist[i]);
+                    if (!filesToDelete.Contains(itemlist[i]))
+                        filesToDelete.Add(itemlist[i]);
                 }
             }
 
             // The confirmation counts the selected items as the user sees them, folders counted
-            // once, while astyItemList, the expanded list of files, is what is actually deleted.
+            // once, while filesToDelete, the expanded list of files, is what is actually deleted.
             var toDeleteItemList =
                 Vm.SelectedAudioFoldInfos.Select(p => p as BaseModel)
                     .ToList();
@@ -229,7 +229,7 @@ namespace IxdaLia.Modules.Audio.Views
                 // not run OnDeleteFoldItemsSucceed more than once per callback.
                 deleteItemsSucceedCallback -= OnDeleteFoldItemsSucceed;
                 deleteItemsSucceedCallback += new Action<List<BaseModel>>(OnDeleteFoldItemsSucceed);
-                FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, astyItemList, deleteItemsSucceedCallback);
+                FileOperationHelper.DeleteFilesFromDevice(SFModelType.AudioType, filesToDelete, deleteItemsSucceedCallback);
             }
         }
 
