@@ -840,16 +840,16 @@ namespace IxdaLia.Modules.Video.ViewModels {
             }
 
             //find empty albums and notify them
-            var dm = new List<int>();
+            var emptyAlbumIds = new List<int>();
             foreach (var item in this.OtherVideoInfos) {
                 if (item.VideoInfos == null ||
                     item.VideoInfos.Count <= 0) {
-                    dm.Add(item.Id);
+                    emptyAlbumIds.Add(item.Id);
                 }
             }
 
             // One message is sent for each empty album id.
-            foreach (var item in dm) {
+            foreach (var item in emptyAlbumIds) {
                 Application.Current.Dispatcher.Invoke(new System.Action(() => {
                     Messenger.Default.Send(new Nullable<int>(item), StringResources.OpenVideoItem_Message);
                 }));
@@ -908,18 +908,18 @@ namespace IxdaLia.Modules.Video.ViewModels {
                     }
 
                 //find empty albums and notify them
-                var dm = new List<int>();
+                var emptyAlbumIds = new List<int>();
                     // Every album that is now empty is reported by id, including albums that were
                     // already empty before this delete.
                     foreach (var item in this.OtherVideoInfos) {
                         if (item.VideoInfos == null ||
                             item.VideoInfos.Count <= 0) {
-                            dm.Add(item.Id);
+                            emptyAlbumIds.Add(item.Id);
 
                         }
                     }
 
-                    foreach (var item in dm) {
+                    foreach (var item in emptyAlbumIds) {
                         Application.Current.Dispatcher.Invoke(new System.Action(() => {
                             Messenger.Default.Send(new Nullable<int>(item), StringResources.OpenVideoItem_Message);
                         }));
