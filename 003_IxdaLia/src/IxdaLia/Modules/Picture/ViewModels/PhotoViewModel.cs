@@ -379,10 +379,10 @@ namespace IxdaLia.Modules.Picture.ViewModels
                                 string[] paths = albumPath.Split('/');
                                 var name = paths[paths.Length - 1];
 
-                                var adaopInfo = GetPicTableName(albumPath);
-                                if (adaopInfo != null)
+                                var knownFolderName = GetPicTableName(albumPath);
+                                if (knownFolderName != null)
                                 {
-                                    name = adaopInfo;
+                                    name = knownFolderName;
                                 }
                                 album = new SFImageAlbumInfo
                                 {
