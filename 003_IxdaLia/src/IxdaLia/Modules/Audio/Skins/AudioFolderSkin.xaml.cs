@@ -39,12 +39,12 @@ namespace IxdaLia.Modules.Audio.Skins
         {
             if (File.Exists(audio_folder_column_setting))
             {
-                var relieveLstFolderStr = XmlHelper.QueryElementByFile(audio_folder_column_setting);
-                if (!(relieveLstFolderStr is null))
+                var shownColumnNames = XmlHelper.QueryElementByFile(audio_folder_column_setting);
+                if (!(shownColumnNames is null))
                 {
                     folderSongNumMenu.IsChecked = false;
                     folderSizeMenu.IsChecked = false;
-                    foreach (string menuStr in relieveLstFolderStr)
+                    foreach (string menuStr in shownColumnNames)
                     {
                         if (menuStr == "AudioFolder_SongNum")
                         {
@@ -73,8 +73,8 @@ namespace IxdaLia.Modules.Audio.Skins
             grid_column_style = folderNameHeader.Style;
             if (File.Exists(audio_folder_column_setting))
             {
-                var relieveLstFolderStr = XmlHelper.QueryElementByFile(audio_folder_column_setting);
-                if (!(relieveLstFolderStr is null))
+                var shownColumnNames = XmlHelper.QueryElementByFile(audio_folder_column_setting);
+                if (!(shownColumnNames is null))
                 {
                     folderSongNumCol.Width = 0;
                     folderSongNumHeader.Style = null;
@@ -83,7 +83,7 @@ namespace IxdaLia.Modules.Audio.Skins
                     folderSizeCol.Width = 0;
                     folderSizeHeader.Style = null;
                     folderSizeHeader.IsHitTestVisible = false;
-                    foreach (string menuStr in relieveLstFolderStr)
+                    foreach (string menuStr in shownColumnNames)
                     {
                         if (menuStr == "AudioFolder_SongNum")
                         {
@@ -146,17 +146,17 @@ namespace IxdaLia.Modules.Audio.Skins
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReleifMenuStatus()
         {
-            var lstAudioSizeStr = new List<string>();
+            var shownColumnNames = new List<string>();
             if (folderSizeCol.Width > 0)
             {
-                lstAudioSizeStr.Add("AudioFolder_Size");
+                shownColumnNames.Add("AudioFolder_Size");
             }
 
             if (folderSongNumCol.Width > 0)
             {
-                lstAudioSizeStr.Add("AudioFolder_SongNum");
+                shownColumnNames.Add("AudioFolder_SongNum");
             }
-            XmlHelper.CreateElementByObjects(audio_folder_column_setting, lstAudioSizeStr);
+            XmlHelper.CreateElementByObjects(audio_folder_column_setting, shownColumnNames);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToggleButton_Checked_1(object sender, RoutedEventArgs e)
