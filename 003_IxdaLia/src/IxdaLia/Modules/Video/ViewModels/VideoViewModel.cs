@@ -198,7 +198,7 @@ namespace IxdaLia.Modules.Video.ViewModels {
                                 }
                                 else {
                                     //there are multi older to insert a piece of video data.
-                                    bool getit = false;
+                                    bool inserted = false;
                                     for (int i = 0; i < this.CameraVideoInfos.Count; i++) {
                                         // Camera videos stay newest first. The new item goes
                                         // before the first entry that is not newer than it, so it
@@ -206,14 +206,14 @@ namespace IxdaLia.Modules.Video.ViewModels {
                                         // dates 10, 8, 8, 5 and a new 8 give 10, 8(new), 8, 8, 5.
                                         if (Convert.ToDateTime(this.CameraVideoInfos[i].CreatedDate) <= Convert.ToDateTime(item.CreatedDate)) {
                                             this.CameraVideoInfos.Insert(i, item);
-                                            getit = true;
+                                            inserted = true;
                                             break;
                                         }
 
                                     }
                                     // The new item is older than every entry, or the list is
                                     // empty, so it goes at the end.
-                                    if (!getit) {
+                                    if (!inserted) {
                                         this.CameraVideoInfos.Add(item);
                                     }
                                 }
@@ -232,7 +232,7 @@ namespace IxdaLia.Modules.Video.ViewModels {
                                 }
                                 else {
                                     //there are multi older to insert a piece of video data.
-                                    bool getit = false;
+                                    bool inserted = false;
                                     for (int i = 0; i < album.VideoInfos.Count; i++) {
                                         // Album lists use a strict comparison, so unlike the
                                         // camera list a new item goes after entries with the same
@@ -240,14 +240,14 @@ namespace IxdaLia.Modules.Video.ViewModels {
                                         // 8(new), 5.
                                         if (Convert.ToDateTime(album.VideoInfos[i].CreatedDate) < Convert.ToDateTime(item.CreatedDate)) {
                                             album.VideoInfos.Insert(i, item);
-                                            getit = true;
+                                            inserted = true;
                                             break;
                                         }
                                         
                                     }
                                     // The new item is older than every video in the album, or the
                                     // album is empty, so it goes at the end.
-                                    if (!getit) {
+                                    if (!inserted) {
                                         album.VideoInfos.Add(item);
                                     }
                                     // The detail view binds to CameraVideoInfosWhenSelectedAlbum.
