@@ -262,8 +262,8 @@ namespace IxdaLia.Modules.Video.ViewModels {
                                             else {
                                 //this album is not exist in ui, add it.
 
-                                var strourceName = albumPath.Split(new char[] { '/' });
-                                var title = strourceName[strourceName.Length - 1];
+                                var pathSegments = albumPath.Split(new char[] { '/' });
+                                var title = pathSegments[pathSegments.Length - 1];
 
                                 // On Valvodex devices the folder titled VideoDirAlbum never gets
                                 // an album entry here.
