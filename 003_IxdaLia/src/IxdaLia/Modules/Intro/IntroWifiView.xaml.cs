@@ -284,9 +284,9 @@ namespace IxdaLia.Modules.Intro
         /// </summary>
         public void RaiseChange(string PropertyName)
         {
-            var mesProChange = PropertyChanged;
-            if (mesProChange != null)
-                mesProChange(this, new PropertyChangedEventArgs(PropertyName));
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(PropertyName));
         }
 
         private void usbCheckHereLink_Click(object sender, RoutedEventArgs e)
