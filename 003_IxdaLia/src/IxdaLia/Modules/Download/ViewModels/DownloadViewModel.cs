@@ -446,27 +446,27 @@ namespace IxdaLia.Modules.Download.ViewModels
                 // When no thumbnails are pending, an update notification is ignored.
                 if (_imageOrVideosFullName != null && _imageOrVideosFullName.Count > 0)
                 {
-                    Dictionary<string, byte[]> temp = null;
+                    Dictionary<string, byte[]> thumbnails = null;
                     if (CurrentModelType == SFModelType.SDCardType)
                     {
-                        temp = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryFileThumbnails(_imageOrVideosFullName, true);
+                        thumbnails = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryFileThumbnails(_imageOrVideosFullName, true);
                     }
                     else
                     {
-                        temp = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryFileThumbnails(_imageOrVideosFullName, false);
+                        thumbnails = (System.Windows.Application.Current as App).CurrSFPhoneContext.DownloadManager.QueryFileThumbnails(_imageOrVideosFullName, false);
                     }
 
-                    if (temp != null && temp.Count > 0)
+                    if (thumbnails != null && thumbnails.Count > 0)
                     {
-                        foreach (var item in temp)
+                        foreach (var item in thumbnails)
                         {
                             // Only top-level items are matched by path. Once a thumbnail is
                             // applied, its path leaves the pending list, so later updates query
                             // only the ones still missing.
-                            SFFileShowModel BM = CurrPathDownloadInfos.FirstOrDefault(p => p.Path == item.Key);
-                            if (BM != null)
+                            SFFileShowModel matchingFile = CurrPathDownloadInfos.FirstOrDefault(p => p.Path == item.Key);
+                            if (matchingFile != null)
                             {
-                                BM.Thumbnail = item.Value;
+                                matchingFile.Thumbnail = item.Value;
                                 _imageOrVideosFullName.Remove(item.Key);
                             }
                         }
