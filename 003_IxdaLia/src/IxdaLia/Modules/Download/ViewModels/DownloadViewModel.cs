@@ -639,8 +639,8 @@ namespace IxdaLia.Modules.Download.ViewModels
                     {
                         // A path that is already present is updated in place rather than
                         // duplicated.
-                        SFFileShowModel temp = downInfos.FirstOrDefault(p => p.Path == operationFile.Path);
-                        if (temp == null)
+                        SFFileShowModel existingFile = downInfos.FirstOrDefault(p => p.Path == operationFile.Path);
+                        if (existingFile == null)
                         {
                             AddSortByCondition(downInfos, operationFile);
                             UncheckedFile(operationFile);
@@ -648,8 +648,8 @@ namespace IxdaLia.Modules.Download.ViewModels
                         else
                         {
                             //文件属性变化，更新页面文件
-                            AutoMatic(temp, operationFile);
-                            UncheckedFile(temp);
+                            AutoMatic(existingFile, operationFile);
+                            UncheckedFile(existingFile);
                         }
                         break;
                     }
