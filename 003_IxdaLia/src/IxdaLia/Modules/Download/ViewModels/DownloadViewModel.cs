@@ -685,9 +685,9 @@ namespace IxdaLia.Modules.Download.ViewModels
             // The new item is sorted together with a copy of the current items, and its position
             // in that result becomes the insert index. For example, names A and C plus B give
             // index 1, so B goes between them.
-            List<SFFileShowModel> temp = new List<SFFileShowModel>(collection);
-            temp.Add(sfFileInfo);
-            int index = FilesListBySelectedSortType(defaultSortType, temp).IndexOf(sfFileInfo);
+            List<SFFileShowModel> itemsWithNew = new List<SFFileShowModel>(collection);
+            itemsWithNew.Add(sfFileInfo);
+            int index = FilesListBySelectedSortType(defaultSortType, itemsWithNew).IndexOf(sfFileInfo);
             if (index > -1)
             {
                 collection.Insert(index, sfFileInfo);
