@@ -745,38 +745,38 @@ namespace IxdaLia.Modules.Download.ViewModels
             // A sort type that matches none of the names below returns an empty list. DisplayData
             // would then show nothing, and AddSortByCondition would get index -1 and insert
             // nothing.
-            List<SFFileShowModel> temp = new List<SFFileShowModel>();
+            List<SFFileShowModel> sortedFiles = new List<SFFileShowModel>();
             if (sortDirection == ListSortDirection.Ascending)
             {
                 if (selectedType == SFFileSortBy.SFFileSortByName.ToString())
                 {
                     // LINQ orderby is a stable sort, so items with equal keys keep their incoming
                     // order.
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Name
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByKind.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Extension
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByModifiedDate.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.ModifiedDate
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByCreatedDate.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.CreatedDate
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortBySize.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Size
                             select f).ToList<SFFileShowModel>();
                 }
@@ -785,36 +785,36 @@ namespace IxdaLia.Modules.Download.ViewModels
             {
                 if (selectedType == SFFileSortBy.SFFileSortByName.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Name descending
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByKind.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Extension descending
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByModifiedDate.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.ModifiedDate descending
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortByCreatedDate.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.CreatedDate descending
                             select f).ToList<SFFileShowModel>();
                 }
                 else if (selectedType == SFFileSortBy.SFFileSortBySize.ToString())
                 {
-                    temp = (from f in fileLists
+                    sortedFiles = (from f in fileLists
                             orderby f.Size descending
                             select f).ToList<SFFileShowModel>();
                 }
             }
-            return temp;
+            return sortedFiles;
         }
 
         #region 文件处理
