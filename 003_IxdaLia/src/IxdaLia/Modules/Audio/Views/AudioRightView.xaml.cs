@@ -214,7 +214,7 @@ namespace IxdaLia.Modules.Audio.Views
             }
             else if(source is ListView)
             {
-                ListViewItem item = ((ItemsControl)(source as ListView)).ContainerFromElement(e.OriginalSource as DependencyObject) as ListViewItem;
+                ListViewItem item = (source as ListView).ContainerFromElement(e.OriginalSource as DependencyObject) as ListViewItem;
                 if ( item != null)
                 {
                     if (item.IsSelected)
@@ -278,7 +278,7 @@ namespace IxdaLia.Modules.Audio.Views
             }
             else
             {
-                ListViewItem item = ((ItemsControl)(source as ListView)).ContainerFromElement(e.OriginalSource as DependencyObject) as ListViewItem;
+                ListViewItem item = (source as ListView).ContainerFromElement(e.OriginalSource as DependencyObject) as ListViewItem;
                 if (item != null)
                 {
                     dragedModel = item.DataContext as BaseModel;
