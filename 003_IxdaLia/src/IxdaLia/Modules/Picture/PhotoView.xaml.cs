@@ -852,24 +852,24 @@ namespace IxdaLia.Modules.Picture
             {
                 if (item is MenuItem)
                 {
-                    MenuItem miTemp = item as MenuItem;
-                    if (miTemp.Tag == null)
+                    MenuItem menuItem = item as MenuItem;
+                    if (menuItem.Tag == null)
                     {
                         return;
                     }
-                    switch ((MenuType)miTemp.Tag)
+                    switch ((MenuType)menuItem.Tag)
                     {
                         case MenuType.MenuOpen:
-                            miTemp.Click += PreviewButton_Click;
+                            menuItem.Click += PreviewButton_Click;
                             break;
                         case MenuType.ExportMenu:
-                            miTemp.Click += CopyFilesOrFiles_Handle;
+                            menuItem.Click += CopyFilesOrFiles_Handle;
                             break;
                         case MenuType.Delete:
-                            miTemp.Click += DeleteFilesOrFiles_Handle;
+                            menuItem.Click += DeleteFilesOrFiles_Handle;
                             break;
                         case MenuType.CopyToLocalDiskPhoto:
-                            miTemp.Click += SyncMenuItemClick;
+                            menuItem.Click += SyncMenuItemClick;
                             break;
                         default:
                             break;
