@@ -44,21 +44,21 @@ internal class DataMigrator
     {
         try
         {
-            string text = global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.System).Substring(0, 2);
-            string text2 = text + global::IxdaLia.Core.Enum.DevicePaths.RootDir.Substring(2);
+            string systemDrive = global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.System).Substring(0, 2);
+            string systemDataFolder = systemDrive + global::IxdaLia.Core.Enum.DevicePaths.RootDir.Substring(2);
             string mainModuleFileName = global::System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
-            string text3 = mainModuleFileName.Substring(0, 2);
+            string installDrive = mainModuleFileName.Substring(0, 2);
             // Migration is planned only when the executable runs from a drive other than the
             // system drive and the data folder exists on the system drive; the first two
             // characters give the drive prefix, e.g. "C:".
-            if (text.ToLower() != text3.ToLower() && global::System.IO.Directory.Exists(text2))
+            if (systemDrive.ToLower() != installDrive.ToLower() && global::System.IO.Directory.Exists(systemDataFolder))
             {
-                long num = global::IxdaLia.Core.Common.FileHelper.FileSize(text2);
-                long localFreeSpace = global::IxdaLia.Infrastructure.LocalStorageInfo.GetLocalFreeSpace(text3 + global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(10362));
+                long dataSize = global::IxdaLia.Core.Common.FileHelper.FileSize(systemDataFolder);
+                long localFreeSpace = global::IxdaLia.Infrastructure.LocalStorageInfo.GetLocalFreeSpace(installDrive + global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(10362));
                 // 524288000 bytes is 500 MB of headroom. For example, 2 GB of data needs more than
                 // 2.5 GB free; if the install drive lacks it, the first other drive that has it is
                 // chosen, and none found means no setting is saved and nothing migrates.
-                if (localFreeSpace < num + 524288000)
+                if (localFreeSpace < dataSize + 524288000)
                 {
                     List<global::IxdaLia.Infrastructure.StorageInfo> avaialbeStorage = global::IxdaLia.Infrastructure.LocalStorageInfo.GetAvaialbeStorage();
                     if (avaialbeStorage != null)
@@ -66,9 +66,9 @@ internal class DataMigrator
                         foreach (global::IxdaLia.Infrastructure.StorageInfo item in avaialbeStorage)
                         {
                             // The system drive itself is never chosen as a target.
-                            if (!(item.DriverLetter.ToLower() == text.ToLower()) && global::IxdaLia.Infrastructure.LocalStorageInfo.GetLocalFreeSpace(item.DriverLetter + global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(10362)) > num + 524288000)
+                            if (!(item.DriverLetter.ToLower() == systemDrive.ToLower()) && global::IxdaLia.Infrastructure.LocalStorageInfo.GetLocalFreeSpace(item.DriverLetter + global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(10362)) > dataSize + 524288000)
                             {
-                                global::IxdaLia.Core.Common.DataMigrationHelper.SaveMigrationSetting(text, item.DriverLetter);
+                                global::IxdaLia.Core.Common.DataMigrationHelper.SaveMigrationSetting(systemDrive, item.DriverLetter);
                                 break;
                             }
                         }
@@ -77,7 +77,7 @@ internal class DataMigrator
                 else
                 {
                     global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(13508) + localFreeSpace);
-                    global::IxdaLia.Core.Common.DataMigrationHelper.SaveMigrationSetting(text, text3);
+                    global::IxdaLia.Core.Common.DataMigrationHelper.SaveMigrationSetting(systemDrive, installDrive);
                 }
             }
         }
@@ -161,15 +161,15 @@ internal class DataMigrator
                     TotalSize = filesToMigrate.Count
                 });
                 // The target path swaps every occurrence of the original drive string in the full
-                // path, not just the leading one, so a folder name containing that text would also
+                // path, not just the leading one, so a folder name containing that targetPath would also
                 // be rewritten.
-                string text = fileInfo.FullName.Replace(migrationSetting.OriginalDrive, migrationSetting.TargetDrive);
-                if (global::System.IO.File.Exists(text))
+                string targetPath = fileInfo.FullName.Replace(migrationSetting.OriginalDrive, migrationSetting.TargetDrive);
+                if (global::System.IO.File.Exists(targetPath))
                 {
-                    FileInfo fileInfo2 = new FileInfo(text);
+                    FileInfo targetFileInfo = new FileInfo(targetPath);
                     // A target file at least as new as the source is kept and the source is not
                     // moved; it still counts as progress so the bar can reach the total.
-                    if (fileInfo.LastWriteTime <= fileInfo2.LastWriteTime)
+                    if (fileInfo.LastWriteTime <= targetFileInfo.LastWriteTime)
                     {
                         progressReporter.Report(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs
                         {
@@ -184,8 +184,8 @@ internal class DataMigrator
                 {
                     moveFailed = true;
                 }
-                global::IxdaLia.Core.Common.FileHelper.SetFileModifyTime(text, fileInfo.LastWriteTime);
-                global::IxdaLia.Core.Common.FileHelper.SetFileCreateTime(text, fileInfo.CreationTime);
+                global::IxdaLia.Core.Common.FileHelper.SetFileModifyTime(targetPath, fileInfo.LastWriteTime);
+                global::IxdaLia.Core.Common.FileHelper.SetFileCreateTime(targetPath, fileInfo.CreationTime);
                 global::IxdaLia.Infrastructure.Log.Message(global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(13898) + fileInfo.Name);
             }
             catch (global::System.Exception ex)
@@ -203,11 +203,11 @@ internal class DataMigrator
         // succeeded. The storage drive is recorded first, the migration settings file is removed
         // next, and the old folder is deleted last; an exception here escapes the worker and is
         // seen only by RunWorkerCompleted, which just logs.
-        AppDataSetting value = new AppDataSetting
+        AppDataSetting appDataSetting = new AppDataSetting
         {
             PartitionLetter = migrationSetting.TargetDrive
         };
-        IxdaLia.Infrastructure.XmlSerializeHelper.SaveObjectToXmlFile(global::IxdaLia.Core.Common.DataMigrationHelper.storageRootPathSetting, value);
+        IxdaLia.Infrastructure.XmlSerializeHelper.SaveObjectToXmlFile(global::IxdaLia.Core.Common.DataMigrationHelper.storageRootPathSetting, appDataSetting);
         IxdaLia.Core.Enum.DevicePaths.SetStoragePartition(migrationSetting.TargetDrive);
         global::IxdaLia.Core.Common.FileHelper.Remove(global::IxdaLia.Core.Common.DataMigrationHelper.settingPath, false);
         // Deleting the whole original root also removes files skipped as older than the target
@@ -279,9 +279,9 @@ internal class DataMigrator
         {
             if (progressView == null && args.CurrentSize < args.TotalSize)
             {
-                string text = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14084)] as string;
-                string text2 = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14100)] as string;
-                progressView = new SFProgressMsg(text, text2, args.CurrentSize, args.TotalSize, global::IxdaLia.Core.Enum.SFModelType.None, global::System.Windows.Application.Current.MainWindow);
+                string title = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14084)] as string;
+                string contentTitle = global::System.Windows.Application.Current.Resources[global::PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(14100)] as string;
+                progressView = new SFProgressMsg(title, contentTitle, args.CurrentSize, args.TotalSize, global::IxdaLia.Core.Enum.SFModelType.None, global::System.Windows.Application.Current.MainWindow);
                 progressView.IsVisibleSpeedView = false;
                 progressView.FileName = args.Text;
                 // Set to 1 at creation; the next step overwrites it with the actual count.
