@@ -40,8 +40,7 @@ namespace IxdaLia.ContextMenus
                         {
                             string str = string.Format(Application.Current.Resources["File[s]Selected"] as string,
                                 copyModels.Count);
-                            string str1 = string.Format(str, copyModels.Count);
-                            item.Header = str1;
+                            item.Header = string.Format(str, copyModels.Count);
                         }
                     }
                     // Only the first item tagged "Paste" is handled.
