@@ -58,18 +58,18 @@ namespace IxdaLia.Controls
             if (value != null && value is List<int>)
             {
                 List<int> items = (List<int>)value;
-                SFStatusBar obj = (c as SFStatusBar);
+                SFStatusBar statusBar = (c as SFStatusBar);
                 // The list must hold at least two entries. A zero first entry shows only the
                 // second entry, in the same form TotolCount uses.
                 if (items[0] == 0)
                 {
-                    obj.statusBarInfo.Text = items[1].ToString() + "/" + SelectTitle;
+                    statusBar.statusBarInfo.Text = items[1].ToString() + "/" + SelectTitle;
                 }
                 else
                 {
                     // For example, [3, 10] gives SelectedTitle/3/SelectTitle ,
                     // SecId/10/SelectTitle.
-                    obj.statusBarInfo.Text = SelectedTitle + "/" + items[0].ToString() + "/" + SelectTitle + " , " + SecId + "/" + items[1] + "/" + SelectTitle + StatusSuffix;
+                    statusBar.statusBarInfo.Text = SelectedTitle + "/" + items[0].ToString() + "/" + SelectTitle + " , " + SecId + "/" + items[1] + "/" + SelectTitle + StatusSuffix;
                 }
             }
         }
