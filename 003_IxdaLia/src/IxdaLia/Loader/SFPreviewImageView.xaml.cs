@@ -281,7 +281,7 @@ namespace IxdaLia.Loader
         private void PhotoIdList(int direction)
         {
             List<int> photoIDlist = new List<int>();
-            List<int> photoIDlist2 = new List<int>();
+            List<int> repeatedPhotoIdList = new List<int>();
             if (direction == 0)
             {
                 int startId = 0;
@@ -304,7 +304,7 @@ namespace IxdaLia.Loader
                         {
                             if (i != startId || i == 0)
                             {
-                                photoIDlist2.Add(_vm.CurrentDisplayPicture[i].Id);
+                                repeatedPhotoIdList.Add(_vm.CurrentDisplayPicture[i].Id);
                             }
                         }
                     }
@@ -336,7 +336,7 @@ namespace IxdaLia.Loader
                         {
                             if (j != endId - 1 || j == _vm.CurrentDisplayPicture.Count - 1)
                             {
-                                photoIDlist2.Add(_vm.CurrentDisplayPicture[j].Id);
+                                repeatedPhotoIdList.Add(_vm.CurrentDisplayPicture[j].Id);
                             }
                         }
                     }
@@ -347,9 +347,9 @@ namespace IxdaLia.Loader
             {
                 _vm.RequestThumbnailWithId(photoIDlist);
             }
-            if (photoIDlist2.Count > 0)
+            if (repeatedPhotoIdList.Count > 0)
             {
-                _vm.RequestThumbnailWithId(photoIDlist2);
+                _vm.RequestThumbnailWithId(repeatedPhotoIdList);
             }
         }
         /// <summary>
