@@ -336,8 +336,8 @@ namespace IxdaLia.UIDetector
                         {
                             win.Dispatcher.Invoke(() =>
                             {
-                                SFIntroTrustView s3 = new SFIntroTrustView(readyrcb, this.TrustCanceled);
-                                win.CurMainView.CurIxdaLiaView = s3;
+                                SFIntroTrustView trustView = new SFIntroTrustView(readyrcb, this.TrustCanceled);
+                                win.CurMainView.CurIxdaLiaView = trustView;
                                 win.CurMainView.SwitchView(MainViewType.Trust);
                             });
                         }
