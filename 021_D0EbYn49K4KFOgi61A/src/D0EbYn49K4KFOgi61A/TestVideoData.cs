@@ -98,7 +98,7 @@ namespace D0EbYn49K4KFOgi61A
                 for (int i = 0; i < 5; i++)
                 {
                     Stream sr = ((HttpWebResponse)((HttpWebRequest)WebRequest.Create(StringResources.bIwa8r6CF(460) + urls[i])).GetResponse()).GetResponseStream();
-                    List<byte> list = new List<byte>();
+                    List<byte> imageBytes = new List<byte>();
                     byte[] data = new byte[4096];
                     int readLength;
                     do
@@ -108,20 +108,20 @@ namespace D0EbYn49K4KFOgi61A
                         readLength = sr.Read(data, 0, data.Length);
                         for (int j = 0; j < readLength; j++)
                         {
-                            list.Add(data[j]);
+                            imageBytes.Add(data[j]);
                         }
                     } while (readLength > 0);
                     sr.Close();
-                    dictionaryUrl.Add(i, list.ToArray());
+                    dictionaryUrl.Add(i, imageBytes.ToArray());
                 }
                 Random rand = new Random();
                 for (int i = 0; i < mediaIds.Count; i++)
                 {
                     // Each id gets one of the five downloaded images at random, so several ids
                     // share the same byte array.
-                    int num = rand.Next() % 5;
+                    int imageIndex = rand.Next() % 5;
                     // Add throws on a duplicate id, so mediaIds must not repeat.
-                    results.Add(mediaIds[i], dictionaryUrl[num]);
+                    results.Add(mediaIds[i], dictionaryUrl[imageIndex]);
                 }
             }
             catch (Exception)
