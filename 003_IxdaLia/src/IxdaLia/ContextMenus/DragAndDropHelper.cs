@@ -30,25 +30,25 @@ namespace IxdaLia.ContextMenus
                 return new List<string>();
             }
 
-            List<string> list = new List<string>();
+            List<string> availableFiles = new List<string>();
             try
             {
-                list = FileOperationHelper.GetAvailableFiles(strArray, modelType);
+                availableFiles = FileOperationHelper.GetAvailableFiles(strArray, modelType);
             }
             catch (Exception exception)
             {
                 IxdaLia.Infrastructure.Log.Message(PFplgQZ43SVdgc6E2v.cc6MslsQrdyKrqdJV5.wiC9cwYDDS(31710) + exception.ToString());
             }
 
-            return list;
+            return availableFiles;
         }
 
         public static void DragEnter(DragEventArgs e, IInputElement thisControl, SFModelType modelType)
         {
-            List<string> list = DragAndDropHelper.GetDroppedFiles(e, modelType);
+            List<string> droppedFiles = DragAndDropHelper.GetDroppedFiles(e, modelType);
             // Files dragged out of this app are refused while bIsDraging is set, so the hidden
             // placeholder cannot be dropped back onto the device view.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) && !DragAndDropHelper.bIsDraging && list != null && list.Count > 0)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop) && !DragAndDropHelper.bIsDraging && droppedFiles != null && droppedFiles.Count > 0)
             {
                 // Masking with AllowedEffects keeps the effect at None when the source does not
                 // offer Copy.
@@ -97,8 +97,8 @@ namespace IxdaLia.ContextMenus
 
         public static void DragOver(IInputElement thisControl, DragEventArgs e, SFModelType modelType)
         {
-            List<string> list = DragAndDropHelper.GetDroppedFiles(e, modelType);
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) && !DragAndDropHelper.bIsDraging && list != null && list.Count > 0)
+            List<string> droppedFiles = DragAndDropHelper.GetDroppedFiles(e, modelType);
+            if (e.Data.GetDataPresent(DataFormats.FileDrop) && !DragAndDropHelper.bIsDraging && droppedFiles != null && droppedFiles.Count > 0)
             {
                 e.Effects = e.AllowedEffects & DragDropEffects.Copy;
             }
@@ -149,12 +149,12 @@ namespace IxdaLia.ContextMenus
                 // The placeholder is hidden so the user does not see it in the temp folder;
                 // ClearDragData removes it.
                 File.SetAttributes(dragItemTempFileName, FileAttributes.Hidden);
-                string[] array = new string[] { dragItemTempFileName };
+                string[] dragFileNames = new string[] { dragItemTempFileName };
 
                 gridAdorner.Visibility = Visibility.Visible;
                 Point relativeMousePosition = new Point(60.0, 100.0);
                 DragSourceHelper.DoDragDrop(gridAdorner, relativeMousePosition, DragDropEffects.Copy,
-                    new KeyValuePair<string, object>[] { new KeyValuePair<string, object>(DataFormats.FileDrop, array) });
+                    new KeyValuePair<string, object>[] { new KeyValuePair<string, object>(DataFormats.FileDrop, dragFileNames) });
                 // DoDragDrop blocks until the drag ends, so the flag is cleared only after the
                 // drop or cancel.
                 bIsDraging = false;
