@@ -736,7 +736,7 @@ namespace IxdaLia.UI.Main
 			{
 				Log.Message(ProtectedStrings.Get(35710));
 				SettingViewController.Ins.OpenWithSetting(viewIndex, args);
-			}), new object[0]);
+			}));
 		}
 
 		/// <summary>
