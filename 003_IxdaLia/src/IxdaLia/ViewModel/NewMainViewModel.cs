@@ -259,7 +259,7 @@ namespace IxdaLia.ViewModel
 
             // Every change to the menu and the bound properties below is done on the UI thread,
             // because this handler is raised from the data source, not from the dispatcher.
-            Application.Current.Dispatcher.Invoke((Action)(() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
                 if (SFConfigAccessor.IsAutoStartMainApp())
                 {
@@ -304,31 +304,31 @@ namespace IxdaLia.ViewModel
                 rootLocalMenu.IsSelected = false;
                 rootLocalMenu.Children[0].IsSelected = false;
                 MenuInfos.Remove(rootLocalMenu);
-            }));
+            });
 
             // The SD-card state goes out only with DeviceInfoEventArgs; other or null args send
             // nothing. SDCardTakeOut is nullable, so the message may carry null.
             if (e != null && e is DeviceInfoEventArgs)
             {
-                Application.Current.Dispatcher.Invoke((Action)(() =>
+                Application.Current.Dispatcher.Invoke(() =>
                 {
                     GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<Nullable<bool>>(((DeviceInfoEventArgs)e).SDCardTakeOut, Constants.ChangeSDCard);
-                }));
+                });
             }
         }
         private void DeviceInfoDataUpdate(object sender, EventArgs e)
         {
-            Application.Current.Dispatcher.Invoke((Action)(() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
                 PhoneInfo = DataSource.Current.PhoneInfo;
-            }));
+            });
 
             if (e != null && e is DeviceInfoEventArgs)
             {
-                Application.Current.Dispatcher.Invoke((Action)(() =>
+                Application.Current.Dispatcher.Invoke(() =>
                 {
                     GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<Nullable<bool>>(((DeviceInfoEventArgs)e).SDCardTakeOut, Constants.ChangeSDCard);
-                }));
+                });
             }
         }
         private bool isUSBConnection;
