@@ -118,14 +118,14 @@ namespace IxdaLia
             PhoneManager.Ins.SDCardStateChanged(state);
         }
 
-        private void LeftChangeCount(Tuple<string, long?> obj)
+        private void LeftChangeCount(Tuple<string, long?> guidAndCount)
         {
             // Messages can arrive from worker threads, so the tree is updated on the UI
             // dispatcher. Only second-level children are searched. Every child whose GUID matches
             // is updated, so duplicate GUIDs all get the same count.
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (obj != null)
+                if (guidAndCount != null)
                 {
                     foreach (LeftNavItemInfo item in leftMenuTreeView.Items)
                     {
@@ -133,9 +133,9 @@ namespace IxdaLia
                         {
                             foreach (LeftNavItemInfo child in item.Children)
                             {
-                                if (child.GUID == obj.Item1)
+                                if (child.GUID == guidAndCount.Item1)
                                 {
-                                    child.Count = obj.Item2;
+                                    child.Count = guidAndCount.Item2;
                                 }
                             }
                         }
@@ -144,12 +144,12 @@ namespace IxdaLia
             }));
         }
 
-        private void Leftchange(Tuple<string, bool> obj)
+        private void Leftchange(Tuple<string, bool> guidAndLoading)
         {
             // Same search as LeftChangeCount, but it sets the loading flag instead of the count.
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (obj != null)
+                if (guidAndLoading != null)
                 {
                     foreach (LeftNavItemInfo item in leftMenuTreeView.Items)
                     {
@@ -157,9 +157,9 @@ namespace IxdaLia
                         {
                             foreach (LeftNavItemInfo child in item.Children)
                             {
-                                if (child.GUID == obj.Item1)
+                                if (child.GUID == guidAndLoading.Item1)
                                 {
-                                    child.IsLoading = obj.Item2;
+                                    child.IsLoading = guidAndLoading.Item2;
                                 }
                             }
                         }
