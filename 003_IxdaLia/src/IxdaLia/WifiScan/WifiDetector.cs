@@ -99,11 +99,11 @@ namespace IxdaLia.WifiScan
                 ManagementObjectCollection collection = mos.Get();
                 if (collection.Count > 0)
                 {
-                    foreach (ManagementObject obj in collection)
+                    foreach (ManagementObject adapter in collection)
                     {
-                        if (obj.Properties["NetConnectionID"].Value == null)
+                        if (adapter.Properties["NetConnectionID"].Value == null)
                             continue;
-                        ssid = obj.Properties["NetConnectionID"].Value.ToString();
+                        ssid = adapter.Properties["NetConnectionID"].Value.ToString();
                         WifiChanged?.Invoke(true, ssid);
                     }
                     return true;
