@@ -135,12 +135,12 @@ namespace IxdaLia.ContextMenus
             }
 
             //分割线
-            Separator fg1 = new Separator();
+            Separator separator1 = new Separator();
             if (openwithItem.Visibility == Visibility.Collapsed && opendirItem.Visibility == Visibility.Collapsed)
             {
-                fg1.Visibility = Visibility.Collapsed;
+                separator1.Visibility = Visibility.Collapsed;
             }
-            rightMenu.Items.Add(fg1);
+            rightMenu.Items.Add(separator1);
             //Rename
             MenuItem getinfoItem = new MenuItem();
             getinfoItem.Header = Application.Current.Resources["RenameMenuItemHeader"] as string;
@@ -156,13 +156,13 @@ namespace IxdaLia.ContextMenus
             }
 
             //分割线
-            Separator fg2 = new Separator();
+            Separator separator2 = new Separator();
             if (getinfoItem.Visibility == Visibility.Collapsed)
             {
-                fg2.Visibility = Visibility.Collapsed;
+                separator2.Visibility = Visibility.Collapsed;
             }
-            fg2.Tag = MenuType.Separator_OpenWith;
-            rightMenu.Items.Add(fg2);
+            separator2.Tag = MenuType.Separator_OpenWith;
+            rightMenu.Items.Add(separator2);
             //Delete
             MenuItem deleteItem = new MenuItem();
             if (selectedModels.Count > 1)
@@ -182,8 +182,8 @@ namespace IxdaLia.ContextMenus
             rightMenu.Items.Add(deleteItem);
             menuList.Add(deleteItem);
 
-            Separator fg3 = new Separator();
-            rightMenu.Items.Add(fg3);
+            Separator separator3 = new Separator();
+            rightMenu.Items.Add(separator3);
             //Export
             if (sideBarViewType == SideBarViewType.Photos)
             {
@@ -205,8 +205,8 @@ namespace IxdaLia.ContextMenus
                 rightMenu.Items.Add(exportItem);
                 menuList.Add(exportItem);
 
-                Separator fg4 = new Separator();
-                rightMenu.Items.Add(fg4);
+                Separator separator4 = new Separator();
+                rightMenu.Items.Add(separator4);
             }
 
             //Properties
