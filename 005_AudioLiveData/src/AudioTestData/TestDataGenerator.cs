@@ -36,8 +36,8 @@ namespace AudioTestData
             List<SFAlbumInfo> albums = new List<SFAlbumInfo>();
             // The upper bound is exclusive, so there are 3 to 19 albums, drawn once before the
             // loop.
-            int nums = new Random().Next(3, 20);
-            for (int i = 0; i < nums; i++)
+            int albumCount = new Random().Next(3, 20);
+            for (int i = 0; i < albumCount; i++)
             {
                 SFAlbumInfo album = new SFAlbumInfo()
                 {
