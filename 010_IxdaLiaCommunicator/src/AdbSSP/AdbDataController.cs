@@ -89,54 +89,46 @@ namespace IxdaLia.Communicator.AdbSSP
             // A device reported NotOnline gets one retry after 1 s, because it may still be coming
             // up.
             WcfIxdaLiaDataContract.SFDeviceStatus deviceAdbStatus = this.getDeviceAdbStatus(this._deviceSN);
-            bool flag3 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NotOnline;
-            if (flag3)
+            if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NotOnline)
             {
                 Thread.Sleep(1000);
                 deviceAdbStatus = this.getDeviceAdbStatus(this._deviceSN);
             }
             // Every status other than ClientNeeded ends here with false, after reporting the
             // matching error.
-            bool flag4 = deviceAdbStatus != WcfIxdaLiaDataContract.SFDeviceStatus.ClientNeeded;
-            if (flag4)
+            if (deviceAdbStatus != WcfIxdaLiaDataContract.SFDeviceStatus.ClientNeeded)
             {
-                bool flag5 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.SFDeviceStatusOffline;
-                if (flag5)
+                if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.SFDeviceStatusOffline)
                 {
                     this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBErrorCodeDeviceOffline);
                 }
                 else
                 {
-                    bool flag6 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NotOnline;
-                    if (flag6)
+                    if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NotOnline)
                     {
                         this._curContext.CurRemoteClient.HandleError(ErrorCode.NotOnline);
                     }
                     else
                     {
-                        bool flag7 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NoDriver;
-                        if (flag7)
+                        if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.NoDriver)
                         {
                             this._curContext.CurRemoteClient.HandleError(ErrorCode.NoDriver);
                         }
                         else
                         {
-                            bool flag8 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.ClientInstalled;
-                            if (flag8)
+                            if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.ClientInstalled)
                             {
                                 this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientInstalled);
                             }
                             else
                             {
-                                bool flag9 = deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.Error_TooMuchDevice;
-                                if (flag9)
+                                if (deviceAdbStatus == WcfIxdaLiaDataContract.SFDeviceStatus.Error_TooMuchDevice)
                                 {
                                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22238));
                                     // errCode carries state between calls. The first
                                     // too-many-devices result only sets it to 101, and a second
                                     // one in a row reports an error.
-                                    bool flag10 = errCode == 101;
-                                    if (flag10)
+                                    if (errCode == 101)
                                     {
                                         Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22296));
                                         this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientInstalled);
@@ -162,8 +154,7 @@ namespace IxdaLia.Communicator.AdbSSP
             }));
             // SerialNum is filled in by getDeviceAdbStatus only when a listed device matches this
             // serial; if it is empty, no matching device was found.
-            bool flag11 = string.IsNullOrWhiteSpace(AdbHelper.SerialNum);
-            if (flag11)
+            if (string.IsNullOrWhiteSpace(AdbHelper.SerialNum))
             {
                 this._curContext.CurRemoteClient.HandleError(ErrorCode.ADBErrorCodeDeviceOffline);
                 Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22380));
@@ -176,12 +167,10 @@ namespace IxdaLia.Communicator.AdbSSP
             AdbHelper.UninstallOldAdbApk();
             Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22582));
             int num = 0;
-            bool flag12 = !AdbHelper.IsApkInstalled(ref num);
-            if (flag12)
+            if (!AdbHelper.IsApkInstalled(ref num))
             {
                 Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22658));
-                bool flag13 = !AdbHelper.InstallApk();
-                if (flag13)
+                if (!AdbHelper.InstallApk())
                 {
                     this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientInstallFailed);
                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22380));
@@ -194,12 +183,10 @@ namespace IxdaLia.Communicator.AdbSSP
                 Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22834) + num);
                 // An installed version below 201 is replaced. If the uninstall fails, no reinstall
                 // is tried, and the version is re-read only for the log.
-                bool flag14 = 201 > num;
-                if (flag14)
+                if (201 > num)
                 {
                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22946) + 201);
-                    bool flag15 = AdbHelper.UninstallApk();
-                    if (flag15)
+                    if (AdbHelper.UninstallApk())
                     {
                         AdbHelper.InstallApk();
                     }
@@ -234,8 +221,7 @@ namespace IxdaLia.Communicator.AdbSSP
             byte[] handShakeBytes = CommunicationDataHelper.GetHandShakeBytes();
             while (this.CurDevice.SendBytes(handShakeBytes) <= 0)
             {
-                bool flag2 = num++ > 30;
-                if (flag2)
+                if (num++ > 30)
                 {
                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23188));
                     return;
@@ -250,11 +236,9 @@ namespace IxdaLia.Communicator.AdbSSP
                 List<byte> list = new List<byte>();
                 byte[] array = new byte[32768];
                 int num2 = this.CurDevice.ReceiveBytes(ref array);
-                bool flag3 = num2 <= 0;
-                if (flag3)
+                if (num2 <= 0)
                 {
-                    bool flag7 = num++ > 30;
-                    if (flag7)
+                    if (num++ > 30)
                     {
                         return;
                     }
@@ -264,8 +248,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 list.AddRange(array.Take(num2));
                 // After an out-of-date reply, any further reply first reports ClientVerFailed,
                 // then the flag is cleared.
-                bool flag4 = flag;
-                if (flag4)
+                if (flag)
                 {
                     flag = false;
                     this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientVerFailed);
@@ -309,8 +292,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 list = AdbHelper.ListDevices();
                 // An empty list is not accepted early; it is retried, and if still empty after
                 // three polls it is reported as NoDriver.
-                bool flag2 = list.Count > 0;
-                if (flag2)
+                if (list.Count > 0)
                 {
                     foreach (string current in list)
                     {
@@ -321,8 +303,7 @@ namespace IxdaLia.Communicator.AdbSSP
                             break;
                         }
                     }
-                    bool flag4 = flag;
-                    if (flag4)
+                    if (flag)
                     {
                         break;
                     }
@@ -338,11 +319,9 @@ namespace IxdaLia.Communicator.AdbSSP
             }
             else
             {
-                bool flag6 = list != null;
-                if (flag6)
+                if (list != null)
                 {
-                    bool flag7 = list.Count == 0;
-                    if (flag7)
+                    if (list.Count == 0)
                     {
                         result = WcfIxdaLiaDataContract.SFDeviceStatus.NoDriver;
                     }
@@ -350,8 +329,7 @@ namespace IxdaLia.Communicator.AdbSSP
                     {
                         foreach (string current2 in list)
                         {
-                            bool flag8 = current2.StartsWithIgnoreCase(serialnumber);
-                            if (flag8)
+                            if (current2.StartsWithIgnoreCase(serialnumber))
                             {
                                 // The serial is taken from the text before the tab, keeping the
                                 // device's own casing for later adb calls.
