@@ -79,9 +79,9 @@ namespace IxdaLia.Communicator.AdbSSP
             string pId = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(20538), this._curContext.CurRemoteClient.ProductID);
             // The driver is installed only when the check returns false. A null result (unknown)
             // skips the install.
-            bool? flag = AdbHelper.IsAdbDriverInstalled(vId, pId);
+            bool? driverInstalled = AdbHelper.IsAdbDriverInstalled(vId, pId);
             bool flag2 = false;
-            if ((flag.GetValueOrDefault() == flag2) & (flag != null))
+            if ((driverInstalled.GetValueOrDefault() == flag2) & (driverInstalled != null))
             {
                 AdbHelper.InstallAdbDriver(vId, pId);
             }
@@ -216,41 +216,41 @@ namespace IxdaLia.Communicator.AdbSSP
         public void FinalHandShake(out WcfIxdaLiaDataContract.ConnectionResult connResult)
         {
             connResult = WcfIxdaLiaDataContract.ConnectionResult.FAILED;
-            int num = 0;
-            bool flag = false;
+            int attempts = 0;
+            bool apkVersionLow = false;
             byte[] handShakeBytes = CommunicationDataHelper.GetHandShakeBytes();
             while (this.CurDevice.SendBytes(handShakeBytes) <= 0)
             {
-                if (num++ > 30)
+                if (attempts++ > 30)
                 {
                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23188));
                     return;
                 }
                 Thread.Sleep(100);
             }
-            num = 0;
+            attempts = 0;
             while (true)
             {
                 // Each read is handled alone; bytes are not carried over between reads, so a reply
                 // split across reads is not joined.
                 List<byte> list = new List<byte>();
-                byte[] array = new byte[32768];
-                int num2 = this.CurDevice.ReceiveBytes(ref array);
-                if (num2 <= 0)
+                byte[] buffer = new byte[32768];
+                int received = this.CurDevice.ReceiveBytes(ref buffer);
+                if (received <= 0)
                 {
-                    if (num++ > 30)
+                    if (attempts++ > 30)
                     {
                         return;
                     }
                     Thread.Sleep(100);
                     continue;
                 }
-                list.AddRange(array.Take(num2));
+                list.AddRange(buffer.Take(received));
                 // After an out-of-date reply, any further reply first reports ClientVerFailed,
                 // then the flag is cleared.
-                if (flag)
+                if (apkVersionLow)
                 {
-                    flag = false;
+                    apkVersionLow = false;
                     this._curContext.CurRemoteClient.HandleError(ErrorCode.ClientVerFailed);
                 }
                 string text = CommunicationDataHelper.HandleHandShakeBytes(list);
@@ -258,7 +258,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 bool flag5 = text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11382);
                 if (flag5)
                 {
-                    flag = true;
+                    apkVersionLow = true;
                     this._curContext.CurRemoteClient.HandleError(ErrorCode.ErrorCodeApkVersionLow);
                 }
                 else
@@ -286,7 +286,7 @@ namespace IxdaLia.Communicator.AdbSSP
             Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23352) + serialnumber);
             WcfIxdaLiaDataContract.SFDeviceStatus result = WcfIxdaLiaDataContract.SFDeviceStatus.ClientInstalled;
             List<string> list = null;
-            bool flag = true;
+            bool singleDevice = true;
             for (int i = 0; i < 3; i++)
             {
                 list = AdbHelper.ListDevices();
@@ -299,11 +299,11 @@ namespace IxdaLia.Communicator.AdbSSP
                         bool flag3 = current.Contains(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23426)) || current.Contains(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23474));
                         if (flag3)
                         {
-                            flag = false;
+                            singleDevice = false;
                             break;
                         }
                     }
-                    if (flag)
+                    if (singleDevice)
                     {
                         break;
                     }
@@ -311,7 +311,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 // This also runs after the last poll, so a failing check costs about 3 s.
                 Thread.Sleep(1000);
             }
-            bool flag5 = !flag;
+            bool flag5 = !singleDevice;
             WcfIxdaLiaDataContract.SFDeviceStatus result2;
             if (flag5)
             {
