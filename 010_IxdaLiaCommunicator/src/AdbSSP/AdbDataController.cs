@@ -80,8 +80,7 @@ namespace IxdaLia.Communicator.AdbSSP
             // The driver is installed only when the check returns false. A null result (unknown)
             // skips the install.
             bool? driverInstalled = AdbHelper.IsAdbDriverInstalled(vId, pId);
-            bool flag2 = false;
-            if ((driverInstalled.GetValueOrDefault() == flag2) & (driverInstalled != null))
+            if ((driverInstalled.GetValueOrDefault() == false) & (driverInstalled != null))
             {
                 AdbHelper.InstallAdbDriver(vId, pId);
             }
@@ -311,9 +310,8 @@ namespace IxdaLia.Communicator.AdbSSP
                 // This also runs after the last poll, so a failing check costs about 3 s.
                 Thread.Sleep(1000);
             }
-            bool flag5 = !singleDevice;
             WcfIxdaLiaDataContract.SFDeviceStatus result2;
-            if (flag5)
+            if (!singleDevice)
             {
                 result2 = WcfIxdaLiaDataContract.SFDeviceStatus.Error_TooMuchDevice;
             }
