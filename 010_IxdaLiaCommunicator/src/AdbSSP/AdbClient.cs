@@ -88,10 +88,10 @@ namespace IxdaLia.Communicator.AdbSSP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int ExecuteSend()
         {
-            int num = 0;
+            int sent = 0;
             try
             {
-                num = this._device.ExcuteSend();
+                sent = this._device.ExcuteSend();
             }
             catch (Exception)
             {
@@ -99,7 +99,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 throw;
             }
 
-            return num;
+            return sent;
         }
 
         /// <summary>
