@@ -114,8 +114,7 @@ namespace IxdaLia.Communicator.AdbSSP
             try
             {
                 this.CurDataController.FinalHandShake(out connectionResult);
-                bool flag = connectionResult == WcfIxdaLiaDataContract.ConnectionResult.SUCCESS;
-                if (flag)
+                if (connectionResult == WcfIxdaLiaDataContract.ConnectionResult.SUCCESS)
                 {
                     // The data manager exists only after a successful handshake, so it is never
                     // created for a failed connection.
