@@ -66,9 +66,9 @@ namespace IxdaLia.Communicator.Common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void sendHeartBeat()
 		{
-			SSPHeartBeatRequestOperation sSPHeartBeatRequestOperation = new SSPHeartBeatRequestOperation();
-			sSPHeartBeatRequestOperation.CurContext = _curContext;
-			_curContext.CurDevice.PutSendOperation(sSPHeartBeatRequestOperation);
+			SSPHeartBeatRequestOperation heartBeatOperation = new SSPHeartBeatRequestOperation();
+			heartBeatOperation.CurContext = _curContext;
+			_curContext.CurDevice.PutSendOperation(heartBeatOperation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,7 +90,7 @@ namespace IxdaLia.Communicator.Common
 			try
 			{
 				ulong absoluteSeconds = DateTimeHelper.GetAbsoluteSeconds(DateTime.Now);
-				ulong num = absoluteSeconds - LastHeartBeat;
+				ulong sinceLastHeartBeat = absoluteSeconds - LastHeartBeat;
 				// The receive timeout is checked before sending, so a silent link is closed
 				// instead of getting another heartbeat.
 				if (absoluteSeconds - _curContext.CurDevice.LastRecvDataTime > 25uL)
@@ -99,7 +99,7 @@ namespace IxdaLia.Communicator.Common
 					_curContext.CurRemoteClient.SetConnectionTimeOut();
 					_curContext.CurRemoteClient.Close();
 				}
-				else if (num >= 2uL)
+				else if (sinceLastHeartBeat >= 2uL)
 				{
 					sendHeartBeat();
 					LastHeartBeat = DateTimeHelper.GetAbsoluteSeconds(DateTime.Now);
