@@ -13,13 +13,13 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             SSPPostClipboardRequest.Builder builder = SSPPostClipboardRequest.CreateBuilder();
             builder.SetType(SSPRequestType.POST_CLIPBOARD_REQUEST);
-            SSPClipboard.Builder builder2 = SSPClipboard.CreateBuilder();
+            SSPClipboard.Builder clipboardBuilder = SSPClipboard.CreateBuilder();
             // The text is compressed before sending, so the phone receives a compressed payload
             // rather than plain text.
-            builder2.Content = ByteString.CopyFrom(ZipHelper.ZipString(content));
+            clipboardBuilder.Content = ByteString.CopyFrom(ZipHelper.ZipString(content));
             // Milliseconds go through unchanged; the caller picks the epoch and the clock.
-            builder2.Mstimestamp = milliseconds;
-            builder.Clipboard = builder2.Build();
+            clipboardBuilder.Mstimestamp = milliseconds;
+            builder.Clipboard = clipboardBuilder.Build();
             base._Request = builder.Build();
         }
 
