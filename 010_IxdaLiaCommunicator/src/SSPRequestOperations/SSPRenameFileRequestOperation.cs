@@ -18,12 +18,12 @@ namespace IxdaLia.Communicator.SSPRequestOperations
         {
             SSPRenameFileRequest.Builder builder = SSPRenameFileRequest.CreateBuilder();
             builder.SetType(SSPRequestType.GET_RENAME_FILE_REQUEST);
-            SSPFile.Builder builder2 = SSPFile.CreateBuilder();
-            builder2.Path = filePath;
-            builder.SourceFile = builder2.Build();
-            SSPFile.Builder builder3 = SSPFile.CreateBuilder();
-            builder3.Path = targetFilePath;
-            builder.TargetFile = builder3.Build();
+            SSPFile.Builder sourceFileBuilder = SSPFile.CreateBuilder();
+            sourceFileBuilder.Path = filePath;
+            builder.SourceFile = sourceFileBuilder.Build();
+            SSPFile.Builder targetFileBuilder = SSPFile.CreateBuilder();
+            targetFileBuilder.Path = targetFilePath;
+            builder.TargetFile = targetFileBuilder.Build();
             base._Request = builder.Build();
         }
 
