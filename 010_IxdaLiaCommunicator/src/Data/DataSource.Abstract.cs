@@ -922,8 +922,8 @@ namespace IxdaLia.Communicator.Data
             // missing key.
             if (_callBackCache.ContainsKey(type))
             {
-                object obj = null;
-                _callBackCache.TryRemove(type, out obj);
+                object removed = null;
+                _callBackCache.TryRemove(type, out removed);
             }
         }
 
