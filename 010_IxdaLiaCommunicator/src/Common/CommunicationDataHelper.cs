@@ -110,7 +110,7 @@ namespace IxdaLia.Communicator.Common
             }
             pbBuilder.SetTrustType(trustType);
             byte[] pbBytes = pbBuilder.Build().ToByteArray();
-            byte[] lenByte = BitConverter.GetBytes((int)pbBytes.Length).Reverse().ToArray();
+            byte[] lenByte = BitConverter.GetBytes(pbBytes.Length).Reverse().ToArray();
             byte[] firstByte = BitConverter.GetBytes(2);
             Array.Reverse(firstByte);
             // Same 9-byte header as request 01, but with type 2.
@@ -353,7 +353,7 @@ namespace IxdaLia.Communicator.Common
                 {
                     trustType = SSPHandShakeTrustType.RT;
                 }
-                return (string)_sfDevices[deviceUuid].DerivedKey;
+                return _sfDevices[deviceUuid].DerivedKey;
             }
             return string.Empty;
         }
