@@ -643,13 +643,13 @@ namespace IxdaLia.Communicator.AoaSSP
                         var pidStr = string.Format("{0:X4}", pid);
                         Log.Message("AOA 2 Device Detected, vid=" + vidStr + ",pid=" + pidStr);
 
-                        var ret1 = IsAoaDriverInstalled(vidStr, pidStr);
+                        var driverInstalled = IsAoaDriverInstalled(vidStr, pidStr);
 
-                        Log.Message("IsAOADriverInstalled:" + (ret1 == null ? "Unknown" : ret1.ToString()));
+                        Log.Message("IsAOADriverInstalled:" + (driverInstalled == null ? "Unknown" : driverInstalled.ToString()));
 
                         // Installation runs when the check returns false and also when it returns
                         // null (unknown).
-                        if (ret1 != true)
+                        if (driverInstalled != true)
                         {
                             InstallAoaDriver(vidStr, pidStr);
                         }
