@@ -971,20 +971,20 @@ namespace IxdaLia.Communicator.Common
                         {
                             break;
                         }
-                        SSPAudioAlbum album1 = null;
+                        SSPAudioAlbum phoneAlbum = null;
                         foreach (var a in AudioData.AlbumList)
                         {
                             if (audio.AlbumId == a.AlbumId)
                             {
-                                album1 = a;
+                                phoneAlbum = a;
                                 break;
                             }
                         }
 
-                        if (album1 != null)
+                        if (phoneAlbum != null)
                         {
-                            SFAlbumInfo info = SFGerneralInfo.SSPAudioAlbum_SFAlbumInfo(album1, RootDir);
-                            SFSongInfo songInfo = SFGerneralInfo.SSPAudioFile_SFSongInfo(audio, album1.AlbumName, RootDir);
+                            SFAlbumInfo info = SFGerneralInfo.SSPAudioAlbum_SFAlbumInfo(phoneAlbum, RootDir);
+                            SFSongInfo songInfo = SFGerneralInfo.SSPAudioFile_SFSongInfo(audio, phoneAlbum.AlbumName, RootDir);
                             songInfo.Sort = 1;
                             info.songInfos.Add(songInfo);
                             artistInfo.albumInfo.Add(info);
