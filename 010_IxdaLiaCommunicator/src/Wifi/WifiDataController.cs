@@ -90,7 +90,7 @@ namespace IxdaLia.Communicator.Wifi
             var exchangeBuff = new byte[1 * 1024];
             try
             {
-                SSPIxdaLiaesponse01 sSPIxdaLiaesponse01 = null;
+                SSPIxdaLiaesponse01 response01 = null;
                 while (true)
                 {
                     // A send that reports zero or fewer bytes is retried on the next round instead
@@ -105,15 +105,15 @@ namespace IxdaLia.Communicator.Wifi
 
                         readLen = CurDevice.ReceiveBytes(ref exchangeBuff);
 
-                        sSPIxdaLiaesponse01 = CommunicationDataHelper.HandleIxdaLiaesponse01(exchangeBuff, readLen);
-                        if (sSPIxdaLiaesponse01.DeviceUuid.Length > 10)
+                        response01 = CommunicationDataHelper.HandleIxdaLiaesponse01(exchangeBuff, readLen);
+                        if (response01.DeviceUuid.Length > 10)
                         {
-                            _deviceName = sSPIxdaLiaesponse01.DeviceName;
-                            _deviceUUID = sSPIxdaLiaesponse01.DeviceUuid;
+                            _deviceName = response01.DeviceName;
+                            _deviceUUID = response01.DeviceUuid;
                             // Serial is upper-cased so stored comparisons do not depend on the
                             // handset's casing.
-                            _deviceSN = sSPIxdaLiaesponse01.UsbSerial.ToUpper();
-                            _isValvodex = sSPIxdaLiaesponse01.IsValvodexDevice;
+                            _deviceSN = response01.UsbSerial.ToUpper();
+                            _isValvodex = response01.IsValvodexDevice;
                             ret = true;
                             break;
                         }
@@ -155,7 +155,7 @@ namespace IxdaLia.Communicator.Wifi
             var isReceiving = true;
             try
             {
-                SSPIxdaLiaesponse02 sSPIxdaLiaesponse02 = null;
+                SSPIxdaLiaesponse02 response02 = null;
 
                 SSPHandShakeTrustType usedTrustType = SSPHandShakeTrustType.TRUST_ONCE;
                 ByteString key = null;
@@ -178,46 +178,46 @@ namespace IxdaLia.Communicator.Wifi
                     {
                         // The whole buffer is passed, not just readLen bytes, so bytes left from
                         // an earlier read are part of the parsed input.
-                        sSPIxdaLiaesponse02 = CommunicationDataHelper.HandleIxdaLiaesponse02(exchangeBuff.ToList());
+                        response02 = CommunicationDataHelper.HandleIxdaLiaesponse02(exchangeBuff.ToList());
                         // UnknownYet means the user has not answered on the handset yet, so it
                         // reads again.
-                        if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.TRUST_WAITING)
+                        if (response02.TrustType == SSPHandShakeTrustType.TRUST_WAITING)
                         {
                             System.Threading.Thread.Sleep(10);
                             continue;
                         }
-                        else if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.DefaultTrust)
+                        else if (response02.TrustType == SSPHandShakeTrustType.DefaultTrust)
                         {
 
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.DefaultTrust);
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, response02.DerivedKey.ToBase64(), SSPHandShakeTrustType.DefaultTrust);
                             // DefaultTrust stores the new key but still counts as Reject for this
                             // attempt.
                             connResult = WcfIxdaLiaDataContract.ConnectionResult.Reject;
                             break;
                         }
-                        else if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.ResetFactoryTrust)
+                        else if (response02.TrustType == SSPHandShakeTrustType.ResetFactoryTrust)
                         {
                             isChain = true;
 
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.ResetFactoryTrust);
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, response02.DerivedKey.ToBase64(), SSPHandShakeTrustType.ResetFactoryTrust);
                             break;
 
                         }
-                        else if (sSPIxdaLiaesponse02.TrustType == SSPHandShakeTrustType.TRUST_ALWAYS)
+                        else if (response02.TrustType == SSPHandShakeTrustType.TRUST_ALWAYS)
                         {
                             isChain = true;
                             // A LongTrust reply without a result skips saving the key; the check
                             // after the loop then reports Unknown.
-                            if (sSPIxdaLiaesponse02.Result == UNKNOWN_YET)
+                            if (response02.Result == UNKNOWN_YET)
                             {
                                 break;
                             }
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_ALWAYS);
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, response02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_ALWAYS);
                             break;
                         }
                         else
                         {
-                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, sSPIxdaLiaesponse02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_NO);
+                            CommunicationDataHelper.SaveTrustRecord(_deviceUUID, _deviceName, response02.DerivedKey.ToBase64(), SSPHandShakeTrustType.TRUST_NO);
                             connResult = WcfIxdaLiaDataContract.ConnectionResult.FAILED;
                             break;
                         }
@@ -239,7 +239,7 @@ namespace IxdaLia.Communicator.Wifi
                 if (isChain)
                 {
 
-                    if (sSPIxdaLiaesponse02.Result == UNKNOWN_YET)
+                    if (response02.Result == UNKNOWN_YET)
                     {
                         connResult = WcfIxdaLiaDataContract.ConnectionResult.Unknown;
                         Log.Message("ErrorCode.USBDeviceErrorRejectByRemote");
@@ -250,7 +250,7 @@ namespace IxdaLia.Communicator.Wifi
                     string decryptedData = "";
                     try
                     {
-                        decryptedData = RSACryptoService.Current.Decrypt(sSPIxdaLiaesponse02.Result);
+                        decryptedData = RSACryptoService.Current.Decrypt(response02.Result);
                     }
                     catch (Exception ex)
                     {
