@@ -1298,14 +1298,14 @@ namespace IxdaLia.Communicator.Common
             {
                 // Payload is "serial?connectionType?pid" joined by '?', so a receiver splits on
                 // '?' and expects three fields; a serial number containing '?' would shift them.
-                string tmp = this.DeviceSerialNumber + "?" + this._dataMgr.PhoneInfo.ConnectionType.ToString() + "?" + Process.GetCurrentProcess().Id.ToString();
+                string payload = this.DeviceSerialNumber + "?" + this._dataMgr.PhoneInfo.ConnectionType.ToString() + "?" + Process.GetCurrentProcess().Id.ToString();
 
                 DataContract.CopyDataStruct cds;
                 cds.dwData = IntPtr.Zero;
-                cds.lpData = tmp;
+                cds.lpData = payload;
                 // Length is counted in the system default ANSI encoding plus one byte for the
                 // terminating NUL. For "AB?Usb?1234" that is 11 + 1 = 12 bytes.
-                cds.cbData = System.Text.Encoding.Default.GetBytes(tmp).Length + 1;
+                cds.cbData = System.Text.Encoding.Default.GetBytes(payload).Length + 1;
                 // SendMessage blocks until the monitor window has handled WM_COPYDATA, so a hung
                 // receiver stalls this notification path.
                 Int32 result = DataContract.Common.Microsoft32.SendMessage(
