@@ -1250,9 +1250,9 @@ namespace IxdaLia.Communicator.Common
 
             // Newest first by TakeDate. Convert.ToDateTime throws on a date string it cannot
             // parse.
-            var temp = cameraPhotoList.OrderByDescending(p => Convert.ToDateTime(p.TakeDate)).ToList();
+            var sortedPhotos = cameraPhotoList.OrderByDescending(p => Convert.ToDateTime(p.TakeDate)).ToList();
             Log.Message("QueryCameraPhotos end");
-            return temp;
+            return sortedPhotos;
         }
 
         /// <summary>
