@@ -31,7 +31,7 @@ namespace IxdaLia.Communicator.AdbSSP
             _dataController = new AdbDataController();
             // The 32768-byte receive buffer matches SendBufferSize and the per-read buffer used
             // during the handshake.
-            _device = new AdbDevice(new byte[32768]);
+            _device = new AdbDevice(new byte[SFGerneralInfo.RECEIVE_BUFFER_SIZE]);
             _sessionMgr = new SFSessionManager();
             _heartBeatController = new SFHeartBeatController();
             _deviceGeneralInfo = new SFGerneralInfo();
@@ -78,7 +78,7 @@ namespace IxdaLia.Communicator.AdbSSP
         public override int SendBufferSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return 32768; }
+            get { return SFGerneralInfo.SEND_BUFFER_SIZE; }
         }
 
         /// <summary>
