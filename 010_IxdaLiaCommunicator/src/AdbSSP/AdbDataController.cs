@@ -182,7 +182,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22834) + num);
                 // An installed version below 201 is replaced. If the uninstall fails, no reinstall
                 // is tried, and the version is re-read only for the log.
-                if (201 > num)
+                if (AdbHelper.CURRENT_APK_VERSION > num)
                 {
                     Log.Message(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(22946) + 201);
                     if (AdbHelper.UninstallApk())
@@ -233,7 +233,7 @@ namespace IxdaLia.Communicator.AdbSSP
                 // Each read is handled alone; bytes are not carried over between reads, so a reply
                 // split across reads is not joined.
                 List<byte> list = new List<byte>();
-                byte[] buffer = new byte[32768];
+                byte[] buffer = new byte[SFGerneralInfo.RECEIVE_BUFFER_SIZE];
                 int received = this.CurDevice.ReceiveBytes(ref buffer);
                 if (received <= 0)
                 {
