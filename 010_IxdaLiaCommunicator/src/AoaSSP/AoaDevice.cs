@@ -204,7 +204,7 @@ namespace IxdaLia.Communicator.AoaSSP
          * BEGIN Native USB API
          */
 
-        static byte[] readBuffer = new byte[32768];
+        static byte[] readBuffer = new byte[SFGerneralInfo.RECEIVE_BUFFER_SIZE_AOA];
 
         /*
          EndPoint value is 0x81 to read or 0x01 to write is what you get from a device driver, 
@@ -257,7 +257,7 @@ namespace IxdaLia.Communicator.AoaSSP
             SSPUploadFileRequestOperation fileOp = op as SSPUploadFileRequestOperation;
             // Each packet is at most 16384 bytes. Bytes 0-3 hold the session id, byte 4 the type,
             // and bytes 5-8 the length, leaving 16384 - 9 = 16375 bytes of payload.
-            byte[] packet = new byte[16384];
+            byte[] packet = new byte[SFGerneralInfo.SEND_BUFFER_SIZE_AOA];
             int maxPayloadLength = 16375;
 
             Array.Copy(BitConverter.GetBytes(fileOp.SessionId).Reverse().ToArray(), packet, 4);
@@ -490,17 +490,17 @@ namespace IxdaLia.Communicator.AoaSSP
 
                 while (true)
                 {
-                    int currentSendLength = 16384;
+                    int currentSendLength = SFGerneralInfo.SEND_BUFFER_SIZE_AOA;
                     // Data is split into 16384-byte chunks. For example, 40000 bytes go out as
                     // 16384, 16384 and 7232, with a 100 ms pause between chunks.
-                    if ((sendTotalLength - (16384 * times)) < 16384)
+                    if ((sendTotalLength - (SFGerneralInfo.SEND_BUFFER_SIZE_AOA * times)) < SFGerneralInfo.SEND_BUFFER_SIZE_AOA)
                     {
-                        currentSendLength = sendTotalLength - (16384 * times);
+                        currentSendLength = sendTotalLength - (SFGerneralInfo.SEND_BUFFER_SIZE_AOA * times);
                     }
 
                     byte[] currentSend = new byte[currentSendLength];
 
-                    Array.Copy(data, times * 16384, currentSend, 0, currentSendLength);
+                    Array.Copy(data, times * SFGerneralInfo.SEND_BUFFER_SIZE_AOA, currentSend, 0, currentSendLength);
 
                     int len = this.syncSend(currentSend);
 
@@ -615,7 +615,7 @@ namespace IxdaLia.Communicator.AoaSSP
             reader = MyUsbDevice.OpenEndpointReader((ReadEndpointID)rEp);
 
             // This matches the 32768-byte static read buffer used by ReceiveBytes.
-            reader.ReadBufferSize = 32768;
+            reader.ReadBufferSize = SFGerneralInfo.RECEIVE_BUFFER_SIZE_AOA;
 
             Log.Message("Init EndPoint done.");
 
