@@ -18,7 +18,7 @@ namespace IxdaLia.Communicator.AoaSSP
             get
             {
                 // 16 KB send buffer for the accessory link.
-                return 1024 * 16;
+                return SFGerneralInfo.SEND_BUFFER_SIZE_AOA;
             }
         }
         public AoaClient()
