@@ -113,7 +113,7 @@ namespace IxdaLia.Communicator.Wifi
 
         public override int SendBufferSize
         {
-            get { return 32 * 1024; }
+            get { return SFGerneralInfo.SEND_BUFFER_SIZE; }
         }
         private WifiDataController CurDataController
         {
