@@ -171,7 +171,7 @@ namespace IxdaLia.Communicator.SSPRequestOperations
                 }
                 else
                 {
-                    bfs = new System.IO.BufferedStream(fs, CurContext.CurRemoteClient.SendBufferSize * 64);
+                    bfs = new System.IO.BufferedStream(fs, CurContext.CurRemoteClient.SendBufferSize * Common.SFGerneralInfo.BUFFERED_STREAM_RATIO);
                     // Each block is 9 bytes smaller than the send buffer, so a 4096-byte buffer
                     // gives 4087-byte blocks.
                     fsData = new byte[CurContext.CurRemoteClient.SendBufferSize - 9];
