@@ -227,7 +227,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         {
                             if (pill.delete_status == 2L)
                             {
-                                IdeaPillDB.Ins.RemoveIdeaPills(new List<int>() { (int)pill._id }, RemoveReason.PHYSICAL_DELETE);
+                                IdeaPillDB.Ins.RemoveIdeaPills(new List<int>() { pill._id }, RemoveReason.PHYSICAL_DELETE);
                             }
                             else
                             {
@@ -299,7 +299,7 @@ namespace IxdaLia.IdeaPills.Cloud
             // unsynced edits do not hold different text; otherwise nothing changes.
             if (c.delete_status == 2L)
             {
-                if (IdeaPillDB.Ins.RemoveIdeaPills(new List<int>() { (int)localPill._id }, RemoveReason.PHYSICAL_DELETE))
+                if (IdeaPillDB.Ins.RemoveIdeaPills(new List<int>() { localPill._id }, RemoveReason.PHYSICAL_DELETE))
                 {
                     c._id = localPill._id;
                     c.shared_status = localPill.shared_status;
@@ -347,7 +347,7 @@ namespace IxdaLia.IdeaPills.Cloud
                     {
                         foreach (var item in upPillIdPosList)
                         {
-                            o.Add(((int)item._id), (int)item.position);
+                            o.Add(item._id, (int)item.position);
                         }
                     }
 
