@@ -729,7 +729,7 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             IdeaPillAttachment cvtAttach = new IdeaPillAttachment();
             cvtAttach.syncId = attach.Id;
-            cvtAttach.delete_status = (long)CloudCoding.enumDelStatusToInt(attach.DeleteStatus);
+            cvtAttach.delete_status = CloudCoding.enumDelStatusToInt(attach.DeleteStatus);
             cvtAttach.attach_type = (long)attach.Type;
             cvtAttach.url = attach.Name;
             cvtAttach.name = attach.Name;
