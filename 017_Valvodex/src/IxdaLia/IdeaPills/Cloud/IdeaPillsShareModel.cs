@@ -495,7 +495,7 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             IdeaPillAttachment ideaPillAttachment = new IdeaPillAttachment();
             ideaPillAttachment.syncId = attachmentProto.Id;
-            ideaPillAttachment.delete_status = (long)CloudCoding.enumDelStatusToInt(attachmentProto.DeleteStatus);
+            ideaPillAttachment.delete_status = CloudCoding.enumDelStatusToInt(attachmentProto.DeleteStatus);
             ideaPillAttachment.attach_type = (long)attachmentProto.Type;
             // The name doubles as the url until a voice file is downloaded and the url is replaced
             // with the local path.
@@ -522,8 +522,8 @@ namespace IxdaLia.IdeaPills.Cloud
             };
             ideaPillAttachment.md5 = attachmentProto.Md5;
             // A missing creation time becomes 0, not null.
-            ideaPillAttachment.time_stamp = (long?)(attachmentProto.CreatedAt == null ? 0 : attachmentProto.CreatedAt.Seconds);
-            ideaPillAttachment.size = (long?)attachmentProto.Size;
+            ideaPillAttachment.time_stamp = attachmentProto.CreatedAt == null ? 0 : attachmentProto.CreatedAt.Seconds;
+            ideaPillAttachment.size = attachmentProto.Size;
 
             return ideaPillAttachment;
         }
@@ -1083,7 +1083,7 @@ namespace IxdaLia.IdeaPills.Cloud
             IdeaPillEntity localPill = new IdeaPillEntity();
             localPill.syncId = c.Id;
             localPill.text = c.Body;
-            localPill.color = (long)CloudCoding.enumColorToInt(c.Color);
+            localPill.color = CloudCoding.enumColorToInt(c.Color);
             if (c.IsDone != null)
             {
                 if (c.IsDone == true)
@@ -1095,7 +1095,7 @@ namespace IxdaLia.IdeaPills.Cloud
 
             localPill.modified = (c.TextModifiedDate == null ? 0 : c.TextModifiedDate.Seconds);
             
-            localPill.delete_status = (long)CloudCoding.enumDelStatusToInt(c.DeleteStatus);
+            localPill.delete_status = CloudCoding.enumDelStatusToInt(c.DeleteStatus);
 
             localPill.used_time = (c.DueDate == null ? 0 : c.DueDate.Seconds);
             // Due dates above this threshold are taken as milliseconds and divided by 1000. For
