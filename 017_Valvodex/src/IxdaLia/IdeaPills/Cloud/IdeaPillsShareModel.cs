@@ -1252,7 +1252,7 @@ namespace IxdaLia.IdeaPills.Cloud
             if (c.delete_status == 2)
             {
                 // The second argument 3 is passed through to the database layer as it stands.
-                bool ret = IdeaPillDB.Ins.RemoveIdeaPills(new List<int> { local_pill._id }, 3);
+                bool ret = IdeaPillDB.Ins.RemoveIdeaPills(new List<int> { local_pill._id }, RemoveReason.PHYSICAL_DELETE);
                 if (ret)
                 {
                     c._id = local_pill._id;
