@@ -913,13 +913,13 @@ namespace IxdaLia.IdeaPills.Cloud
                 //后台轮询取消状态
                 Task.Run(() =>
                 {
-                    GetInviteCancelStatusRequest req1 = new GetInviteCancelStatusRequest();
-                    req1.CancellationId = resp.CancellationId;
+                    GetInviteCancelStatusRequest statusRequest = new GetInviteCancelStatusRequest();
+                    statusRequest.CancellationId = resp.CancellationId;
                     int retryTimes = 0;
                     while (true)
                     {
-                        var resp1 = _cloudInter.GetInviteCancelStatus(req1, SharedErrorCallback);
-                        if (resp1 == null)
+                        var statusResponse = _cloudInter.GetInviteCancelStatus(statusRequest, SharedErrorCallback);
+                        if (statusResponse == null)
                         {
                             if (CancelShareGlobalCallback != null)
                             {
@@ -930,7 +930,7 @@ namespace IxdaLia.IdeaPills.Cloud
                             break;
                         }
                         //取消已完成，移除缓存中的邀请
-                        if (resp1.CancelStatus == InviteCancelStatus.CancelStatusDone)
+                        if (statusResponse.CancelStatus == InviteCancelStatus.CancelStatusDone)
                         {
                             SharedIdeaPillInviteEntity invite = null;
                             if (_shareInviteCache.ContainsKey(shareInviteId))
