@@ -1369,40 +1369,40 @@ namespace IxdaLia.IdeaPills.Cloud
         public string GetDisplayRemark()
         {
             //查找双方已经建立共享好友关系的邀请
-            var tmpObj = _shareInviteCache.Where(c => c.Value.RelationShipDisplay == Application.Current.Resources["IdeaPillsShareInviteStatus_Accept"] as string).ToList();
-            if (tmpObj.Count == 0)
+            var acceptedInvites = _shareInviteCache.Where(c => c.Value.RelationShipDisplay == Application.Current.Resources["IdeaPillsShareInviteStatus_Accept"] as string).ToList();
+            if (acceptedInvites.Count == 0)
             {
                 return string.Empty;
             }
-            SharedIdeaPillInviteEntity tmp = tmpObj.FirstOrDefault().Value;
-            if (tmp.SelfId == tmp.Inviter.Id.ToString())
+            SharedIdeaPillInviteEntity acceptedInvite = acceptedInvites.FirstOrDefault().Value;
+            if (acceptedInvite.SelfId == acceptedInvite.Inviter.Id.ToString())
             {
-                if (!string.IsNullOrEmpty(tmp.InviterRemark))
+                if (!string.IsNullOrEmpty(acceptedInvite.InviterRemark))
                 {
-                    return tmp.InviterRemark;
+                    return acceptedInvite.InviterRemark;
                 }
-                if (!string.IsNullOrEmpty(tmp.Invitee.NikeName))
+                if (!string.IsNullOrEmpty(acceptedInvite.Invitee.NikeName))
                 {
-                    return tmp.Invitee.NikeName;
+                    return acceptedInvite.Invitee.NikeName;
                 }
-                if (!string.IsNullOrEmpty(tmp.Invitee.CellPhone))
+                if (!string.IsNullOrEmpty(acceptedInvite.Invitee.CellPhone))
                 {
-                    return tmp.Invitee.CellPhone;
+                    return acceptedInvite.Invitee.CellPhone;
                 }
             }
             else
             {
-                if (!string.IsNullOrEmpty(tmp.InviteeRemark))
+                if (!string.IsNullOrEmpty(acceptedInvite.InviteeRemark))
                 {
-                    return tmp.InviteeRemark;
+                    return acceptedInvite.InviteeRemark;
                 }
-                if (!string.IsNullOrEmpty(tmp.Inviter.NikeName))
+                if (!string.IsNullOrEmpty(acceptedInvite.Inviter.NikeName))
                 {
-                    return tmp.Inviter.NikeName;
+                    return acceptedInvite.Inviter.NikeName;
                 }
-                if (!string.IsNullOrEmpty(tmp.Inviter.CellPhone))
+                if (!string.IsNullOrEmpty(acceptedInvite.Inviter.CellPhone))
                 {
-                    return tmp.Inviter.CellPhone;
+                    return acceptedInvite.Inviter.CellPhone;
                 }
             }
             return string.Empty;
