@@ -17,10 +17,10 @@ namespace IxdaLia.IdeaPills.Cloud
         /// Shared controller supplying the channel, auth metadata, stored sort version and client
         /// callback.
         /// </summary>
-        IdeaPillSyncController clsMethod;
+        IdeaPillSyncController controller;
         public SyncMethod(IdeaPillSyncController c)
         {
-            clsMethod = c;
+            controller = c;
         }
 
         /// <summary>
@@ -29,9 +29,9 @@ namespace IxdaLia.IdeaPills.Cloud
         /// </summary>
         public void Sync()
         {
-            var client = new IdeaPillsClient(clsMethod.SyncChannel);
+            var client = new IdeaPillsClient(controller.SyncChannel);
             ReceiveSorts(client);
-            var cloudStatsTask = (new IdeaPillsTask(clsMethod)).GetStatsAsync();
+            var cloudStatsTask = (new IdeaPillsTask(controller)).GetStatsAsync();
 
             // GetStatsAsync blocks and returns the response itself, so the version is read
             // directly.
@@ -43,7 +43,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 // Still behind after a second pull: adopt the server version anyway so later pulls
                 // start from it.
                 if (serverSortVersion > GetSortVersion())
-                    clsMethod.SyncVersion.SortVersion = serverSortVersion;
+                    controller.SyncVersion.SortVersion = serverSortVersion;
             }
 
             SendSorts(client);
@@ -56,10 +56,10 @@ namespace IxdaLia.IdeaPills.Cloud
         private void ReceiveSorts(IdeaPillsClient client)
         {
             var request2 = new GetSortsRequest { StartVersion = GetSortVersion() };
-            var call = client.getSortsAsync(request2, clsMethod.Metadata);
+            var call = client.getSortsAsync(request2, controller.Metadata);
             var response = call.GetAwaiter().GetResult();
             if (call.ResponseHeadersAsync != null)
-                clsMethod.Log_XRequestId("Receive Sorts", call.ResponseHeadersAsync.Result);
+                controller.Log_XRequestId("Receive Sorts", call.ResponseHeadersAsync.Result);
             // A null response or empty list leaves the stored version unchanged.
             if (response == null || response.Sorts.Count == 0)
                 return;
@@ -85,10 +85,10 @@ namespace IxdaLia.IdeaPills.Cloud
 
                         // Version is stored only after the update succeeds, so a decompress or
                         // parse failure retries from the old version.
-                        clsMethod.SyncVersion.SortVersion = syncSort.Version;
+                        controller.SyncVersion.SortVersion = syncSort.Version;
 
                         if (outChangedDic.Count > 0)
-                            clsMethod.WCFCallback?.OnIdeaPillPositionChanged(outChangedDic);
+                            controller.WCFCallback?.OnIdeaPillPositionChanged(outChangedDic);
 
                         // Only the first global ordering in the response is applied.
                         return;
@@ -137,15 +137,15 @@ namespace IxdaLia.IdeaPills.Cloud
                 try
                 {
                     request.ClientVersion = GetSortVersion();
-                    var call = client.updateSortsAsync(request, clsMethod.Metadata);
+                    var call = client.updateSortsAsync(request, controller.Metadata);
                     var response = call.GetAwaiter().GetResult();
                     if (call.ResponseHeadersAsync != null)
-                        clsMethod.Log_XRequestId("Send Sorts", call.ResponseHeadersAsync.Result);
+                        controller.Log_XRequestId("Send Sorts", call.ResponseHeadersAsync.Result);
 
                     // Sync flags are cleared and the version advanced only after the call returns;
                     // on failure both stay for the next round.
                     IdeaPillDB.Ins.ResetPositionNeedSync();
-                    clsMethod.SyncVersion.SortVersion = response.MaxVersion;
+                    controller.SyncVersion.SortVersion = response.MaxVersion;
                 }
                 catch (Exception ex)
                 {
@@ -159,7 +159,7 @@ namespace IxdaLia.IdeaPills.Cloud
         /// </summary>
         private long GetSortVersion()
         {
-            return clsMethod.SyncVersion.SortVersion ?? 0;
+            return controller.SyncVersion.SortVersion ?? 0;
         }
     }
 }
