@@ -55,8 +55,8 @@ namespace IxdaLia.IdeaPills.Cloud
         /// </summary>
         private void ReceiveSorts(IdeaPillsClient client)
         {
-            var request2 = new GetSortsRequest { StartVersion = GetSortVersion() };
-            var call = client.getSortsAsync(request2, controller.Metadata);
+            var request = new GetSortsRequest { StartVersion = GetSortVersion() };
+            var call = client.getSortsAsync(request, controller.Metadata);
             var response = call.GetAwaiter().GetResult();
             if (call.ResponseHeadersAsync != null)
                 controller.Log_XRequestId("Receive Sorts", call.ResponseHeadersAsync.Result);
