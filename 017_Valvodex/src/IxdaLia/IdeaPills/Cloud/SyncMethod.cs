@@ -31,11 +31,11 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             var client = new IdeaPillsClient(controller.SyncChannel);
             ReceiveSorts(client);
-            var cloudStatsTask = (new IdeaPillsTask(controller)).GetStatsAsync();
+            var cloudStats = (new IdeaPillsTask(controller)).GetStatsAsync();
 
             // GetStatsAsync blocks and returns the response itself, so the version is read
             // directly.
-            var serverSortVersion = cloudStatsTask.SortVersion;
+            var serverSortVersion = cloudStats.SortVersion;
             if (serverSortVersion > GetSortVersion())
             {
                 ReceiveSorts(client);
