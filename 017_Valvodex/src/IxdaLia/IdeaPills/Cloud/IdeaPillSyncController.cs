@@ -96,7 +96,7 @@ namespace IxdaLia.IdeaPills.Cloud
             RegisterShareProgress();
 
             Task.Run(() => {
-                int num = 0;
+                int waitedSeconds = 0;
                 Boolean isConnectNetwork = false;
                 while (true)
                 {
@@ -106,8 +106,8 @@ namespace IxdaLia.IdeaPills.Cloud
                         break;
                     }
                     Thread.Sleep(1000);
-                    ++num;
-                    if (num >= 10) break;
+                    ++waitedSeconds;
+                    if (waitedSeconds >= 10) break;
                 }
 
                 if (!isConnectNetwork)
