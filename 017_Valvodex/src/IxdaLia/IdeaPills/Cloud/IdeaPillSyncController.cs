@@ -273,7 +273,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         {
                             error = "连接掉线";
                         }
-                        else if (int.Parse(ex.Status.Detail) == 44)
+                        else if (int.Parse(ex.Status.Detail) == (int)Error.Unauthenticated)
                         {
                             Log.Message("... The access token of the user has been expired.");
                             IdeaPillsPushHub.InvalidUserTokenNotification();
@@ -507,14 +507,14 @@ namespace IxdaLia.IdeaPills.Cloud
                     if (!m_syncRegisted) return;
                     int result = CheckCloudSyncStatus(opt);
 
-                    if (result == 44)
+                    if (result == (int)Error.Unauthenticated)
                     {
                         Log.Message("t3 Accesstoken过期");
                         IdeaPillsPushHub.InvalidUserTokenNotification();
                         m_syncRegisted = false;
                         return;
                     }
-                    if (result == 23)
+                    if (result == (int)Error.StorageFull)
                     {
                         Log.Message("t4 云存储已满");
                         NotifyStorageFull?.Invoke(this, null);
@@ -641,7 +641,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 Log.Message("云同步回调函数发生GRPC异常:" + ex.ToString());
                 Log.Message("云端的访问服务器路径为: " + lastServerTime);
                 if (ex.Status.StatusCode == StatusCode.Unauthenticated)
-                    return 44;
+                    return (int)Error.Unauthenticated;
                 else
                 {
                     try
