@@ -48,10 +48,10 @@ namespace IxdaLia.IdeaPills.Cloud
         {
             _shareVerCode = versioncode;
 
-            IxdaLia.DataContract.IdeaPills.SyncVersion sd = new IxdaLia.DataContract.IdeaPills.SyncVersion();
-            sd.SharedVersion = this._shareVerCode;
+            IxdaLia.DataContract.IdeaPills.SyncVersion syncVersion = new IxdaLia.DataContract.IdeaPills.SyncVersion();
+            syncVersion.SharedVersion = this._shareVerCode;
 
-            return IdeaPillDB.Ins.SaveCurrentSharedVersion(sd,false);
+            return IdeaPillDB.Ins.SaveCurrentSharedVersion(syncVersion,false);
         }
         
     }
