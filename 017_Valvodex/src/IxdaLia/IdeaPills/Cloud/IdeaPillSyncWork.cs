@@ -762,8 +762,8 @@ namespace IxdaLia.IdeaPills.Cloud
         /// </summary>
         public static AttachmentType GetAttachmentType(string attachPath)
         {
-            var extGetAttachmentType = Path.GetExtension(attachPath).ToLower();
-            switch (extGetAttachmentType)
+            var extension = Path.GetExtension(attachPath).ToLower();
+            switch (extension)
             {
                 case ".3gp": return AttachmentType._3Gp;
                 case ".rec": return AttachmentType.Record;
