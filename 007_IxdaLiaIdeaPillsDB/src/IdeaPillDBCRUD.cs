@@ -665,75 +665,75 @@ namespace IxdaLia.IdeaPills.DB
             {
                 try
                 {
-                    var pill = context.IdeaPillAttachment.Where(x => x._id == entity._id).FirstOrDefault();
-                    if (pill == null)
+                    var attach = context.IdeaPillAttachment.Where(x => x._id == entity._id).FirstOrDefault();
+                    if (attach == null)
                     {
                         return false;
                     }
 
-                    if (entity.attach_param != null && entity.attach_param!=pill.attach_param)
+                    if (entity.attach_param != null && entity.attach_param!=attach.attach_param)
                     {
-                        pill.attach_param = entity.attach_param;
+                        attach.attach_param = entity.attach_param;
                     }
 
-                    if (entity.attach_type != -1 && entity.attach_type != pill.attach_type)
+                    if (entity.attach_type != -1 && entity.attach_type != attach.attach_type)
                     {
-                        pill.attach_type = entity.attach_type;
+                        attach.attach_type = entity.attach_type;
                     }
 
-                    if (entity.bucket_name != null && entity.bucket_name != pill.bucket_name)
+                    if (entity.bucket_name != null && entity.bucket_name != attach.bucket_name)
                     {
-                        pill.bucket_name = entity.bucket_name;
+                        attach.bucket_name = entity.bucket_name;
                     }
 
-                    if (entity.delete_status != -1 && entity.delete_status != pill.delete_status)
+                    if (entity.delete_status != -1 && entity.delete_status != attach.delete_status)
                     {
-                        pill.delete_status = entity.delete_status;
+                        attach.delete_status = entity.delete_status;
                     }
 
-                    if (entity.need_sync != -1 && entity.need_sync != pill.need_sync)
+                    if (entity.need_sync != -1 && entity.need_sync != attach.need_sync)
                     {
-                        pill.need_sync = entity.need_sync;
+                        attach.need_sync = entity.need_sync;
                     }
 
-                    if (entity.syncId != -1 && entity.syncId != pill.syncId)
+                    if (entity.syncId != -1 && entity.syncId != attach.syncId)
                     {
-                        pill.syncId = entity.syncId;
+                        attach.syncId = entity.syncId;
                     }
 
-                    if (entity.url != null && entity.url != pill.url)
+                    if (entity.url != null && entity.url != attach.url)
                     {
-                        pill.url = entity.url;
+                        attach.url = entity.url;
                     }
 
-                    if (entity.name != null && entity.name != pill.name)
+                    if (entity.name != null && entity.name != attach.name)
                     {
-                        pill.name = entity.name;
+                        attach.name = entity.name;
                     }
 
-                    if (entity.base64key != null && entity.base64key != pill.base64key)
+                    if (entity.base64key != null && entity.base64key != attach.base64key)
                     {
-                        pill.base64key = entity.base64key;
+                        attach.base64key = entity.base64key;
                     }
 
-                    if (entity.size != -1 && entity.size != pill.size)
+                    if (entity.size != -1 && entity.size != attach.size)
                     {
-                        pill.size = entity.size;
+                        attach.size = entity.size;
                     }
 
-                    if (entity.md5 != null && entity.md5 != pill.md5)
+                    if (entity.md5 != null && entity.md5 != attach.md5)
                     {
-                        pill.md5 = entity.md5;
+                        attach.md5 = entity.md5;
                     }
 
-                    if (entity.time_stamp != -1 && entity.time_stamp != pill.time_stamp)
+                    if (entity.time_stamp != -1 && entity.time_stamp != attach.time_stamp)
                     {
-                        pill.time_stamp = entity.time_stamp;
+                        attach.time_stamp = entity.time_stamp;
                     }
 
-                    if (entity.user_id != null && entity.user_id != pill.user_id)
+                    if (entity.user_id != null && entity.user_id != attach.user_id)
                     {
-                        pill.user_id = entity.user_id;
+                        attach.user_id = entity.user_id;
                     }
 
                     context.SaveChanges();
