@@ -399,7 +399,7 @@ namespace IxdaLia.IdeaPills.Core
             // Colour values 1 to 6 select a colour container, and pink selects the shared one. The
             // checks that follow override it in order: done, then planned, then recycle bin, and
             // search text wins over all of them.
-            if(sc.IdeaPillColor > PillColor.PillColorAll && (int)sc.IdeaPillColor < 7)
+            if(sc.IdeaPillColor > PillColor.PillColorAll && sc.IdeaPillColor < PillColor.PillColorMax)
             {
                 if(sc.IdeaPillColor == PillColor.PillColorShared)
                 {
