@@ -699,12 +699,12 @@ namespace IxdaLia.IdeaPills.Core
             }
             else
             {
-                string ret = IdeaPillsShareModel.Ins.GetFriendId();
+                string friendId = IdeaPillsShareModel.Ins.GetFriendId();
                 IdeaPillEntity entity = new IdeaPillEntity(true);
                 entity._id = model.Id;
                 entity.color = (int)model.Color;
                 // With no friend, the pill is marked not shared outright.
-                if (ret == "")
+                if (friendId == "")
                 {
                     entity.shared_status = 1;
                 }
