@@ -244,15 +244,15 @@ namespace IxdaLia.IdeaPills.Cloud
 
                     this.m_metdata.Add("X-Registration-Token", reply.RegistrationToken);
 
-                    var reply_header2 = client.getProtocolTimeAsync(new Empty(), m_metdata);
-                    var reply2 = reply_header2.GetAwaiter().GetResult();
-                    if (reply_header2.ResponseHeadersAsync != null)
+                    var time_reply_header = client.getProtocolTimeAsync(new Empty(), m_metdata);
+                    var time_reply = time_reply_header.GetAwaiter().GetResult();
+                    if (time_reply_header.ResponseHeadersAsync != null)
                     {
-                        Log_XRequestId("getProtocolTimeAsync", reply_header2.ResponseHeadersAsync.Result);
+                        Log_XRequestId("getProtocolTimeAsync", time_reply_header.ResponseHeadersAsync.Result);
                     }
 
-                    lastServerTime = reply2.ProtocolTime.ToString();
-                    this.m_metdata.Add("X-Protocol-Time", reply2.ProtocolTime.ToString());
+                    lastServerTime = time_reply.ProtocolTime.ToString();
+                    this.m_metdata.Add("X-Protocol-Time", time_reply.ProtocolTime.ToString());
                     IdeaPillShareController.Ins.AttachGrpcChannel(m_channel, m_metdata, m_curUid_new);
                     RegisterTimerCheckKeepalive();
                     return true;
