@@ -33,29 +33,29 @@ namespace IxdaLia.Infrastructure.ConfigSettings
         {
             [MethodImpl(MethodImplOptions.NoInlining)] add
             {
-                RaiseConfigNotification raiseConfigNotification = _idea_pill_sync;
-                RaiseConfigNotification raiseConfigNotification2;
+                RaiseConfigNotification current = _idea_pill_sync;
+                RaiseConfigNotification expected;
                 // Lock-free subscribe: retry until no other thread changed the delegate between
                 // the read and the swap, so no concurrent add is lost.
                 do
                 {
-                    raiseConfigNotification2 = raiseConfigNotification;
-                    RaiseConfigNotification value2 = (RaiseConfigNotification)Delegate.Combine(raiseConfigNotification2, value);
-                    raiseConfigNotification = Interlocked.CompareExchange(ref _idea_pill_sync, value2, raiseConfigNotification2);
-                } while (raiseConfigNotification != raiseConfigNotification2);
+                    expected = current;
+                    RaiseConfigNotification combined = (RaiseConfigNotification)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_sync, combined, expected);
+                } while (current != expected);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] remove
             {
-                RaiseConfigNotification raiseConfigNotification = _idea_pill_sync;
-                RaiseConfigNotification raiseConfigNotification2;
+                RaiseConfigNotification current = _idea_pill_sync;
+                RaiseConfigNotification expected;
                 // Same compare-and-swap retry as add, so a concurrent remove cannot undo another
                 // thread's change.
                 do
                 {
-                    raiseConfigNotification2 = raiseConfigNotification;
-                    RaiseConfigNotification value2 = (RaiseConfigNotification)Delegate.Remove(raiseConfigNotification2, value);
-                    raiseConfigNotification = Interlocked.CompareExchange(ref _idea_pill_sync, value2, raiseConfigNotification2);
-                } while (raiseConfigNotification != raiseConfigNotification2);
+                    expected = current;
+                    RaiseConfigNotification remaining = (RaiseConfigNotification)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_sync, remaining, expected);
+                } while (current != expected);
             }
         }
 
@@ -68,25 +68,25 @@ namespace IxdaLia.Infrastructure.ConfigSettings
         {
             [MethodImpl(MethodImplOptions.NoInlining)] add
             {
-                EventHandler eventHandler = _idea_pill_start_sync;
-                EventHandler eventHandler2;
+                EventHandler current = _idea_pill_start_sync;
+                EventHandler expected;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _idea_pill_start_sync, value2, eventHandler2);
-                } while (eventHandler != eventHandler2);
+                    expected = current;
+                    EventHandler combined = (EventHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_start_sync, combined, expected);
+                } while (current != expected);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] remove
             {
-                EventHandler eventHandler = _idea_pill_start_sync;
-                EventHandler eventHandler2;
+                EventHandler current = _idea_pill_start_sync;
+                EventHandler expected;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _idea_pill_start_sync, value2, eventHandler2);
-                } while (eventHandler != eventHandler2);
+                    expected = current;
+                    EventHandler remaining = (EventHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_start_sync, remaining, expected);
+                } while (current != expected);
             }
         }
 
@@ -99,25 +99,25 @@ namespace IxdaLia.Infrastructure.ConfigSettings
         {
             [MethodImpl(MethodImplOptions.NoInlining)] add
             {
-                EventHandler<bool?> eventHandler = _idea_pill_record_pattern;
-                EventHandler<bool?> eventHandler2;
+                EventHandler<bool?> current = _idea_pill_record_pattern;
+                EventHandler<bool?> expected;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<bool?> value2 = (EventHandler<bool?>)(object)Delegate.Combine(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _idea_pill_record_pattern, value2, eventHandler2);
-                } while (eventHandler != eventHandler2);
+                    expected = current;
+                    EventHandler<bool?> combined = (EventHandler<bool?>)(object)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_record_pattern, combined, expected);
+                } while (current != expected);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] remove
             {
-                EventHandler<bool?> eventHandler = _idea_pill_record_pattern;
-                EventHandler<bool?> eventHandler2;
+                EventHandler<bool?> current = _idea_pill_record_pattern;
+                EventHandler<bool?> expected;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<bool?> value2 = (EventHandler<bool?>)(object)Delegate.Remove(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _idea_pill_record_pattern, value2, eventHandler2);
-                } while (eventHandler != eventHandler2);
+                    expected = current;
+                    EventHandler<bool?> remaining = (EventHandler<bool?>)(object)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref _idea_pill_record_pattern, remaining, expected);
+                } while (current != expected);
             }
         }
 
@@ -130,25 +130,25 @@ namespace IxdaLia.Infrastructure.ConfigSettings
         {
             [MethodImpl(MethodImplOptions.NoInlining)] add
             {
-                RaiseSettingModulesNotification raiseSettingModulesNotification = _openSettingView;
-                RaiseSettingModulesNotification raiseSettingModulesNotification2;
+                RaiseSettingModulesNotification current = _openSettingView;
+                RaiseSettingModulesNotification expected;
                 do
                 {
-                    raiseSettingModulesNotification2 = raiseSettingModulesNotification;
-                    RaiseSettingModulesNotification value2 = (RaiseSettingModulesNotification)Delegate.Combine(raiseSettingModulesNotification2, value);
-                    raiseSettingModulesNotification = Interlocked.CompareExchange(ref _openSettingView, value2, raiseSettingModulesNotification2);
-                } while (raiseSettingModulesNotification != raiseSettingModulesNotification2);
+                    expected = current;
+                    RaiseSettingModulesNotification combined = (RaiseSettingModulesNotification)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref _openSettingView, combined, expected);
+                } while (current != expected);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] remove
             {
-                RaiseSettingModulesNotification raiseSettingModulesNotification = _openSettingView;
-                RaiseSettingModulesNotification raiseSettingModulesNotification2;
+                RaiseSettingModulesNotification current = _openSettingView;
+                RaiseSettingModulesNotification expected;
                 do
                 {
-                    raiseSettingModulesNotification2 = raiseSettingModulesNotification;
-                    RaiseSettingModulesNotification value2 = (RaiseSettingModulesNotification)Delegate.Remove(raiseSettingModulesNotification2, value);
-                    raiseSettingModulesNotification = Interlocked.CompareExchange(ref _openSettingView, value2, raiseSettingModulesNotification2);
-                } while (raiseSettingModulesNotification != raiseSettingModulesNotification2);
+                    expected = current;
+                    RaiseSettingModulesNotification remaining = (RaiseSettingModulesNotification)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref _openSettingView, remaining, expected);
+                } while (current != expected);
             }
         }
 
