@@ -104,7 +104,7 @@ namespace IxdaLia.Infrastructure.ConfigSettings
                 do
                 {
                     expected = current;
-                    EventHandler<bool?> combined = (EventHandler<bool?>)(object)Delegate.Combine(expected, value);
+                    EventHandler<bool?> combined = (EventHandler<bool?>)Delegate.Combine(expected, value);
                     current = Interlocked.CompareExchange(ref _idea_pill_record_pattern, combined, expected);
                 } while (current != expected);
             }
@@ -115,7 +115,7 @@ namespace IxdaLia.Infrastructure.ConfigSettings
                 do
                 {
                     expected = current;
-                    EventHandler<bool?> remaining = (EventHandler<bool?>)(object)Delegate.Remove(expected, value);
+                    EventHandler<bool?> remaining = (EventHandler<bool?>)Delegate.Remove(expected, value);
                     current = Interlocked.CompareExchange(ref _idea_pill_record_pattern, remaining, expected);
                 } while (current != expected);
             }
