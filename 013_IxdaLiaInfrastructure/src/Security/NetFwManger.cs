@@ -18,16 +18,16 @@ namespace IxdaLia.Infrastructure.Security {
 			}
 			netFwOpenPort.Scope = NetFwTypeLib.NET_FW_SCOPE_.NET_FW_SCOPE_ALL;
 			netFwOpenPort.Enabled = true;
-			bool flag = false;
-			foreach (NetFwTypeLib.INetFwOpenPort netFwOpenPort2 in netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts)
+			bool isOpen = false;
+			foreach (NetFwTypeLib.INetFwOpenPort openPort in netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts)
 			{
-				if (netFwOpenPort == netFwOpenPort2)
+				if (netFwOpenPort == openPort)
 				{
-					flag = true;
+					isOpen = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!isOpen)
 			{
 				netFwMgr.LocalPolicy.CurrentProfile.GloballyOpenPorts.Add(netFwOpenPort);
 			}
@@ -40,18 +40,18 @@ namespace IxdaLia.Infrastructure.Security {
 			netFwAuthorizedApplication.Name = name;
 			netFwAuthorizedApplication.ProcessImageFileName = executablePath;
 			netFwAuthorizedApplication.Enabled = true;
-			bool flag = false;
-			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication2 = null;
-			foreach (NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication3 in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
+			bool found = false;
+			NetFwTypeLib.INetFwAuthorizedApplication existingApp = null;
+			foreach (NetFwTypeLib.INetFwAuthorizedApplication app in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
 			{
-				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(netFwAuthorizedApplication3.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
+				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(app.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
 				{
-					netFwAuthorizedApplication2 = netFwAuthorizedApplication3;
-					flag = true;
+					existingApp = app;
+					found = true;
 					break;
 				}
 			}
-			if (flag && !netFwAuthorizedApplication2.Enabled)
+			if (found && !existingApp.Enabled)
 			{
 				return false;
 			}
@@ -65,26 +65,26 @@ namespace IxdaLia.Infrastructure.Security {
 			netFwAuthorizedApplication.Name = name;
 			netFwAuthorizedApplication.ProcessImageFileName = executablePath;
 			netFwAuthorizedApplication.Enabled = true;
-			bool flag = false;
-			NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication2 = null;
-			foreach (NetFwTypeLib.INetFwAuthorizedApplication netFwAuthorizedApplication3 in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
+			bool found = false;
+			NetFwTypeLib.INetFwAuthorizedApplication existingApp = null;
+			foreach (NetFwTypeLib.INetFwAuthorizedApplication app in netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications)
 			{
-				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(netFwAuthorizedApplication3.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
+				if (netFwAuthorizedApplication.ProcessImageFileName.Equals(app.ProcessImageFileName, StringComparison.CurrentCultureIgnoreCase))
 				{
-					netFwAuthorizedApplication2 = netFwAuthorizedApplication3;
-					flag = true;
+					existingApp = app;
+					found = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!found)
 			{
 				netFwMgr.LocalPolicy.CurrentProfile.AuthorizedApplications.Add(netFwAuthorizedApplication);
 			}
-			else if (!netFwAuthorizedApplication2.Enabled)
+			else if (!existingApp.Enabled)
 			{
-				netFwAuthorizedApplication2.Enabled = true;
+				existingApp.Enabled = true;
 			}
-			return !flag;
+			return !found;
 		}
 
 		public static void NetFwDelApps(int port, string protocol)
