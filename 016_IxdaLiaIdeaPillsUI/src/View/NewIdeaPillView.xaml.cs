@@ -30,7 +30,7 @@ namespace IxdaLia.IdeaPills.UI.View
         public static readonly DependencyProperty CurrentSelectedNavMenuProperty;
         private IdeaPillShowModel _newIdeaPill;
 
-        private LocalAudioIsrEngine _LALAE;
+        private LocalAudioIsrEngine _voiceEngine;
         private bool _RecognizeSatrted = false;
         private bool _saveAfterRecognize = false;
         private string _RecognizeFilePath = string.Empty;
@@ -195,7 +195,7 @@ namespace IxdaLia.IdeaPills.UI.View
             this.autioButton.Visibility = Visibility.Visible;
             // Any recording still running is cancelled, and the note is then saved once the
             // recording completes.
-            bool recording = this._LALAE != null && this._LALAE.Recognizing;
+            bool recording = this._voiceEngine != null && this._voiceEngine.Recognizing;
             this.BtnRecordStop_Click(null, null);
             if (recording)
             {
@@ -311,7 +311,7 @@ namespace IxdaLia.IdeaPills.UI.View
                 // If the engine fails to start, _RecognizeSatrted stays false and the scrolling
                 // loop is never started. The record animation task has already been queued,
                 // though.
-                this.InitiGangLALV5();
+                this.InitVoiceRecognize();
             }
             catch (Exception ex)
             {
@@ -337,7 +337,7 @@ namespace IxdaLia.IdeaPills.UI.View
             }
         }
 
-        private void InitiGangLALV5()
+        private void InitVoiceRecognize()
         {
             string text = string.Empty;
             // The outcome of the ping picks the parameter string handed to the engine, one string
@@ -350,18 +350,18 @@ namespace IxdaLia.IdeaPills.UI.View
             {
                 text = "at4;good";
             }
-            this._LALAE = new LocalAudioIsrEngine("YOUR_APP_ID", text);
-            this._LALAE.ResultArrived += new EventHandler<ResultArrivedEventArgs>(this.LALAE_ResultArrived);
-            this._LALAE.RecognizeCompleted += new EventHandler<RecognizeCompletedEventArgs>(this.LALAE_RecognizeCompleted);
-            this._LALAE.OnSampleDataArrived += new EventHandler<SampleDataArgs>(this.LALAE_OnSimpleDataArrived);
+            this._voiceEngine = new LocalAudioIsrEngine("YOUR_APP_ID", text);
+            this._voiceEngine.ResultArrived += new EventHandler<ResultArrivedEventArgs>(this.VoiceEngine_ResultArrived);
+            this._voiceEngine.RecognizeCompleted += new EventHandler<RecognizeCompletedEventArgs>(this.VoiceEngine_RecognizeCompleted);
+            this._voiceEngine.OnSampleDataArrived += new EventHandler<SampleDataArgs>(this.VoiceEngine_OnSampleDataArrived);
             string text2 = IdeaPillDataService.Get().CreateAttachmentPath();
             this._RecognizeFilePath = System.IO.Path.Combine(text2, "new_idea_pill_voice");
             // Recognition writes its audio under the attachment path that the data service
             // creates.
-            this._LALAE.RecognizeAsync(this._RecognizeFilePath);
+            this._voiceEngine.RecognizeAsync(this._RecognizeFilePath);
         }
 
-        private void LALAE_OnSimpleDataArrived(object sender, SampleDataArgs e)
+        private void VoiceEngine_OnSampleDataArrived(object sender, SampleDataArgs e)
         {
             this.i++;
             #region
@@ -422,13 +422,13 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private void BtnRecordStop_Click(object sender, MouseButtonEventArgs e)
         {
-            if (this._LALAE != null && this._LALAE.Recognizing)
+            if (this._voiceEngine != null && this._voiceEngine.Recognizing)
             {
-                this._LALAE.CancelAsync();
+                this._voiceEngine.CancelAsync();
             }
         }
 
-        private void LALAE_RecognizeCompleted(object sender, RecognizeCompletedEventArgs e)
+        private void VoiceEngine_RecognizeCompleted(object sender, RecognizeCompletedEventArgs e)
         {
             // The engine was given a path with no extension, and the recording is expected at that
             // path plus ".wav". The URI is only set when that file exists, but the play button is
@@ -459,7 +459,7 @@ namespace IxdaLia.IdeaPills.UI.View
             }
         }
 
-        private void LALAE_ResultArrived(object sender, ResultArrivedEventArgs e)
+        private void VoiceEngine_ResultArrived(object sender, ResultArrivedEventArgs e)
         {
             // Recognised text arrives off the UI thread and is appended through the dispatcher.
             // Because it is appended to the TextBox, the two-way binding pushes it into
@@ -472,9 +472,9 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private void BtnRecordStop_Showing(object sender, RoutedEventArgs e)
         {
-            if (this._LALAE != null && this._LALAE.Recognizing)
+            if (this._voiceEngine != null && this._voiceEngine.Recognizing)
             {
-                this._LALAE.CancelAsync();
+                this._voiceEngine.CancelAsync();
             }
         }
 
@@ -496,7 +496,7 @@ namespace IxdaLia.IdeaPills.UI.View
         private void SlopeToRightSlowly()
         {
             // Every 39 ms, while recognition runs, this moves one pixel right, about 25 px per
-            // second. The loop ends once LALAE_RecognizeCompleted clears _RecognizeSatrted.
+            // second. The loop ends once VoiceEngine_RecognizeCompleted clears _RecognizeSatrted.
             while (this._RecognizeSatrted)
             {
                 Thread.Sleep(39);
