@@ -34,7 +34,7 @@ namespace IxdaLia.IdeaPills.UI.View
         private bool _RecognizeSatrted = false;
         private bool _saveAfterRecognize = false;
         private string _RecognizeFilePath = string.Empty;
-        private int i = 0;
+        private int _sampleCount = 0;
         private int thinkValue = 0;
 
         #region
@@ -163,9 +163,9 @@ namespace IxdaLia.IdeaPills.UI.View
                     {
                         return;
                     }
-                    int num = this.importContent.CaretIndex;
-                    this.importContent.Text = this.importContent.Text.Insert(num, "\r");
-                    this.importContent.CaretIndex = num + 1;
+                    int caretIndex = this.importContent.CaretIndex;
+                    this.importContent.Text = this.importContent.Text.Insert(caretIndex, "\r");
+                    this.importContent.CaretIndex = caretIndex + 1;
                     e.Handled = true;
                     return;
                 }
@@ -286,9 +286,9 @@ namespace IxdaLia.IdeaPills.UI.View
             if (!IsCaptureDeviceReady())
             {
                 e.Handled = true;
-                string text = "录音设备被占用";
+                string caption = "录音设备被占用";
                 string messageBoxText = "麦克风录音设备被占用或者不可用,无法进行录音！";
-                SFMessageBox.ShowModeless(Application.Current.MainWindow, messageBoxText, text);
+                SFMessageBox.ShowModeless(Application.Current.MainWindow, messageBoxText, caption);
                 return;
             }
 
@@ -339,23 +339,23 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private void InitVoiceRecognize()
         {
-            string text = string.Empty;
+            string mode = string.Empty;
             // The outcome of the ping picks the parameter string handed to the engine, one string
             // when the host answers and another when it does not.
             if (!HttpHelper.PingIP(Environment.GetEnvironmentVariable("IXDALIA_VOICE_HOST") ?? "203.0.113.1"))
             {
-                text = "medium";
+                mode = "medium";
             }
             else
             {
-                text = "at4;good";
+                mode = "at4;good";
             }
-            this._voiceEngine = new LocalAudioIsrEngine("YOUR_APP_ID", text);
+            this._voiceEngine = new LocalAudioIsrEngine("YOUR_APP_ID", mode);
             this._voiceEngine.ResultArrived += new EventHandler<ResultArrivedEventArgs>(this.VoiceEngine_ResultArrived);
             this._voiceEngine.RecognizeCompleted += new EventHandler<RecognizeCompletedEventArgs>(this.VoiceEngine_RecognizeCompleted);
             this._voiceEngine.OnSampleDataArrived += new EventHandler<SampleDataArgs>(this.VoiceEngine_OnSampleDataArrived);
-            string text2 = IdeaPillDataService.Get().CreateAttachmentPath();
-            this._RecognizeFilePath = System.IO.Path.Combine(text2, "new_idea_pill_voice");
+            string path = IdeaPillDataService.Get().CreateAttachmentPath();
+            this._RecognizeFilePath = System.IO.Path.Combine(path, "new_idea_pill_voice");
             // Recognition writes its audio under the attachment path that the data service
             // creates.
             this._voiceEngine.RecognizeAsync(this._RecognizeFilePath);
@@ -363,16 +363,16 @@ namespace IxdaLia.IdeaPills.UI.View
 
         private void VoiceEngine_OnSampleDataArrived(object sender, SampleDataArgs e)
         {
-            this.i++;
+            this._sampleCount++;
             #region
             // Only every 70th sample is drawn, and the counter restarts whether or not the sample
             // is then drawn. This keeps the number of lines added to the canvas, and the
             // dispatcher calls, low.
-            if (this.i < 70)
+            if (this._sampleCount < 70)
             {
                 return;
             }
-            this.i = 0;
+            this._sampleCount = 0;
             // Samples with a magnitude under 0.01 are skipped without drawing, so silence leaves
             // gaps in the waveform instead of flat stubs.
             if (Math.Abs(e.Left) < 0.01)
@@ -381,26 +381,26 @@ namespace IxdaLia.IdeaPills.UI.View
             }
             base.Dispatcher.BeginInvoke(new Action(delegate ()
             {
-                double num = 0.0;
+                double halfHeight = 0.0;
                 if (Math.Abs(e.Left) < 10f)
                 {
                     // These branches overwrite one another in order, and the final if/else always
-                    // decides num. It is |Left|*80 when |Left| < 0.1, otherwise 10. For example,
+                    // decides halfHeight. It is |Left|*80 when |Left| < 0.1, otherwise 10. For example,
                     // Left = 0.05 gives a half-height of 4, a line from y 16 to 8 around the
                     // midline at 12. Any louder sample is drawn at the full 10.
-                    num = e.Left / 5f + 7.2;
+                    halfHeight = e.Left / 5f + 7.2;
                 }
                 if (Math.Abs(e.Left) < 1f)
                 {
-                    num = Math.Abs(e.Left * 4f) + 3.6;
+                    halfHeight = Math.Abs(e.Left * 4f) + 3.6;
                 }
                 if ((double)Math.Abs(e.Left) < 0.1)
                 {
-                    num = (double)(Math.Abs(e.Left) * 80f);
+                    halfHeight = (double)(Math.Abs(e.Left) * 80f);
                 }
                 else
                 {
-                    num = 10.0;
+                    halfHeight = 10.0;
                 }
                 // The bar is placed at the current thinkValue, the x position that
                 // SlopeToRightSlowly advances. Bars therefore move rightwards with time, not with
@@ -410,8 +410,8 @@ namespace IxdaLia.IdeaPills.UI.View
                     Stroke = Brushes.LightSteelBlue,
                     X1 = (double)this.thinkValue,
                     X2 = (double)this.thinkValue,
-                    Y1 = 12.0 + num,
-                    Y2 = 12.0 - num,
+                    Y1 = 12.0 + halfHeight,
+                    Y2 = 12.0 - halfHeight,
                     HorizontalAlignment = System.Windows.HorizontalAlignment.Left,
                     VerticalAlignment = System.Windows.VerticalAlignment.Center
                 };
