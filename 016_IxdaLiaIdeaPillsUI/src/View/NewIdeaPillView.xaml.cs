@@ -416,7 +416,7 @@ namespace IxdaLia.IdeaPills.UI.View
                     VerticalAlignment = System.Windows.VerticalAlignment.Center
                 };
                 this.canvas1.Children.Add(element);
-            }), new object[0]);
+            }));
             #endregion
         }
 
@@ -467,7 +467,7 @@ namespace IxdaLia.IdeaPills.UI.View
             Application.Current.Dispatcher.BeginInvoke(new Action(delegate ()
             {
                 this.importContent.Text += e.Text;
-            }), new object[0]);
+            }));
         }
 
         private void BtnRecordStop_Showing(object sender, RoutedEventArgs e)
@@ -490,7 +490,7 @@ namespace IxdaLia.IdeaPills.UI.View
                 this.autioButton.Visibility = Visibility.Collapsed;
                 this.pillPreEditView.Visibility = Visibility.Collapsed;
                 this.pillEditView.Visibility = Visibility.Visible;
-            }), new object[0]);
+            }));
         }
 
         private void SlopeToRightSlowly()
@@ -510,7 +510,7 @@ namespace IxdaLia.IdeaPills.UI.View
                         this.canvas1.Width = (double)this.thinkValue;
                         this.sv.ScrollToHorizontalOffset((double)this.thinkValue);
                     }
-                }), new object[0]);
+                }));
             }
         }
         #endregion
