@@ -394,9 +394,9 @@ namespace IxdaLia.IdeaPills.UI.View
                 {
                     halfHeight = Math.Abs(e.Left * 4f) + 3.6;
                 }
-                if ((double)Math.Abs(e.Left) < 0.1)
+                if (Math.Abs(e.Left) < 0.1)
                 {
-                    halfHeight = (double)(Math.Abs(e.Left) * 80f);
+                    halfHeight = Math.Abs(e.Left) * 80f;
                 }
                 else
                 {
@@ -408,8 +408,8 @@ namespace IxdaLia.IdeaPills.UI.View
                 Line element = new Line
                 {
                     Stroke = Brushes.LightSteelBlue,
-                    X1 = (double)this.thinkValue,
-                    X2 = (double)this.thinkValue,
+                    X1 = this.thinkValue,
+                    X2 = this.thinkValue,
                     Y1 = 12.0 + halfHeight,
                     Y2 = 12.0 - halfHeight,
                     HorizontalAlignment = System.Windows.HorizontalAlignment.Left,
@@ -507,8 +507,8 @@ namespace IxdaLia.IdeaPills.UI.View
                     // first 260 steps, roughly 10 seconds, draw in place without scrolling.
                     if (this.thinkValue > 260)
                     {
-                        this.canvas1.Width = (double)this.thinkValue;
-                        this.sv.ScrollToHorizontalOffset((double)this.thinkValue);
+                        this.canvas1.Width = this.thinkValue;
+                        this.sv.ScrollToHorizontalOffset(this.thinkValue);
                     }
                 }));
             }
