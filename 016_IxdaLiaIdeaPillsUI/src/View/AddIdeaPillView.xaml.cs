@@ -34,7 +34,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			"CurrentSelectedNavMenu", typeof (IdeaPillNavMenuShowModel), typeof (AddIdeaPillView),
 			new FrameworkPropertyMetadata(null, OnCurrentSelectedNavMenuChanged));
 
-		private IdeaPillNavMenuShowModel _nva;
+		private IdeaPillNavMenuShowModel _stopNavMenu;
 
 
 		private IdeaPillShowModel _newIdeaPill;
@@ -43,9 +43,9 @@ namespace IxdaLia.IdeaPills.UI.View
 		private LocalAudioIsrEngine _voiceEngine;
 		private string _resultAttachmentFilePath = "";
 		private int _voiceLeftPosition = 100;
-		private int _voiceRightPosition;
-		private DispatcherTimer _timer;
-		private DispatcherTimer _timer1;
+		private int _sampleCount;
+		private DispatcherTimer _tipTimer;
+		private DispatcherTimer _shortcutTimer;
 
 
 
@@ -435,12 +435,12 @@ namespace IxdaLia.IdeaPills.UI.View
 		{
 			// Only every 80th sample is drawn as a bar, which keeps the BeginInvoke traffic to the
 			// UI thread low. The counter resets to 0 after each drawn sample.
-			++this._voiceRightPosition;
-			if (this._voiceRightPosition < 80)
+			++this._sampleCount;
+			if (this._sampleCount < 80)
 			{
 				return;
 			}
-			this._voiceRightPosition = 0;
+			this._sampleCount = 0;
 
 			if (Math.Abs(e.Left) < 0.01)
 			{
@@ -496,15 +496,15 @@ namespace IxdaLia.IdeaPills.UI.View
 				// range of 10 spans y 6 to 26, so the bar stays inside the canvas.
 				Point start = new Point(this._voiceLeftPosition, 16 + range);
 				Point end = new Point(this._voiceLeftPosition, 16 - range);
-				LineGeometry g = new LineGeometry(start, end);
-				Path g2 = new Path()
+				LineGeometry geometry = new LineGeometry(start, end);
+				Path bar = new Path()
 				{
 					Fill = Brushes.White,
 					Stroke = Brushes.White,
 					StrokeThickness = 2,
-					Data = g
+					Data = geometry
 				};
-				this.canvas1.Children.Add(g2);
+				this.canvas1.Children.Add(bar);
 			}));
 		}
 
@@ -518,7 +518,7 @@ namespace IxdaLia.IdeaPills.UI.View
 			{
 				// This must be set before the stop click, so that the completion handler puts the
 				// note under this menu. It is cleared when the recording completes.
-				this._nva = nva;
+				this._stopNavMenu = nva;
 				this.BtnStop.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
 			}
 		}
@@ -549,14 +549,14 @@ namespace IxdaLia.IdeaPills.UI.View
 			{
 				try
 				{
-					if (this._nva == null)
+					if (this._stopNavMenu == null)
 					{
 						this.CreateRecognizedIdeaPill();
 					}
 					else
 					{
-						bool result = this.Add2Nav(this._nva);
-						if (this._nva.Name == this.CurrentSelectedNavMenu.Name)
+						bool result = this.Add2Nav(this._stopNavMenu);
+						if (this._stopNavMenu.Name == this.CurrentSelectedNavMenu.Name)
 						{
 							Messenger.Default.Send(Application.Current.Resources["StrVoiceToIdeaPill"] as string, "NotifyTextEditor");
 						}
@@ -574,12 +574,12 @@ namespace IxdaLia.IdeaPills.UI.View
 				}
 				finally
 				{
-					this._nva = null;
+					this._stopNavMenu = null;
 				}
 			}
 			else
 			{
-				this._nva = null;
+				this._stopNavMenu = null;
 				this.txtTip.Text = Application.Current.Resources["StrNoVoiceRecord"] as string;
 				this.NoVoiceContent();
 			}
@@ -637,20 +637,20 @@ namespace IxdaLia.IdeaPills.UI.View
 		{
 			// A tip already showing is closed and its timer dropped, so each new tip gets a full 3
 			// seconds.
-			if (this._timer != null)
+			if (this._tipTimer != null)
 			{
-				this._timer.Stop();
-				this._timer = null;
+				this._tipTimer.Stop();
+				this._tipTimer = null;
 				this.NoRecordTip.IsOpen = false;
 			}
 			this.NoRecordTip.IsOpen = true;
-			this._timer = new System.Windows.Threading.DispatcherTimer();
+			this._tipTimer = new System.Windows.Threading.DispatcherTimer();
 			// 设定调用间隔
-			this._timer.Interval = TimeSpan.FromSeconds(3);
+			this._tipTimer.Interval = TimeSpan.FromSeconds(3);
 			// 指定调用方法
-			this._timer.Tick += this.TimerEventProcessor;
+			this._tipTimer.Tick += this.TimerEventProcessor;
 			// 启动计时器
-			this._timer.Start();
+			this._tipTimer.Start();
 		}
 
 		#endregion voice recognize;
@@ -662,32 +662,32 @@ namespace IxdaLia.IdeaPills.UI.View
 			// In press-to-record mode each shortcut key repeat lands here. The first starts
 			// recording; later ones restart the 600 ms timer. Recording stops 600 ms after the
 			// repeats end.
-			if (this._timer1 == null)
+			if (this._shortcutTimer == null)
 			{
 				this.BtnRecord.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
-				this._timer1 = new System.Windows.Threading.DispatcherTimer();
-				this._timer1.Interval = TimeSpan.FromMilliseconds(600);
-				this._timer1.Tick += this.OnStopRecord;
-				this._timer1.Start();
+				this._shortcutTimer = new System.Windows.Threading.DispatcherTimer();
+				this._shortcutTimer.Interval = TimeSpan.FromMilliseconds(600);
+				this._shortcutTimer.Tick += this.OnStopRecord;
+				this._shortcutTimer.Start();
 			}
 			else
 			{
-				this._timer1.Stop();
-				this._timer1.Start();
+				this._shortcutTimer.Stop();
+				this._shortcutTimer.Start();
 			}
 		}
 
 		private void OnStopRecord(object sender, EventArgs e)
 		{
-			if (this._timer1 == null)
+			if (this._shortcutTimer == null)
 			{
 				return;
 			}
-			this._timer1.Stop();
+			this._shortcutTimer.Stop();
 			// The timer is dropped here, so the next shortcut press takes the null branch in
 			// RecordShortcutKeyV2 and starts a new recording.
-			this._timer1.Tick -= this.TimerEventProcessor;
-			this._timer1 = null;
+			this._shortcutTimer.Tick -= this.TimerEventProcessor;
+			this._shortcutTimer = null;
 			this.BtnStop.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
 			this.BtnRecord.Visibility = Visibility.Hidden;
 			this.BtnPressedRecord.Visibility = Visibility.Visible;
