@@ -242,7 +242,7 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
         #region 音频下载
 
         private BackgroundWorker _DownloadWorkder;
-        private bool flag = false;
+        private bool _downloadSucceeded = false;
         private string _DefaultIdeaPillVoiceFileName;
 
         private void _InitDownloadWorkder()
@@ -256,7 +256,7 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
         {
             try
             {
-                // Any argument that is not an AccessoryInfo is ignored, leaving flag false, so the
+                // Any argument that is not an AccessoryInfo is ignored, leaving _downloadSucceeded false, so the
                 // completed handler shows the download error.
                 var accInfo = e.Argument as AccessoryInfo;
                 if (accInfo != null)
@@ -267,11 +267,11 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
                     if (bResult)
                     {
                         _DefaultIdeaPillVoiceFileName = accInfo.FullFileName;
-                        flag = true;
+                        _downloadSucceeded = true;
                     }
                     else
                     {
-                        flag = false;
+                        _downloadSucceeded = false;
                     }
                     int count = (int)(DateTime.Now - dt).TotalMilliseconds;
                     if (count < 1000)
@@ -291,9 +291,9 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
         private void _DownloadWorkder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             BtnBorder.IsEnabled = true;
-            // flag and the file name are written on the worker thread and read here on the UI
+            // _downloadSucceeded and the file name are written on the worker thread and read here on the UI
             // thread after the work has completed.
-            if (flag)
+            if (_downloadSucceeded)
             {
                 if (_DefaultIdeaPillVoiceFileName != "")
                 {
@@ -348,7 +348,7 @@ namespace IxdaLia.IdeaPills.UI.View.VoiceView
 
                     // Resets the result fields before each download, so a result left over from an
                     // earlier run cannot be applied.
-                    flag = false;
+                    _downloadSucceeded = false;
                     _DefaultIdeaPillVoiceFileName = "";
 
                     AccessoryInfo accInfo = new AccessoryInfo
