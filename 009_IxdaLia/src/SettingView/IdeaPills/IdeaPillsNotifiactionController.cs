@@ -41,7 +41,7 @@ namespace IxdaLia.SettingView.IdeaPills
             {
                 if (_controller == null)
                 {
-                    lock (obj)
+                    lock (_instanceLock)
                     {
                         if (_controller == null)
                         {
@@ -168,13 +168,13 @@ namespace IxdaLia.SettingView.IdeaPills
         /// <summary>
         /// 配置管理指示器
         /// </summary>
-        private static readonly object obj1 = new object();
+        private static readonly object _redPointLock = new object();
         /// <summary>
         /// 关闭指示器红点
         /// </summary>
         public void IdeaPillsSharedConfigRedPointClose()
         {
-            lock (obj1)
+            lock (_redPointLock)
             {
                 // 更新配置文件
                 new IdeaPillsSharedConfig().SaveIdeaPillsSharedConfig(false, false);
@@ -240,8 +240,8 @@ namespace IxdaLia.SettingView.IdeaPills
                 {
                     if (date.AddSeconds(30) < DateTime.Now)
                     {
-                        int num;
-                        alreadyChecked.TryRemove(date, out num);
+                        int removedId;
+                        alreadyChecked.TryRemove(date, out removedId);
                     }
                 }
 
@@ -253,9 +253,9 @@ namespace IxdaLia.SettingView.IdeaPills
                         continue;
                     }
 
-                    var date2 = DateTimeHelper.GetDateTimeBySeconds(item.remind_time);
+                    var remindTime = DateTimeHelper.GetDateTimeBySeconds(item.remind_time);
                     // Reminders whose time has passed are never shown.
-                    if (System.DateTime.Now >= date2)
+                    if (System.DateTime.Now >= remindTime)
                     {
                         continue;
                     }
@@ -264,13 +264,13 @@ namespace IxdaLia.SettingView.IdeaPills
                     // s tick, so each upcoming time falls inside at least one tick. For a reminder
                     // at 12:00:12, the tick at 12:00:00 fires it. The tick at 12:00:10 is also
                     // inside the window but skips it through alreadyChecked.
-                    if (System.DateTime.Now.AddSeconds(15) > date2)
+                    if (System.DateTime.Now.AddSeconds(15) > remindTime)
                     {
                         alreadyChecked.TryAdd(System.DateTime.Now, item._id);
                         window.Dispatcher.Invoke(() =>
                         {
                             Sw.AddNotification(item);
-                            Log.Message($"闪念胶囊提醒,设置时间：{date2.ToString()}");
+                            Log.Message($"闪念胶囊提醒,设置时间：{remindTime.ToString()}");
                         });
                     }
                 }
@@ -320,7 +320,7 @@ namespace IxdaLia.SettingView.IdeaPills
             NotifyIdeaPillNvaSeletedV?.Invoke();
         }
 
-        private static readonly object obj = new object();
+        private static readonly object _instanceLock = new object();
 
         public IdeaPillsNotifiactions _sw;
         private System.Timers.Timer m_Timer;
