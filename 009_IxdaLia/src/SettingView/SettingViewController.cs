@@ -21,11 +21,11 @@ namespace IxdaLia.SettingView
     public class SettingViewController
     {
         /// <summary>
-        /// Lazily created singleton, guarded by double-checked locking on obj; the constructor is
+        /// Lazily created singleton, guarded by double-checked locking on _instanceLock; the constructor is
         /// private so Ins is the only way to get one.
         /// </summary>
         private static SettingViewController _controller;
-        private static readonly object obj = new object();
+        private static readonly object _instanceLock = new object();
 
         /// <summary>
         /// 设置界面
@@ -53,7 +53,7 @@ namespace IxdaLia.SettingView
                 // instance.
                 if (_controller == null)
                 {
-                    lock (obj)
+                    lock (_instanceLock)
                     {
                         if (_controller == null)
                         {
