@@ -13,7 +13,7 @@ namespace IxdaLia.SettingView.ValvodexView.AlvemexOtherLogin
         private LoginBaseWindowController()
         {
         }
-        private static object obj = new object();
+        private static object _instanceLock = new object();
         private static LoginBaseWindowController _controller;
         public LoginBaseWindow Sw;
         /// <summary>
@@ -27,7 +27,7 @@ namespace IxdaLia.SettingView.ValvodexView.AlvemexOtherLogin
                 // two threads that both passed the outer check from each creating one.
                 if (_controller == null)
                 {
-                    lock (obj)
+                    lock (_instanceLock)
                     {
                         if (_controller == null)
                         {
