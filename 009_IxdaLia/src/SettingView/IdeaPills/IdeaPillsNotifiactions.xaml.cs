@@ -51,20 +51,20 @@ namespace IxdaLia.SettingView.IdeaPills
         {
             this.NotificationsControl.Visibility = Visibility.Visible;
 
-            IdeaPillsNotifiactionsViewModel obj = new IdeaPillsNotifiactionsViewModel();
-            obj.IdeaPillEntity = entity;
-            obj.Id = entity._id;
-            obj.Message = entity.text;
-            obj.GetReminderTime(entity);
+            IdeaPillsNotifiactionsViewModel notification = new IdeaPillsNotifiactionsViewModel();
+            notification.IdeaPillEntity = entity;
+            notification.Id = entity._id;
+            notification.Message = entity.text;
+            notification.GetReminderTime(entity);
             // Once the column holds MAX_NOTIFICATIONS cards, new ones go to the buffer in arrival
             // order.
             if (Notifications.Count + 1 > this.MAX_NOTIFICATIONS)
             {
-                this._buffer.Add(obj);
+                this._buffer.Add(notification);
             }
             else
             {
-                Notifications.Add(obj);
+                Notifications.Add(notification);
             }
             // IsActive only reflects focus, so Show may run again on an already visible window,
             // which is harmless.
@@ -85,20 +85,20 @@ namespace IxdaLia.SettingView.IdeaPills
         {
             this.ideaPillsSharedNotifyControl.Visibility = Visibility.Visible;
 
-            IdeaPillsNotifiactionsViewModel obj = new IdeaPillsNotifiactionsViewModel();
+            IdeaPillsNotifiactionsViewModel notification = new IdeaPillsNotifiactionsViewModel();
             // Shared cards get a local running id and ignore the id argument; the id only has to
             // be unique among the shared list for the Tag lookup.
-            obj.Id = index++;
-            obj.Message = message;
-            obj.UseTime = Application.Current.Resources["AtTimeOfTask"] as string;
-            obj.Type = "Shared";
+            notification.Id = index++;
+            notification.Message = message;
+            notification.UseTime = Application.Current.Resources["AtTimeOfTask"] as string;
+            notification.Type = "Shared";
             if (SharedNotifications.Count + 1 > this.MAX_NOTIFICATIONS)
             {
-                this._sharedBuffer.Add(obj);
+                this._sharedBuffer.Add(notification);
             }
             else
             {
-                SharedNotifications.Add(obj);
+                SharedNotifications.Add(notification);
             }
             if (this.SharedNotifications.Count > 0 && !this.IsActive)
             {
@@ -115,19 +115,19 @@ namespace IxdaLia.SettingView.IdeaPills
         /// </summary>
         private void SetPosition()
         {
-            int h1 = 0;
-            int h2 = 380;
+            int height = 0;
+            int width = 380;
             int maxCount = this.Notifications.Count;
             if (this.SharedNotifications.Count > maxCount) maxCount = this.SharedNotifications.Count;
-            h1 = maxCount * 103;
+            height = maxCount * 103;
             if (this.Notifications.Count > 0 && this.SharedNotifications.Count > 0)
             {
-                h2 = h2 * 2 + 10;
+                width = width * 2 + 10;
             }
             int bottom = 60;
             this.WindowStartupLocation = System.Windows.WindowStartupLocation.Manual;
-            this.Top = SystemParameters.PrimaryScreenHeight - h1 - bottom;
-            this.Left = SystemParameters.PrimaryScreenWidth - h2;
+            this.Top = SystemParameters.PrimaryScreenHeight - height - bottom;
+            this.Left = SystemParameters.PrimaryScreenWidth - width;
         }
         /// <summary>
         /// Counts how many 103 px cards fit above the 60 px bottom gap, stepping until Top is no
