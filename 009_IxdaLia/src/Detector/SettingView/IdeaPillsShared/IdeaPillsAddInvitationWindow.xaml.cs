@@ -68,8 +68,8 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
             }
 
             // The "+86" flag changes how IsAccountAvailable checks the account.
-            bool flag = _country.CountryCode == "+86";
-            if (!_vm.IsAccountAvailable(account, flag))
+            bool isChina = _country.CountryCode == "+86";
+            if (!_vm.IsAccountAvailable(account, isChina))
             {
                 // Stays disabled until the text changes again.
                 btnInvite.IsEnabled = false;
