@@ -279,41 +279,41 @@ namespace IxdaLia.IdeaPills.UI.View.DateSelector
         /// <summary>
         /// 获取提醒数据
         /// </summary>
-        /// <param name="dt"></param>
-        private int getIndex(DateTime dt, DateTime dt1)
+        /// <param name="planTime"></param>
+        private int getIndex(DateTime planTime, DateTime remindTime)
         {
             int index = 1;
             // This is the inverse of CalculateRemindDateTime. The comparison needs an exact match,
             // so any offset not in the table maps to 1, the custom entry.
-            if (dt.AddMinutes(-5) == dt1)
+            if (planTime.AddMinutes(-5) == remindTime)
             {
                 index = 2;
             }
-            else if (dt.AddMinutes(-15) == dt1)
+            else if (planTime.AddMinutes(-15) == remindTime)
             {
                 index = 3;
             }
-            else if (dt.AddMinutes(-30) == dt1)
+            else if (planTime.AddMinutes(-30) == remindTime)
             {
                 index = 4;
             }
-            else if (dt.AddHours(-1) == dt1)
+            else if (planTime.AddHours(-1) == remindTime)
             {
                 index = 5;
             }
-            else if (dt.AddHours(-2) == dt1)
+            else if (planTime.AddHours(-2) == remindTime)
             {
                 index = 6;
             }
-            else if (dt.AddDays(-1) == dt1)
+            else if (planTime.AddDays(-1) == remindTime)
             {
                 index = 7;
             }
-            else if (dt.AddDays(-2) == dt1)
+            else if (planTime.AddDays(-2) == remindTime)
             {
                 index = 8;
             }
-            else if (dt.AddDays(-7) == dt1)
+            else if (planTime.AddDays(-7) == remindTime)
             {
                 index = 9;
             }
