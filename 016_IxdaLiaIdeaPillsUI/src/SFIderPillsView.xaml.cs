@@ -190,7 +190,7 @@ namespace IxdaLia.IdeaPills.UI.Views.IdeaPill {
 
         }
 
-        private void SFIderPillsView_NotifyIdeaPillRemind(object arg1, Core.IdeaPillShowModel arg2) {
+        private void SFIderPillsView_NotifyIdeaPillRemind(object sender, Core.IdeaPillShowModel remindedPill) {
             
             // The reminder jump targets MenuItems[7]; with seven or fewer menu entries there is no
             // such entry, so the reminder is ignored.
@@ -206,7 +206,7 @@ namespace IxdaLia.IdeaPills.UI.Views.IdeaPill {
             
             // Matches by Id rather than by reference, because the re-query may have produced new
             // model instances for the same pill.
-            var list = SFIdeaPillsVM.CurrentShowIdeaPills.Where(p => p.Id == arg2.Id).ToList();
+            var list = SFIdeaPillsVM.CurrentShowIdeaPills.Where(p => p.Id == remindedPill.Id).ToList();
             if (!list.Any()) return;
             
             var index = SFIdeaPillsVM.CurrentShowIdeaPills.IndexOf(list[0]);
