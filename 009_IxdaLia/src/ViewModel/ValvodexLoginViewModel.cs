@@ -166,10 +166,10 @@ namespace IxdaLia.ViewModel
         {
             // Defaults the picker to the "+86" entry; if the list has none, nothing is selected
             // and CountryCode stays null.
-            var u1 = CountryCodeList.Where(c => c.code == "+86").ToList();
-            if (u1.Count > 0)
+            var chinaCodes = CountryCodeList.Where(c => c.code == "+86").ToList();
+            if (chinaCodes.Count > 0)
             {
-                 SelectedItem = u1[0]; 
+                 SelectedItem = chinaCodes[0]; 
             }
         }
 
