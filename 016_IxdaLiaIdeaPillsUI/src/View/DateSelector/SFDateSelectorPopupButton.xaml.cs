@@ -67,19 +67,19 @@ namespace IxdaLia.IdeaPills.UI.View.DateSelector
             // Handling right-button-up inside the popup keeps the grid's delete menu from opening
             // over the date picker.
             this.popup1.PreviewMouseRightButtonUp += (s, e) => e.Handled = true;
-            // The callback gets the popup size (a) and the button size (b) and returns four
+            // The callback gets the popup size (popupSize) and the button size (targetSize) and returns four
             // candidate spots, tried in order: above, below, left, right. In the first two, the
             // popup's right edge lines up with the button's right edge. With a popup 200x150 and a
             // button 40x30, the first spot is (-160, -150), directly above the button. The next is
             // (-160, 34), 4 px below it. The side spots are centred vertically at -(150-30)/2 =
             // -60.
-            this.popup1.CustomPopupPlacementCallback = (a, b, c) =>
+            this.popup1.CustomPopupPlacementCallback = (popupSize, targetSize, offset) =>
             {
-                CustomPopupPlacement cp1 = new CustomPopupPlacement(new Point(-a.Width + b.Width, -a.Height), PopupPrimaryAxis.Vertical);
-                CustomPopupPlacement cp2 = new CustomPopupPlacement(new Point(-a.Width + b.Width, b.Height + 4), PopupPrimaryAxis.Vertical);
-                CustomPopupPlacement cp3 = new CustomPopupPlacement(new Point(-a.Width - 4, -(a.Height - b.Height) / 2), PopupPrimaryAxis.Horizontal);
-                CustomPopupPlacement cp4 = new CustomPopupPlacement(new Point(b.Width + 4, -(a.Height - b.Height) / 2), PopupPrimaryAxis.Horizontal);
-                return new CustomPopupPlacement[] { cp1, cp2, cp3, cp4 };
+                CustomPopupPlacement above = new CustomPopupPlacement(new Point(-popupSize.Width + targetSize.Width, -popupSize.Height), PopupPrimaryAxis.Vertical);
+                CustomPopupPlacement below = new CustomPopupPlacement(new Point(-popupSize.Width + targetSize.Width, targetSize.Height + 4), PopupPrimaryAxis.Vertical);
+                CustomPopupPlacement left = new CustomPopupPlacement(new Point(-popupSize.Width - 4, -(popupSize.Height - targetSize.Height) / 2), PopupPrimaryAxis.Horizontal);
+                CustomPopupPlacement right = new CustomPopupPlacement(new Point(targetSize.Width + 4, -(popupSize.Height - targetSize.Height) / 2), PopupPrimaryAxis.Horizontal);
+                return new CustomPopupPlacement[] { above, below, left, right };
             };
             // Choices in the picker arrive here, and only from here are they passed on to
             // listeners of SelectedDateTimeInfoEvent.
