@@ -554,15 +554,15 @@ namespace IxdaLia.SettingView.ValvodexView
             Messenger.Default.Unregister<bool>(this, "SetValvodexStartViewButtonEnabled", this.SetValvodexStartViewButtonEnabled);
         }
 
-        private void SetValvodexStartViewButtonEnabled(bool obj)
+        private void SetValvodexStartViewButtonEnabled(bool isEnabled)
         {
-            this.btnStart.IsEnabled = obj; 
+            this.btnStart.IsEnabled = isEnabled; 
         }
 
         private void btnStart_Click(object sender, RoutedEventArgs e)
         {
-            var smvm = new ValvodexWindow();
-            smvm.Show(SettingViewController.Ins.Sw, ShowViewName.ShowValvodexStartSecondView);
+            var window = new ValvodexWindow();
+            window.Show(SettingViewController.Ins.Sw, ShowViewName.ShowValvodexStartSecondView);
         }
     }
 
