@@ -41,7 +41,7 @@ namespace IxdaLia.IdeaPills.UI.View
         public NewIdeaPillView()
         {
             this.InitializeComponent();
-            this.blueButton.IsChecked = new bool?(true);
+            this.blueButton.IsChecked = true;
             this.dateSelectorPopupButton.SelectedDateTimeInfoEvent += new Action<ItemDateInfo>(this.OnSelectedDateTimeInfoEvent);
             this.accessoryView.RemovedAccessoryInfoEvent += new Action<List<AccessoryInfo>>(this.OnRemovedAccessoryInfoEvent);
             this.accessoryView.AddNewAccessoryInfoEvent += new Action<List<AccessoryInfo>>(this.OnAddNewAccessoryInfoEvent);
