@@ -35,7 +35,7 @@ namespace IxdaLia.IdeaPills.UI.View
         private bool _saveAfterRecognize = false;
         private string _RecognizeFilePath = string.Empty;
         private int _sampleCount = 0;
-        private int thinkValue = 0;
+        private int _voiceLeftPosition = 0;
 
         #region
         public NewIdeaPillView()
@@ -402,14 +402,14 @@ namespace IxdaLia.IdeaPills.UI.View
                 {
                     halfHeight = 10.0;
                 }
-                // The bar is placed at the current thinkValue, the x position that
+                // The bar is placed at the current _voiceLeftPosition, the x position that
                 // SlopeToRightSlowly advances. Bars therefore move rightwards with time, not with
                 // the sample count.
                 Line element = new Line
                 {
                     Stroke = Brushes.LightSteelBlue,
-                    X1 = this.thinkValue,
-                    X2 = this.thinkValue,
+                    X1 = this._voiceLeftPosition,
+                    X2 = this._voiceLeftPosition,
                     Y1 = 12.0 + halfHeight,
                     Y2 = 12.0 - halfHeight,
                     HorizontalAlignment = System.Windows.HorizontalAlignment.Left,
@@ -441,12 +441,12 @@ namespace IxdaLia.IdeaPills.UI.View
             this._recordborder.Visibility = Visibility.Collapsed;
             this.BtnPlay.Visibility = Visibility.Visible;
             // Clearing the canvas also removes the midline added when recording started, so every
-            // recording draws its own midline again. Width and thinkValue go back to their
+            // recording draws its own midline again. Width and _voiceLeftPosition go back to their
             // starting values for the next run.
             this.canvas1.Children.Clear();
             this.canvas1.Width = 260.0;
             this._RecognizeSatrted = false;
-            this.thinkValue = 0;
+            this._voiceLeftPosition = 0;
             if (this._saveAfterRecognize)
             {
                 this._saveAfterRecognize = false;
@@ -500,15 +500,15 @@ namespace IxdaLia.IdeaPills.UI.View
             while (this._RecognizeSatrted)
             {
                 Thread.Sleep(39);
-                this.thinkValue = this.thinkValue + 1;
+                this._voiceLeftPosition = this._voiceLeftPosition + 1;
                 base.Dispatcher.BeginInvoke(new Action(delegate ()
                 {
                     // The canvas only grows and scrolls after x passes its 260 px width, so the
                     // first 260 steps, roughly 10 seconds, draw in place without scrolling.
-                    if (this.thinkValue > 260)
+                    if (this._voiceLeftPosition > 260)
                     {
-                        this.canvas1.Width = this.thinkValue;
-                        this.sv.ScrollToHorizontalOffset(this.thinkValue);
+                        this.canvas1.Width = this._voiceLeftPosition;
+                        this.sv.ScrollToHorizontalOffset(this._voiceLeftPosition);
                     }
                 }));
             }
