@@ -49,12 +49,12 @@ namespace IxdaLia.Infrastructure
 
             if (path != null)
             {
-                var index = path.LastIndexOf('\\');
-                var index2 = path.LastIndexOf('/');
+                var backslashIndex = path.LastIndexOf('\\');
+                var slashIndex = path.LastIndexOf('/');
 
                 // Whichever separator kind appears last wins, so mixed Windows and phone-style
                 // paths both work.
-                var pos = Math.Max(index, index2);
+                var pos = Math.Max(backslashIndex, slashIndex);
 
                 if (pos >= 0)
                 {
@@ -106,10 +106,10 @@ namespace IxdaLia.Infrastructure
 
             if (path != null)
             {
-                var index = path.LastIndexOf('\\');
-                var index2 = path.LastIndexOf('/');
+                var backslashIndex = path.LastIndexOf('\\');
+                var slashIndex = path.LastIndexOf('/');
 
-                var pos = Math.Max(index, index2);
+                var pos = Math.Max(backslashIndex, slashIndex);
 
                 if (pos >= 0)
                 {
@@ -183,12 +183,12 @@ namespace IxdaLia.Infrastructure
                             regex.IsMatch(Path.GetFileNameWithoutExtension(path))).ToArray();
 
                 // Always joins with a backslash, whatever separator the input used.
-                var num = lst.Length + 1;
-                while (File.Exists(directory + @"\" + fileName + @"(" + num + ")" + extension))
+                var copyNumber = lst.Length + 1;
+                while (File.Exists(directory + @"\" + fileName + @"(" + copyNumber + ")" + extension))
                 {
-                    num++;
+                    copyNumber++;
                 }
-                return directory + @"\" + fileName + @"(" + num + ")" + extension;
+                return directory + @"\" + fileName + @"(" + copyNumber + ")" + extension;
             }
 
             return string.Empty;
