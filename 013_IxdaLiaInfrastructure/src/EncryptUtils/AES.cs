@@ -81,18 +81,18 @@ namespace IxdaLia.Infrastructure.EncryptUtils {
 					key = null;
 					return false;
 				}
-				using (FileStream fileStream = new FileStream(in_file, FileMode.Open, FileAccess.Read))
+				using (FileStream inputStream = new FileStream(in_file, FileMode.Open, FileAccess.Read))
 				{
-					using (FileStream fileStream2 = new FileStream(out_file, FileMode.Create, FileAccess.Write))
+					using (FileStream outputStream = new FileStream(out_file, FileMode.Create, FileAccess.Write))
 					{
-						byte[] array3 = null;
-						GenerateKeyAndIv(out key, out array3);
+						byte[] iv = null;
+						GenerateKeyAndIv(out key, out iv);
 						byte[] array4 = new byte[21];
 						Array.Copy(Encoding.ASCII.GetBytes(StringTable.Get(6828)), array4, 4);
 						array4[4] = 49;
-						Array.Copy(array3, 0, array4, 5, 16);
-						fileStream2.Write(array4, 0, 21);
-						TransformStream(key, array3, fileStream, fileStream2, bEncrypt: true);
+						Array.Copy(iv, 0, array4, 5, 16);
+						outputStream.Write(array4, 0, 21);
+						TransformStream(key, iv, inputStream, outputStream, bEncrypt: true);
 						return true;
 					}
 				}
@@ -109,17 +109,17 @@ namespace IxdaLia.Infrastructure.EncryptUtils {
 		{
 			try
 			{
-				using (FileStream fileStream = new FileStream(in_file, FileMode.Open, FileAccess.Read))
+				using (FileStream inputStream = new FileStream(in_file, FileMode.Open, FileAccess.Read))
 				{
-					using (FileStream fileStream2 = new FileStream(out_file, FileMode.Create, FileAccess.Write))
+					using (FileStream outputStream = new FileStream(out_file, FileMode.Create, FileAccess.Write))
 					{
 						byte[] array = new byte[21];
-						fileStream.Read(array, 0, 21);
+						inputStream.Read(array, 0, 21);
 						if (Encoding.ASCII.GetString(array, 0, 4) == StringTable.Get(6828))
 						{
-							byte[] array2 = new byte[16];
-							Array.Copy(array, 5, array2, 0, 16);
-							TransformStream(key, array2, fileStream, fileStream2, bEncrypt: false);
+							byte[] iv = new byte[16];
+							Array.Copy(array, 5, iv, 0, 16);
+							TransformStream(key, iv, inputStream, outputStream, bEncrypt: false);
 							return true;
 						}
 					}
@@ -150,15 +150,15 @@ namespace IxdaLia.Infrastructure.EncryptUtils {
 			{
 				using (CryptoStream cryptoStream = new CryptoStream(outFS, transform, CryptoStreamMode.Write))
 				{
-					byte[] array = new byte[1024];
+					byte[] buffer = new byte[1024];
 					while (true)
 					{
-						int num = inFS.Read(array, 0, 1024);
-						if (num == 0)
+						int read = inFS.Read(buffer, 0, 1024);
+						if (read == 0)
 						{
 							break;
 						}
-						cryptoStream.Write(array, 0, num);
+						cryptoStream.Write(buffer, 0, read);
 					}
 				}
 			}
@@ -174,16 +174,16 @@ namespace IxdaLia.Infrastructure.EncryptUtils {
 
 		private static void GenerateKeyAndIv(out byte[] key, out byte[] iv)
 		{
-			int num = 256;
-			int num2 = 128;
-			byte[] array = Encoding.UTF8.GetBytes("SALT_PLACEHOLDER");
-			byte[] array2 = new byte[32];
+			int keySizeBits = 256;
+			int ivSizeBits = 128;
+			byte[] salt = Encoding.UTF8.GetBytes("SALT_PLACEHOLDER");
+			byte[] password = new byte[32];
 			RandomNumberGenerator randomNumberGenerator = RandomNumberGenerator.Create();
-			randomNumberGenerator.GetBytes(array2);
+			randomNumberGenerator.GetBytes(password);
 			randomNumberGenerator.Dispose();
-			Rfc2898DeriveBytes rfc2898DeriveBytes = new Rfc2898DeriveBytes(array2, array, 1000);
-			key = rfc2898DeriveBytes.GetBytes(num / 8);
-			iv = rfc2898DeriveBytes.GetBytes(num2 / 8);
+			Rfc2898DeriveBytes rfc2898DeriveBytes = new Rfc2898DeriveBytes(password, salt, 1000);
+			key = rfc2898DeriveBytes.GetBytes(keySizeBits / 8);
+			iv = rfc2898DeriveBytes.GetBytes(ivSizeBits / 8);
 		}
 	}
 }
