@@ -18,8 +18,7 @@ public class Report {
 	}
 
 	/// <summary>
-	/// Value 74 is the Win32 WM_COPYDATA message; SendData passes the literal, so both must stay in
-	/// step.
+	/// Value 74 is the Win32 WM_COPYDATA message, which SendData sends.
 	/// </summary>
 	public const int WM_COPYDATA = 74;
 
@@ -66,7 +65,7 @@ public class Report {
 			// terminating null; "ab" gives 3.
 			copyDataStruct.cbData = Encoding.Default.GetBytes(jsonData).Length + 1;
 			// Event ids are offset by 1000 in wParam, so event 5 arrives as 1005.
-			SendMessage((IntPtr)intPtr, 74, 1000 + eventID, ref copyDataStruct);
+			SendMessage((IntPtr)intPtr, WM_COPYDATA, 1000 + eventID, ref copyDataStruct);
 		}
 	}
 }
