@@ -54,8 +54,8 @@ public class Report {
 		if (jsonData == null) {
 			return;
 		}
-		int intPtr = FindWindow(null, "Ixdalia");
-		if (intPtr != 0) {
+		int windowHandle = FindWindow(null, "Ixdalia");
+		if (windowHandle != 0) {
 			CopyDataStruct copyDataStruct = default(CopyDataStruct);
 			// The app type travels in dwData so the receiver can tell which event enum the id
 			// belongs to.
@@ -65,7 +65,7 @@ public class Report {
 			// terminating null; "ab" gives 3.
 			copyDataStruct.cbData = Encoding.Default.GetBytes(jsonData).Length + 1;
 			// Event ids are offset by 1000 in wParam, so event 5 arrives as 1005.
-			SendMessage((IntPtr)intPtr, WM_COPYDATA, 1000 + eventID, ref copyDataStruct);
+			SendMessage((IntPtr)windowHandle, WM_COPYDATA, 1000 + eventID, ref copyDataStruct);
 		}
 	}
 }
