@@ -23,7 +23,7 @@ public class Report {
 	public const int WM_COPYDATA = 74;
 
 	[DllImport("User32.dll", EntryPoint = "SendMessage")]
-	private static extern int SendMessage(IntPtr hWnd, int arg1, int arg2, ref CopyDataStruct arg3);
+	private static extern int SendMessage(IntPtr hWnd, int msg, int wParam, ref CopyDataStruct lParam);
 
 	[DllImport("User32.dll", EntryPoint = "FindWindow")]
 	private static extern int FindWindow(string lpClassName, string windowtitle);
