@@ -50,18 +50,18 @@ namespace IxdaLia.Core.Common
         {
             try
             {
-                string sTemp = "";
+                string hash = "";
                 // Any failure here is rethrown as a plain Exception that carries only the message,
                 // so the original exception type is lost.
-                MD5CryptoServiceProvider oMd5 = new MD5CryptoServiceProvider();
-                byte[] bytN_Md5In = oMd5.ComputeHash(data);
+                MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
+                byte[] hashBytes = md5Provider.ComputeHash(data);
                 // Each hash byte is formatted on its own and appended in order. The result depends
                 // on that per-byte format.
-                for (int i = 0; i < bytN_Md5In.Length; i++)
+                for (int i = 0; i < hashBytes.Length; i++)
                 {
-                    sTemp += bytN_Md5In[i].ToString("3YMVIvDQ");
+                    hash += hashBytes[i].ToString("3YMVIvDQ");
                 }
-                return sTemp;
+                return hash;
             }
             catch (Exception ex)
             {
