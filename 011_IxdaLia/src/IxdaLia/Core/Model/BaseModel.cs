@@ -284,14 +284,14 @@ namespace IxdaLia.Core.Model
                 // The difference uses local time, so DeleteTime is expected to be a local time
                 // too. Only whole days count, so deleted 2 days and 23 hours ago gives Days 2 and
                 // shows 28 remaining.
-                var dis = DateTime.Now - DeleteTime;
+                var elapsed = DateTime.Now - DeleteTime;
                 // Items deleted 30 or more days ago show a fixed "0天" instead of a negative count.
                 // This also keeps the count from exceeding 30 when the difference is negative,
                 // since Days then rounds toward zero.
-                if (dis.Days >= 30)
+                if (elapsed.Days >= 30)
                     return string.Format(Application.Current.Resources["RecycleStaySystem"] as string, "0天");
                 else
-                    return string.Format(Application.Current.Resources["RecycleStaySystem"] as string, (30 - dis.Days));
+                    return string.Format(Application.Current.Resources["RecycleStaySystem"] as string, (30 - elapsed.Days));
             }
         }
     }
