@@ -36,9 +36,9 @@ namespace FileTransferQueue
         public int GetCount()
         {
             lockSlim.EnterReadLock();
-            int num = this.stack.Count;
+            int count = this.stack.Count;
             this.lockSlim.ExitReadLock();
-            return num;
+            return count;
         }
         /// <summary>
         /// Sums the Size of every pending item under the read lock. An empty stack gives 0.
