@@ -46,7 +46,7 @@ namespace FileTransferQueue
         public long GetTotalSize()
         {
             lockSlim.EnterReadLock();
-            long totalSize = this.stack.Sum<FileTransferItem>((Func<FileTransferItem, long>)(s => s.Size));
+            long totalSize = this.stack.Sum(s => s.Size);
             this.lockSlim.ExitReadLock();
             return totalSize;
         }
@@ -92,7 +92,7 @@ namespace FileTransferQueue
         /// </summary>
         public FileTransferItem BlockGetMission()
         {
-            FileTransferItem transferMission = (FileTransferItem)null;
+            FileTransferItem transferMission = null;
             try
             {
                 if (this.stack.Count > 0)
