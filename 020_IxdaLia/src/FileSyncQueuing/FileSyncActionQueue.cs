@@ -107,11 +107,11 @@ namespace FileSyncQueuing
         /// </summary>
         public void Dispose()
         {
-            Dispose2(true);
+            Dispose(true);
             GC.SuppressFinalize(this);
         }
         bool disposed = false;
-        protected void Dispose2(bool disposing)
+        protected void Dispose(bool disposing)
         {
             if (disposed)
                 return;
@@ -127,7 +127,7 @@ namespace FileSyncQueuing
 
         ~FileSyncActionQueue()
         {
-            Dispose2(false);
+            Dispose(false);
         }
     }
 }
