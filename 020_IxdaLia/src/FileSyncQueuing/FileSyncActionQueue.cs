@@ -13,7 +13,7 @@ namespace FileSyncQueuing
     {
         private Queue<FileSyncAction> queue = new Queue<FileSyncAction>();
         private string name;
-        private ReaderWriterLockSlim mylock = new ReaderWriterLockSlim();
+        private ReaderWriterLockSlim queueLock = new ReaderWriterLockSlim();
         ManualResetEvent manualEvent = new ManualResetEvent(false);
         private EventHandler queueEmptyHandler;
 
@@ -61,9 +61,9 @@ namespace FileSyncQueuing
             {
                 return;
             }
-            mylock.EnterWriteLock();
+            queueLock.EnterWriteLock();
             actions.ForEach(a => queue.Enqueue(a));
-            mylock.ExitWriteLock();
+            queueLock.ExitWriteLock();
             manualEvent.Set();
         }
 
@@ -74,18 +74,18 @@ namespace FileSyncQueuing
         public FileSyncAction Dequeue()
         {
             FileSyncAction action = null;
-            mylock.EnterWriteLock();
+            queueLock.EnterWriteLock();
             if (queue.Count > 0)
             {
                 action = queue.Dequeue();
-                mylock.ExitWriteLock();
+                queueLock.ExitWriteLock();
             }
             else
             {
                 // Empty handlers run after the event is reset, and each waiting caller raises
                 // them once.
                 manualEvent.Reset();
-                mylock.ExitWriteLock();
+                queueLock.ExitWriteLock();
                 queueEmptyHandler?.Invoke(null, null);
                 manualEvent.WaitOne();
             }
@@ -94,10 +94,10 @@ namespace FileSyncQueuing
 
         public void Clear()
         {
-            mylock.EnterWriteLock();
+            queueLock.EnterWriteLock();
 
             queue.Clear();
-            mylock.ExitWriteLock();
+            queueLock.ExitWriteLock();
         }
 
 
