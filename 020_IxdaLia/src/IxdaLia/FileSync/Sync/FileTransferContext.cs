@@ -190,7 +190,7 @@ namespace IxdaLia.FileSync.Sync
         }
 
         /// <summary>
-        /// Guards against starting a second consumer, since DispatchAction0 never returns and two
+        /// Guards against starting a second consumer, since RunDispatchLoop never returns and two
         /// loops would both pull from the queue.
         /// </summary>
         private void DispatchAction()
@@ -205,7 +205,7 @@ namespace IxdaLia.FileSync.Sync
                 return;
             }
 
-            Task.Factory.StartNew(DispatchAction0);
+            Task.Factory.StartNew(RunDispatchLoop);
         }
         /// <summary>
         /// Transfer time in seconds, including time banked before user prompts, floored at 1.0 so
@@ -236,12 +236,12 @@ namespace IxdaLia.FileSync.Sync
         /// <summary>
         /// Runs for the lifetime of the context with no exit condition.
         /// </summary>
-        private void DispatchAction0()
+        private void RunDispatchLoop()
         {
             Log.Message("Start to DispatchAction.");
             while (true)
             {
-                DispatchAction1();
+                DispatchNextItem();
             }
         }
 
@@ -250,7 +250,7 @@ namespace IxdaLia.FileSync.Sync
         /// A null item is handled by skipping work; Dequeue's blocking behaviour decides how busy
         /// this loop is.
         /// </summary>
-        private void DispatchAction1()
+        private void DispatchNextItem()
         {
             _currentFileTransferItem = _downloadDistpatcher.BlockGetMission();
             try
