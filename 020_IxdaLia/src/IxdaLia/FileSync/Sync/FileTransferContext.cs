@@ -29,7 +29,7 @@ namespace IxdaLia.FileSync.Sync
         private readonly string _deviceUUID;
         private readonly string _taskId;
 
-        private readonly FileTransferService _dispatcherPro;
+        private readonly FileTransferService _transferService;
 
         private  ProgressArgs _progressArgs;
 
@@ -64,11 +64,11 @@ namespace IxdaLia.FileSync.Sync
             _fileSyncEngine = controller;
             _proxy = new FileSyncProxy(deviceUUID);
 
-            _dispatcherPro = new FileTransferService(_proxy, _taskId);
+            _transferService = new FileTransferService(_proxy, _taskId);
 
             // Fires when the transfer service raises a completed callback; the context forwards it
             // to the controller as an oversize question for this device and client.
-            _dispatcherPro.completedCallback = () =>
+            _transferService.completedCallback = () =>
             {
                 CanFileOverSize(_deviceUUID,_clientID);
             };
@@ -76,7 +76,7 @@ namespace IxdaLia.FileSync.Sync
             // A conflict pauses the transfer for the user, so the seconds run so far are banked
             // here; SetConflictDecision then restarts _startTime so the wait is not counted in
             // speed.
-            _dispatcherPro.messageCallback = (local) =>
+            _transferService.messageCallback = (local) =>
             {
                 _elapsedTimeSpentOnUserDecision += (DateTime.Now - _startTime).TotalSeconds;
                 ConflictRequired(local,_deviceUUID, _clientID);
@@ -84,7 +84,7 @@ namespace IxdaLia.FileSync.Sync
 
             // Adds the in-flight file's bytes to the bytes of files already finished, so progress
             // moves during a single large file.
-            _dispatcherPro.progressCallback += (p) =>
+            _transferService.progressCallback += (p) =>
             {
                 _progressArgs.CurrentSize = _currentTotalSize + p.CurrentSize;
             };
@@ -266,7 +266,7 @@ namespace IxdaLia.FileSync.Sync
                     {
                         return;
                     }
-                    _dispatcherPro.Transfer(_currentFileTransferItem, _decision);
+                    _transferService.Transfer(_currentFileTransferItem, _decision);
                     _currentTotalSize += _currentFileTransferItem.Size;
                     _progressArgs.CurrentSize = _currentTotalSize;
 
