@@ -21,7 +21,7 @@ namespace IxdaLia.FileSync.Sync
     /// </summary>
     public class FileTransferContext : IDisposable
     {
-        private readonly FileTransferQueue2 _downloadDistpatcher;
+        private readonly FileTransferQueue2 _transferQueue;
         private readonly List<FileSyncResult> _errorResults;
         private readonly SyncController _fileSyncEngine;
         private readonly FileSyncProxy _proxy;
@@ -89,11 +89,11 @@ namespace IxdaLia.FileSync.Sync
                 _progressArgs.CurrentSize = _currentTotalSize + p.CurrentSize;
             };
 
-            _downloadDistpatcher = new FileTransferQueue2();
+            _transferQueue = new FileTransferQueue2();
 
             // Runs once the queue empties: forces 100% and keeps reporting for another 500 ms so
             // the last state can still be read before the loop stops.
-            _downloadDistpatcher.AddQueueEmptyHandler((s, f) =>
+            _transferQueue.AddQueueEmptyHandler((s, f) =>
             {
                 Log.Message("Raised Download complete");
                 _progressArgs.Percentage = 100;
@@ -129,7 +129,7 @@ namespace IxdaLia.FileSync.Sync
         {
             _clientID = clientID;
             Log.Message("Start download task， total size="+ actions.Count);
-            if (_downloadDistpatcher.GetCount() > 0)
+            if (_transferQueue.GetCount() > 0)
             {
                 CancelTransfer();
             }
@@ -151,7 +151,7 @@ namespace IxdaLia.FileSync.Sync
             // before items are queued.
             Thread.Sleep(500);
 
-            _downloadDistpatcher.EnqueueItems(actions);
+            _transferQueue.EnqueueItems(actions);
 
             // Only the first call starts the worker; later batches are picked up by the same
             // endless loop.
@@ -172,7 +172,7 @@ namespace IxdaLia.FileSync.Sync
             Log.Message("FileTransferContext-CancelTransfer");
             StopReportProgress();
             //Cancel current queue.
-            _downloadDistpatcher.Clear();
+            _transferQueue.Clear();
             _proxy.CancelTask(_taskId);
 
             Thread.Sleep(1000);
@@ -180,12 +180,12 @@ namespace IxdaLia.FileSync.Sync
 
         public void Dispose()
         {
-            _downloadDistpatcher.Clear();
+            _transferQueue.Clear();
             _proxy.CancelTask(_taskId);
             Log.Message("Dispose.CancelTransfer");
-            if (_downloadDistpatcher != null)
+            if (_transferQueue != null)
             {
-                _downloadDistpatcher.Dispose();
+                _transferQueue.Dispose();
             }
         }
 
@@ -252,7 +252,7 @@ namespace IxdaLia.FileSync.Sync
         /// </summary>
         private void DispatchNextItem()
         {
-            _currentFileTransferItem = _downloadDistpatcher.BlockGetMission();
+            _currentFileTransferItem = _transferQueue.BlockGetMission();
             try
             {
 
