@@ -42,7 +42,7 @@ namespace IxdaLia.FileSync.Sync
         private UserDecision _decision;
 
         private double _elapsedTimeSpentOnUserDecision;
-        private bool _reportHasBeenCalled;
+        private bool _dispatchStarted;
         private DateTime _startTime;
         private FileSyncStatus _status;
 
@@ -195,9 +195,9 @@ namespace IxdaLia.FileSync.Sync
         /// </summary>
         private void DispatchAction()
         {
-            if (!_reportHasBeenCalled)
+            if (!_dispatchStarted)
             {
-                _reportHasBeenCalled = true;
+                _dispatchStarted = true;
             }
             else
             {
