@@ -23,7 +23,7 @@ namespace IxdaLia.FileSync.Sync
     {
         private readonly FileTransferQueue2 _transferQueue;
         private readonly List<FileSyncResult> _errorResults;
-        private readonly SyncController _fileSyncEngine;
+        private readonly SyncController _controller;
         private readonly FileSyncProxy _proxy;
 
         private readonly string _deviceUUID;
@@ -61,7 +61,7 @@ namespace IxdaLia.FileSync.Sync
             _progressArgs = new ProgressArgs();
 
             _deviceUUID = deviceUUID;
-            _fileSyncEngine = controller;
+            _controller = controller;
             _proxy = new FileSyncProxy(deviceUUID);
 
             _transferService = new FileTransferService(_proxy, _taskId);
@@ -161,7 +161,7 @@ namespace IxdaLia.FileSync.Sync
         //Write the progress to progress file for query
         protected void ReportProgress(ProgressArgs arg, string clientID)
         {
-            _fileSyncEngine.ReportFieTransferProgress(arg, _deviceUUID, clientID);
+            _controller.ReportFieTransferProgress(arg, _deviceUUID, clientID);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace IxdaLia.FileSync.Sync
                     //send directory changed message
                     if (_progressArgs.FileTransferType == FileTransferTypeEnum.FileDownload)
                     {
-                        _fileSyncEngine.NotifyPhotoChange(_currentFileTransferItem.LocalRelativePath, 1, _clientID, DeivceUUID);
+                        _controller.NotifyPhotoChange(_currentFileTransferItem.LocalRelativePath, 1, _clientID, DeivceUUID);
                     }
                     // Average speed over the whole batch: bytes finished divided by TotalSeconds;
                     // e.g. 10,485,760 bytes over 4 s gives 2,621,440.
@@ -309,13 +309,13 @@ namespace IxdaLia.FileSync.Sync
         private void CanFileOverSize(string deviceUUID, string clientID)
         {
            
-             _fileSyncEngine.CanFileOverSize(_deviceUUID, _clientID);
+             _controller.CanFileOverSize(_deviceUUID, _clientID);
         }
 
         private void ConflictRequired(string path, string deviceUUID, string clientID)
         {
             
-            _fileSyncEngine.ConflictRequired(path, _deviceUUID, _clientID);
+            _controller.ConflictRequired(path, _deviceUUID, _clientID);
         }
     }
 }
