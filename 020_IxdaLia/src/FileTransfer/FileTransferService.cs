@@ -42,11 +42,11 @@ namespace FileTransfer
         }
         private void Upload(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
         {
-            // The value named fileName is the checksum of the local file, resolved under the sync
-            // root after trimming leading separators so Path.Combine does not treat it as rooted.
-            String fileName = IxdaLia.Core.Common.FileHelper.Checksum(EnsureUnderRoot(System.IO.Path.Combine(DevicePaths.RootDir, item.LocalRelativePath.TrimStart("\\/".ToCharArray()))), true);
+            // The checksum of the local file, resolved under the sync root after trimming leading
+            // separators so Path.Combine does not treat it as rooted.
+            String checksum = IxdaLia.Core.Common.FileHelper.Checksum(EnsureUnderRoot(System.IO.Path.Combine(DevicePaths.RootDir, item.LocalRelativePath.TrimStart("\\/".ToCharArray()))), true);
             // Only the remote directory is sent, with forward slashes as used on the phone side.
-            client.Upload(SFModelType.FileType, new List<string> { item.LocalRelativePath }, Path.GetDirectoryName(item.RemoteRelativePath).Replace('\\', '/'), true, fileName, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
+            client.Upload(SFModelType.FileType, new List<string> { item.LocalRelativePath }, Path.GetDirectoryName(item.RemoteRelativePath).Replace('\\', '/'), true, checksum, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
 
         }
         private void Download(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
