@@ -51,7 +51,7 @@ namespace FileTransfer
         }
         private void Download(IxdaLia.DataContract.FileSync.FileTransferItem item, UserDecision syncUserDecision = UserDecision.UDNone)
         {
-            List<BaseModel> brotherList = new List<BaseModel>();
+            List<BaseModel> files = new List<BaseModel>();
             if (item != null)
             {
                 BaseModel file = new BaseModel();
@@ -59,13 +59,13 @@ namespace FileTransfer
                 file.Path = item.RemoteRelativePath;
                 file.Name = item.RemoteRelativePath;
                 file.Size = item.Size;
-                brotherList.Add(file);
+                files.Add(file);
             }
             // The download target is the local directory of the item, checked to lie under the
             // sync root.
             var local = EnsureUnderRoot(Path.Combine(DevicePaths.RootDir, Path.GetDirectoryName(item.LocalRelativePath.TrimStart("/\\".ToCharArray()))));
-            if (brotherList.Count > 0)
-                client.Download(SFModelType.FileType, brotherList, local, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
+            if (files.Count > 0)
+                client.Download(SFModelType.FileType, files, local, transferGUID, progressCallback, messageCallback, completedCallback, syncUserDecision);
         }
 
         /// <summary>
