@@ -20,16 +20,16 @@ namespace FileSyncPlanning
             this.fs = fs;
         }
         /// <summary>
-        /// The four lists are consumed: entries are removed from remoteSnapshot and deletedFileList
+        /// The four lists are consumed: entries are removed from phoneFiles and pcFiles
         /// as they are matched, so callers must not reuse them afterwards.
         /// </summary>
-        public List<FileSyncAction> BuildSyncActions(List<FileItem> localSnapshot, List<FileItem> remoteSnapshot, List<FileItem> newAddedFileList, List<FileItem> deletedFileList)
+        public List<FileSyncAction> BuildSyncActions(List<FileItem> phoneSnapshot, List<FileItem> phoneFiles, List<FileItem> pcSnapshot, List<FileItem> pcFiles)
         {
             var list = new List<FileSyncAction>();
             // Each side is classed against the snapshot as Equal, Changed, Removed or New, and the
             // two results are then paired by path.
-            var remoteFileStatus = ConvertToStatusList(remoteSnapshot, localSnapshot);
-            var localFileStatus = ConvertToStatusList(deletedFileList, newAddedFileList);
+            var remoteFileStatus = ConvertToStatusList(phoneFiles, phoneSnapshot);
+            var localFileStatus = ConvertToStatusList(pcFiles, pcSnapshot);
             // Walking backwards keeps indexes valid; a remote entry with no local match becomes a
             // download, and local entries left over after the loop become uploads.
             for (int i = remoteFileStatus.Count - 1; i >= 0; i--)
