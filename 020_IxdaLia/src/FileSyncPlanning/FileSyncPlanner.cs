@@ -13,11 +13,11 @@ namespace FileSyncPlanning
     /// </summary>
     class FileSyncPlanner
     {
-        private FileSyncContext fs;
-        public FileSyncPlanner(FileSyncContext fs)
+        private FileSyncContext context;
+        public FileSyncPlanner(FileSyncContext context)
         {
 
-            this.fs = fs;
+            this.context = context;
         }
         /// <summary>
         /// The four lists are consumed: entries are removed from phoneFiles and pcFiles
@@ -113,7 +113,7 @@ namespace FileSyncPlanning
                 {
                     // Identical new files need no transfer; only the snapshot is recorded so the
                     // next pass sees them as Equal.
-                    fs?.SnapShot.AddOrUpdate(left.file.RelativePathName, fs.PhoneId, left.file.Checksum, left.file.ModifiedTime, left.file.Size);
+                    context?.SnapShot.AddOrUpdate(left.file.RelativePathName, context.PhoneId, left.file.Checksum, left.file.ModifiedTime, left.file.Size);
                     // Extra data is compared by updateTime only; if either side has none, no
                     // Update is planned.
                     if (left.file.ExtDataObj != null && right.file.ExtDataObj != null && left.file.ExtDataObj.updateTime != right.file.ExtDataObj.updateTime)
