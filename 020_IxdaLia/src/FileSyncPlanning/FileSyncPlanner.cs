@@ -44,10 +44,10 @@ namespace FileSyncPlanning
                 }
                 else
                 {
-                    SetActionForNew(remoteFileStatus[i], ref list);
+                    SetActionForRemoteOnly(remoteFileStatus[i], ref list);
                 }
             }
-            localFileStatus.ForEach((l) => SetActionForDelete(l, ref list));
+            localFileStatus.ForEach((l) => SetActionForLocalOnly(l, ref list));
 
             return list;
         }
@@ -188,7 +188,7 @@ namespace FileSyncPlanning
         /// A local-only entry is uploaded; the remote side is described by a clone with ExtDataObj
         /// cleared, so no extra data is treated as already present there.
         /// </summary>
-        private void SetActionForDelete(FileChangeStatusItem left, ref List<FileSyncAction> list)
+        private void SetActionForLocalOnly(FileChangeStatusItem left, ref List<FileSyncAction> list)
         {
             var action = new FileSyncAction()
             {
@@ -205,7 +205,7 @@ namespace FileSyncPlanning
         /// <summary>
         /// A remote-only entry is downloaded; the local side mirrors it with ExtDataObj cleared.
         /// </summary>
-        private void SetActionForNew(FileChangeStatusItem right, ref List<FileSyncAction> list)
+        private void SetActionForRemoteOnly(FileChangeStatusItem right, ref List<FileSyncAction> list)
         {
             var action = new FileSyncAction()
             {
