@@ -142,7 +142,7 @@ namespace IxdaLia.FileSync.Sync
             // size, falling back to the PC file's size when the phone reports zero or less; pushes
             // use the PC file's size. Example: a pull with remote size 0 and local size 2048
             // counts as 2048 bytes.
-            float totaltSize = (float) actions.Sum((s) => 
+            float totaltSize = actions.Sum((s) => 
             {
                 if (s.Type != FileSyncActionType.Upload)
                 {
@@ -564,7 +564,7 @@ namespace IxdaLia.FileSync.Sync
             // change the phone's item.
             action.LocalFile = new FileChangeStatusItem()
             {
-                file = (FileItem) a.file.Clone(),
+                file = a.file.Clone(),
                 status = FileChangeStatus.None
             };
 
