@@ -32,7 +32,7 @@ namespace IxdaLia.FileSync.Sync
         LocalSyncSetting mSetting;
         SFSyncDbContext mLocalDB;
 
-        ActionExecutor mManager;
+        ActionExecutor mExecutor;
         List<FileSyncResult> mResultBuffer = new List<FileSyncResult>();
         SyncController mController;
 
@@ -118,7 +118,7 @@ namespace IxdaLia.FileSync.Sync
             //14  应用版本更新时，需要加+1
             mSetting.AppVersion = 14;
 
-            mManager = new ActionExecutor(mOperator, mShapShot);
+            mExecutor = new ActionExecutor(mOperator, mShapShot);
             mFileSyncProxy.FileSyncUpdate += FileSyncProxy_FileSyncUpdate;
             Log.Message("[FileSync] IsSupportStarAndRatation = " + mFileSyncProxy.IsSupportStarAndRatation.ToString());
             // The auto-sync wait runs on a worker thread so the constructor does not block for the
@@ -339,7 +339,7 @@ namespace IxdaLia.FileSync.Sync
             {
                 if (mTaskItem != null)
                 {
-                    var fileResult = mManager.Execute(mTaskItem);
+                    var fileResult = mExecutor.Execute(mTaskItem);
                     // Logging must never stop the progress update; fileResult.Action may be null
                     // here.
                     try
