@@ -28,7 +28,7 @@ namespace IxdaLia.FileSync.Sync
         FileSyncStatus mStatus;
         PhoneOperator mOperator;
         FileSyncActionQueue mSyncTaskQueue;
-        FileSnapshot mShapShot;
+        FileSnapshot mSnapshot;
         LocalSyncSetting mSetting;
         SFSyncDbContext mLocalDB;
 
@@ -88,7 +88,7 @@ namespace IxdaLia.FileSync.Sync
 
         public LocalSyncSetting LocalSetting { get { return mSetting; } }
 
-        public FileSnapshot SnapShot { get { return mShapShot; } }
+        public FileSnapshot SnapShot { get { return mSnapshot; } }
 
         public string PhoneId { get { return mPhoneId; } }
 
@@ -103,7 +103,7 @@ namespace IxdaLia.FileSync.Sync
 
             mPhoneId = mOperator.GetDeviceId;
             mLocalDB = new SFSyncDbContext(mPhoneId, dbName);
-            mShapShot = new FileSnapshot(mLocalDB);
+            mSnapshot = new FileSnapshot(mLocalDB);
 
             mSetting = new LocalSyncSetting(mLocalDB);
 
@@ -112,13 +112,13 @@ namespace IxdaLia.FileSync.Sync
             if (mSetting.AppVersion == 0)
             {
                 //will clean file snapshot database
-                mShapShot.CleanAll();
+                mSnapshot.CleanAll();
             }
 
             //14  应用版本更新时，需要加+1
             mSetting.AppVersion = 14;
 
-            mExecutor = new ActionExecutor(mOperator, mShapShot);
+            mExecutor = new ActionExecutor(mOperator, mSnapshot);
             mFileSyncProxy.FileSyncUpdate += FileSyncProxy_FileSyncUpdate;
             Log.Message("[FileSync] IsSupportStarAndRatation = " + mFileSyncProxy.IsSupportStarAndRatation.ToString());
             // The auto-sync wait runs on a worker thread so the constructor does not block for the
@@ -945,7 +945,7 @@ namespace IxdaLia.FileSync.Sync
                     return;
                 }
 
-                List<FileItem> snapshotFiles = mShapShot.GetAll();
+                List<FileItem> snapshotFiles = mSnapshot.GetAll();
                 Log.Message("[FileSyncContext] Snapshot file count = " + snapshotFiles.Count);
 
                 List<FileItem> remoteFiles = null;
