@@ -487,22 +487,22 @@ namespace IxdaLia.FileSync.Sync
         /// <summary>
         /// Handle File change on connected device.
         /// </summary>
-        /// <param name="a"></param>
+        /// <param name="change"></param>
         /// <returns></returns>
-        FileSyncAction HandleFileChange(FileChangeStatusItem a)
+        FileSyncAction HandleFileChange(FileChangeStatusItem change)
         {
             // Paths from the phone are resolved under the root folder, and anything that resolves
             // outside it, for example through "..", is skipped.
-            string localPath = FilePathHelper.Combine(DevicePaths.RootDir, a.file.RelativePathName);
+            string localPath = FilePathHelper.Combine(DevicePaths.RootDir, change.file.RelativePathName);
             if (!IsUnderRootDir(localPath))
             {
-                Log.Message("[HandleFileChange] Path is outside root dir, skip: " + a.file.RelativePathName);
+                Log.Message("[HandleFileChange] Path is outside root dir, skip: " + change.file.RelativePathName);
                 return null;
             }
 
             FileSyncAction action = new FileSyncAction();
             //save file status change
-            switch (a.status)
+            switch (change.status)
             {
                 case FileChangeStatus.Added:
                 case FileChangeStatus.Modified:
@@ -523,26 +523,26 @@ namespace IxdaLia.FileSync.Sync
             }
 
 
-            FileStar star = StarredFileRepository.Instance().FindStar(a.file.RelativePathName);
+            FileStar star = StarredFileRepository.Instance().FindStar(change.file.RelativePathName);
 
             //If remote file exist and alse remote file checksum exist too
             if (action.Type == FileSyncActionType.Download)
             {
                 // When the PC already has a file with the same checksum, no copy is needed; only
                 // newer star and rotation data from the phone is saved, and no action is returned.
-                if (FileHelper.CheckFile(localPath, 0, a.file.Checksum))
+                if (FileHelper.CheckFile(localPath, 0, change.file.Checksum))
                 {
                     //If change extend data
-                    if (a.file.ExtDataObj != null && mFileSyncProxy.IsSupportStarAndRatation)
+                    if (change.file.ExtDataObj != null && mFileSyncProxy.IsSupportStarAndRatation)
                     {
                         // The phone's marks win only when there is no local record or the local
                         // record is older.
-                        if (star == null || (star != null && star.StarModifyTime < a.file.ExtDataObj.UpdateTime))
+                        if (star == null || (star != null && star.StarModifyTime < change.file.ExtDataObj.UpdateTime))
                         {
-                            Log.Message("[UpdateFileExtData] Update: star:{0} ratation:{1}   updatetime:{2} ", a.file.ExtDataObj.star, a.file.ExtDataObj.orientation, a.file.ExtDataObj.updateTime);
-                            StarredFileRepository.Instance().SaveStar(a.file.RelativePathName, a.file.ExtDataObj.star, a.file.ExtDataObj.orientation, a.file.ExtDataObj.UpdateTime);
+                            Log.Message("[UpdateFileExtData] Update: star:{0} ratation:{1}   updatetime:{2} ", change.file.ExtDataObj.star, change.file.ExtDataObj.orientation, change.file.ExtDataObj.updateTime);
+                            StarredFileRepository.Instance().SaveStar(change.file.RelativePathName, change.file.ExtDataObj.star, change.file.ExtDataObj.orientation, change.file.ExtDataObj.UpdateTime);
                             //Config database
-                            mController.NotifyFilePropertyChange(a.file.RelativePathName, a.file.ExtDataObj);
+                            mController.NotifyFilePropertyChange(change.file.RelativePathName, change.file.ExtDataObj);
                         }
                     }
 
@@ -564,7 +564,7 @@ namespace IxdaLia.FileSync.Sync
             // change the phone's item.
             action.LocalFile = new FileChangeStatusItem()
             {
-                file = a.file.Clone(),
+                file = change.file.Clone(),
                 status = FileChangeStatus.None
             };
 
@@ -577,7 +577,7 @@ namespace IxdaLia.FileSync.Sync
                 action.LocalFile.file.ExtDataObj =null;
             }
 
-            action.RemoteFile = a;
+            action.RemoteFile = change;
             return action;
         }
 
