@@ -81,7 +81,7 @@ namespace IxdaLia.FileSync
             _callbacks.TryRemove(cid, out callback);
         }
 
-        private void NotifyPhoneConnectStatus(bool arg1, string arg2, string appVersion)
+        private void NotifyPhoneConnectStatus(bool isConnected, string deviceUUID, string appVersion)
         {
             var ids = _callbacks.Keys;
             foreach (var key in ids)
@@ -92,7 +92,7 @@ namespace IxdaLia.FileSync
                 {
                     // The context lookup is inside the per-client try. If it throws, that client's
                     // callback is removed as well, not just logged.
-                    FileSyncContext context = _controller.GetSyncContextByDeviceUUID(arg2);
+                    FileSyncContext context = _controller.GetSyncContextByDeviceUUID(deviceUUID);
                     bool isAutoSync = false;
                     if(context!=null)
                     {
@@ -101,7 +101,7 @@ namespace IxdaLia.FileSync
                     }
                     if (callback != null)
                     {
-                        callback.PhoneConnectStatusChange(arg1, arg2, appVersion, isAutoSync);
+                        callback.PhoneConnectStatusChange(isConnected, deviceUUID, appVersion, isAutoSync);
                     }
                 }
                 catch (Exception ex)
@@ -112,7 +112,7 @@ namespace IxdaLia.FileSync
             }
         }
 
-        private void ReportSyncProgress(SyncProgress args, string deviceUUID, string arg)
+        private void ReportSyncProgress(SyncProgress args, string deviceUUID, string clientId)
         {
             var ids = _callbacks.Keys;
             foreach (var key in ids)
@@ -134,7 +134,7 @@ namespace IxdaLia.FileSync
             }
         }
 
-        private void ReportTransferProgress(ProgressArgs args, string deviceUUID, string arg)
+        private void ReportTransferProgress(ProgressArgs args, string deviceUUID, string clientId)
         {
             var ids = _callbacks.Keys;
             foreach (var key in ids)
@@ -160,7 +160,7 @@ namespace IxdaLia.FileSync
         /// Sent only to the client that started the operation, not broadcast. A failure is logged,
         /// but the callback stays registered.
         /// </summary>
-        private void ConflictRequierdCallback(string arg1, string key, string clientId)
+        private void ConflictRequierdCallback(string path, string deviceUUID, string clientId)
         {
             try
             {
@@ -168,7 +168,7 @@ namespace IxdaLia.FileSync
                 _callbacks.TryGetValue(clientId, out callback);
                 if (callback != null)
                 {
-                    callback.ConflictDecsionRequired(arg1);
+                    callback.ConflictDecsionRequired(path);
                 }
             }
             catch (Exception ex)
@@ -181,7 +181,7 @@ namespace IxdaLia.FileSync
         /// Sent only to the requesting client. As with the conflict prompt, a failure does not
         /// unregister it.
         /// </summary>
-        private void CanFileOverSizeCallback(string arg1, string clientID)
+        private void CanFileOverSizeCallback(string deviceUUID, string clientID)
         {
             try
             {
