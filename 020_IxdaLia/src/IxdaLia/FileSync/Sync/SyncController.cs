@@ -348,11 +348,11 @@ namespace IxdaLia.FileSync.Sync
             _uploadList.Clear();
         }
 
-        internal void NotifyNoEnoughSpace(bool enough, long size)
+        internal void NotifyNoEnoughSpace(bool isPhone, long size)
         {
 
             if (NoEnoughSpaceForSync != null)
-                NoEnoughSpaceForSync(enough, size);
+                NoEnoughSpaceForSync(isPhone, size);
         }
 
         #region Sync ContextManage
