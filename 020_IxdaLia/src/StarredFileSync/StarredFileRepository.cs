@@ -52,38 +52,38 @@ namespace StarredFileSync
             
             // Each lookup reads the path from a small captured object rather than the raw
             // parameter; the query compares against that field's value.
-            var b = new SetStarContext { relativePath = relativePath };
+            var lookup = new SetStarContext { relativePath = relativePath };
             {
                 try
                 {
                     // Every method opens its own short-lived context, so entities it returns are
                     // detached once the using block ends.
-                    using (DbContext c = new  RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db = new  RecycleBinStorage.RecycleBinDbContext())
                     {
                         // Paths match without regard to case because both sides are lowered.
                         // Slashes are not normalised here, so a path must be passed in the same
                         // separator form it was stored with.
-                        FileStar d =
-                            c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == b.relativePath.ToLower());
-                        if (d == null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativePath.ToLower());
+                        if (star == null)
                         {
-                            d = new FileStar()
+                            star = new FileStar()
                             {
                                 IsStar = true,
-                                RelativePathName = b.relativePath,
+                                RelativePathName = lookup.relativePath,
                                 StarModifyTime = DateTime.Now,
                             };
-                            c.Set<FileStar>().Add(d);
+                            db.Set<FileStar>().Add(star);
                         }
                         else
                         {
                             // Starring an already starred file still moves its StarModifyTime to
                             // the current local time.
-                            d.StarModifyTime = DateTime.Now;
-                            d.IsStar = true;
+                            star.StarModifyTime = DateTime.Now;
+                            star.IsStar = true;
                         }
 
-                        c.SaveChanges();
+                        db.SaveChanges();
                         return true;
                     }
                 }
@@ -103,28 +103,28 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool ClearStar(string relativePath)
         {
-            var b = new ClearStarContext { relativeath = relativePath };
+            var lookup = new ClearStarContext { relativeath = relativePath };
             {
                 try
                 {
-                    using (DbContext c = new RecycleBinStorage.RecycleBinDbContext() )
+                    using (DbContext db = new RecycleBinStorage.RecycleBinDbContext() )
                     {
-                        FileStar d =
-                            c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == b.relativeath.ToLower());
-                        if ( d != null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativeath.ToLower());
+                        if ( star != null)
                         {
-                            d.StarModifyTime = DateTime.Now;
-                            d.IsStar = false;
+                            star.StarModifyTime = DateTime.Now;
+                            star.IsStar = false;
 
                         }
 
-                        c.SaveChanges();
+                        db.SaveChanges();
                         return true;
                     }
                 }
                 catch ( Exception e)
                 {
-                    Log.Message("UnStar [{0}],{1}", b.relativeath, e.Message);
+                    Log.Message("UnStar [{0}],{1}", lookup.relativeath, e.Message);
                     
                     return false;
                 }
@@ -136,17 +136,17 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool IsStarred(string relativePath)
         {
-            var b = new IsStarredContext { relativePath = relativePath };
+            var lookup = new IsStarredContext { relativePath = relativePath };
             {
                 try
                 {
-                     using (DbContext c=new RecycleBinStorage.RecycleBinDbContext())
+                     using (DbContext db=new RecycleBinStorage.RecycleBinDbContext())
                      {
-                         FileStar d =
-                             c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == b.relativePath.ToLower());
-                         if ( d!=null)
+                         FileStar star =
+                             db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativePath.ToLower());
+                         if ( star!=null)
                          {
-                             return d.IsStar;
+                             return star.IsStar;
 
                          }
                          return false;
@@ -184,18 +184,18 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RemoveStar(string relativePathName)
         {
-            var b = new RemoveStarContext { relativePathName = relativePathName };
+            var lookup = new RemoveStarContext { relativePathName = relativePathName };
             {
                 try
                 {
-                    using (DbContext Db=new RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db=new RecycleBinStorage.RecycleBinDbContext())
                     {
-                        FileStar df =
-                            Db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == b.relativePathName.ToLower());
-                        if ( df!=null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativePathName.ToLower());
+                        if ( star!=null)
                         {
-                            Db.Set< FileStar>().Remove(df);
-                            Db.SaveChanges();
+                            db.Set< FileStar>().Remove(star);
+                            db.SaveChanges();
 
                         }
                     }
@@ -251,20 +251,20 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameStar(string originalRelativePath,string newRelativePath)
         {
-            var g = new RenameStarContext { originalRelativePath = originalRelativePath };
+            var lookup = new RenameStarContext { originalRelativePath = originalRelativePath };
             {
                 try
                 {
-                    using (DbContext e = new RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db = new RecycleBinStorage.RecycleBinDbContext())
                     {
-                        FileStar c =
-                            e.Set<FileStar>().FirstOrDefault(f => f.RelativePathName.ToLower() == g.originalRelativePath.ToLower());
-                        if ( c!=null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(f => f.RelativePathName.ToLower() == lookup.originalRelativePath.ToLower());
+                        if ( star!=null)
                         {
                             // New paths are stored with '/' separators. For example, "a\\b.txt" is
                             // stored as "a/b.txt", and later lookups must use that form.
-                            c.RelativePathName = newRelativePath.Replace('\\', '/');
-                            e.SaveChanges();
+                            star.RelativePathName = newRelativePath.Replace('\\', '/');
+                            db.SaveChanges();
 
 
                         }
@@ -272,9 +272,9 @@ namespace StarredFileSync
                     }
 
                 }
-                catch ( Exception a)
+                catch ( Exception ex)
                 {
-                    Log.Message( "MoveStarFilePath 错误 ["+ a.Message+a.StackTrace);
+                    Log.Message( "MoveStarFilePath 错误 ["+ ex.Message+ex.StackTrace);
                 }
             }
         }
@@ -284,11 +284,11 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public List<FileStar> UpdateMovedStars(MoveFileItem[] items)
         {
-            var b = new List<FileStar>();
+            var movedStars = new List<FileStar>();
             {
                 try
                 {
-                    using (DbContext c=new RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db=new RecycleBinStorage.RecycleBinDbContext())
                     {
                         if (items!=null)
                         {
@@ -296,16 +296,16 @@ namespace StarredFileSync
                             {
                                 var context=new MoveStarContext { Item = item };
                                 FileStar star=
-                                    c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.Item.OriginPath.ToLower());
+                                    db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.Item.OriginPath.ToLower());
                                 
                                 if ( star!=null)
                                 {
                                     star.RelativePathName = context.Item.TargetPath.Replace( '\\','/');
-                                    b.Add(star);
+                                    movedStars.Add(star);
                                     // Saving after each item keeps earlier moves even if a later
                                     // one fails. The returned list then holds the moves made
                                     // before the failure, including the record whose save threw.
-                                    c.SaveChanges();
+                                    db.SaveChanges();
                                 }
                                 
                             }
@@ -318,7 +318,7 @@ namespace StarredFileSync
                 }
                 // Returns the list on both success and failure, so a partial result looks the same
                 // as a complete one.
-                return b;
+                return movedStars;
             }
         }
 
@@ -337,29 +337,29 @@ namespace StarredFileSync
             {
                 try
                 {
-                    using (DbContext c = new RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db = new RecycleBinStorage.RecycleBinDbContext())
                     {
-                        FileStar d =
-                            c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.relativePathName.ToLower());
-                        if (d != null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.relativePathName.ToLower());
+                        if (star != null)
                         {
-                            d.Orientation =  orientation;
+                            star.Orientation =  orientation;
                             // Changing the orientation also moves StarModifyTime forward, even
                             // though the star state itself does not change.
-                            d.StarModifyTime = DateTime.Now;
+                            star.StarModifyTime = DateTime.Now;
                         }
                         else
                         {
-                            d = new FileStar()
+                            star = new FileStar()
                             {
                                 Orientation = orientation,
                                 IsStar = false,
                                 StarModifyTime = DateTime.Now,
                                 RelativePathName = context.relativePathName
                             };
-                               c.Set<FileStar>().Add(d);
+                               db.Set<FileStar>().Add(star);
                         }
-                        c.SaveChanges();
+                        db.SaveChanges();
                         return true;
                     }
                 }
@@ -375,13 +375,13 @@ namespace StarredFileSync
             .NoInlining)]
         public FileStar FindStar(string relativePathName)
         {
-            var c = new FindStarContext { relativePathName = relativePathName };
+            var lookup = new FindStarContext { relativePathName = relativePathName };
             {
                 try
                 {
                     using (DbContext db = new RecycleBinStorage.RecycleBinDbContext())
                     {
-                         return   db.Set< FileStar>().FirstOrDefault(e=>e.RelativePathName.ToLower() == c.relativePathName.ToLower());
+                         return   db.Set< FileStar>().FirstOrDefault(e=>e.RelativePathName.ToLower() == lookup.relativePathName.ToLower());
 
                     }
                 }
@@ -401,7 +401,7 @@ namespace StarredFileSync
         {
             try
             {
-                var file_remarks = new List<FileStar>();
+                var stars = new List<FileStar>();
                 using (DbContext db=new RecycleBinStorage.RecycleBinDbContext())
                 {
                     // A null array throws here; the exception is logged and the method returns
@@ -417,12 +417,12 @@ namespace StarredFileSync
                                 .FirstOrDefault(e => e.RelativePathName.ToLower() == context.Path.ToLower());
                         if ( star!=null)
                         {
-                            file_remarks.Add(star);
+                            stars.Add(star);
                         }
                         
                     }
                 }
-                return file_remarks;
+                return stars;
             }
             catch ( Exception e)
             {
@@ -441,28 +441,28 @@ namespace StarredFileSync
             {
                 try
                 {
-                    using (DbContext c = new RecycleBinStorage.RecycleBinDbContext())
+                    using (DbContext db = new RecycleBinStorage.RecycleBinDbContext())
                     {
-                        FileStar d =
-                            c.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.relativePathName.ToLower());
-                        if (d != null)
+                        FileStar star =
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == context.relativePathName.ToLower());
+                        if (star != null)
                         {
-                            d.Orientation = orientation;
-                            d.IsStar = isStar;
-                            d.StarModifyTime = modifyTime;
+                            star.Orientation = orientation;
+                            star.IsStar = isStar;
+                            star.StarModifyTime = modifyTime;
                         }
                         else
                         {
-                            d = new FileStar()
+                            star = new FileStar()
                             {
                                 Orientation = orientation,
                                 IsStar = isStar,
                                 StarModifyTime = modifyTime,
                                 RelativePathName = context.relativePathName
                             };
-                            c.Set<FileStar>().Add(d);
+                            db.Set<FileStar>().Add(star);
                         }
-                        c.SaveChanges();
+                        db.SaveChanges();
                         return true;
                     }
                 }
