@@ -103,14 +103,14 @@ namespace StarredFileSync
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool ClearStar(string relativePath)
         {
-            var lookup = new ClearStarContext { relativeath = relativePath };
+            var lookup = new ClearStarContext { relativePath = relativePath };
             {
                 try
                 {
                     using (DbContext db = new RecycleBinStorage.RecycleBinDbContext() )
                     {
                         FileStar star =
-                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativeath.ToLower());
+                            db.Set<FileStar>().FirstOrDefault(e => e.RelativePathName.ToLower() == lookup.relativePath.ToLower());
                         if ( star != null)
                         {
                             star.StarModifyTime = DateTime.Now;
@@ -124,7 +124,7 @@ namespace StarredFileSync
                 }
                 catch ( Exception e)
                 {
-                    Log.Message("UnStar [{0}],{1}", lookup.relativeath, e.Message);
+                    Log.Message("UnStar [{0}],{1}", lookup.relativePath, e.Message);
                     
                     return false;
                 }
@@ -485,7 +485,7 @@ namespace StarredFileSync
 
         private sealed class ClearStarContext
         {
-            public string relativeath;
+            public string relativePath;
         }
 
         private sealed class IsStarredContext
