@@ -129,9 +129,9 @@ namespace IxdaLia.FileSync.DB
 
             get
             {
-                var obj = _GetSettings().Where(w => w.Name == SettingKey.AppVersion).FirstOrDefault();
+                var setting = _GetSettings().Where(w => w.Name == SettingKey.AppVersion).FirstOrDefault();
                 // A missing row gives 0; a non-numeric value throws FormatException.
-                return obj != null ? Convert.ToInt32(obj.Value) : 0;
+                return setting != null ? Convert.ToInt32(setting.Value) : 0;
             }
 
             set
