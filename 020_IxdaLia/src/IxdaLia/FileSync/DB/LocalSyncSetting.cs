@@ -137,10 +137,10 @@ namespace IxdaLia.FileSync.DB
             set
             {
                 var settings = this.mDbContext.Set<Setting>();
-                var autosync = settings.Where(w => w.Name == SettingKey.AppVersion).FirstOrDefault();
-                if (autosync != null)
+                var setting = settings.Where(w => w.Name == SettingKey.AppVersion).FirstOrDefault();
+                if (setting != null)
                 {
-                    autosync.Value = value.ToString();
+                    setting.Value = value.ToString();
                 }
                 else
                 {
@@ -164,10 +164,10 @@ namespace IxdaLia.FileSync.DB
             set
             {
                 var settings = this.mDbContext.Set<Setting>();
-                var autosync = settings.Where(w => w.Name == SettingKey.IsAllPhotoSync).FirstOrDefault();
-                if (autosync != null)
+                var setting = settings.Where(w => w.Name == SettingKey.IsAllPhotoSync).FirstOrDefault();
+                if (setting != null)
                 {
-                    autosync.Value = value.ToString();
+                    setting.Value = value.ToString();
                 }
                 else
                 {
@@ -203,12 +203,12 @@ namespace IxdaLia.FileSync.DB
             {
                 Log.Message("保存最后同步时间：" + value.ToString(CultureInfo.InvariantCulture));
                 var settings = this.mDbContext.Set<Setting>();
-                var autosync = settings.Where(w => w.Name == SettingKey.LastSyncTime).FirstOrDefault();
-                if (autosync != null)
+                var setting = settings.Where(w => w.Name == SettingKey.LastSyncTime).FirstOrDefault();
+                if (setting != null)
                 {
                     // Stored with the invariant culture so the getter parses it the same way
                     // regardless of the user's locale.
-                    autosync.Value = value.ToString(CultureInfo.InvariantCulture);
+                    setting.Value = value.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
