@@ -16,7 +16,7 @@ namespace IxdaLia.FileSync.DB
     [Synchronization]
     public class FileSnapshot : ContextBoundObject
     {
-        private SFSyncDbContext manager = null;
+        private SFSyncDbContext dbContext = null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FileSnapshot(SFSyncDbContext db)
@@ -26,7 +26,7 @@ namespace IxdaLia.FileSync.DB
             {
                 throw new Exception("FileSnapshot Construct db is null");
             }
-            this.manager = db;
+            this.dbContext = db;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,7 +35,7 @@ namespace IxdaLia.FileSync.DB
             var files = new List<DataContract.FileItem>();
             try
             {
-                var set = this.manager?.Set<Entity.Snapshot>();
+                var set = this.dbContext?.Set<Entity.Snapshot>();
                 if (set != null)
                 {
                     // Enumerating the set reads every snapshot row, for every phone, into the
@@ -68,12 +68,12 @@ namespace IxdaLia.FileSync.DB
             {
                 // Matches on path alone, ignoring case and phone id, so it removes the first match
                 // whichever device it belongs to.
-                var snapshot = this.manager.Set<Entity.Snapshot>().Where(s =>
+                var snapshot = this.dbContext.Set<Entity.Snapshot>().Where(s =>
                         s.PathName.ToLower() == path.ToLower()).FirstOrDefault();
                 if (snapshot != null)
                 {
-                    this.manager.Set<Entity.Snapshot>().Remove(snapshot);
-                    this.manager.SaveChanges();
+                    this.dbContext.Set<Entity.Snapshot>().Remove(snapshot);
+                    this.dbContext.SaveChanges();
                 }
             }
             catch (Exception e)
@@ -90,7 +90,7 @@ namespace IxdaLia.FileSync.DB
             {
                 // Matches the path ignoring case and the phone id exactly, so the same path on two
                 // phones gives two rows.
-                var snapshot = this.manager.Set<Entity.Snapshot>().Where(
+                var snapshot = this.dbContext.Set<Entity.Snapshot>().Where(
                     s => s.PathName.ToLower() == path.ToLower()
                     && s.PhoneID == phoneId
                 ).FirstOrDefault();
@@ -104,7 +104,7 @@ namespace IxdaLia.FileSync.DB
                 }
                 else
                 {
-                    this.manager.Set<Entity.Snapshot>().Add(new Entity.Snapshot
+                    this.dbContext.Set<Entity.Snapshot>().Add(new Entity.Snapshot
                     {
                         PathName = path,
                         Checksum = checksum,
@@ -113,7 +113,7 @@ namespace IxdaLia.FileSync.DB
                         ModifiedTime = modifiedTime
                     });
                 }
-                this.manager.SaveChanges();
+                this.dbContext.SaveChanges();
             }
             catch (Exception e)
             {
@@ -127,13 +127,13 @@ namespace IxdaLia.FileSync.DB
         {
             try
             {
-                foreach (var n in this.manager.Set<Entity.Snapshot>())
+                foreach (var n in this.dbContext.Set<Entity.Snapshot>())
                 {
                     // Each row is marked deleted one by one and then removed with a single
                     // SaveChanges; this clears every phone's snapshots.
-                    this.manager.Entry(n).State = System.Data.Entity.EntityState.Deleted;
+                    this.dbContext.Entry(n).State = System.Data.Entity.EntityState.Deleted;
                 }
-                this.manager?.SaveChanges();
+                this.dbContext?.SaveChanges();
             }
             catch (Exception e)
             {
