@@ -127,11 +127,11 @@ namespace IxdaLia.FileSync.DB
         {
             try
             {
-                foreach (var n in this.dbContext.Set<Entity.Snapshot>())
+                foreach (var snapshot in this.dbContext.Set<Entity.Snapshot>())
                 {
                     // Each row is marked deleted one by one and then removed with a single
                     // SaveChanges; this clears every phone's snapshots.
-                    this.dbContext.Entry(n).State = System.Data.Entity.EntityState.Deleted;
+                    this.dbContext.Entry(snapshot).State = System.Data.Entity.EntityState.Deleted;
                 }
                 this.dbContext?.SaveChanges();
             }
