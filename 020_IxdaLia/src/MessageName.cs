@@ -6,8 +6,8 @@ namespace IxdaLia.Infrastructure
     /// </summary>
     internal static class MessageName
     {
-        public const string Box1 = "RecyleBinItem";
-        public const string Box2 = "FileStar";
+        public const string RecyleBinItemTable = "RecyleBinItem";
+        public const string FileStarTable = "FileStar";
         public const string Fetechfailedate = "Fetch transfer item failed";
     }
 }

@@ -12,8 +12,8 @@ namespace FileSyncModelConfiguration
         /// </summary>
         public static void ConfigureTables(DbModelBuilder modelBuilder)
         {
-            modelBuilder.Entity<FileStar>().ToTable(MessageName.Box2);
-            modelBuilder.Entity<RecyleBinItem>().ToTable(MessageName.Box1);
+            modelBuilder.Entity<FileStar>().ToTable(MessageName.FileStarTable);
+            modelBuilder.Entity<RecyleBinItem>().ToTable(MessageName.RecyleBinItemTable);
             // The recycle-bin clean-up SQL groups rows by the _PathName column.
             modelBuilder.Entity<RecyleBinItem>().Property(p => p.PathName).HasColumnName("_PathName");
         }
