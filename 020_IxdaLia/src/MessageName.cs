@@ -8,6 +8,6 @@ namespace IxdaLia.Infrastructure
     {
         public const string RecyleBinItemTable = "RecyleBinItem";
         public const string FileStarTable = "FileStar";
-        public const string Fetechfailedate = "Fetch transfer item failed";
+        public const string FetchFailed = "Fetch transfer item failed";
     }
 }

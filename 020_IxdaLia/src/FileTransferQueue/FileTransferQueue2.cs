@@ -114,7 +114,7 @@ namespace FileTransferQueue
             catch (Exception ex)
             {
                 // The failure is logged with its message and then rethrown unchanged.
-                Log.Message($"{MessageName.Fetechfailedate}\r{ex.Message}");
+                Log.Message($"{MessageName.FetchFailed}\r{ex.Message}");
                 throw;
             }
             return transferMission;
