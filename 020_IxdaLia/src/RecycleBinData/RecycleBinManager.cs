@@ -147,18 +147,18 @@ namespace RecycleBinData
                 // so an item deleted 30 days and 23 hours ago is not yet overdue; only from 31
                 // full days does it qualify.
                 var overdue = db.Set<RecyleBinItem>().ToList().Where(p => (DateTime.Now - p.DeleteTime).Days > 30);
-                foreach (var od in overdue)
+                foreach (var item in overdue)
                 {
                     // Overdue items only lose their star here; the rows themselves are not removed
                     // on this pass.
-                    StarredFileRepository.Instance().RemoveStar(od.PathName);
+                    StarredFileRepository.Instance().RemoveStar(item.PathName);
                 }
                 // Keeps only the newest row (highest ROWID) for each _PathName and deletes the
                 // other duplicates. The count it returns is what gets logged.
-                var rslt = db.Database.ExecuteSqlCommand("DELETE FROM RecyleBinItem WHERE ROWID NOT IN(SELECT MAX(ROWID) FROM RecyleBinItem GROUP BY _PathName)");
+                var removedDuplicates = db.Database.ExecuteSqlCommand("DELETE FROM RecyleBinItem WHERE ROWID NOT IN(SELECT MAX(ROWID) FROM RecyleBinItem GROUP BY _PathName)");
                 db.SaveChanges();
-                if (rslt > 0)
-                    Log.Message("RecyleBinManager(Clean) : 清除了 "+ rslt);
+                if (removedDuplicates > 0)
+                    Log.Message("RecyleBinManager(Clean) : 清除了 "+ removedDuplicates);
             }
         }
         #endregion
