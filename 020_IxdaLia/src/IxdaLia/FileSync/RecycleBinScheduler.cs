@@ -14,7 +14,7 @@ namespace IxdaLia.FileSync
     /// </summary>
     public class RecycleBinScheduler
     {
-        private static Timer circleCheck;
+        private static Timer checkTimer;
 
         /// <summary>
         /// 启动清理计划
@@ -24,7 +24,7 @@ namespace IxdaLia.FileSync
         {
             // The first check runs one minute after start, then every hour; the timer is kept in a
             // static field so it is not garbage collected.
-            circleCheck = new Timer(CheckRecycleBin, null, 60 * 1000, 3600 * 1000);
+            checkTimer = new Timer(CheckRecycleBin, null, 60 * 1000, 3600 * 1000);
         }
 
         /// <summary>
