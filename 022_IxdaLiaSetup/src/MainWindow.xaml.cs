@@ -29,7 +29,7 @@ namespace IxdaLiaSetup
             // Falls back to the default when the root of the prefilled path is missing.
             // "C:\Program Files\IxdaLia" yields "C:\", which has the same form as
             // DriveInfo.Name, so the comparison below can match.
-            string installDir = Path.GetPathRoot(installPath.Text.ToString());
+            string installDir = Path.GetPathRoot(installPath.Text);
             if (!Directory.Exists(installDir))
             {
                 installPath.Text = DefaultInstallPath;
@@ -108,7 +108,7 @@ namespace IxdaLiaSetup
             Image2.Visibility = Visibility.Visible;
 
             // intialize setup task with user specified install path
-            string userPath = this.installPath.Text.ToString();
+            string userPath = this.installPath.Text;
             // The folder name is appended unless the path already ends in "\ixdalia" in any
             // letter case. "D:\Apps" becomes "D:\Apps\IxdaLia", while "D:\IxdaLia" is kept
             // as is.
