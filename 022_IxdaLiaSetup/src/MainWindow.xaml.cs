@@ -233,10 +233,10 @@ namespace IxdaLiaSetup
             {
                 bkWorker.ReportProgress(i);
 
-                Random ran = new Random();
-                int v = ran.Next(50, 150);
+                Random random = new Random();
+                int delay = random.Next(50, 150);
 
-                Thread.Sleep(v);
+                Thread.Sleep(delay);
             }
         }
     }
