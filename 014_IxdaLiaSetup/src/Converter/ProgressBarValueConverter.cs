@@ -10,10 +10,10 @@ namespace IxdaLiaSetup.Converter
         {
             // Expects a Grid then a boxed double percent, else the casts throw; 40 on a 300-wide
             // Grid gives 120.
-            var actualWidth = (Grid)values[0];
+            var grid = (Grid)values[0];
             var progressValue = ((double)values[1]) * 0.01;
 
-            return actualWidth.ActualWidth * progressValue;
+            return grid.ActualWidth * progressValue;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
