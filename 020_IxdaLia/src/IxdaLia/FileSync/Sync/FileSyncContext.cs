@@ -293,10 +293,10 @@ namespace IxdaLia.FileSync.Sync
         /// <summary>
         /// Set is realtime sync or not.
         /// </summary>
-        public bool SetIsRealtimeSync(bool flag)
+        public bool SetIsRealtimeSync(bool isRealtime)
         {
-            Log.Message("[FileSyncContext] Set isrealtime sync. flag = " + flag.ToString());
-            if (flag)
+            Log.Message("[FileSyncContext] Set isrealtime sync. flag = " + isRealtime.ToString());
+            if (isRealtime)
             {
                 mOperator.ChangeFileSyncMonitorSetting(true);
             }
