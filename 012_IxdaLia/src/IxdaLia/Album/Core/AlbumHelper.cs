@@ -124,13 +124,13 @@ namespace IxdaLia.Album.Core
 
         private static void RemoveFromVirtualAlbum(IList<SFImageAlbumInfo> albums, string relativePath)
         {
-            var array = albums.Where(c => c.IsVirtualAlbum).ToList();
+            var virtualAlbums = albums.Where(c => c.IsVirtualAlbum).ToList();
 
-            if (array != null)
+            if (virtualAlbums != null)
             {
-                for (int i = array.Count - 1; i >= 0; i--)
+                for (int i = virtualAlbums.Count - 1; i >= 0; i--)
                 {
-                    var album = array[i];
+                    var album = virtualAlbums[i];
 
                     var image = album.imageInfos.Where(w => w.Path == Path.GetDirectoryName(relativePath) && w.Name == Path.GetFileName(relativePath)).FirstOrDefault();
                     if (image != null)
@@ -189,20 +189,20 @@ namespace IxdaLia.Album.Core
                 bool isInserted = false;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    DateTime longtemp;
-                    if (!DateTime.TryParseExact(list[i].TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out longtemp) && !DateTime.TryParse(list[i].TakeDate, out longtemp))
+                    DateTime listedDate;
+                    if (!DateTime.TryParseExact(list[i].TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out listedDate) && !DateTime.TryParse(list[i].TakeDate, out listedDate))
                     {
-                        DateTime.TryParse(list[i].ModifiedDate, out longtemp);
+                        DateTime.TryParse(list[i].ModifiedDate, out listedDate);
                     }
 
-                    DateTime shorttemp;
-                    if (!DateTime.TryParseExact(item.TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out shorttemp) && !DateTime.TryParse(item.TakeDate, out shorttemp))
+                    DateTime itemDate;
+                    if (!DateTime.TryParseExact(item.TakeDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out itemDate) && !DateTime.TryParse(item.TakeDate, out itemDate))
                     {
                         Log.Message("LoadImageByCreateDate>>" + item.Path + "/" + item.Name+ "/" + item.TakeDate +"/" + item.ModifiedDate+"/"+ item.CreatedDate);
-                        DateTime.TryParse(item.ModifiedDate, out shorttemp);
+                        DateTime.TryParse(item.ModifiedDate, out itemDate);
                     }
 
-                    if (longtemp < shorttemp)
+                    if (listedDate < itemDate)
                     {
                         isInserted = true;
                         list.Insert(i, item);
@@ -489,14 +489,14 @@ namespace IxdaLia.Album.Core
 
         private static void InsertAlbumByOrderIndex(IList<SFImageAlbumInfo> list, SFImageAlbumInfo info)
         {
-            int num = list.Count;
-            if (num == 0)
+            int count = list.Count;
+            if (count == 0)
             { 
 
                 list.Insert(0, info);
                 return;
             }
-            else if (num == 1)
+            else if (count == 1)
             {
                 if (list[0].OrderIndex > info.OrderIndex)
                 {
@@ -511,7 +511,7 @@ namespace IxdaLia.Album.Core
             }
             else
             {
-                for (int i = 0; i < num - 1; i++)
+                for (int i = 0; i < count - 1; i++)
                 {
                     if (i == 0)
                     {
