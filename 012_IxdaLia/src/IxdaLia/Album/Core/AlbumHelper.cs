@@ -94,7 +94,7 @@ namespace IxdaLia.Album.Core
                     albumInfo.Name = StarAbumName;
                     albumInfo.Path = StarAbumName;
                     albumInfo.IsVirtualAlbum = true;
-                    albumInfo.OrderIndex = 2;
+                    albumInfo.OrderIndex = STARTALBUM;
                     albumInfo.IsStar = true;
                     albumInfo.Id = _index++;
                     albumInfo.imageInfos = new ObservableCollection<SFImageInfo>();
