@@ -281,10 +281,10 @@ namespace IxdaLia.Album.Core
             {
                 foreach (var id in list)
                 {
-                    var image1 = PhotoRepository.images.Where(w => w.Id == id).FirstOrDefault();
-                    if (image1 != null)
+                    var image = PhotoRepository.images.Where(w => w.Id == id).FirstOrDefault();
+                    if (image != null)
                     {
-                        ProduceThumbnailAsync(id, image1);
+                        ProduceThumbnailAsync(id, image);
                     }
                 }
             }
