@@ -299,7 +299,7 @@ namespace IxdaLia.Album.Core
                 {
                     if (!PhotoRepository.thumbnails.ContainsKey(id))
                     {
-                        var bytes = PictureHelper.GetReduceImage(image.PhotoFileFullName, 150, 150);
+                        var bytes = PictureHelper.GetReduceImage(image.PhotoFileFullName, CommonConstValues.ImageThumbnailWidth, CommonConstValues.ImageThumbnailHeight);
                         PhotoRepository.thumbnails.TryAdd(id, bytes);
                         Instance.OnPictureThumbnailDataUpdate();
                     }
@@ -307,7 +307,7 @@ namespace IxdaLia.Album.Core
                     {
                         if (PhotoRepository.thumbnails[id] == null)
                         {
-                            var bytes = PictureHelper.GetReduceImage(image.PhotoFileFullName, 150, 150);
+                            var bytes = PictureHelper.GetReduceImage(image.PhotoFileFullName, CommonConstValues.ImageThumbnailWidth, CommonConstValues.ImageThumbnailHeight);
                             PhotoRepository.thumbnails[id] = bytes;
                             Instance.OnPictureThumbnailDataUpdate();
                         }
