@@ -162,8 +162,7 @@ namespace IxdaLia.Album.Core
             {
               continue;
             }
-            SFImageInfo sFImageInfo = GetSFImageInfo(file);
-            images.Add(sFImageInfo);
+            images.Add(GetSFImageInfo(file));
           }
           catch (Exception ex)
           {
