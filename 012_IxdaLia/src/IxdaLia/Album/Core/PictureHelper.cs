@@ -264,7 +264,7 @@ namespace IxdaLia.Album.Core
                     bitmap.Save(ms, ImageFormat.Bmp);
                     bytes = new byte[ms.Length];
                     ms.Position = 0;
-                    ms.Read(bytes, 0, Convert.ToInt32(bytes.Length));
+                    ms.Read(bytes, 0, bytes.Length);
                 }
             }
             return bytes;
