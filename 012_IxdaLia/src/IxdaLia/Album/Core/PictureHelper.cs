@@ -126,15 +126,15 @@ namespace IxdaLia.Album.Core
                 }
                 // The property is read before the stream is closed, because GDI+ needs the source
                 // stream for as long as it uses the image.
-                var it = image.GetPropertyItem(0x501B);
+                var thumbnailProperty = image.GetPropertyItem(0x501B);
                 fs.Close();
                 image.Dispose();
                 // A present but empty property also falls back to the shell thumbnail.
-                if (it.Value == null)
+                if (thumbnailProperty.Value == null)
                 {
                     return GetBytesFromShellFileThumbnail(originalImagePath);
                 }
-                return it.Value;
+                return thumbnailProperty.Value;
             }
             catch (Exception e)
             {
