@@ -126,18 +126,18 @@ namespace FolderWatching
 				// Polls once a second until two reads in a row give the same length, so a 3 MB
 				// copy still growing after the first second is read again; any IO failure just
 				// ends the wait.
-				int num = 1000;
+				int pollInterval = 1000;
 				FileInfo fileInfo = new FileInfo(filepath);
 				long length;
-				long num2 = fileInfo.Length;
+				long currentLength = fileInfo.Length;
 				do
 				{
-					length = num2;
-					Thread.Sleep(num);
+					length = currentLength;
+					Thread.Sleep(pollInterval);
 					fileInfo.Refresh();
-					num2 = fileInfo.Length;
+					currentLength = fileInfo.Length;
 				}
-				while (length < num2);
+				while (length < currentLength);
 			}
 			catch
 			{
