@@ -109,8 +109,7 @@ namespace FolderWatching
 			// block the watcher's event thread.
 			Task.Factory.StartNew(delegate
 			{
-				string fullPath = e.FullPath;
-				WaitSaveComplete(fullPath); //等待文件保存完成
+				WaitSaveComplete(e.FullPath); //等待文件保存完成
 				if (MediaHelper.IsImage(e.FullPath))
 				{
 					IxdaLia.Album.Core.PhotoLocalSource.Instance.AddPhoto(e.FullPath, false);
