@@ -54,10 +54,10 @@ namespace IxdaLia.PhoneSuiteResources.Controls
                 ShellFile shellFile = ShellFile.FromFilePath(filePath);
                 if (shellFile != null)
                 {
-                    var bt = shellFile.Thumbnail.LargeBitmapSource;
-                    if (bt != null)
+                    var thumbnail = shellFile.Thumbnail.LargeBitmapSource;
+                    if (thumbnail != null)
                     {
-                        msg.image.Source = bt;
+                        msg.image.Source = thumbnail;
                         msg.imageBorder.Visibility = Visibility.Visible;
                     }
                 }
