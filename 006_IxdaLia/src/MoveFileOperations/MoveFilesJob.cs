@@ -186,7 +186,7 @@ namespace MoveFileOperations
                     }
                     else if (_overwriteMode == UserDecision.UDStop)
                     {
-                        Cancel2();
+                        Cancel();
                         return;    //取消后续操作
                     }
                 }

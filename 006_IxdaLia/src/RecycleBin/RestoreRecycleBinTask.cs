@@ -160,7 +160,7 @@ namespace RecycleBin
                             {
                                 // Cancel stops at once without committing pending moves or running
                                 // the cleanup below.
-                                Cancel2();
+                                Cancel();
                                 return;
                             }
                         }

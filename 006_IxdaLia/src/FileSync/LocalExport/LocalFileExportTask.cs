@@ -126,7 +126,7 @@ namespace FileSync.LocalExport
                         else if (m_userDecision == UserDecision.UDStop)
                         {
                             // Cancel stops at once. Files copied before this point stay in place.
-                            Cancel2();
+                            Cancel();
                             return;
                         }
                     }

@@ -151,7 +151,7 @@ namespace FileSync.LocalImport
                             {
                                 // Cancel returns at once, and files copied earlier stay in
                                 // m_ImportFiles.
-                                Cancel2();
+                                Cancel();
                                 return;
                             }
                         }

@@ -521,7 +521,7 @@ namespace FileSync.Service
                 this._syncService.SetConflictUserDecision(result, this._connectionId);
                 if (result == UserDecision.UDStop)
                 {
-                    AppCore.ShutdownGuard.Instance.GetSession()?.Cancel2();
+                    AppCore.ShutdownGuard.Instance.GetSession()?.Cancel();
                 }
             });
             

@@ -273,7 +273,7 @@ namespace FileSync.Tasks
         /// Besides stopping the worker and the token, this clears the shutdown guard session and
         /// closes the window right away, without waiting for DoWork to return.
         /// </summary>
-        public virtual void Cancel2()
+        public virtual void Cancel()
         {
             backgroundWorker?.CancelAsync();
             cancellationSource?.Cancel();
@@ -319,7 +319,7 @@ namespace FileSync.Tasks
 
         private void Progress_ProgressChanged(object sender, ProgressArgs e)
         {
-            // Samples that arrive after Cancel2 are ignored, so a cancelled job cannot reopen the
+            // Samples that arrive after Cancel are ignored, so a cancelled job cannot reopen the
             // window.
             if (cancellationSource.IsCancellationRequested)
             {
@@ -343,8 +343,8 @@ namespace FileSync.Tasks
                     // When showProgressWindow is false the window is still created, collapsed, and
                     // the cover grid is still added.
                     progressMessage.Visibility = showProgressWindow ? Visibility.Visible : Visibility.Collapsed;
-                    // The window's cancel button goes straight to Cancel2.
-                    progressMessage.Cancel += Cancel2;
+                    // The window's cancel button goes straight to Cancel.
+                    progressMessage.Cancel += Cancel;
                     if (showProgressWindow)
                         progressMessage.Show();
 

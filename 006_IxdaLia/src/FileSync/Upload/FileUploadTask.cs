@@ -77,9 +77,9 @@ namespace FileSync.Upload
             fileTransferItem.Size = baseModel.Size;
             return fileTransferItem;
         }
-        public override void Cancel2()
+        public override void Cancel()
         {
-            base.Cancel2();
+            base.Cancel();
             // Cancelling the task alone does not stop a transfer that is already handed to
             // SyncClient, so the service is told to stop as well.
             SyncClient.Instance.StopFileOperation();

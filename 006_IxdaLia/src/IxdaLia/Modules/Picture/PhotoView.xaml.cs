@@ -317,7 +317,7 @@ namespace IxdaLia.Modules.Picture
 
         private void ParentWindow_Closed(object sender, EventArgs e)
         {
-            ShutdownGuard.Instance.GetSession()?.Cancel2();
+            ShutdownGuard.Instance.GetSession()?.Cancel();
         }
         private void ClosePreviewImageView(bool isWinFormClosed)
         {
