@@ -20,14 +20,14 @@ namespace ImportMenu
             {
                 var s = Application.Current.Resources["MenuImport"] as string;
                 var x = items.Count.ToString() + " " + Application.Current.Resources["items"];
-                // The format string takes the item text as {0} and the session id as {1}.
-                Header = string.Format(s, x, FileSync.Service.SyncClient.Instance.GetSessionId());
+                // The format string takes the item text as {0} and the phone name as {1}.
+                Header = string.Format(s, x, FileSync.Service.SyncClient.Instance.GetPhoneName());
             }
             else
             {
                 var s = Application.Current.Resources["MenuImport_Items"] as string;
                 // A single item uses its own name; an empty list throws here.
-                Header = string.Format(s, items[0].Name, FileSync.Service.SyncClient.Instance.GetSessionId());
+                Header = string.Format(s, items[0].Name, FileSync.Service.SyncClient.Instance.GetPhoneName());
             }
             Tag = MenuType.MenuImport;
 

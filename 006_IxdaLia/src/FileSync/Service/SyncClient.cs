@@ -95,11 +95,11 @@ namespace FileSync.Service
         /// <summary>
         /// This value holds the device's display name, not the connection id kept in _connectionId.
         /// </summary>
-        public string GetSessionId()
+        public string GetPhoneName()
         {
             return _phoneName;
         }
-        public void SetSessionId(string value)
+        public void SetPhoneName(string value)
         {
             _phoneName = value;
         }
@@ -169,8 +169,8 @@ namespace FileSync.Service
 
         private void InitializeState()
         {
-            this.SetSessionId(this.GetConnectedDeviceName());
-            this.SetPhoneConnected(!string.IsNullOrEmpty(this.GetSessionId()));
+            this.SetPhoneName(this.GetConnectedDeviceName());
+            this.SetPhoneConnected(!string.IsNullOrEmpty(this.GetPhoneName()));
             this.SetSyncStatus(this.RefreshSyncStatus());
             this.SetAutoSync(this.GetSyncSetting().IsAutoSync);
         }
@@ -429,7 +429,7 @@ namespace FileSync.Service
                 if (isConnected)
                 {
                     this._connectionId = deviceId;
-                    this.SetSessionId(deviceName);
+                    this.SetPhoneName(deviceName);
                     this.SetAutoSync(isAutoSync);
                 }
                 else
@@ -439,7 +439,7 @@ namespace FileSync.Service
                     if (deviceId == _connectionId)
                     {
                         this._connectionId = string.Empty;
-                        this.SetSessionId(string.Empty);
+                        this.SetPhoneName(string.Empty);
                         this.SetSyncStatus(FileSyncStatus.None);
                         this.SetAutoSync(false);
                         Log.Message("IsInSyncing: " + this.IsInSyncing.ToString());

@@ -1258,7 +1258,7 @@ namespace IxdaLia.Modules.Picture
         private void CancelSync(object sender, RoutedEventArgs e)
         {
             string message = string.Format(System.Windows.Application.Current.Resources["CancelSyncConfirmContet"] as string,
-                SyncClient.Instance.GetSessionId());
+                SyncClient.Instance.GetPhoneName());
             if (SFMessageBoxEx.Show(System.Windows.Window.GetWindow(this), message,
                 System.Windows.Application.Current.Resources["Prompt"] as string,
                 MessageBoxButton.YesNo, new List<string> { System.Windows.Application.Current.Resources["OK"] as string, System.Windows.Application.Current.Resources["Cancel"] as string },
