@@ -29,23 +29,23 @@ namespace FileSync.Service
         public EventHandler<bool> ConnectStatusChanged;
 
         private Action<string, bool> _photoChangedCallback;
-        public void AddStarListener(Action<string, bool> c)
+        public void AddStarListener(Action<string, bool> listener)
         {
-            _photoChangedCallback += c;
+            _photoChangedCallback += listener;
         }
-        public void RemoveStarListener(Action<string, bool> c)
+        public void RemoveStarListener(Action<string, bool> listener)
         {
-            _photoChangedCallback -= c;
+            _photoChangedCallback -= listener;
         }
 
         private Action<string, bool, uint> _starChangedCallback;
-        public void AddStarOrientationListener(Action<string, bool, uint> c)
+        public void AddStarOrientationListener(Action<string, bool, uint> listener)
         {
-            _starChangedCallback += c;
+            _starChangedCallback += listener;
         }
-        public void RemoveStarOrientationListener(Action<string, bool, uint> c)
+        public void RemoveStarOrientationListener(Action<string, bool, uint> listener)
         {
-            _starChangedCallback -= c;
+            _starChangedCallback -= listener;
         }
 
         private bool _isAutoSync;
@@ -177,18 +177,18 @@ namespace FileSync.Service
 
         private bool Connect()
         {
-            bool flag;
+            bool connected;
             try
             {
                 // Registers this instance as the progress callback under the sync name "default".
-                flag = _syncService.Connect(this, this._preferSyncName);
+                connected = _syncService.Connect(this, this._preferSyncName);
             }
             catch (Exception ex)
             {
                 Log.Message("Sync photo connect error: " + ex.Message);
                 return false;
             }
-            return flag;
+            return connected;
         }
 
         private bool InitializeConnectionObject()
@@ -504,8 +504,8 @@ namespace FileSync.Service
             // proceed, and the answer comes from whether the app can shut down now.
             Task.Run(() =>
             {
-                var ret = AppCore.ShutdownGuard.Instance.CanShutdown();
-                this._syncService.SetCanFileOverSize(ret, this._connectionId);
+                var canShutdown = AppCore.ShutdownGuard.Instance.CanShutdown();
+                this._syncService.SetCanFileOverSize(canShutdown, this._connectionId);
             });
         }
 
