@@ -47,7 +47,7 @@ namespace AlbumDeleteCommands
         {
             // Looked up before any removal so the entry can be dropped afterwards if the deletions
             // left it with no images.
-            var SingleClass = AppCore.ShutdownGuard.Instance.GetPhotoModel().AllAlbumPhotoInfos.Where(w => w.OrderIndex == 8)
+            var SingleClass = AppCore.ShutdownGuard.Instance.GetPhotoModel().AllAlbumPhotoInfos.Where(w => w.OrderIndex == AlbumHelper.RECYCLEBIN)
             .FirstOrDefault();
 
             if (Classes != null)
