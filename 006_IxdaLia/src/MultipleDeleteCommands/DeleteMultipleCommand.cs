@@ -34,7 +34,7 @@ namespace MultipleDeleteCommands
         /// Replaced by the constructor argument, so this may end up null even though an empty list
         /// is created first.
         /// </summary>
-        private List<BaseModel> _classes;
+        private List<BaseModel> _items;
         /// <summary>
         /// Holds only the items moved to the recycle bin; AddToDeleteSyncQueue builds the auto-sync
         /// delete list from it.
@@ -48,22 +48,22 @@ namespace MultipleDeleteCommands
         /// <summary>
         /// Initializes a new instance of the <see cref="DeleteMultipleCommand"/> class.
         /// </summary>
-        /// <param name="classes">The classes.</param>
-        public DeleteMultipleCommand(List<BaseModel> classes)
+        /// <param name="items">The items.</param>
+        public DeleteMultipleCommand(List<BaseModel> items)
         {
-            _classes = new List<BaseModel>();
+            _items = new List<BaseModel>();
             _deletedItems = new List<BaseModel>();
             Title = Application.Current.Resources["Delete file"] as string;
             SetSubtitle(Application.Current.Resources["Deleting..."] as string);
             SetSpeedViewVisible(false);
 
             // Batches under 1000 items run without the progress window.
-            if (classes != null && classes.Count < 1000)
+            if (items != null && items.Count < 1000)
             {
                 showProgressWindow = false;
             }
 
-            _classes = classes;
+            _items = items;
         }
 
         #endregion
@@ -121,9 +121,9 @@ namespace MultipleDeleteCommands
             List<string> rubbishPhoto = new List<string>();
             List<string> recyclePhoto = new List<string>();
 
-            // A null list would throw here, because _classes is taken from the constructor
+            // A null list would throw here, because _items is taken from the constructor
             // argument unchanged.
-            for (var i = 0; i < _classes.Count; i++)
+            for (var i = 0; i < _items.Count; i++)
             {
                 Log.Message("DeleteMultipleCommand-ExecuteAction");
 
@@ -137,12 +137,12 @@ namespace MultipleDeleteCommands
                 RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs()
                 {
                     CurrentSize = i,
-                    Text = _classes[i].Name,
-                    TotalSize = _classes.Count,
-                    TotalFilesCount = _classes.Count
+                    Text = _items[i].Name,
+                    TotalSize = _items.Count,
+                    TotalFilesCount = _items.Count
                 });
 
-                BaseModel baseModel = _classes[i];
+                BaseModel baseModel = _items[i];
                 string fileNamePath = FilePathHelper.Combine(baseModel.Path, baseModel.Name);
                 // Items whose combined path is empty are skipped, but they still advance the
                 // progress count.
@@ -166,9 +166,9 @@ namespace MultipleDeleteCommands
                 RaiseProgressChanged(new IxdaLia.DataContract.WcfIxdaLiaDataContract.ProgressArgs()
                 {
                     CurrentSize = i + 1,
-                    Text = _classes[i].Name,
-                    TotalSize = _classes.Count,
-                    TotalFilesCount = _classes.Count
+                    Text = _items[i].Name,
+                    TotalSize = _items.Count,
+                    TotalFilesCount = _items.Count
                 });
             }
 
