@@ -27,15 +27,15 @@ namespace SingleDeleteCommands
     /// <seealso cref="ExecutionFlow.BackgroundJob" />
     internal class DeleteSingleCommand : BackgroundJob
     {
-        private BaseModel _class;
+        private BaseModel _item;
         private bool _moved;
         /// <summary>
         /// Initializes a new instance of the <see cref="DeleteSingleCommand"/> class.
         /// </summary>
-        /// <param name="c">The item to delete.</param>
-        public DeleteSingleCommand(BaseModel c)
+        /// <param name="item">The item to delete.</param>
+        public DeleteSingleCommand(BaseModel item)
         {
-            _class = c;
+            _item = item;
         }
 
         protected override void DoWork()
@@ -72,10 +72,10 @@ namespace SingleDeleteCommands
             {
                 // The path returned by the move goes into the local cache. The original relative
                 // path is then removed from it.
-                var oldPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _class.Path, _class.Name));
+                var oldPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _item.Path, _item.Name));
                 _moved = !string.IsNullOrEmpty(oldPath);
                 PhotoLocalSource.Instance.AddPhoto(oldPath, true);
-                PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(_class.Path, _class.Name));
+                PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(_item.Path, _item.Name));
             }
             catch (Exception err)
             {
@@ -90,7 +90,7 @@ namespace SingleDeleteCommands
             {
                 new FileItem 
                 {
-                    RelativePathName = FilePathHelper.CombinePath(_class.Path, _class.Name, '/')
+                    RelativePathName = FilePathHelper.CombinePath(_item.Path, _item.Name, '/')
                 }
             };
 
