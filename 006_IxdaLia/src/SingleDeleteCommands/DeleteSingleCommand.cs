@@ -72,9 +72,9 @@ namespace SingleDeleteCommands
             {
                 // The path returned by the move goes into the local cache. The original relative
                 // path is then removed from it.
-                var oldPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _item.Path, _item.Name));
-                _moved = !string.IsNullOrEmpty(oldPath);
-                PhotoLocalSource.Instance.AddPhoto(oldPath, true);
+                var recycledPath = SyncClient.Instance.MoveToRecycleBin(FilePathHelper.Combine(DevicePaths.RootDir, _item.Path, _item.Name));
+                _moved = !string.IsNullOrEmpty(recycledPath);
+                PhotoLocalSource.Instance.AddPhoto(recycledPath, true);
                 PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(_item.Path, _item.Name));
             }
             catch (Exception err)
