@@ -88,10 +88,10 @@ namespace ContextMenus.Album
                 // The camera album is recognised by OrderIndex 1. If the device lists none, a
                 // stand-alone model for the camera folder is added at the top, so that target
                 // always exists.
-                var camera = albums.FirstOrDefault(f => f.OrderIndex == 1);
+                var camera = albums.FirstOrDefault(f => f.OrderIndex == IxdaLia.Album.Core.AlbumHelper.CAMERAALBUM);
                 if (camera == null)
                 {
-                    SFImageAlbumInfo cameraAlbum = new SFImageAlbumInfo { IsDirectory = true, Path = DevicePaths.CameraDir, OrderIndex = 1 };
+                    SFImageAlbumInfo cameraAlbum = new SFImageAlbumInfo { IsDirectory = true, Path = DevicePaths.CameraDir, OrderIndex = IxdaLia.Album.Core.AlbumHelper.CAMERAALBUM };
                     MenuItem item = new MenuItem
                     {
                         Header = Application.Current.Resources["PhotoAlbumCamera"] as string,
