@@ -90,7 +90,7 @@ namespace IxdaLia.ContextMenus
                     {
                         // A virtual album whose OrderIndex is 8 offers only Open and Delete, never
                         // Import.
-                        if ((selectedModel as SFImageAlbumInfo).OrderIndex == 8)
+                        if ((selectedModel as SFImageAlbumInfo).OrderIndex == IxdaLia.Album.Core.AlbumHelper.RECYCLEBIN)
                         {
                             rightMenu.Items.Add(new OpenMenuItem(selectedModels));
                             //删除
