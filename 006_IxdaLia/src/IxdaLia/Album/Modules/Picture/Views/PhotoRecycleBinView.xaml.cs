@@ -383,7 +383,7 @@ namespace IxdaLia.Album.Modules.Picture.Views
             {
                 // The album holding every photo is chosen by OrderIndex 8. If none has that index,
                 // emptying the bin does nothing.
-                var albumWithAll = _photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.OrderIndex == 8);
+                var albumWithAll = _photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.OrderIndex == IxdaLia.Album.Core.AlbumHelper.RECYCLEBIN);
                 if (albumWithAll == null)
                 {
                     return;
