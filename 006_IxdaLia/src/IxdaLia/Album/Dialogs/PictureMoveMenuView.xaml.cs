@@ -67,7 +67,7 @@ namespace IxdaLia.Album.Dialogs
                     // When no real album has OrderIndex 1, a camera row is inserted directly below
                     // the header so the camera album is always offered; when one exists it is
                     // already in the list from the loop.
-                    if (albumInfos.FirstOrDefault(f => f.OrderIndex == 1) == null)
+                    if (albumInfos.FirstOrDefault(f => f.OrderIndex == AlbumHelper.CAMERAALBUM) == null)
                     {
                         MoveItem _item = new MoveItem()
                                              {
