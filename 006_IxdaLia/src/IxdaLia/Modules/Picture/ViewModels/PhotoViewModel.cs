@@ -443,7 +443,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 PhotoRecycleBinView.Current?.RemoveItem((SF.Image.SFImageInfo)model);
                 // The OrderIndex 8 album may be absent; FirstOrDefault then gives null and
                 // nothing more is removed.
-                var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == 8).FirstOrDefault();
+                var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == AlbumHelper.RECYCLEBIN).FirstOrDefault();
                 if (recyclePhotoInfo != null)
                 {
                     recyclePhotoInfo.imageInfos.Remove((SF.Image.SFImageInfo)model);
@@ -761,7 +761,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
         {
             get
             {
-                var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == 8).FirstOrDefault();
+                var recyclePhotoInfo = AllAlbumPhotoInfos.Where(c => c.OrderIndex == AlbumHelper.RECYCLEBIN).FirstOrDefault();
                 if (recyclePhotoInfo != null)
                 {
                     return recyclePhotoInfo.imageInfos;
@@ -809,7 +809,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
                     LoadAlbumPhotoData();
                     if (AllAlbumPhotoInfos != null)
                     {
-                        var starP = AllAlbumPhotoInfos.Where(w => w.OrderIndex == 8).FirstOrDefault();
+                        var starP = AllAlbumPhotoInfos.Where(w => w.OrderIndex == AlbumHelper.RECYCLEBIN).FirstOrDefault();
                         if (starP != null)
                         {
                             SetPhotoListStarStatus(starP.imageInfos);
