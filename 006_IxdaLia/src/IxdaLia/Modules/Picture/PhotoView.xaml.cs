@@ -1384,7 +1384,7 @@ namespace IxdaLia.Modules.Picture
                 return;
             }
             // The album with OrderIndex 8 opens the recycle bin view instead of the detail list.
-            if (this._viewModel.SelectedAlbum.OrderIndex == 8)
+            if (this._viewModel.SelectedAlbum.OrderIndex == AlbumHelper.RECYCLEBIN)
             {
                 this.OpenRecyclBin();
             }
@@ -1521,7 +1521,7 @@ namespace IxdaLia.Modules.Picture
                     string groupByProperty = "ShowWeekDate";
                     // Tab index 1, the camera tab, or an open album with OrderIndex 1, groups by
                     // take date instead of the ShowWeekDate and ShowMonthDate properties.
-                    if (tabControl.SelectedIndex == 1 || (this._viewModel.SelectedAlbum != null && this._viewModel.IsAlbumDetailPicture && this._viewModel.SelectedAlbum.OrderIndex == 1))
+                    if (tabControl.SelectedIndex == 1 || (this._viewModel.SelectedAlbum != null && this._viewModel.IsAlbumDetailPicture && this._viewModel.SelectedAlbum.OrderIndex == AlbumHelper.CAMERAALBUM))
                     {
                         groupByProperty = "TakeDateWeekDate";
                     }
@@ -1546,7 +1546,7 @@ namespace IxdaLia.Modules.Picture
                 if (photoNavView.SelectedIndex == 2)
                 {
                     string groupByProperty = "ShowMonthDate";
-                    if (tabControl.SelectedIndex == 1 || (this._viewModel.SelectedAlbum != null && this._viewModel.IsAlbumDetailPicture && this._viewModel.SelectedAlbum.OrderIndex == 1))
+                    if (tabControl.SelectedIndex == 1 || (this._viewModel.SelectedAlbum != null && this._viewModel.IsAlbumDetailPicture && this._viewModel.SelectedAlbum.OrderIndex == AlbumHelper.CAMERAALBUM))
                     {
                         groupByProperty = "TakeDateMonthDate";
                     }
