@@ -22,9 +22,9 @@ namespace ContextMenus.Album
         private List<BaseModel> _selectedModels;
 
         private List<BaseModel> imageInfos;
-        public MoveToAlbumMenuItem(List<BaseModel> c)
+        public MoveToAlbumMenuItem(List<BaseModel> selectedModels)
         {
-            _selectedModels = c;
+            _selectedModels = selectedModels;
             Header = Application.Current.Resources["MoveToAlbum"] as string;
 
             // Only a single selection has a parent path. With several selected, no album entry is
