@@ -9,9 +9,9 @@ namespace ContextMenus.Collect
     class CollectMenuItem : MenuItem
     {
         private List<BaseModel> _selectedModels;
-        public CollectMenuItem(List<BaseModel> c)
+        public CollectMenuItem(List<BaseModel> selectedModels)
         {
-            _selectedModels = c;
+            _selectedModels = selectedModels;
             // Here isStar means "mark as favourite". If any selected item is not starred, the
             // action stars all of them. If all are starred, it unstars them. An empty list keeps
             // the UnCollect header and unstars.
