@@ -11,9 +11,9 @@ namespace ContextMenus.Delete
     class DeleteMenuItem : SyncAwareMenuItem
     {
         public List<BaseModel> SelectedModels;
-        public DeleteMenuItem(List<BaseModel> c)
+        public DeleteMenuItem(List<BaseModel> selectedModels)
         {
-            SelectedModels = c;
+            SelectedModels = selectedModels;
             Header = Application.Current.Resources["MenuDelete"] as string;
             Tag = IxdaLia.UICommon.Enums.MenuType.MenuDelete;
         }
