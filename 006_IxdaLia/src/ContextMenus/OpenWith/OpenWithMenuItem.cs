@@ -13,15 +13,15 @@ namespace ContextMenus.OpenWith
     class OpenWithMenuItem : MenuItem
     {
         private BaseModel _selectedModels;
-        public OpenWithMenuItem(List<BaseModel> c)
+        public OpenWithMenuItem(List<BaseModel> selectedModels)
         {
-            _selectedModels = c[0];
+            _selectedModels = selectedModels[0];
             Header = Application.Current.Resources["Open With"] as string;
             Tag = IxdaLia.UICommon.Enums.MenuType.MenuOpenWith;
 
             // The entry is hidden when the first item has no path or every selected model is a
             // directory.
-            if (string.IsNullOrWhiteSpace(c[0].Path) || c.FindAll(p => !p.IsDirectory).Count <= 0)
+            if (string.IsNullOrWhiteSpace(selectedModels[0].Path) || selectedModels.FindAll(p => !p.IsDirectory).Count <= 0)
             {
                 this.Visibility = Visibility.Collapsed;
                 return;
@@ -29,14 +29,14 @@ namespace ContextMenus.OpenWith
             Visibility = Visibility.Visible;
             // A dummy child keeps the disabled entry rendered as a submenu header, matching its
             // single-file look.
-            if (c.Count > 1)
+            if (selectedModels.Count > 1)
             {
                 IsEnabled = false;
                 Items.Add(new MenuItem());
                 return;
             }
 
-            Refreshoutsourcedmenu(c[0]);
+            Refreshoutsourcedmenu(selectedModels[0]);
 
             // The entry is hidden when no installed application is registered for this MIME type.
             if (this.Items.Count <= 0)
