@@ -7,9 +7,9 @@ namespace ContextMenus.Rename
 {
     class RenameMenuItem : SyncAwareMenuItem
     {
-        public RenameMenuItem(BaseModel c)
+        public RenameMenuItem(BaseModel selectedModel)
         {
-            var item = c;
+            var item = selectedModel;
             Header = Application.Current.Resources["Rename"] as string;
             Tag = IxdaLia.UICommon.Enums.MenuType.MenuRename;
 
