@@ -16,9 +16,9 @@ namespace DeleteMenu
     class DeleteMenuItem : SyncAwareMenuItem
     {
        private List<BaseModel> items;
-       public DeleteMenuItem(List<BaseModel> c)
+       public DeleteMenuItem(List<BaseModel> selectedModels)
         {
-            this.items = c;
+            this.items = selectedModels;
             this.Header = Application.Current.Resources["MenuDelete"] as string;
             this.Tag = MenuType.MenuDelete;
             foreach (var s in items)
