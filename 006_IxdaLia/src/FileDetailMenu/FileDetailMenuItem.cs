@@ -16,9 +16,9 @@ namespace FileDetailMenu
     class FileDetailMenuItem : MenuItem
     {
         private List<IxdaLia.Core.Model.BaseModel> items;
-        public FileDetailMenuItem(List<IxdaLia.Core.Model.BaseModel> c)
+        public FileDetailMenuItem(List<IxdaLia.Core.Model.BaseModel> selectedModels)
         {
-            items = c;
+            items = selectedModels;
             this.Header = Application.Current.Resources["FileDetail"] as string;
             this.Tag = MenuType.MenuProperties;
             // Details are for a single item only, so multi-selection disables the entry.
