@@ -13,9 +13,9 @@ namespace ImportMenu
     class ImportMenuItem : SyncAwareMenuItem
     {
         private List<IxdaLia.Core.Model.BaseModel> items;
-        public ImportMenuItem(List<IxdaLia.Core.Model.BaseModel> c)
+        public ImportMenuItem(List<IxdaLia.Core.Model.BaseModel> selectedModels)
         {
-            items = c;
+            items = selectedModels;
             if (items.Count > 1)
             {
                 var s = Application.Current.Resources["MenuImport"] as string;
