@@ -32,7 +32,7 @@ namespace RecycleBin
         UserDecision userDecision;
         List<string> restoredFiles;
 
-        public RestoreRecycleBinTask(List<BaseModel> c)
+        public RestoreRecycleBinTask(List<BaseModel> selectedItems)
         {
             restoredFiles = new List<string>();
             Title = Application.Current.Resources["RestoreFile"] as string;
@@ -40,12 +40,12 @@ namespace RecycleBin
 			
 			// Batches of fewer than five items run without the progress window; a null list keeps
 			// the default.
-			if (c != null && c.Count < 5)
+			if (selectedItems != null && selectedItems.Count < 5)
             {
                 showProgressWindow = false;
             }
             SetSpeedViewVisible(false);
-            items = c;
+            items = selectedItems;
         }
 
         protected override void DoWork()
