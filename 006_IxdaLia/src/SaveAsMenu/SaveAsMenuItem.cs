@@ -23,7 +23,7 @@ namespace SaveAsMenu
     /// </summary>
     class SaveAsMenuItem : ContextMenus.Common.SyncAwareMenuItem
     {
-        public SaveAsMenuItem(IxdaLia.Core.Model.BaseModel c)
+        public SaveAsMenuItem(IxdaLia.Core.Model.BaseModel selectedModel)
         {
             this.Header = Application.Current.Resources["Save as"] as string;
             this.Click += delegate(object s, RoutedEventArgs e)
@@ -37,7 +37,7 @@ namespace SaveAsMenu
                 {
                     var path = folderDialog.FileName;
                     // Exports only this one item, with the default model type.
-                    new LocalFileExportTask(new List<IxdaLia.Core.Model.BaseModel>() { c }, path, default(SFModelType)).Start();
+                    new LocalFileExportTask(new List<IxdaLia.Core.Model.BaseModel>() { selectedModel }, path, default(SFModelType)).Start();
                 }
              };
 
