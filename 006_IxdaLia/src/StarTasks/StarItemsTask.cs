@@ -16,10 +16,10 @@ namespace StarTasks
     {
         List<BaseModel> items;
         Boolean IsStar = true;
-        public StarItemsTask(List<BaseModel> c, Boolean e)
+        public StarItemsTask(List<BaseModel> items, Boolean isStar)
         {
-            this.items = c;
-            this.IsStar = e;
+            this.items = items;
+            this.IsStar = isStar;
         }
         protected override void DoWork()
         {
