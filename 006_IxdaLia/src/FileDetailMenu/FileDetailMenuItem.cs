@@ -29,7 +29,7 @@ namespace FileDetailMenu
             Click += OnClick;
         }
 
-        private void OnClick(object c, RoutedEventArgs e)
+        private void OnClick(object sender, RoutedEventArgs e)
         {
             // Loads EXIF data into the item before the details window reads it; a non-image item
             // is passed on as null.
