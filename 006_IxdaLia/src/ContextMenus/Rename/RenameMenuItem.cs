@@ -9,7 +9,6 @@ namespace ContextMenus.Rename
     {
         public RenameMenuItem(BaseModel selectedModel)
         {
-            var item = selectedModel;
             Header = Application.Current.Resources["Rename"] as string;
             Tag = IxdaLia.UICommon.Enums.MenuType.MenuRename;
 
@@ -17,7 +16,7 @@ namespace ContextMenus.Rename
             // into inline rename mode.
             Click += (s, e) =>
             {
-                (item as SFImageAlbumInfo).IsEditing = true;
+                (selectedModel as SFImageAlbumInfo).IsEditing = true;
             };
         }
     }
