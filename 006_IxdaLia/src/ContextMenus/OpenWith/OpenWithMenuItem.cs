@@ -12,10 +12,10 @@ namespace ContextMenus.OpenWith
 {
     class OpenWithMenuItem : MenuItem
     {
-        private BaseModel _selectedModels;
+        private BaseModel _selectedModel;
         public OpenWithMenuItem(List<BaseModel> selectedModels)
         {
-            _selectedModels = selectedModels[0];
+            _selectedModel = selectedModels[0];
             Header = Application.Current.Resources["Open With"] as string;
             Tag = IxdaLia.UICommon.Enums.MenuType.MenuOpenWith;
 
@@ -87,7 +87,7 @@ namespace ContextMenus.OpenWith
             var filepath = ((FrameworkElement)sender).Tag.ToString();
             // Only the first selected model is opened, since the submenu is built only for single
             // selections.
-            OpenFileJob job = new OpenFileJob(_selectedModels, IxdaLia.Core.Enum.SFModelType.None, BackgroundJob.OpenMode.Open, filepath);
+            OpenFileJob job = new OpenFileJob(_selectedModel, IxdaLia.Core.Enum.SFModelType.None, BackgroundJob.OpenMode.Open, filepath);
             job.Execute();
         }
     }
