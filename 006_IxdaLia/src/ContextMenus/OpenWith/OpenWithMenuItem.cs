@@ -77,9 +77,7 @@ namespace ContextMenus.OpenWith
         public ImageSource ToImageSource(System.Drawing.Icon icon)
         {
             // The icon is scaled to 18x18 to fit the menu's icon column.
-            ImageSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(18, 18));
-
-            return source;
+            return System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(18, 18));
         }
 
         private void OnOpenFileClick(object sender, RoutedEventArgs e)
