@@ -30,10 +30,10 @@ namespace ContextMenus.Album
             // Only a single selection has a parent path. With several selected, no album entry is
             // disabled.
             string parentPath = string.Empty;
-            var models = _selectedModels.Select(s => s.Path).ToList();
-            if (models.Count == 1)
+            var paths = _selectedModels.Select(s => s.Path).ToList();
+            if (paths.Count == 1)
             {
-                parentPath = models[0];
+                parentPath = paths[0];
             }
             imageInfos = new List<BaseModel>();
 
