@@ -18,16 +18,16 @@ namespace ImportMenu
             items = selectedModels;
             if (items.Count > 1)
             {
-                var s = Application.Current.Resources["MenuImport"] as string;
-                var x = items.Count.ToString() + " " + Application.Current.Resources["items"];
+                var format = Application.Current.Resources["MenuImport"] as string;
+                var itemText = items.Count.ToString() + " " + Application.Current.Resources["items"];
                 // The format string takes the item text as {0} and the phone name as {1}.
-                Header = string.Format(s, x, FileSync.Service.SyncClient.Instance.GetPhoneName());
+                Header = string.Format(format, itemText, FileSync.Service.SyncClient.Instance.GetPhoneName());
             }
             else
             {
-                var s = Application.Current.Resources["MenuImport_Items"] as string;
+                var format = Application.Current.Resources["MenuImport_Items"] as string;
                 // A single item uses its own name; an empty list throws here.
-                Header = string.Format(s, items[0].Name, FileSync.Service.SyncClient.Instance.GetPhoneName());
+                Header = string.Format(format, items[0].Name, FileSync.Service.SyncClient.Instance.GetPhoneName());
             }
             Tag = MenuType.MenuImport;
 
