@@ -16,8 +16,8 @@ namespace FolderTools
         /// </summary>
         public static bool TryCreateFolderOnDevice(SFModelType type, string curPath, string newPath)
         {
-            bool rs = PhotoLocalSource.Instance.MkdirOnDevice(type, curPath, newPath);
-            if (!rs)
+            bool created = PhotoLocalSource.Instance.MkdirOnDevice(type, curPath, newPath);
+            if (!created)
             {
                 var lastErrorInfo = PhotoLocalSource.Instance.GetLastErrorInfo(OperationType.Mkdir);
                 if (lastErrorInfo != null)
