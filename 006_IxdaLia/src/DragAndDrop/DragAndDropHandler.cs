@@ -225,7 +225,7 @@ namespace DragAndDrop
                 // failure is swallowed, which leaves the drop undetected.
                 if (_fileWatchers == null)
                 {
-                    int num = 0;
+                    int watcherIndex = 0;
                     Hashtable ht = new Hashtable();
 
                     FileSystemWatcher fsw = null;
@@ -240,8 +240,8 @@ namespace DragAndDrop
                         fsw.IncludeSubdirectories = true;
                         fsw.Path = driver;
                         fsw.EnableRaisingEvents = true;
-                        ht.Add("file_watcher" + num, fsw);
-                        num++;
+                        ht.Add("file_watcher" + watcherIndex, fsw);
+                        watcherIndex++;
                     }
                     // The table is static, so every handler instance shares one set of watchers.
                     _fileWatchers = ht;
@@ -288,18 +288,18 @@ namespace DragAndDrop
             try
             {
                 var copyOperationFile = new FileInfo(filePath);
-                var copyOperationseconds = 0L;
+                var previousLength = 0L;
 
                 // Polls every 100 ms and stops once the length no longer increases. A missing file
                 // ends the wait through the swallowed exception.
                 long fileLen = copyOperationFile.Length;
                 while (true)
                 {
-                    copyOperationseconds = fileLen;
+                    previousLength = fileLen;
                     System.Threading.Thread.Sleep(100);
                     copyOperationFile.Refresh();
                     fileLen = copyOperationFile.Length;
-                    if (copyOperationseconds >= fileLen) break;
+                    if (previousLength >= fileLen) break;
                 }
             }
             catch
