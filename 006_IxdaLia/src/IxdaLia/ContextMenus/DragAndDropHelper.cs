@@ -107,8 +107,7 @@ namespace IxdaLia.ContextMenus
                 }
                 // The import task is always created with the image model type, whichever view
                 // received the drop.
-                LocalFileImportTask add = new LocalFileImportTask(SFModelType.PictureType, devPath, filePaths);
-                add.Start();
+                new LocalFileImportTask(SFModelType.PictureType, devPath, filePaths).Start();
             }
 
             e.Handled = true;
