@@ -95,8 +95,7 @@ namespace FileSync.LocalExport
                         {
                             // The prompt shows the source path, unlike import, which shows the
                             // destination.
-                            UserDecision decision = FileSyncHelper.RepeatFileAction(path.Item1);
-                            m_userDecision = decision;
+                            m_userDecision = FileSyncHelper.RepeatFileAction(path.Item1);
                         }
                         // 跳过
                         if (m_userDecision == UserDecision.UDSkip || m_userDecision == UserDecision.UDSkipApplyAll)
