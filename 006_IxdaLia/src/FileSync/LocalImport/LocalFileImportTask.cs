@@ -111,8 +111,7 @@ namespace FileSync.LocalImport
                             // answer prompts again at the next duplicate.
                             if (m_userDecision != UserDecision.UDOverriteApplyAll && m_userDecision != UserDecision.UDSkipApplyAll && m_userDecision != UserDecision.UDKeepBothApplyAll)
                             {
-                                UserDecision decision = FileSyncHelper.RepeatFileAction(filePath);
-                                m_userDecision = decision;
+                                m_userDecision = FileSyncHelper.RepeatFileAction(filePath);
                             }
                             // 跳过
                             if (m_userDecision == UserDecision.UDSkip || m_userDecision == UserDecision.UDSkipApplyAll)
