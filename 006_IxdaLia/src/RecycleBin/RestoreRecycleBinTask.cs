@@ -130,7 +130,7 @@ namespace RecycleBin
                         // without asking again.
                         if (userDecision != UserDecision.UDKeepBothApplyAll && userDecision != UserDecision.UDOverriteApplyAll && userDecision != UserDecision.UDSkipApplyAll)
                         {
-                            UserDecision result = FileSync.Helpers.FileSyncHelper.RepeatFileAction(targetPath); userDecision = result;
+                            userDecision = FileSync.Helpers.FileSyncHelper.RepeatFileAction(targetPath);
                         }
 
                         if (userDecision == UserDecision.UDSkip || userDecision == UserDecision.UDSkipApplyAll)
