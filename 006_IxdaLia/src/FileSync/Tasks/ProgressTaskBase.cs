@@ -145,8 +145,7 @@ namespace FileSync.Tasks
                     {
                         // Looked up once by the name "mainPhotoView" and cached; stays null if the
                         // main window does not exist yet.
-                        var photoMainView = WPFVisualTreeHelper.GetChildObjects<Grid>(win, "mainPhotoView").FirstOrDefault();
-                        grid = photoMainView;
+                        grid = WPFVisualTreeHelper.GetChildObjects<Grid>(win, "mainPhotoView").FirstOrDefault();
                     }
                 }
 
