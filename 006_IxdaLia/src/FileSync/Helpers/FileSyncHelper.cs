@@ -28,7 +28,7 @@ namespace FileSync.Helpers
         {
             // Path.GetTempPath() returns a path that ends in a separator, so the resource string
             // is appended with no separator of its own.
-            string str = Path.GetTempPath();
+            string directory = Path.GetTempPath();
 
             // If the "IxdaLia File Manager" resource is missing, the cast yields null and the
             // concatenation still succeeds, which gives a folder directly under the temp path.
@@ -38,32 +38,32 @@ namespace FileSync.Helpers
             // subfolder. Every other type gets a folder per item.Id.
             if (modelType == SFModelType.FileType || modelType == SFModelType.MEMO || modelType == SFModelType.DOCUMENT)
             {
-                str = str + folderName + "\\Files";
+                directory = directory + folderName + "\\Files";
             }
             else
             {
-                str = str + folderName + "\\Media\\";
+                directory = directory + folderName + "\\Media\\";
                 if (modelType == SFModelType.PictureType)
                 {
-                    str += "Picture\\" + item.Id;
+                    directory += "Picture\\" + item.Id;
                 }
                 else if (modelType == SFModelType.AudioType)
                 {
-                    str += "Audio\\" + item.Id;
+                    directory += "Audio\\" + item.Id;
                 }
                 else
                 {
-                    str += "Video\\" + item.Id;
+                    directory += "Video\\" + item.Id;
                 }
             }
 
             // Directory.CreateDirectory creates any missing parent folders, so the whole chain
             // exists once this returns.
-            if (!Directory.Exists(str))
+            if (!Directory.Exists(directory))
             {
-                Directory.CreateDirectory(str);
+                Directory.CreateDirectory(directory);
             }
-            return str;
+            return directory;
         }
 
         /// <summary>
