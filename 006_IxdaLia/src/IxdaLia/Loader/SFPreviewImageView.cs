@@ -132,21 +132,21 @@ namespace IxdaLia.Loader
                 case FileSyncStatus.Completed:
                     btnRemove.IsEnabled = true;
 
-                    var tooltip2 = btnRemove.ToolTip as ToolTip;
-                    if (tooltip2 != null) tooltip2.Visibility = Visibility.Collapsed;
+                    var tooltipToHide = btnRemove.ToolTip as ToolTip;
+                    if (tooltipToHide != null) tooltipToHide.Visibility = Visibility.Collapsed;
                     return;
                 default:
                     btnRemove.IsEnabled = false;
 
-                    var tooltip1 = btnRemove.ToolTip as ToolTip;
-                    if (tooltip1 != null)
+                    var syncTooltip = btnRemove.ToolTip as ToolTip;
+                    if (syncTooltip != null)
                     {
-                        tooltip1.Visibility = Visibility.Visible;
+                        syncTooltip.Visibility = Visibility.Visible;
                         return;
                     }
-                    tooltip1 = new ToolTip();
-                    tooltip1.Content = Application.Current.Resources["SyncTooltip"] as string;
-                    btnRemove.ToolTip = tooltip1;
+                    syncTooltip = new ToolTip();
+                    syncTooltip.Content = Application.Current.Resources["SyncTooltip"] as string;
+                    btnRemove.ToolTip = syncTooltip;
                     return;
             }
         }
