@@ -911,14 +911,14 @@ namespace IxdaLia.Loader
             // The menu is rebuilt on each opening so that its items act on the photo shown at that
             // moment.
             menu.Items.Clear();
-            var menuItem1 = new SaveAsMenuItem(_currentModel);
-            menu.Items.Add(menuItem1);
+            var saveAsItem = new SaveAsMenuItem(_currentModel);
+            menu.Items.Add(saveAsItem);
 
 
-            MenuItem menuItem2 = new SyncAwareMenuItem();
-            menuItem2.Header = Application.Current.Resources["MenuDelete"] as string;
-            menuItem2.Click += DeleteImage_Click;
-            menu.Items.Add(menuItem2);
+            MenuItem deleteItem = new SyncAwareMenuItem();
+            deleteItem.Header = Application.Current.Resources["MenuDelete"] as string;
+            deleteItem.Click += DeleteImage_Click;
+            menu.Items.Add(deleteItem);
         }
 
         private void _border_SizeChanged(object sender, SizeChangedEventArgs e)
