@@ -868,15 +868,15 @@ namespace IxdaLia.Loader
         }
         private void StarFileAction(object sender, RoutedEventArgs e)
         {
-            var fileManager = new StarItemsTask(new List<BaseModel>() { _currentModel as SFImageInfo }, true);
-            fileManager.Execute();
+            var starTask = new StarItemsTask(new List<BaseModel>() { _currentModel as SFImageInfo }, true);
+            starTask.Execute();
             IsStar(true);
             _currentModel.IsStar= true;
         }
         private void UnstarFileAction(object sender, RoutedEventArgs e)
         {
-            var fileManager = new StarItemsTask(new List<BaseModel>() { _currentModel as SFImageInfo }, false);
-            fileManager.Execute();
+            var starTask = new StarItemsTask(new List<BaseModel>() { _currentModel as SFImageInfo }, false);
+            starTask.Execute();
             IsStar(false);
             _currentModel.IsStar = false;
         }
