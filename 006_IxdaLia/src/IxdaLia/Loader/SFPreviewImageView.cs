@@ -375,8 +375,8 @@ namespace IxdaLia.Loader
         /// </summary>
         private void RequestNearbyThumbnails(int i)
         {
-            var _idsADD = new List<int>();
-            var _idsSub = new List<int>();
+            var newIds = new List<int>();
+            var repeatIds = new List<int>();
             if (i == 0)
             {
                 int startIndex = 0;
@@ -398,7 +398,7 @@ namespace IxdaLia.Loader
                         {
                             if (j != startIndex || j == 0)
                             {
-                                _idsSub.Add(_viewModel.CurrentDisplayPicture[j].Id);
+                                repeatIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
                             }
 
                         }
@@ -407,7 +407,7 @@ namespace IxdaLia.Loader
                             // New ids are remembered here, so they count as "already requested" on
                             // later calls. _thumbnailIds is never cleared in this class.
                             _thumbnailIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
-                            _idsADD.Add(_viewModel.CurrentDisplayPicture[j].Id);
+                            newIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
                         }
                     }
 
@@ -437,26 +437,26 @@ namespace IxdaLia.Loader
                             // re-requested only when it is also the last photo of the list.
                             if (j != stopIndex - 1 || j == _viewModel.CurrentDisplayPicture.Count - 1)
                             {
-                                _idsSub.Add(_viewModel.CurrentDisplayPicture[j].Id);
+                                repeatIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
                             }
 
                         }
                         else
                         {
                             _thumbnailIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
-                            _idsADD.Add(_viewModel.CurrentDisplayPicture[j].Id);
+                            newIds.Add(_viewModel.CurrentDisplayPicture[j].Id);
                         }
                     }
                 }
             }
             // New ids are sent first, then the re-requests, as two separate batches.
-            if (_idsADD.Count > 0)
+            if (newIds.Count > 0)
             {
-                _viewModel.RequestThumbnailWithId(_idsADD);
+                _viewModel.RequestThumbnailWithId(newIds);
             }
-            if (_idsSub.Count > 0)
+            if (repeatIds.Count > 0)
             {
-                _viewModel.RequestThumbnailWithId(_idsSub);
+                _viewModel.RequestThumbnailWithId(repeatIds);
             }
         }
 
