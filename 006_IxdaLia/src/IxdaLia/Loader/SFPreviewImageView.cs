@@ -370,14 +370,14 @@ namespace IxdaLia.Loader
         }
         /// <summary>
         /// Requests thumbnails for up to five photos on one side of the current one, so paging
-        /// stays fast. i == 0 looks backward and any other value looks forward. CurrentIndex is
+        /// stays fast. direction == 0 looks backward and any other value looks forward. CurrentIndex is
         /// 1-based, so the current photo is at list position CurrentIndex - 1.
         /// </summary>
-        private void RequestNearbyThumbnails(int i)
+        private void RequestNearbyThumbnails(int direction)
         {
             var newIds = new List<int>();
             var repeatIds = new List<int>();
-            if (i == 0)
+            if (direction == 0)
             {
                 int startIndex = 0;
                 if (CurrentIndex > 5)
