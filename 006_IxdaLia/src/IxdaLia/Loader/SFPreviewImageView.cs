@@ -161,13 +161,13 @@ namespace IxdaLia.Loader
 				fullpath);
 			if (isSame == true)
 			{
-				Application.Current.Dispatcher.Invoke((Action)(() =>
+				Application.Current.Dispatcher.Invoke(() =>
 				{
 					_currentModel.IsStar = newStar;
 					_currentModel.Orientation = newOrientation;
                     ResolveModelOpen(_currentModel, SFModelType.None);
                     IsStar(newStar);
-				}));
+				});
 			}
 		}
         private void PreviewImageView_Unloaded(object sender, RoutedEventArgs e)
