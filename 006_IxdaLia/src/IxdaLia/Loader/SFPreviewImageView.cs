@@ -88,7 +88,7 @@ namespace IxdaLia.Loader
                 Messenger.Default.Register<object>(
                     "RemoveImageEnventer",
                     RemoveImage_Click);
-                SyncClient.Instance.AddStarOrientationListener(ModelRenamed);
+                SyncClient.Instance.AddStarOrientationListener(OnStarAndOrientationChanged);
                 SyncClient.Instance.ProgressChanged += SyncStatusProgressing;
                 FileSyncInitizelized(SyncClient.Instance.GetSyncStatus());
             };
@@ -154,7 +154,7 @@ namespace IxdaLia.Loader
         /// Ignores changes reported for any file except the photo on screen. The update is applied
         /// on the UI thread, and the image is reloaded with its new orientation.
         /// </summary>
-        private void ModelRenamed(string fullpath, bool newStar, uint newOrientation)
+        private void OnStarAndOrientationChanged(string fullpath, bool newStar, uint newOrientation)
 		{
 			bool isSame = FilePathHelper.PathCompare(FilePathHelper.Combine(_currentModel.Path,
 				new string[] { _currentModel.Name }),
@@ -174,7 +174,7 @@ namespace IxdaLia.Loader
         {
             Log.Message(string.Format("Photo PreviewImageView.Unloaded"));
 			SyncClient.Instance.ProgressChanged -= SyncStatusProgressing;
-			SyncClient.Instance.RemoveStarOrientationListener(ModelRenamed);
+			SyncClient.Instance.RemoveStarOrientationListener(OnStarAndOrientationChanged);
             Messenger.Default.Unregister<object>(
                 "RemoveImageEnventer",
                 RemoveImage_Click);
