@@ -199,8 +199,8 @@ namespace IxdaLia.Modules.Picture.ViewModels
         /// </summary>
         private void OnPictureDataUpdate(object sender, EventArgs e)
         {
-            var p = e as PictureDataEventArgs;
-            if (p != null)
+            var changes = e as PictureDataEventArgs;
+            if (changes != null)
             {
                 HandleChangedPictureData(e as PictureDataEventArgs);
             }
