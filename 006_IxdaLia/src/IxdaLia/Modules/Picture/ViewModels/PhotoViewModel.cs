@@ -202,7 +202,7 @@ namespace IxdaLia.Modules.Picture.ViewModels
             var changes = e as PictureDataEventArgs;
             if (changes != null)
             {
-                HandleChangedPictureData(e as PictureDataEventArgs);
+                HandleChangedPictureData(changes);
             }
             else
             {
