@@ -305,20 +305,20 @@ namespace IxdaLia.Modules.Picture.ViewModels
             {
                 if (e.Added != null && e.Added.Count > 0)
                 {
-                    string[] arr = e.Added.Select(s => FilePathHelper.Combine(s.Path, s.Name)).ToArray();
-                    List<FileStar> srcStars = SyncClient.Instance.GetFilesProperties(arr);
+                    string[] relativePaths = e.Added.Select(s => FilePathHelper.Combine(s.Path, s.Name)).ToArray();
+                    List<FileStar> srcStars = SyncClient.Instance.GetFilesProperties(relativePaths);
                     if (srcStars != null)
                     {
                         // Nested loop costs stars × added comparisons: 50 added files with 50 star
                         // entries make 2,500 path compares.
-                        srcStars.ForEach(f =>
+                        srcStars.ForEach(star =>
                         {
-                            e.Added.ForEach(f1 =>
+                            e.Added.ForEach(added =>
                             {
-                                if (f.RelativePathName == FilePathHelper.Combine(f1.Path, f1.Name))
+                                if (star.RelativePathName == FilePathHelper.Combine(added.Path, added.Name))
                                 {
-                                    f1.IsStar = f.IsStar;
-                                    f1.Orientation = (uint)f.Orientation;
+                                    added.IsStar = star.IsStar;
+                                    added.Orientation = (uint)star.Orientation;
                                 }
                             });
                         });
