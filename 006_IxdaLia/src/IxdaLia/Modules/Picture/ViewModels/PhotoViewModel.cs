@@ -455,23 +455,23 @@ namespace IxdaLia.Modules.Picture.ViewModels
                 return;
             }
 
-            var photoPhotoInfo = CameraPhotoInfos.Where(P => P.Id == model.Id).FirstOrDefault();
-            if (photoPhotoInfo != null)
+            var cameraPhoto = CameraPhotoInfos.Where(P => P.Id == model.Id).FirstOrDefault();
+            if (cameraPhoto != null)
             {
-                CameraPhotoInfos.Remove(photoPhotoInfo);
+                CameraPhotoInfos.Remove(cameraPhoto);
             }
-            var allP = AllPhotoInfos.Where(P => P.Id == model.Id).FirstOrDefault();
-            if (allP != null)
+            var allPhoto = AllPhotoInfos.Where(P => P.Id == model.Id).FirstOrDefault();
+            if (allPhoto != null)
             {
-                AllPhotoInfos.Remove(allP);
+                AllPhotoInfos.Remove(allPhoto);
             }
             // Walks backward because RemoveAt(i) shifts later albums down.
             for (int i = AllAlbumPhotoInfos.Count - 1; i >= 0; i--)
             {
-                var pinfo = AllAlbumPhotoInfos[i].imageInfos.Where(P => P.Id == model.Id).FirstOrDefault();
-                if (pinfo != null)
+                var albumPhoto = AllAlbumPhotoInfos[i].imageInfos.Where(P => P.Id == model.Id).FirstOrDefault();
+                if (albumPhoto != null)
                 {
-                    AllAlbumPhotoInfos[i].imageInfos.Remove(pinfo);
+                    AllAlbumPhotoInfos[i].imageInfos.Remove(albumPhoto);
                     if (AllAlbumPhotoInfos[i].imageInfos == null || AllAlbumPhotoInfos[i].imageInfos.Count <= 0)
                     {
                         AllAlbumPhotoInfos.RemoveAt(i);
