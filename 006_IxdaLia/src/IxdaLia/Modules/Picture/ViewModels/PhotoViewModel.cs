@@ -809,10 +809,10 @@ namespace IxdaLia.Modules.Picture.ViewModels
                     LoadAlbumPhotoData();
                     if (AllAlbumPhotoInfos != null)
                     {
-                        var starP = AllAlbumPhotoInfos.Where(w => w.OrderIndex == AlbumHelper.RECYCLEBIN).FirstOrDefault();
-                        if (starP != null)
+                        var recycleBinAlbum = AllAlbumPhotoInfos.Where(w => w.OrderIndex == AlbumHelper.RECYCLEBIN).FirstOrDefault();
+                        if (recycleBinAlbum != null)
                         {
-                            SetPhotoListStarStatus(starP.imageInfos);
+                            SetPhotoListStarStatus(recycleBinAlbum.imageInfos);
                         }
                     }
                 }, "LoadPhotoInfo>>>>>>");
