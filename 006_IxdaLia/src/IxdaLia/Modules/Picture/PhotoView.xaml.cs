@@ -200,38 +200,38 @@ namespace IxdaLia.Modules.Picture
             DataContext = _viewModel;
             ShutdownGuard.Instance.SetPhotoModel(_viewModel);
             InitPhotoNavView();
-            ((SFListView)cameraPhotoList).DragEnter += MediaView_DragEnter;
-            ((SFListView)cameraPhotoList).Drop += MediaView_Drop;
-            ((SFListView)cameraPhotoList).DragOver += MediaView_DragOver;
-            ((SFListView)cameraPhotoList).DragLeave += DragAndDropHelper.DragLeave;
-            ((SFListView)cameraPhotoList).PreviewMouseDown += VideoView_PreviewMouseDown;
-            ((SFListView)cameraPhotoList).PreviewMouseMove += VideoView_PreviewMouseMove;
-            ((SFListView)cameraPhotoList).PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
-            ((SFListView)allPhotoList).DragEnter += MediaView_DragEnter;
-            ((SFListView)allPhotoList).Drop += MediaView_Drop;
-            ((SFListView)allPhotoList).DragOver += MediaView_DragOver;
-            ((SFListView)allPhotoList).DragLeave += DragAndDropHelper.DragLeave;
-            ((SFListView)allPhotoList).PreviewMouseDown += VideoView_PreviewMouseDown;
-            ((SFListView)allPhotoList).PreviewMouseMove += VideoView_PreviewMouseMove;
-            ((SFListView)allPhotoList).PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
-            ((SFListView)albumPhotoList).DragEnter += MediaView_DragEnter;
-            ((SFListView)albumPhotoList).Drop += MediaView_Drop;
-            ((SFListView)albumPhotoList).DragOver += MediaView_DragOver;
-            ((SFListView)albumPhotoList).DragLeave += DragAndDropHelper.DragLeave;
-            ((SFListView)albumPhotoList).PreviewMouseDown += VideoView_PreviewMouseDown;
-            ((SFListView)albumPhotoList).PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
+            cameraPhotoList.DragEnter += MediaView_DragEnter;
+            cameraPhotoList.Drop += MediaView_Drop;
+            cameraPhotoList.DragOver += MediaView_DragOver;
+            cameraPhotoList.DragLeave += DragAndDropHelper.DragLeave;
+            cameraPhotoList.PreviewMouseDown += VideoView_PreviewMouseDown;
+            cameraPhotoList.PreviewMouseMove += VideoView_PreviewMouseMove;
+            cameraPhotoList.PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
+            allPhotoList.DragEnter += MediaView_DragEnter;
+            allPhotoList.Drop += MediaView_Drop;
+            allPhotoList.DragOver += MediaView_DragOver;
+            allPhotoList.DragLeave += DragAndDropHelper.DragLeave;
+            allPhotoList.PreviewMouseDown += VideoView_PreviewMouseDown;
+            allPhotoList.PreviewMouseMove += VideoView_PreviewMouseMove;
+            allPhotoList.PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
+            albumPhotoList.DragEnter += MediaView_DragEnter;
+            albumPhotoList.Drop += MediaView_Drop;
+            albumPhotoList.DragOver += MediaView_DragOver;
+            albumPhotoList.DragLeave += DragAndDropHelper.DragLeave;
+            albumPhotoList.PreviewMouseDown += VideoView_PreviewMouseDown;
+            albumPhotoList.PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
             // Only the album list gets this handler, with ExportSelectedToFolder as its drop
             // callback. It registers no PreviewMouseMove, so dragging albums out to a PC folder
             // goes through this handler rather than DragAndDropHelper.
             this._dragAndDropHandler = new DragAndDropHandler();
             this._dragAndDropHandler.Attach(this.albumPhotoList, gridAdorner, null, ExportSelectedToFolder);
-            ((SFListView)albumPhotoDetailList).DragEnter += MediaView_DragEnter;
-            ((SFListView)albumPhotoDetailList).Drop += MediaView_Drop;
-            ((SFListView)albumPhotoDetailList).DragOver += MediaView_DragOver;
-            ((SFListView)albumPhotoDetailList).DragLeave += DragAndDropHelper.DragLeave;
-            ((SFListView)albumPhotoDetailList).PreviewMouseDown += VideoView_PreviewMouseDown;
-            ((SFListView)albumPhotoDetailList).PreviewMouseMove += VideoView_PreviewMouseMove;
-            ((SFListView)albumPhotoDetailList).PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
+            albumPhotoDetailList.DragEnter += MediaView_DragEnter;
+            albumPhotoDetailList.Drop += MediaView_Drop;
+            albumPhotoDetailList.DragOver += MediaView_DragOver;
+            albumPhotoDetailList.DragLeave += DragAndDropHelper.DragLeave;
+            albumPhotoDetailList.PreviewMouseDown += VideoView_PreviewMouseDown;
+            albumPhotoDetailList.PreviewMouseMove += VideoView_PreviewMouseMove;
+            albumPhotoDetailList.PreviewMouseUp += DragAndDropHelper.PreviewMouseUp;
 
             // Each tab and the album detail list has its own selection collection. GetSelectedList
             // picks one of them by the current tab and list visibility.
