@@ -1142,11 +1142,11 @@ namespace IxdaLia.Modules.Picture
                 // Distinct drops an image selected both directly and through its album, so it is
                 // not deleted twice.
                 list = list.Distinct().ToList();
-                DeleteMultipleCommand deleteObject = new DeleteMultipleCommand(list);
+                DeleteMultipleCommand deleteCommand = new DeleteMultipleCommand(list);
                 // The command is registered as the ShutdownGuard session, so closing the window
                 // can cancel it.
-                ShutdownGuard.Instance.SetSession(deleteObject);
-                deleteObject.Start();
+                ShutdownGuard.Instance.SetSession(deleteCommand);
+                deleteCommand.Start();
             }
         }
         private void deleteItemsEvent(List<BaseModel> delList)
