@@ -173,8 +173,7 @@ namespace IxdaLia.Album.Modules.Picture.Views
 
             PictureContextMenu.Items.Add(new FileDetailMenuItem(selectedItems));
 
-            var sep1 = new Separator();
-            PictureContextMenu.Items.Add(sep1);
+            PictureContextMenu.Items.Add(new Separator());
 
             //向右键菜单对象添加新的菜单项（清理被选中图片）
             PictureContextMenu.Items.Add(new DeleteCompletedMenuItem(selectedItems));
