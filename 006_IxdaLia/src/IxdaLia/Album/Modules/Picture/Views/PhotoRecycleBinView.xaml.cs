@@ -382,13 +382,13 @@ namespace IxdaLia.Album.Modules.Picture.Views
             {
                 // The album holding every photo is chosen by OrderIndex 8. If none has that index,
                 // emptying the bin does nothing.
-                var albumWithAll = _photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.OrderIndex == IxdaLia.Album.Core.AlbumHelper.RECYCLEBIN);
-                if (albumWithAll == null)
+                var recycleBinAlbum = _photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.OrderIndex == IxdaLia.Album.Core.AlbumHelper.RECYCLEBIN);
+                if (recycleBinAlbum == null)
                 {
                     return;
                 }
                 List<BaseModel> items = new List<BaseModel>();
-                foreach (var image in albumWithAll.imageInfos)
+                foreach (var image in recycleBinAlbum.imageInfos)
                 {
                     items.Add(image);
                 }
