@@ -52,7 +52,6 @@ namespace IxdaLia.Geocoding
         /// </summary>
         private static string ConvertNativeGPS(string url)
         {
-            string tmp = string.Empty;
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(new Uri(url));
             req.Method = "GET";
             using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
@@ -74,7 +73,6 @@ namespace IxdaLia.Geocoding
 
         private static string GetPosition(string url)
         {
-            string tmp = string.Empty;
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(new Uri(url));
             req.Method = "GET";
             using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
