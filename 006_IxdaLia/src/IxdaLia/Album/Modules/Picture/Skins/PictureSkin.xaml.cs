@@ -129,12 +129,12 @@ namespace IxdaLia.Album.Modules.Picture.Skins
             dir.IsEditing = false;
         }
 
-        private bool CheckName(string v)
+        private bool CheckName(string name)
         {
             // A trailing dot is rejected as well as the listed characters.
-            if (_regex.IsMatch(v) || v.EndsWith("."))
+            if (_regex.IsMatch(name) || name.EndsWith("."))
             {
-                MsgBox.ShowMsg(string.Format(Application.Current.Resources["FileNameIsInvalid"] as string, v),
+                MsgBox.ShowMsg(string.Format(Application.Current.Resources["FileNameIsInvalid"] as string, name),
                     Application.Current.Resources["Alert"] as string);
                 return true;
             }
