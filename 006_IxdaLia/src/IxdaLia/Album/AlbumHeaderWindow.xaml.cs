@@ -30,10 +30,10 @@ namespace IxdaLia.Album
 
             headerWindow =new AlbumHeaderWindow();
             headerWindow.Closed += (s, args) => headerWindow = null;
-            var imd = new PictureDetailsView();
-            imd.Detais = info;
-            imd.IsShowCorner = false;
-            headerWindow.MainFrame.Content = imd;
+            var detailsView = new PictureDetailsView();
+            detailsView.Detais = info;
+            detailsView.IsShowCorner = false;
+            headerWindow.MainFrame.Content = detailsView;
             headerWindow.Owner = owner;
             // Manual placement lets Top and Left take effect, placing the window 90 right of and
             // 430 below...
