@@ -45,7 +45,7 @@ namespace IxdaLia.Infrastructure
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DateTime GetDateTimeFromSeconds1(double seconds)
+        public static DateTime GetLocalDateTimeFromSeconds(double seconds)
         {
             var time = new DateTime(1970, 1, 1);
             // On an out-of-range value the failure is logged and the unconverted epoch itself is

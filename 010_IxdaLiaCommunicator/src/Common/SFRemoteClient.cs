@@ -327,10 +327,10 @@ namespace IxdaLia.Communicator.Common
                     {
                         Checksum = file.Checksum,
                         RelativePathName = file.Path,
-                        ModifiedTime = Infrastructure.DateTimeHelper.GetDateTimeFromSeconds1(file.ModifiedTimestamp),
+                        ModifiedTime = Infrastructure.DateTimeHelper.GetLocalDateTimeFromSeconds(file.ModifiedTimestamp),
                         Size = file.FileSize,
                         Type = DataContract.FileType.Normal,
-                        CreateTime = Infrastructure.DateTimeHelper.GetDateTimeFromSeconds1(file.CreatedTimestamp),
+                        CreateTime = Infrastructure.DateTimeHelper.GetLocalDateTimeFromSeconds(file.CreatedTimestamp),
                         ExtDataObj = ext
                     });
                     Infrastructure.Log.Message("redis filelist : Path: {0}, Checksum: {1}, FileSize: {2}, Mtime: {3}, Ctime: {4}, ExtData: {5}",

@@ -285,8 +285,8 @@ namespace IxdaLia.Communicator.Sync
             {
                 Checksum = file.File.Checksum,
                 Size = file.File.FileSize,
-                ModifiedTime = DateTimeHelper.GetDateTimeFromSeconds1(file.File.ModifiedTimestamp),
-                CreateTime = DateTimeHelper.GetDateTimeFromSeconds1(file.File.CreatedTimestamp),
+                ModifiedTime = DateTimeHelper.GetLocalDateTimeFromSeconds(file.File.ModifiedTimestamp),
+                CreateTime = DateTimeHelper.GetLocalDateTimeFromSeconds(file.File.CreatedTimestamp),
                 RelativePathName = file.File.Path,
                 Type = (FileType)file.File.FileType,
             };

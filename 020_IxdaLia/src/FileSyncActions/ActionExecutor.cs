@@ -140,7 +140,7 @@ namespace FileSyncActions
                 {
                     action.LocalFile.file.ExtDataObj = new FileExtData()
                     {
-                        UpdateTime = DateTimeHelper.GetDateTimeFromSeconds1(0)
+                        UpdateTime = DateTimeHelper.GetLocalDateTimeFromSeconds(0)
                     };
                 }
 
@@ -148,7 +148,7 @@ namespace FileSyncActions
                 {
                     action.RemoteFile.file.ExtDataObj = new FileExtData()
                     {
-                        UpdateTime = DateTimeHelper.GetDateTimeFromSeconds1(0)
+                        UpdateTime = DateTimeHelper.GetLocalDateTimeFromSeconds(0)
                     };
                 }
 
@@ -189,7 +189,7 @@ namespace FileSyncActions
             {
                 action.LocalFile.file.ExtDataObj = new FileExtData()
                 {
-                    UpdateTime = DateTimeHelper.GetDateTimeFromSeconds1(0)
+                    UpdateTime = DateTimeHelper.GetLocalDateTimeFromSeconds(0)
                 };
             }
             _proxy.UpdateFileExtData(action.LocalFile.file);
