@@ -59,7 +59,7 @@ namespace IxdaLia
             // Shows the red point only while the shared panel is hidden; when it is already
             // visible the invite is treated as seen and the controller's red point is closed
             // instead.
-            if ((System.Windows.Visibility)this.Dispatcher.Invoke(new Func<System.Windows.Visibility>(() => this.ideaPillsSharedSetting.Visibility)) != System.Windows.Visibility.Visible)
+            if (this.Dispatcher.Invoke(() => this.ideaPillsSharedSetting.Visibility) != System.Windows.Visibility.Visible)
             {
                 this.Dispatcher.Invoke(
                 new Action(() =>

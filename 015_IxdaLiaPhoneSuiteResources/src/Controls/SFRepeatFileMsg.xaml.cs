@@ -78,12 +78,6 @@ namespace IxdaLia.PhoneSuiteResources.Controls
         /// </summary>
         private void CheckBox_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            var box = e.Source as System.Windows.Controls.Primitives.ToggleButton;
-            if (box != null)
-            {
-                box.Unchecked -= CheckBox_Unchecked;
-                box.Unchecked += CheckBox_Unchecked;
-            }
             this.isAllApply = true;
         }
 

@@ -136,7 +136,7 @@ namespace IxdaLia.Album.Modules.Picture.Views
             // list fills in afterwards, so its item count can be zero right after this method
             // returns.
             var photoInfos = _photoInfos;
-            var sourceInfos = photoViewModel.RecycleBinPhotoInfos == null ? null : photoViewModel.RecycleBinPhotoInfos.ToList();
+            var sourceInfos = photoViewModel.RecycleBinPhotoInfos?.ToList();
             Task.Run(() =>
             {
                 lock (lockobj)
