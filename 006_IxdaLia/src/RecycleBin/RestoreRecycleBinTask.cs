@@ -86,15 +86,14 @@ namespace RecycleBin
                     {
                         try
                         {
-                            // Moves are recorded as root-relative paths with forward slashes, the
-                            // form the sync client receives.
-                            moveFiles.Add(new MoveFileItem() { OriginPath = sourcePath.Substring(DevicePaths.RootDir.Length).Replace("\\", "/"), TargetPath = targetPath.Substring(DevicePaths.RootDir.Length).Replace('\\', '/') });
-                            // The recycle-bin entry leaves the local photo source before the move;
-                            // if the move fails, nothing is added back.
-                            PhotoLocalSource.Instance.RemovePhoto(originalRelativePathInRecycleBin[i].PathName);
-
                             if (FileHelper.Move(sourcePath, targetPath))
                             {
+                                // Moves are recorded as root-relative paths with forward slashes, the
+                                // form the sync client receives.
+                                moveFiles.Add(new MoveFileItem() { OriginPath = sourcePath.Substring(DevicePaths.RootDir.Length).Replace("\\", "/"), TargetPath = targetPath.Substring(DevicePaths.RootDir.Length).Replace('\\', '/') });
+                                // Only a moved file leaves the recycle bin in the local photo source;
+                                // a failed move keeps the file, its entry and its record in the bin.
+                                PhotoLocalSource.Instance.RemovePhoto(originalRelativePathInRecycleBin[i].PathName);
                                 PhotoLocalSource.Instance.AddPhoto(targetPath.Substring(DevicePaths.RootDir.Length).Replace('\\', '/'), isRelativePath: true);
                                 restoredFiles.Add(targetPath);
                                 // Removes the now-empty folder that held the file in the recycle
@@ -110,8 +109,8 @@ namespace RecycleBin
                                 CommitMoveFiles(moveFiles);
                             }
 
-                            // Restored items drop out of the list, so the cleanup after the loop
-                            // only touches items that were skipped or failed.
+                            // Handled items drop out of the list, restored or not, so the cleanup
+                            // after the loop only touches items that were skipped.
                             var item = this.items.Where(w => FilePathHelper.Combine(w.Path, w.Name) == originalRelativePathInRecycleBin[i].PathName).FirstOrDefault();
                             if (item != null)
                             {
