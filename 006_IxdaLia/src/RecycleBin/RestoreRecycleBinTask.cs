@@ -110,7 +110,8 @@ namespace RecycleBin
                             }
 
                             // Handled items drop out of the list, restored or not, so the cleanup
-                            // after the loop only touches items that were skipped.
+                            // after the loop only touches items the recycle bin holds no record of,
+                            // or whose restore threw.
                             var item = this.items.Where(w => FilePathHelper.Combine(w.Path, w.Name) == originalRelativePathInRecycleBin[i].PathName).FirstOrDefault();
                             if (item != null)
                             {
@@ -134,6 +135,9 @@ namespace RecycleBin
 
                         if (userDecision == UserDecision.UDSkip || userDecision == UserDecision.UDSkipApplyAll)
                         {
+                            // A skipped item stays in the recycle bin, so it leaves the list the
+                            // cleanup below deletes.
+                            this.items.RemoveAll(w => FilePathHelper.Combine(w.Path, w.Name) == originalRelativePathInRecycleBin[i].PathName);
                             RaiseProgressChanged(new ProgressArgs()
                             {
                                 CurrentSize = i + 1,
@@ -188,8 +192,9 @@ namespace RecycleBin
                 if (items.Count > 0&&!cancellationSource.IsCancellationRequested)
                 {
 
-                    // Whatever is left, skipped or failed items, is removed from the local source
-                    // and its folder deleted, unless the run was cancelled.
+                    // Whatever is left, items with no recycle-bin record or whose restore threw,
+                    // is removed from the local source and its folder deleted, unless the run was
+                    // cancelled.
                     foreach (var w in items)
                     {
                         PhotoLocalSource.Instance.RemovePhoto(FilePathHelper.Combine(w.Path,w.Name));
