@@ -157,9 +157,6 @@ namespace IxdaLia.IdeaPills.UI.Model
 
         private static void ProcessUpdateSharedPillToOtherColor(List<IdeaPillShowModel> sourceItems, IdeaPillNavMenuShowModel targetItem, SFIdeaPillsViewModel vm, PillContainer sourceContainer)
         {
-            // A target in the shared colour makes this method a no-op.
-            if (targetItem.ColorType == PillColor.PillColorShared)
-            { return; }
             // Notes already in the target colour are left out, so the service and the share checks
             // only see real changes.
             var items = sourceItems.FindAll(p => p.Color != targetItem.ColorType);//颜色东改变不相等 修改颜色
