@@ -434,9 +434,9 @@ namespace IxdaLia.IdeaPills.UI.View
                 // stored.
                 if (!string.IsNullOrWhiteSpace(model.Text))
                 {
+                    updatedColor = false;
                     // The add runs 200 ms later on a thread-pool thread, not the UI thread.
                     Task.Delay(200).ContinueWith(t => {
-                        updatedColor = false;
                         saveIdeaPill(model);
                     });
                 }    
