@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
@@ -66,7 +67,7 @@ namespace IxdaLia.IdeaPills.Core
         public event EventHandler<bool?> NotifyOnIdeaPillRecordPatternChanged;
         public event EventHandler<bool?> NotifyRelationShipChanged;
 
-        Queue<KeyValuePair<IdeaPillCallBackType, object>> m_queueData;
+        ConcurrentQueue<KeyValuePair<IdeaPillCallBackType, object>> m_queueData;
         ManualResetEvent m_eventCallback = new ManualResetEvent(false);//控制异步线程处理
         #endregion
 
@@ -92,7 +93,7 @@ namespace IxdaLia.IdeaPills.Core
         /// </summary>
         private IdeaPillDataManager()
         {
-            m_queueData = new Queue<KeyValuePair<IdeaPillCallBackType, object>>();
+            m_queueData = new ConcurrentQueue<KeyValuePair<IdeaPillCallBackType, object>>();
             // Registers this object with the sync and share controllers before Init() runs. Cloud
             // callbacks can therefore be queued as soon as the type is first touched.
             IdeaPillSyncController.Ins.WCFCallback = this;
@@ -1719,7 +1720,7 @@ namespace IxdaLia.IdeaPills.Core
                     while (m_queueData.Count > 0)
                     {
                         KeyValuePair<IdeaPillCallBackType, object> item;
-                        item = m_queueData.Dequeue();
+                        m_queueData.TryDequeue(out item);
                         switch (item.Key)
                         {
                             case IdeaPillCallBackType.OnIdeaPillSyncChanged:
@@ -1783,10 +1784,15 @@ namespace IxdaLia.IdeaPills.Core
                 {
                     // The event is reset only when the queue is empty. If items are still left, it
                     // stays set and the next WaitOne() returns at once, after a 500 ms pause, so
-                    // nothing is stranded.
+                    // nothing is stranded. An item queued between the check and the reset sets the
+                    // event again.
                     if (m_queueData.Count == 0)
                     {
                         m_eventCallback.Reset();
+                        if (m_queueData.Count > 0)
+                        {
+                            m_eventCallback.Set();
+                        }
                     }
                     else
                     {

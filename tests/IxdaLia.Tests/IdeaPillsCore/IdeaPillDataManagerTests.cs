@@ -13,6 +13,7 @@ using IxdaLia.IdeaPills.Core.Interface;
 using IxdaLia.IdeaPills.DB;
 using IxdaLia.Infrastructure;
 using IxdaLia.Infrastructure.ConfigSettings;
+using IxdaLia.InterfaceContract;
 using Valvodex.Cloud.Ideapills;
 using Xunit;
 
@@ -221,6 +222,25 @@ namespace IxdaLia.Tests.IdeaPillsCore
             f.Server.PutPill(f.Alice, onServer);
             Assert.True(f.SyncedThroughManager(10000));
             Assert.Equal("edited on the phone", Find(new SearchConditions(), pill.Id).Text);
+        }
+
+        [Fact]
+        public void CallbacksFromSeveralThreadsAreAllDelivered()
+        {
+            var moved = new Dictionary<int, int> { { 1, 2 } };
+            int delivered = 0;
+            EventHandler<Dictionary<int, int>> onMoved = (s, d) => { if (d == moved) Interlocked.Increment(ref delivered); };
+            f.Manager.NotifyIdeaPillsPositionChanged += onMoved;
+            var callback = (IIdeaPillServiceCallback)f.Manager;
+            var threads = Enumerable.Range(0, 4).Select(_ => new Thread(() => { for (int i = 0; i < 5000; i++) callback.OnIdeaPillPositionChanged(moved); })).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+            for (int i = 0; i < 100 && Volatile.Read(ref delivered) < 20000; i++)
+            {
+                Thread.Sleep(100);
+            }
+            f.Manager.NotifyIdeaPillsPositionChanged -= onMoved;
+            Assert.Equal(20000, delivered);
         }
 
         [Fact]
