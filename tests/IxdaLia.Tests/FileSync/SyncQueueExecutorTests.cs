@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
@@ -8,6 +11,7 @@ using FileSyncActions;
 using FileSyncQueuing;
 using IxdaLia.Communicator.Sync;
 using IxdaLia.DataContract;
+using IxdaLia.DataContract.FileSync;
 using IxdaLia.FileSync.DB;
 using IxdaLia.FileSync.Sync;
 using StarredFileSync;
@@ -102,6 +106,25 @@ namespace IxdaLia.Tests.FileSync
                 Assert.Single(snapshot.GetAll());
             }
             File.Delete(dbFile);
+        }
+
+        [Fact]
+        public void APageBufferedForOneDeviceIsNotPushedToAnother()
+        {
+            var controller = SyncController.Instance;
+            string first = Guid.NewGuid().ToString("N"), second = Guid.NewGuid().ToString("N");
+            var contexts = (ConcurrentDictionary<string, FileTransferContext>)typeof(SyncController)
+                .GetField("TransferContexts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller);
+            contexts.TryAdd(second, new FileTransferContext(second, controller));
+            int pushed = -1;
+            controller.TransferProgressUpdated += (p, device, client) => { if (device == second) pushed = p.TotalFilesCount; };
+
+            controller.UploadFiles(Enumerable.Range(0, 100).Select(i => new FileTransferItem()).ToList(), first, "c");
+            controller.UploadFiles(new List<FileTransferItem>(), second, "c");
+
+            for (int i = 0; i < 40 && pushed < 0; i++)
+                Thread.Sleep(50);
+            Assert.Equal(0, pushed);
         }
     }
 }

@@ -36,8 +36,9 @@ namespace IxdaLia.FileSync.Sync
 
         private ConcurrentDictionary<string, FileSyncContext> SyncContexts = null;
         private ConcurrentDictionary<string, FileTransferContext> TransferContexts = null;
-        List<FileTransferItem> _downloadList = new List<FileTransferItem>();
-        List<FileTransferItem> _uploadList = new List<FileTransferItem>();
+        // Paging buffers, one per device UUID, so pages from two devices never mix.
+        ConcurrentDictionary<string, List<FileTransferItem>> _downloadLists = new ConcurrentDictionary<string, List<FileTransferItem>>();
+        ConcurrentDictionary<string, List<FileTransferItem>> _uploadLists = new ConcurrentDictionary<string, List<FileTransferItem>>();
 
         public IObservable<System.Reactive.EventPattern<FileSyncProgress>> SyncUpdateThrottle;
 
@@ -302,12 +303,13 @@ namespace IxdaLia.FileSync.Sync
         }
         /// <summary>
         /// A batch of exactly 100 items is treated as one page of a larger request and only
-        /// buffered. Any shorter batch pushes everything buffered so far. For example, 100 + 100 +
-        /// 37 items give one push of 237. When the total is a multiple of 100, nothing is pushed
-        /// until a shorter batch, which may be empty, arrives.
+        /// buffered for its device. Any shorter batch pushes everything that device buffered so
+        /// far. For example, 100 + 100 + 37 items give one push of 237. When the total is a
+        /// multiple of 100, nothing is pushed until a shorter batch, which may be empty, arrives.
         /// </summary>
         public void UploadFiles(List<FileTransferItem> list, string deviceUUID, string clientID)
         {
+            var _uploadList = _uploadLists.GetOrAdd(deviceUUID, _ => new List<FileTransferItem>());
             if (list.Count == 100)
             {
                 _uploadList.AddRange(list);
@@ -325,6 +327,7 @@ namespace IxdaLia.FileSync.Sync
         /// </summary>
         public void DonwloadFiles(List<FileTransferItem> list, string deviceUUID, string clientID)
         {
+            var _downloadList = _downloadLists.GetOrAdd(deviceUUID, _ => new List<FileTransferItem>());
             if (list.Count == 100)
             {
                 _downloadList.AddRange(list);
@@ -338,14 +341,14 @@ namespace IxdaLia.FileSync.Sync
         }
 
         /// <summary>
-        /// Both buffers are cleared together with the cancel, so pages buffered before the cancel
-        /// are not pushed with a later request.
+        /// The device's two buffers are dropped together with the cancel, so pages buffered before
+        /// the cancel are not pushed with a later request.
         /// </summary>
         internal void CancelTransfers(string deviceUUID)
         {
             GetTransferContextByUUID(deviceUUID).CancelTransfer();
-            _downloadList.Clear();
-            _uploadList.Clear();
+            _downloadLists.TryRemove(deviceUUID, out _);
+            _uploadLists.TryRemove(deviceUUID, out _);
         }
 
         internal void NotifyNoEnoughSpace(bool isPhone, long size)
