@@ -336,11 +336,12 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
             if (args != null)
             {
                 message = args.ToString();
-                // Takes the text after "Detail=" and drops the last character plus quotes.
-                // Example: `Code=5, Detail="1001"}` becomes `1001`. If "Detail=" is absent,
-                // IndexOf gives -1, so the start index is 6.
-                var index = message.IndexOf("Detail=") + "Detail=".Length;
-                message = message.Substring(index,message.Length - index-1);
+                // Takes the quoted text after "Detail=", without what follows it.
+                // Example: `Status(StatusCode="NotFound", Detail="1001", DebugException="...")`
+                // becomes `1001`. Text without "Detail=" is kept whole, less its quotes.
+                var index = message.IndexOf("Detail=\"");
+                if (index >= 0)
+                    message = message.Substring(index + "Detail=\"".Length).Split('"')[0];
                 message = message.Replace("\"", "").Trim();
             }
            
@@ -350,7 +351,7 @@ namespace IxdaLia.Detector.SettingView.IdeaPillsShared
                 IdeaPillsPushHub.CloudWipedDataNotification();
                 return;
             }
-            if (message.ToLower() == "connect failed")
+            if (message.ToLower() == "connect failed" || message.ToLower() == "failed to connect to all addresses")
             {
                 message = Language("InternetError");
             }
