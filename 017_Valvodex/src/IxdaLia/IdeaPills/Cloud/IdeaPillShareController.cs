@@ -35,7 +35,7 @@ namespace IxdaLia.IdeaPills.Cloud
         private List<string> _eidList = new List<string>();
 
         private ManualResetEvent _waitEvent = new ManualResetEvent(false);
-        private Queue<KeyValuePair<IdeaPillCallBackType, object>> _queueLogonInfo = new Queue<KeyValuePair<IdeaPillCallBackType, object>>();
+        private ConcurrentQueue<KeyValuePair<IdeaPillCallBackType, object>> _queueLogonInfo = new ConcurrentQueue<KeyValuePair<IdeaPillCallBackType, object>>();
         public static IdeaPillShareController Ins
         {
             get { return _instance; }
@@ -345,7 +345,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         while (_queueLogonInfo.Count > 0)
                         {
                             // Items are handled in the order the model raised them.
-                            var callBack = _queueLogonInfo.Dequeue();
+                            _queueLogonInfo.TryDequeue(out var callBack);
                             switch (callBack.Key)
                             {
                                 case IdeaPillCallBackType.SharedNoSharedFriend:
