@@ -215,6 +215,43 @@ namespace IxdaLia.Tests.Valvodex
         }
 
         [Fact]
+        public void ASharedNoteWhoseAttachmentsFailedToComeGetsThemAtTheNextPull()
+        {
+            var server = new NotesServer(0, Path.Combine(f.Dir, "shared"));
+            var erin = server.SignIn("erin");
+            var frank = server.SignIn("frank");
+            var channel = new Channel("127.0.0.1", server.Port, ChannelCredentials.Insecure);
+            var model = IdeaPillsShareModel.Ins;
+            // The share service stops once the note is in, before its attachments are asked for.
+            IdeaPillsCallback onPills = o => IdeaPillShareController.Ins.Stop();
+            try
+            {
+                var shares = new global::Valvodex.Cloud.Ideapills.ShareService.ShareServiceClient(channel);
+                shares.startInvite(new StartInviteRequest { UserAlias = "erin" }, SignedIn(frank));
+                shares.handleInvite(new HandleInviteRequest { InviterId = frank.Id, InviteStatus = InviteStatus.InviteAccept }, SignedIn(erin));
+                server.PutPill(frank, new PillProto { Id = 7001, Body = "shared with erin" });
+                shares.addParticipants(new AddParticipantsRequest { OwnerId = frank.Id, PillId = 7001, ParticipantIds = { erin.Id } }, SignedIn(frank));
+                shares.updateSharedAttachment(new UpdateSharedAttachmentRequest { Attachment = new AttachmentProto { Id = 7002, PillId = 7001, UserId = frank.Id, Type = AttachmentType.Jpg, Name = "photo.jpg" } }, SignedIn(frank));
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, SignedIn(erin), erin.Id.ToString());
+
+                model.GetSharedPillsCallback += onPills;
+                model.GetSharedPills();
+                model.GetSharedPillsCallback -= onPills;
+                Assert.Null(IdeaPillDB.Ins.GetAttachmentBySyncId(7002));
+
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, SignedIn(erin), erin.Id.ToString());
+                model.GetSharedPills();
+                Assert.NotNull(IdeaPillDB.Ins.GetAttachmentBySyncId(7002));
+            }
+            finally
+            {
+                model.GetSharedPillsCallback -= onPills;
+                channel.ShutdownAsync().Wait();
+                server.Dispose();
+            }
+        }
+
+        [Fact]
         public void ACallToAStoppedServerTakesTheErrorPath()
         {
             var server = new NotesServer(0, Path.Combine(f.Dir, "stopped"));

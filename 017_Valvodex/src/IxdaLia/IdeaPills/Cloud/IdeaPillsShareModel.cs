@@ -130,8 +130,8 @@ namespace IxdaLia.IdeaPills.Cloud
 
         /// <summary>
         /// Pulls shared notes page by page, starting from the stored share version. The loop ends
-        /// when a response is null or IsDone is set. With no accepted friend it raises
-        /// NoSharedFriend and makes no request.
+        /// when a response is null, IsDone is set or a page's attachments could not be fetched.
+        /// With no accepted friend it raises NoSharedFriend and makes no request.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetSharedPills()
@@ -169,6 +169,7 @@ namespace IxdaLia.IdeaPills.Cloud
                 isConnectionClose = resp == null || resp.IsDone;
                 if (resp != null && resp.Pills.Count > 0)
                 {
+                    bool isAttachmentsGot = true;
                     foreach (var pill in resp.Pills)
                     {
                         // Only notes still shared one-to-one or many-to-many are stored. Any other
@@ -214,10 +215,6 @@ namespace IxdaLia.IdeaPills.Cloud
                             }
                         }
                     }
-                    // The version advances only after the whole page has been written locally. A
-                    // failure part-way through the page therefore re-reads that page on the next
-                    // pull.
-                    _commHttp.UpdateShareClientShareVersion(resp.NextPageVersion);
                     if (createPills.Count > 0)
                     {
                         if (GetSharedPillsCallback != null)
@@ -231,7 +228,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         {
                             // The notes come from PillProtoConvert2Lib, which always sets user_id
                             // from a long. This parse cannot fail on them.
-                            GetAttachmentsForShare(item.syncId, long.Parse(item.user_id), ref isGetSound);
+                            isAttachmentsGot &= GetAttachmentsForShare(item.syncId, long.Parse(item.user_id), ref isGetSound);
                         }
                     }
                     if (removedPills.Count > 0 && GetSharedPillsRemovedCallback != null)
@@ -249,7 +246,7 @@ namespace IxdaLia.IdeaPills.Cloud
                         bool isGetSound = false;
                         foreach (var item in updatedSharePills)
                         {
-                            GetAttachmentsForShare(item.syncId, long.Parse(item.user_id),ref isGetSound);
+                            isAttachmentsGot &= GetAttachmentsForShare(item.syncId, long.Parse(item.user_id),ref isGetSound);
                         }
                         // When a note's only attachment is a voice file, its update event is left
                         // to the attachment event. One voice-only note suppresses the update event
@@ -258,6 +255,17 @@ namespace IxdaLia.IdeaPills.Cloud
                         {
                             GetSharedPillsUpdatedCallback(updatedSharePills);
                         }
+                    }
+                    // The version advances only after the whole page has been written locally and
+                    // its attachments fetched. A failure part-way through the page therefore ends
+                    // this pull, and the next pull re-reads that page.
+                    if (isAttachmentsGot)
+                    {
+                        _commHttp.UpdateShareClientShareVersion(resp.NextPageVersion);
+                    }
+                    else
+                    {
+                        isConnectionClose = true;
                     }
                 }
             }
@@ -464,15 +472,19 @@ namespace IxdaLia.IdeaPills.Cloud
         /// <param name="pillId">共享灵感服务端Id</param>
         /// <param name="userId">共享灵感所属用户ID</param>
         /// <param name="isGetSound">唯一附件为语音时置为true</param>
+        /// <returns>false when the request failed</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetAttachmentsForShare(long pillId, long userId,ref bool isGetSound)
+        private bool GetAttachmentsForShare(long pillId, long userId,ref bool isGetSound)
         {
             GetSharedAttachmentRequest req = new GetSharedAttachmentRequest();
             req.OwnerId = userId;
             req.PillId = pillId;
             
             GetSharedAttachmentResponse resp = _cloudInter.GetSharedAttachment(req);
-            // resp is dereferenced without a null check, so a failed call throws here.
+            if (resp == null)
+            {
+                return false;
+            }
             foreach (var item in resp.Attachments)
             {
                 // True only when the response holds a single attachment and it is a voice file.
@@ -484,6 +496,7 @@ namespace IxdaLia.IdeaPills.Cloud
 
                 AttachmentEvent(attachment);
             }
+            return true;
         }
         /// <summary>
         /// 附件协议对象转换为附件实体
