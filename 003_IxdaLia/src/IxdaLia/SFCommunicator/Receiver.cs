@@ -9,6 +9,7 @@ using IxdaLia.Infrastructure;
 using IxdaLia.InterfaceContract.WcfInterfaceContract;
 using IxdaLia.PhoneSuiteResources.SFException;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -31,16 +32,15 @@ namespace IxdaLia.SFCommunicator
 		/// it stays set until the worker finds both queues empty.
 		/// </summary>
 		private ManualResetEvent _resetEvent;
-		private Queue<KeyValuePair<CallBackType, object>> _dataToNotify;
-		private Queue<Tuple<SFRemoteClientBaseInfo, ErrorEventArgs>> _errorSignal;
+		private ConcurrentQueue<KeyValuePair<CallBackType, object>> _dataToNotify;
+		private ConcurrentQueue<Tuple<SFRemoteClientBaseInfo, ErrorEventArgs>> _errorSignal;
 
 		private Receiver()
 		{
 			_resetEvent = new ManualResetEvent(false);
-			// The initial capacity of 100 is only a starting size; the queue grows when more
-			// callbacks arrive before the worker drains it.
-			_dataToNotify = new Queue<KeyValuePair<CallBackType, object>>(100);
-			_errorSignal = new Queue<Tuple<SFRemoteClientBaseInfo, ErrorEventArgs>>();
+			// Concurrent queues: callbacks enqueue on the service's threads while the worker dequeues.
+			_dataToNotify = new ConcurrentQueue<KeyValuePair<CallBackType, object>>();
+			_errorSignal = new ConcurrentQueue<Tuple<SFRemoteClientBaseInfo, ErrorEventArgs>>();
 			Init();
 		}
 
@@ -248,7 +248,7 @@ namespace IxdaLia.SFCommunicator
 						_resetEvent.WaitOne();
 						while (_dataToNotify.Count > 0)
 						{
-							var data = _dataToNotify.Dequeue();
+							_dataToNotify.TryDequeue(out var data);
 							CallBackType ctype = data.Key;
 
 							switch (ctype)
@@ -337,7 +337,7 @@ namespace IxdaLia.SFCommunicator
 
 						while (_errorSignal.Count > 0)
 						{
-							var pair = _errorSignal.Dequeue();
+							_errorSignal.TryDequeue(out var pair);
 							SFErrorHandler?.Invoke(pair.Item1, pair.Item2);
 						}
 					}
