@@ -30,5 +30,26 @@ namespace IxdaLia.Tests.Program
                 Receiver.Ins.NotifyException -= count;
             }
         }
+
+        [Fact]
+        public void EachCallbackIsDeliveredWithoutWaitingForTheNext()
+        {
+            int delivered = 0;
+            ExceptionHandler count = e => Interlocked.Increment(ref delivered);
+            Receiver.Ins.NotifyException += count;
+            try
+            {
+                for (int i = 1; i <= 100000; i++)
+                {
+                    Receiver.Ins.ThrowoutException(new Exception("callback " + i));
+                    SpinWait.SpinUntil(() => Volatile.Read(ref delivered) == i, 2000);
+                    Assert.Equal(i, delivered);
+                }
+            }
+            finally
+            {
+                Receiver.Ins.NotifyException -= count;
+            }
+        }
     }
 }

@@ -349,9 +349,14 @@ namespace IxdaLia.SFCommunicator
 					{
 						// The event is cleared only when both queues are empty. If items arrived
 						// while a pass was running, the event stays set and the loop pauses 500 ms
-						// before draining again, so the next pass handles them as a batch.
+						// before draining again, so the next pass handles them as a batch. A
+						// callback that queued between the check and the reset is signalled again.
 						if (_dataToNotify.Count == 0 && _errorSignal.Count == 0)
+						{
 							_resetEvent.Reset();
+							if (_dataToNotify.Count > 0 || _errorSignal.Count > 0)
+								_resetEvent.Set();
+						}
 						else
 							Thread.Sleep(500);
 					}
