@@ -1070,7 +1070,7 @@ namespace IxdaLia.Modules.Picture
         /// <summary>
         /// Returns the device folder for the current list. All photos and the album overview use
         /// FromWinDir, the camera tab uses CameraDir, and an open album uses its path plus a
-        /// trailing backslash. On the overview the Camera folder under DCIM is created first when
+        /// trailing backslash. On the overview the FromWin folder is created first when
         /// no album has the FromWinDir path. If that fails, the user is told and null is returned,
         /// and callers must then stop.
         /// </summary>
@@ -1091,10 +1091,10 @@ namespace IxdaLia.Modules.Picture
                 return photoViewModel.SelectedAlbum.Path + @"\";
             }
 
-            //检查是否有相机,没有则建立
+            //检查是否有FromWin,没有则建立
             if (photoViewModel.AllAlbumPhotoInfos.FirstOrDefault(x => x.Path == DataSource.Current.FromWinDir) == null)
             {
-                if (!DataSource.Current.MkdirOnDevice(SFModelType.PictureType, DataSource.Current.DCIMDir, "Camera"))
+                if (!DataSource.Current.MkdirOnDevice(SFModelType.PictureType, DataSource.Current.RootDir, "FromWin"))
                 {
                     MsgBox.ShowMsg((string)Application.Current.Resources["CreateCameraFolderFailed"], null);
                     return null;

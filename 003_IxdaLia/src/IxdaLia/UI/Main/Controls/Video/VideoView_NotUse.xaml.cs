@@ -738,7 +738,7 @@ adornerView.ChangedMovingItems(baseModels, SFModelType.VideoType);
             // In the album list the target is FromWinDir. A folder is created on the device only
             // when no listed album already has that path; if creation fails, null stops the
             // caller.
-            if(_videoViewModel.OtherVideoInfos.FirstOrDefault(p => p.Path == DataSource.Current.FromWinDir) == null && !DataSource.Current.MkdirOnDevice(SFModelType.VideoType, DataSource.Current.DCIMDir, DataSource.Current.DCIMDir))
+            if(_videoViewModel.OtherVideoInfos.FirstOrDefault(p => p.Path == DataSource.Current.FromWinDir) == null && !DataSource.Current.MkdirOnDevice(SFModelType.VideoType, DataSource.Current.RootDir, "FromWin"))
             {
                 MsgBox.ShowMsg("Failed to create the folder on the device.", null);
                 return null;
