@@ -817,10 +817,10 @@ namespace IxdaLia.Modules.Picture
                 }
                 else //相簿页
                 {
-                    // In the album grid, the FromWindows folder under DCIM is created on the
+                    // In the album grid, the FromWin folder that pastes go to is created on the
                     // device if no album already has that path. A failure aborts the paste.
                     var fromWindow = this._viewModel.AllAlbumPhotoInfos.FirstOrDefault(x => FilePathHelper.PathCompare(x.Path, DevicePaths.FromWinDir));
-                    if (fromWindow == null && !PhotoLocalSource.Instance.MkdirOnDevice(SFModelType.PictureType, DevicePaths.DCIMDir, "FromWindows"))
+                    if (fromWindow == null && !PhotoLocalSource.Instance.MkdirOnDevice(SFModelType.PictureType, DevicePaths.PhoneRoot, "FromWin"))
                     {
                         MsgBox.ShowMsg("创建 文件夹 失败!", null);
                         return null;
