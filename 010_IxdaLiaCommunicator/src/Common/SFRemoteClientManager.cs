@@ -157,14 +157,15 @@ namespace IxdaLia.Communicator.Common
                                 // A quick request drops any ready entry for the same tag first, so
                                 // the fresh handshake replaces the older session instead of
                                 // sitting next to it.
-                                _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
                                 RemoveRmoteClientTag(ConnectionTypeEnum.WIFI, item.Value);
                                 var ip = getipport(item.Value)[0];
                                 // Only one quick connection may be in progress; while the list
                                 // holds an IP, further quick tags in this pass are ignored and
-                                // then cleared below.
+                                // then cleared below. The IP is marked as in handshake only when
+                                // the handshake starts, as only its handler frees it again.
                                 if (_connectingRemoteClients.Count == 0)
                                 {
+                                    _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
                                     _connectingRemoteClients.Add(ip);
                                     var _client = new WifiClient();
                                     Task.Run(() =>

@@ -42,5 +42,35 @@ namespace IxdaLia.Tests.Phone
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>
+        /// A quick tag that comes while another quick connection is under way starts nothing, so it
+        /// must not hold the phone's address: a later plain Wi-Fi tag readies the phone again.
+        /// </summary>
+        [Fact]
+        public void AQuickTagRefusedWhileAnotherIsUnderWayLeavesTheAddressFree()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
+            var phone = new PhoneServer(folder);
+            Func<bool> ready = () => SFRemoteClientManager.Ins.GetReadyRemoteClientByUUID(phone.DeviceUuid) != null;
+            try
+            {
+                SFClientService.Ins.SetCallBack(new PhoneLink.Receiver());
+                PhoneLink.Until(() => { SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, phone.Address); return ready(); });
+                SFRemoteClientManager.Ins.ConnectingRemoteClients.Add("another");
+                // The quick tag drops the ready phone and, with another quick connection under way, starts nothing.
+                SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.QUICKWIFI, phone.Address);
+                PhoneLink.Until(() => !ready());
+                SFRemoteClientManager.Ins.ConnectingRemoteClients.Remove("another");
+                PhoneLink.Until(() => { SFClientService.Ins.AddWifiRmoteClientTag(ConnectionTypeEnum.WIFI, phone.Address); return ready(); });
+            }
+            finally
+            {
+                SFRemoteClientManager.Ins.ConnectingRemoteClients.Remove("another");
+                SFClientService.Ins.AddtoClearClientTag(ConnectionTypeEnum.WIFI, phone.Address);
+                phone.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
