@@ -119,16 +119,20 @@ namespace IxdaLia.Communicator.Common
                     if (_connectedClients.Count > 0)
                     {
                         CloseAllReadyClients();
-                        _clientTagQ.Clear();
+                        lock (_clientTagQ) _clientTagQ.Clear();
                         _isActive = false;
                         break;
                     }
                     else
                     {
+                        // Discovery threads enqueue while this loop dequeues and clears, so each
+                        // change goes through the queue's lock; only this loop removes tags, so a
+                        // count above zero still holds at the dequeue.
                         while (_clientTagQ.Count > 0)
                         {
 
-                            var item = _clientTagQ.Dequeue();
+                            KeyValuePair<ConnectionTypeEnum, string> item;
+                            lock (_clientTagQ) item = _clientTagQ.Dequeue();
                             if (item.Key == ConnectionTypeEnum.WIFI)
                             {
                                 // A handshake already running for this IP blocks a second one; the
@@ -187,7 +191,7 @@ namespace IxdaLia.Communicator.Common
                     // Tags not handled in this pass are discarded, including those left after a
                     // quick connection breaks out early; a device must be announced again to be
                     // retried.
-                    _clientTagQ.Clear();
+                    lock (_clientTagQ) _clientTagQ.Clear();
                     Thread.Sleep(1000);
                 }
             });
@@ -393,7 +397,7 @@ namespace IxdaLia.Communicator.Common
             // a device connected.
             if (_isActive)
             {
-                _clientTagQ.Enqueue(new KeyValuePair<ConnectionTypeEnum, string>(connType, clientTag));
+                lock (_clientTagQ) _clientTagQ.Enqueue(new KeyValuePair<ConnectionTypeEnum, string>(connType, clientTag));
             }
         }
 
