@@ -169,11 +169,13 @@ namespace IxdaLia.Communicator.Common
                 {
                     elems.First().Remove();
                 }
-                // DENY and BLACK only delete the existing entry; nothing new is written and the
-                // in-memory map is left as it is. When the file does not exist yet, this check is
-                // skipped and the device is written anyway.
+                // DENY and BLACK only delete the existing entry, from the file and from the
+                // in-memory map; nothing new is written. When the file does not exist yet, this
+                // check is skipped and the device is written anyway.
                 if (trustType == SSPHandShakeTrustType.TRUST_NO || trustType == SSPHandShakeTrustType.BLACK)
                 {
+                    _sfDevices.TryRemove(deviceUuid, out _);
+                    document.Save(trustRecordFile);
                     return;
                 }
             }

@@ -169,6 +169,30 @@ namespace IxdaLia.Tests.Communicator
         }
 
         [Fact]
+        public void ATrustedDeviceDeniedLaterIsNoLongerTrusted()
+        {
+            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string dir = Path.Combine(Path.GetTempPath(), "trust-" + Guid.NewGuid().ToString("N"));
+            string uuid = Guid.NewGuid().ToString("N");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            try
+            {
+                CommunicationDataHelper.SaveTrustRecord(uuid, "phone", "derived key 1", SSPHandShakeTrustType.TRUST_ALWAYS);
+                CommunicationDataHelper.UpdateTrustedRecord(uuid, true);
+                Assert.True(CommunicationDataHelper.IsDeviceTrusted(uuid));
+
+                CommunicationDataHelper.SaveTrustRecord(uuid, "phone", "derived key 2", SSPHandShakeTrustType.TRUST_NO);
+                Assert.False(CommunicationDataHelper.IsDeviceTrusted(uuid));
+                Assert.DoesNotContain(uuid, File.ReadAllText(Directory.GetFiles(dir, "*.xml", SearchOption.AllDirectories).Single()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void FailedFileOperationLeavesOneErrorToRead()
         {
             var errors = new SFErrorHandler();
