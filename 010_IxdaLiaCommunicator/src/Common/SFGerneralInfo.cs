@@ -87,17 +87,13 @@ namespace IxdaLia.Communicator.Common
 			// null name throws here.
 			prodName = prodName.ToLower();
 			Log.Message( "Prod Type: " + prodName);
-			// The branches are tested in order and the first matching prefix wins. Names matching
-			// none stay Unspecified.
+			// The branches are tested in order and the first matching prefix wins, so the plain
+			// "f03" comes after the longer F03 names. Names matching none stay Unspecified.
 			SFDeviceProductType result = SFDeviceProductType.SFDeviceProductTypeUnknown;
 			// DB1 needs "sslab" somewhere after the first character, as well as the "db1" prefix.
 			if (prodName.StartsWith("db1") && prodName.IndexOf( "sslab" ) > 0)
 			{
 				result = SFDeviceProductType.ValvodexDB1;
-			}
-			else if (prodName.StartsWith("f03"))
-			{
-				result = SFDeviceProductType.ValvodexF03;
 			}
 			else if (prodName.StartsWith("f03 pro"))
 			{
@@ -117,7 +113,11 @@ namespace IxdaLia.Communicator.Common
 			}
 			else if (prodName.StartsWith("f03 并行"))
 			{
-				result = SFDeviceProductType.ValvodexW031;
+				result = SFDeviceProductType.ValvodexF03UP;
+			}
+			else if (prodName.StartsWith("f03"))
+			{
+				result = SFDeviceProductType.ValvodexF03;
 			}
 			else if (prodName.StartsWith("g3"))
 			{
@@ -125,7 +125,7 @@ namespace IxdaLia.Communicator.Common
 			}
 			else if (prodName.StartsWith("w031"))
 			{
-				result = SFDeviceProductType.ValvodexOther;
+				result = SFDeviceProductType.ValvodexW031;
 			}
 			return result;
 		}

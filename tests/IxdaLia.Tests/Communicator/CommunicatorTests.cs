@@ -122,6 +122,18 @@ namespace IxdaLia.Tests.Communicator
         }
 
         [Fact]
+        public void EachF03VariantAndTheW031AreToldApartByName()
+        {
+            Assert.Equal(SFDeviceProductType.ValvodexF03, SFGerneralInfo.GetDeviceProductType("F03"));
+            Assert.Equal(SFDeviceProductType.ValvodexF03P, SFGerneralInfo.GetDeviceProductType("F03 Pro"));
+            Assert.Equal(SFDeviceProductType.ValvodexF03S, SFGerneralInfo.GetDeviceProductType("F03 S"));
+            Assert.Equal(SFDeviceProductType.ValvodexF03UP, SFGerneralInfo.GetDeviceProductType("F03UP"));
+            // The parallel F03 is named as the F03UP type is shown.
+            Assert.Equal(SFDeviceProductType.ValvodexF03UP, SFGerneralInfo.GetDeviceProductType(SFGerneralInfo.GetValvodexProductName(SFDeviceProductType.ValvodexF03UP)));
+            Assert.Equal(SFDeviceProductType.ValvodexW031, SFGerneralInfo.GetDeviceProductType("W031"));
+        }
+
+        [Fact]
         public void PhoneCancelFailsTheWaitingOperationWithItsReason()
         {
             SFClientContext context = NewContext();
