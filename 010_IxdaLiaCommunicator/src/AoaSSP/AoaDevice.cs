@@ -719,7 +719,8 @@ namespace IxdaLia.Communicator.AoaSSP
 
             string arg = string.Format(@"checkDriverInstall {0} {1} mi_{2}", vid, pid, interfaceName);
 
-            var r = ProcessHelper.Run(strInfFilePath, arg);
+            // The check is run by the driver installer of the same bitness; the inf file is data, not a program.
+            var r = ProcessHelper.Run(Utils.GetAppDir() + (Utils.InternalCheckIsWow64() ? "AOAUSBDriverInstaller\\usb_driver_amd64.exe" : "AOAUSBDriverInstaller\\usb_driver_x86.exe"), arg);
             if (r.OutputString != null)
             {
                 if (r.OutputString.StartsWith(Constants.ExceptionHeader) == true)
