@@ -145,7 +145,7 @@ namespace IxdaLia.Communicator.Common
                                     // port gets a new handshake.
                                     if (!isReadyClientExist(item.Value) && !isReadyBKClientExist(item.Value))
                                     {
-                                        _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
+                                        lock (_firstIxdaLiaClients) _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
                                         var _client = new WifiClient();
                                         Task.Run(() =>
                                         {
@@ -169,7 +169,7 @@ namespace IxdaLia.Communicator.Common
                                 // the handshake starts, as only its handler frees it again.
                                 if (_connectingRemoteClients.Count == 0)
                                 {
-                                    _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
+                                    lock (_firstIxdaLiaClients) _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
                                     _connectingRemoteClients.Add(ip);
                                     var _client = new WifiClient();
                                     Task.Run(() =>
@@ -198,6 +198,8 @@ namespace IxdaLia.Communicator.Common
             _connectionTask.Start();
         }
 
+        // IPs with a first handshake under way: this loop adds them and the handshake threads
+        // remove them, under the list's lock; only this loop reads it outside the lock.
         private List<string> _firstIxdaLiaClients;
 
         void WifiClient_NotifyFirstHandShakeFailed(SFRemoteClient rc)
@@ -228,6 +230,7 @@ namespace IxdaLia.Communicator.Common
             try
             {
                 var ip = getipport(rc.DeviceTag)[0];
+                lock (_firstIxdaLiaClients)
                 if (_firstIxdaLiaClients.Contains(ip))
                 {
                     _firstIxdaLiaClients.Remove(ip);
@@ -267,6 +270,7 @@ namespace IxdaLia.Communicator.Common
             try
             {
                 var ip = getipport(rc.DeviceTag)[0];
+                lock (_firstIxdaLiaClients)
                 if (_firstIxdaLiaClients.Contains(ip))
                 {
                     _firstIxdaLiaClients.Remove(ip);
