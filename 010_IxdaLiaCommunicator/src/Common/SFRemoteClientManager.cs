@@ -169,7 +169,7 @@ namespace IxdaLia.Communicator.Common
                                 // the handshake starts, as only its handler frees it again.
                                 if (_connectingRemoteClients.Count == 0)
                                 {
-                                    lock (_firstIxdaLiaClients) _firstIxdaLiaClients.Add(getipport(item.Value)[0]);
+                                    lock (_firstIxdaLiaClients) _firstIxdaLiaClients.Add(ip);
                                     _connectingRemoteClients.Add(ip);
                                     var _client = new WifiClient();
                                     Task.Run(() =>
