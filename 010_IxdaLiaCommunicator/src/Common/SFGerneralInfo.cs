@@ -137,7 +137,15 @@ namespace IxdaLia.Communicator.Common
 			// Lower-cased first, as with product names. Prefixes are tried in order and the first
 			// match wins. Unknown or empty colours give Unspecified.
 			color = color.ToLower();
-			if (color.StartsWith( "white" ))
+			if (color.StartsWith("white_gold"))
+			{
+				result = SFDeviceColorType.WhiteGold;
+			}
+			else if (color.StartsWith("white_silver"))
+			{
+				result = SFDeviceColorType.WhiteSilver;
+			}
+			else if (color.StartsWith( "white" ))
 			{
 				result = SFDeviceColorType.SFDeviceColorTypeWhite;
 			}
@@ -152,14 +160,6 @@ namespace IxdaLia.Communicator.Common
 			else if (color.StartsWith("gray"))
 			{
 				result = SFDeviceColorType.Gray;
-			}
-			else if (color.StartsWith("white_gold"))
-			{
-				result = SFDeviceColorType.WhiteGold;
-			}
-			else if (color.StartsWith("white_silver"))
-			{
-				result = SFDeviceColorType.WhiteSilver;
 			}
 			return result;
 		}

@@ -134,6 +134,14 @@ namespace IxdaLia.Tests.Communicator
         }
 
         [Fact]
+        public void WhiteGoldAndWhiteSilverAreToldApartFromWhite()
+        {
+            Assert.Equal(SFDeviceColorType.WhiteGold, SFGerneralInfo.GetDeviceColorType("White_Gold"));
+            Assert.Equal(SFDeviceColorType.WhiteSilver, SFGerneralInfo.GetDeviceColorType("white_silver"));
+            Assert.Equal(SFDeviceColorType.SFDeviceColorTypeWhite, SFGerneralInfo.GetDeviceColorType("white"));
+        }
+
+        [Fact]
         public void PhoneCancelFailsTheWaitingOperationWithItsReason()
         {
             SFClientContext context = NewContext();
