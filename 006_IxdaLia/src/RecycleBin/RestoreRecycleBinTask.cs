@@ -161,10 +161,10 @@ namespace RecycleBin
                             }
                             else if (userDecision == UserDecision.UDStop)
                             {
-                                // Cancel stops at once without committing pending moves or running
-                                // the cleanup below.
+                                // Cancel leaves the loop; the moves already done are committed
+                                // below, and the cleanup after them is skipped.
                                 Cancel();
-                                return;
+                                break;
                             }
                         }
                     }
