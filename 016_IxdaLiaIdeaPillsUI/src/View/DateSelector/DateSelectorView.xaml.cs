@@ -445,11 +445,11 @@ namespace IxdaLia.IdeaPills.UI.View.DateSelector
                 new PopupInfo { Index=2, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "5")},
                 new PopupInfo { Index=3, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "15")},
                 new PopupInfo { Index=4, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "30")},
-                new PopupInfo { Index=5, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "1")},
-                new PopupInfo { Index=6, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "2")},
-                new PopupInfo { Index=7, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "1")},
-                new PopupInfo { Index=8, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "2")},
-                new PopupInfo { Index=9, Title=string.Format(Application.Current.Resources["Pills_DREMind"] as string, "1")},
+                new PopupInfo { Index=5, Title=Application.Current.Resources["OneHourBefore"] as string },
+                new PopupInfo { Index=6, Title=Application.Current.Resources["TwoHoursBefore"] as string },
+                new PopupInfo { Index=7, Title=Application.Current.Resources["OneDaysBefore"] as string },
+                new PopupInfo { Index=8, Title=Application.Current.Resources["TwoDaysBefore"] as string },
+                new PopupInfo { Index=9, Title=Application.Current.Resources["OneWeekBefore"] as string },
             };
         }
 
