@@ -252,6 +252,28 @@ namespace IxdaLia.Tests.Valvodex
         }
 
         [Fact]
+        public void LogoutWithNoListenerStillResetsTheSyncVersion()
+        {
+            var dbfile = typeof(IdeaPillsDbContext).GetField("dbfile", BindingFlags.NonPublic | BindingFlags.Static);
+            object db = dbfile.GetValue(null);
+            // No listener to the shared-pills-updated event, as before the plug-in starts.
+            var updated = typeof(IdeaPillsShareModel).GetField("GetSharedPillsUpdatedCallback", BindingFlags.NonPublic | BindingFlags.Instance);
+            object listeners = updated.GetValue(IdeaPillsShareModel.Ins);
+            try
+            {
+                dbfile.SetValue(null, Path.Combine(f.Dir, "LoggedOut.db"));
+                updated.SetValue(IdeaPillsShareModel.Ins, null);
+                IdeaPillsShareModel.Ins.HandleLogout();
+                Assert.Equal("default", IdeaPillDB.Ins.GetCurrentSyncVersion().LastLoginUserId);
+            }
+            finally
+            {
+                updated.SetValue(IdeaPillsShareModel.Ins, listeners);
+                dbfile.SetValue(null, db);
+            }
+        }
+
+        [Fact]
         public void ACallToAStoppedServerTakesTheErrorPath()
         {
             var server = new NotesServer(0, Path.Combine(f.Dir, "stopped"));

@@ -1444,8 +1444,10 @@ namespace IxdaLia.IdeaPills.Cloud
                 {
                     item.shared_status = 1;
                 }
-                // This event is raised without a null check.
-                GetSharedPillsUpdatedCallback(sharedIdeaPill);
+                if (GetSharedPillsUpdatedCallback != null)
+                {
+                    GetSharedPillsUpdatedCallback(sharedIdeaPill);
+                }
             }
 
             _commHttp.UpdateShareClientShareVersion(0);
