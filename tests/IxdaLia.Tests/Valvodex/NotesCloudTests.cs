@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using Grpc.Core;
 using IdeaPillsServer;
 using IxdaLia.Common;
@@ -270,6 +272,46 @@ namespace IxdaLia.Tests.Valvodex
             {
                 updated.SetValue(IdeaPillsShareModel.Ins, listeners);
                 dbfile.SetValue(null, db);
+            }
+        }
+
+        /// <summary>
+        /// A share server that lists one accepted invite and answers each pull with empty pages
+        /// that are not the last; the third page is.
+        /// </summary>
+        private class EmptyPagesShareService : global::Valvodex.Cloud.Ideapills.ShareService.ShareServiceBase
+        {
+            public int Pulls;
+
+            public override Task<ListInvitesResponse> listInvites(ListInvitesRequest request, ServerCallContext context)
+            {
+                var invite = new ShareInviteProto { Id = 1, Inviter = new PillUserProto { Id = 1 }, Invitee = new PillUserProto { Id = 2 }, InviteStatus = InviteStatus.InviteAccept };
+                return Task.FromResult(new ListInvitesResponse { ShareInvites = { invite } });
+            }
+
+            public override Task<GetPillsResponse> getSharedPills(GetPillsRequest request, ServerCallContext context)
+            {
+                return Task.FromResult(new GetPillsResponse { IsDone = ++Pulls == 3, NextPageVersion = request.StartVersion });
+            }
+        }
+
+        [Fact]
+        public async Task AnEmptySharedPageEndsThePull()
+        {
+            var service = new EmptyPagesShareService();
+            var server = new Server { Services = { global::Valvodex.Cloud.Ideapills.ShareService.BindService(service) }, Ports = { new ServerPort("127.0.0.1", 0, ServerCredentials.Insecure) } };
+            server.Start();
+            var channel = new Channel("127.0.0.1", server.Ports.First().BoundPort, ChannelCredentials.Insecure);
+            try
+            {
+                IdeaPillShareController.Ins.AttachGrpcChannel(channel, new Metadata(), "1");
+                IdeaPillsShareModel.Ins.GetSharedPills();
+                Assert.Equal(1, service.Pulls);
+            }
+            finally
+            {
+                await channel.ShutdownAsync();
+                await server.ShutdownAsync();
             }
         }
 

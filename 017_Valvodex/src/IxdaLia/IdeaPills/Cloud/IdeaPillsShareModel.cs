@@ -130,7 +130,8 @@ namespace IxdaLia.IdeaPills.Cloud
 
         /// <summary>
         /// Pulls shared notes page by page, starting from the stored share version. The loop ends
-        /// when a response is null, IsDone is set or a page's attachments could not be fetched.
+        /// when a response is null, IsDone is set, a page is empty or a page's attachments could
+        /// not be fetched.
         /// With no accepted friend it raises NoSharedFriend and makes no request.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -164,9 +165,9 @@ namespace IxdaLia.IdeaPills.Cloud
                 // is never acknowledged is therefore asked for again.
                 req.StartVersion = _commHttp.GetShareClientShareVersion();
                 GetPillsResponse resp = _cloudInter.GetSharedPills(req);
-                // A null response also ends the loop. This keeps a failing call from spinning
-                // forever.
-                isConnectionClose = resp == null || resp.IsDone;
+                // A null response or an empty page also ends the loop. This keeps a failing call
+                // or a page that does not move the version from spinning forever.
+                isConnectionClose = resp == null || resp.IsDone || resp.Pills.Count == 0;
                 if (resp != null && resp.Pills.Count > 0)
                 {
                     bool isAttachmentsGot = true;
