@@ -231,17 +231,19 @@ namespace IxdaLia.Infrastructure.USBLibs
             var r = ProcessHelper.Run(AdbPath, arg);
             if (r.OutputString != null && r.OutputString.Contains("com.mellevan.handshakeshim")) {
 
-                //<package name="com.mellevan.handshakeshim" codePath="/data/app/com.mellevan.handshakeshim-1">
-                //  <version>50</version>
+                // The package list shows no version, so it is read from the package dump:
+                //    versionCode=201 minSdk=19 targetSdk=28
+                arg = string.Format(@"-s {0} shell dumpsys package com.mellevan.handshakeshim", SerialNum);
+                r = ProcessHelper.Run(AdbPath, arg);
 
-                var version = @"<package name=""com.mellevan.handshakeshim"" codePath=""";
+                var version = "versionCode=";
                 // A match at index 0 is ignored because of the > 0 test; versionCode stays
-                // unchanged when the marker is absent or the text between the quotes is not an
+                // unchanged when the marker is absent or the text up to the next space is not an
                 // integer.
                 var i = r.OutputString.IndexOf(version);
                 if (i > 0) {
                     i += version.Length;
-                    var j = r.OutputString.IndexOf('"', i);
+                    var j = r.OutputString.IndexOf(' ', i);
                     int ver;
                     if (j > i && Int32.TryParse(r.OutputString.Substring(i, j - i), out ver))
                         versionCode = ver;

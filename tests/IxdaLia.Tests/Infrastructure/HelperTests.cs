@@ -164,5 +164,25 @@ namespace IxdaLia.Tests.Infrastructure
             Assert.Equal("05-13~05-19", DateTimeHelper.GetWeekDate(local));
             Assert.Equal("05-13~05-19", DateTimeHelper.GetWeekDate(new DateTime(2024, 5, 19)));
         }
+
+        [Fact]
+        public void InstalledHelperAppReportsItsVersion()
+        {
+            // A stand-in adb where the helper looks for it answers the package list and the package dump.
+            var adb = Utils.GetAppDir() + "Adb";
+            Directory.CreateDirectory(adb);
+            File.WriteAllText(Path.Combine(adb, "adb.exe"), "#!/bin/sh\ncase \"$*\" in\n*dumpsys*) printf 'Packages:\\n  Package [com.mellevan.handshakeshim] (4a3c1f2):\\n    versionCode=201 minSdk=19 targetSdk=28\\n' ;;\n*) echo package:com.mellevan.handshakeshim ;;\nesac\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(adb, "adb.exe")).WaitForExit();
+            try
+            {
+                var version = 0;
+                Assert.True(IxdaLia.Infrastructure.USBLibs.AdbHelper.IsApkInstalled(ref version));
+                Assert.Equal(201, version);
+            }
+            finally
+            {
+                Directory.Delete(adb, true);
+            }
+        }
     }
 }
