@@ -224,7 +224,8 @@ namespace RecycleBinHelpers
                         var dir = Path.GetDirectoryName(pathName);
                         if (string.IsNullOrEmpty(dir))
                             continue;
-                        var fullDir = Path.GetFullPath(dir);
+                        // Stored paths are relative to the device root, so the root goes back in front.
+                        var fullDir = Path.GetFullPath(DevicePaths.RootDir + dir);
                         // Guards the recursive delete so a path resolving outside the bin, such as
                         // one with "..", never removes anything else.
                         if (!IsInsideRecycleBin(fullDir))
@@ -233,7 +234,7 @@ namespace RecycleBinHelpers
                             continue;
                         }
 
-                        FileHelper.RemoveDir(fullDir, true);
+                        FileHelper.RemoveDir(fullDir, false);
                     }
 
                 return true;

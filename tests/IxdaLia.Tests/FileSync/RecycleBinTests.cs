@@ -41,6 +41,19 @@ namespace IxdaLia.Tests.FileSync
         }
 
         [Fact]
+        public void PurgingAStoredBinPathDeletesItsFolder()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                string binPath = ".RecyleBin/" + Guid.NewGuid().ToString("N") + "/a.jpg";
+                string file = root.Write(binPath, "a");
+
+                Assert.True(RecycleBinHelper.PurgeRecycleBinItems(new[] { binPath }));
+                Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
+            }
+        }
+
+        [Fact]
         public void TheSchedulerRemovesFilesOlderThanThirtyDaysAndUnstarsExpiredRecords()
         {
             using (var root = new TempDeviceRoot())
