@@ -43,11 +43,15 @@ namespace RecycleBinHelpers
                         PathName = recPath.Remove(0, DevicePaths.RootDir.Length).Replace('\\', '/')
                     };
                     // The record and the star rename happen before the move, so if the move
-                    // throws, the record and star already point at the bin path while the file
-                    // stays in place.
+                    // fails, the record is removed and the star renamed back.
                     RecycleBinManager.GetInstance().UpsertItem(binItem);
                     StarredFileRepository.Instance().RenameStar(binItem.OriginalPathName, binItem.PathName);
-                    FileHelper.Move(file, recPath);
+                    if (!FileHelper.Move(file, recPath))
+                    {
+                        RecycleBinManager.GetInstance().RemoveItemsByPath(new[] { binItem.PathName });
+                        StarredFileRepository.Instance().RenameStar(binItem.PathName, binItem.OriginalPathName);
+                        return string.Empty;
+                    }
                     // The modify time is reset to the delete time because the hourly cleanup ages
                     // bin files by last write time, not by the stored DeleteTime.
                     FileHelper.SetFileModifyTime(recPath, DateTime.Now);
@@ -97,17 +101,23 @@ namespace RecycleBinHelpers
                             }
                         }
 
-                        // All records are written in one batch before any file moves, so a failing
-                        // move leaves records for this and the later files whose files were not
-                        // moved.
+                        // All records are written in one batch before any file moves, so a file
+                        // whose move fails has its record removed and its star renamed back, and is
+                        // left out of the result.
                         RecycleBinManager.GetInstance().UpsertItems(recPaths.ToArray());
-                        foreach (var recPath in recPaths)
+                        foreach (var recPath in recPaths.ToArray())
                         {
                             // Stored paths are root-relative with '/', so they are recombined with
                             // the device root before touching the disk.
                             var targetPath = FilePathHelper.CombinePath(DevicePaths.RootDir, recPath.PathName, '/');
-                            FileHelper.Move(
-                                FilePathHelper.CombinePath(DevicePaths.RootDir, recPath.OriginalPathName, '/'), targetPath);
+                            if (!FileHelper.Move(
+                                FilePathHelper.CombinePath(DevicePaths.RootDir, recPath.OriginalPathName, '/'), targetPath))
+                            {
+                                RecycleBinManager.GetInstance().RemoveItemsByPath(new[] { recPath.PathName });
+                                StarredFileRepository.Instance().RenameStar(recPath.PathName, recPath.OriginalPathName);
+                                recPaths.Remove(recPath);
+                                continue;
+                            }
                             FileHelper.SetFileModifyTime(targetPath, DateTime.Now);
                         }
                     }

@@ -54,6 +54,21 @@ namespace IxdaLia.Tests.FileSync
         }
 
         [Fact]
+        public void AFileThatCannotBeMovedToTheBinIsNotReturnedAndKeepsItsStar()
+        {
+            using (var root = new TempDeviceRoot())
+            {
+                string name = Guid.NewGuid().ToString("N") + ".jpg";
+                string file = root.Write(name, "a");
+                root.Write(".RecyleBin", "a file where the bin folder should be");
+                StarredFileRepository.Instance().SetStar(name);
+
+                Assert.Empty(RecycleBinHelper.MoveFilesToRecycleBin(new[] { file }));
+                Assert.True(StarredFileRepository.Instance().IsStarred(name));
+            }
+        }
+
+        [Fact]
         public void TheSchedulerRemovesFilesOlderThanThirtyDaysAndUnstarsExpiredRecords()
         {
             using (var root = new TempDeviceRoot())
