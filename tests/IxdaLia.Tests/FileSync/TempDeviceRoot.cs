@@ -5,8 +5,9 @@ using IxdaLia.Core.Enum;
 namespace IxdaLia.Tests.FileSync
 {
     /// <summary>
-    /// Points DevicePaths.RootDir (the local copy of the phone, with the recycle bin beside it) at a
-    /// fresh temporary folder for one test, and puts it back afterwards.
+    /// Points DevicePaths.RootDir (the local copy of the phone, with the recycle bin inside it) at a
+    /// fresh temporary folder for one test, with no trailing separator as the program's own root, and
+    /// puts it back afterwards.
     /// </summary>
     internal sealed class TempDeviceRoot : IDisposable
     {
@@ -16,7 +17,7 @@ namespace IxdaLia.Tests.FileSync
         public TempDeviceRoot()
         {
             Directory.CreateDirectory(Dir);
-            DevicePaths._rootDir = Dir + Path.DirectorySeparatorChar;
+            DevicePaths._rootDir = Dir;
         }
 
         public string Full(string relative)

@@ -77,9 +77,8 @@ namespace IxdaLia.Core.Enum
         public static string DonwloadTemDir { [MethodImpl(MethodImplOptions.NoInlining)] get { return Path.Combine(Path.GetTempPath(), "ValvodexWorkshop", "download"); } }
 
         /// <summary>
-        /// Plain concatenation with no separator, so the folder name is appended directly to the
-        /// end of RootDir.
+        /// The bin folder inside RootDir, where the stored root-relative bin paths lead.
         /// </summary>
-        public static string RecyleBin { [MethodImpl(MethodImplOptions.NoInlining)] get { return RootDir + ".RecyleBin"; } }
+        public static string RecyleBin { [MethodImpl(MethodImplOptions.NoInlining)] get { return Path.Combine(RootDir, ".RecyleBin"); } }
     }
 }
