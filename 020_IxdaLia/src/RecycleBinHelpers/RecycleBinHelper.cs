@@ -234,8 +234,8 @@ namespace RecycleBinHelpers
                         var dir = Path.GetDirectoryName(pathName);
                         if (string.IsNullOrEmpty(dir))
                             continue;
-                        // Stored paths are relative to the device root, so the root goes back in front.
-                        var fullDir = Path.GetFullPath(DevicePaths.RootDir + dir);
+                        // Stored paths are root-relative, so they are recombined with the device root.
+                        var fullDir = Path.GetFullPath(FilePathHelper.CombinePath(DevicePaths.RootDir, dir, '/'));
                         // Guards the recursive delete so a path resolving outside the bin, such as
                         // one with "..", never removes anything else.
                         if (!IsInsideRecycleBin(fullDir))
