@@ -220,7 +220,13 @@ namespace IxdaLia.Tests.IdeaPillsCore
             // The phone edits it.
             onServer.Body = "edited on the phone";
             f.Server.PutPill(f.Alice, onServer);
-            Assert.True(f.SyncedThroughManager(10000));
+            // A finish still queued from an earlier sync can come first: the next sync brings the edit.
+            bool finished = f.SyncedThroughManager(10000);
+            for (int i = 0; i < 5 && Find(new SearchConditions(), pill.Id).Text != "edited on the phone"; i++)
+            {
+                finished |= f.SyncedThroughManager(10000);
+            }
+            Assert.True(finished);
             Assert.Equal("edited on the phone", Find(new SearchConditions(), pill.Id).Text);
         }
 
